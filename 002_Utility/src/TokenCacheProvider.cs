@@ -1,0 +1,90 @@
+using Microsoft.Identity.Client.Extensions.Msal;
+using Microsoft.Identity.Client;
+using Ns.Common;
+using Ns.Common.NsLog;
+using System.Linq.Expressions;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Ns.Common.Function;
+using System.Security.Cryptography;
+using System.Text;
+using System.Runtime.CompilerServices;
+using Azure.Core;
+using static Microsoft.Web.WebView2.WinForms.WebView2;
+
+/// <summary>
+/// Static holder that wires one MSAL token cache to a file on disk, so sign-in survives restarts of
+/// the application.
+/// </summary>
+public static class TokenCacheProvider
+{
+    private static MsalCacheHelper _cacheHelper;
+
+    public static void EnableSerialization(ITokenCache tokenCache, string envKey)
+    {
+        // Only the first call registers; a later call with another envKey is ignored, so the first
+        // environment's file stays in use for the process.
+        if (_cacheHelper != null)
+            return; // 1回だけ登録
+
+        // The environment key becomes part of the file name, giving each environment its own cache
+        // file.
+        string aaa = envKey + "|" + "Lunoma";
+
+        // 保存先ディレクトリ
+        string cacheDir = GetCachePath();
+        System.IO.Directory.CreateDirectory(cacheDir);
+
+        // ファイル名は環境ごとに分離
+        var storageProps = new StorageCreationPropertiesBuilder("msal_cache_"+aaa+".dat", cacheDir)
+            .Build();
+
+        // Blocks on the async factory because this method is synchronous.
+        _cacheHelper = MsalCacheHelper.CreateAsync(storageProps).Result;
+        _cacheHelper.RegisterCache(tokenCache);
+    }
+
+    private static string GetUserHash()
+    {      
+        // When no user name is returned, a fixed seed is hashed instead, so every such user gets
+        // the same hash.
+        string seed = NsSystem.GetRdpUserName()  ?? "|NsNext";
+
+        using var sha = SHA256.Create();
+        // Lower-case hex of a SHA-256 digest is always 64 characters.
+        return Convert.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(seed))).ToLower();
+    }
+
+    private static string GetCachePath()
+    {
+        // 例: C:\Users\xxx\AppData\Local\Rennolia\MsalCache
+        return Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+            "Rennolia",
+            "MsalCache"
+        );
+    }
+    /// <summary>
+    /// Removes the cache file so that the next sign-in is interactive.
+    /// </summary>
+    public static void DeleteCache()
+    {
+        // 保存されているキャッシュファイルの場所
+        string cacheFilePath = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+            "Rennolia", "msal_cache.dat"
+        );
+
+        // ファイルが存在すれば削除
+        if (File.Exists(cacheFilePath))
+        {
+            // This path is directly under Rennolia with a fixed name, not the per-environment file
+            // in MsalCache that EnableSerialization writes.
+            File.Delete(cacheFilePath);
+        }
+
+        NsLogger.Info("MSALキャッシュを削除しました（強制ログイン用）");
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace PrileZo
+{
+    /// <summary>
+    /// 帳票
+    /// </summary>
+    public partial class KySyncToShReport
+    {
+    }
+}

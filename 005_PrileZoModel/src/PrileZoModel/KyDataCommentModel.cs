@@ -1,0 +1,8 @@
+namespace PrileZoModel;
+
+/// <summary>
+/// Adds nothing to its base type, giving the sync list its own type name.
+/// </summary>
+public class KyDataCommentModel : KyDataCommentBaseModel {
+
+}

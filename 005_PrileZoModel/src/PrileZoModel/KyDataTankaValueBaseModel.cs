@@ -1,0 +1,96 @@
+namespace PrileZoModel;
+using Newtonsoft.Json;
+using System;
+
+/// <summary>
+/// One unit price value for one person and item in a payment month. It has the same keys as the
+/// other value models and the same fixed_pay_change fields as the pay model, but no daily-rate or
+/// other-item fields. item_value and fixed_pay_change_diff are decimals that are 0 when missing and
+/// throw on a JSON null. The string flags are passed through unchanged.
+/// </summary>
+public class KyDataTankaValueBaseModel
+{
+    /// <summary>
+    /// 契約ID
+    /// </summary>
+    [JsonProperty("customer_id") ]
+    public string CustomerId { get; set; }
+
+    /// <summary>
+    /// 事業所SEQ
+    /// </summary>
+    [JsonProperty("jgy_seq") ]
+    public int 事業所SEQ { get; set; }
+
+    /// <summary>
+    /// 支給月度
+    /// </summary>
+    [JsonProperty("payment_ym") ]
+    public string 支給月度 { get; set; }
+
+    /// <summary>
+    /// 個人SEQ
+    /// </summary>
+    [JsonProperty("kjn_seq") ]
+    public int 個人SEQ { get; set; }
+
+    /// <summary>
+    /// 体系グループSEQ
+    /// </summary>
+    [JsonProperty("taikei_grp_seq") ]
+    public int 体系グループSEQ { get; set; }
+
+    /// <summary>
+    /// 項目SEQ
+    /// </summary>
+    [JsonProperty("item_seq") ]
+    public int 項目SEQ { get; set; }
+
+    /// <summary>
+    /// 項目値
+    /// </summary>
+    [JsonProperty("item_value") ]
+    public decimal 項目値 { get; set; }
+
+    /// <summary>
+    /// 項目手入力有無
+    /// </summary>
+    [JsonProperty("item_hand_input_flg") ]
+    public string 項目手入力有無 { get; set; }
+
+    /// <summary>
+    /// 固定的賃金変動区分
+    /// </summary>
+    [JsonProperty("fixed_pay_change_id") ]
+    public string 固定的賃金変動区分 { get; set; }
+
+    /// <summary>
+    /// 固定的賃金変動差異
+    /// </summary>
+    [JsonProperty("fixed_pay_change_diff") ]
+    public decimal 固定的賃金変動差異 { get; set; }
+
+    /// <summary>
+    /// 作成日時
+    /// </summary>
+    [JsonProperty("create_dt") ]
+    public DateTime 作成日時 { get; set; }
+
+    /// <summary>
+    /// 作成者ID
+    /// </summary>
+    [JsonProperty("create_id") ]
+    public string 作成者ID { get; set; }
+
+    /// <summary>
+    /// 更新日時
+    /// </summary>
+    [JsonProperty("update_dt") ]
+    public DateTime 更新日時 { get; set; }
+
+    /// <summary>
+    /// 更新者ID
+    /// </summary>
+    [JsonProperty("update_id") ]
+    public string 更新者ID { get; set; }
+}

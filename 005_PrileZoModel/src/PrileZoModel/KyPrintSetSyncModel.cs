@@ -1,0 +1,7 @@
+namespace PrileZoModel;
+
+/// <summary>
+/// Adds nothing to its base type, giving the sync list its own type name.
+/// </summary>
+public class KyPrintSetSyncModel : KyPrintSetSyncBaseModel {
+}

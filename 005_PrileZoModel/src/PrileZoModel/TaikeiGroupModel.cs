@@ -1,0 +1,16 @@
+namespace PrileZoModel;
+
+public class TaikeiGroupModel : TaikeiGroupBaseModel {
+	/// <summary>
+	/// ItemStatus has no initializer, so it is null until set.
+	/// </summary>
+	public string ItemStatus { get; set; }
+	public int KintaiItemCnt { get; set; }
+	public int TankaItemCnt { get; set; }
+	public int ShikyuItemCnt { get; set; }
+	public int KoujyoItemCnt { get; set; }
+	/// <summary>
+	/// Starts empty so the item list is never null on a fresh instance.
+	/// </summary>
+	public List<KyItemModel> ItemList { get; set; } = new List<KyItemModel>();
+}

@@ -1,0 +1,13 @@
+using Galvetix.Utility.Provider.Common;
+using Galvetix.TransModel;
+
+namespace Galvetix.TransController
+{
+    /// <summary>
+    /// 送信コントローラクラス（給与項目計算式詳細）
+    /// </summary>
+    public class KyItemFormulaDtlController : KyItemFormulaDtlBaseController
+    {
+
+    }
+}

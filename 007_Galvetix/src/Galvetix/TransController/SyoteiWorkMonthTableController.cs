@@ -1,0 +1,13 @@
+using Galvetix.Utility.Provider.Common;
+using Galvetix.TransModel;
+
+namespace Galvetix.TransController
+{
+    /// <summary>
+    /// 送信コントローラクラス（所定労働月別表）
+    /// </summary>
+    public class SyoteiWorkMonthTableController : SyoteiWorkMonthTableBaseController
+    {
+
+    }
+}

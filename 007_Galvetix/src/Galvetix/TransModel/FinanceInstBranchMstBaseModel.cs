@@ -1,0 +1,59 @@
+using System;
+using Newtonsoft.Json;
+
+namespace Galvetix.TransModel
+{
+	/// <summary>
+	/// One bank branch row. Only the JSON names are the contract: C# property names can be renamed,
+	/// but each JsonProperty string must stay as written. The start and end dates are plain strings
+	/// and are never parsed here, so their format passes through unchecked. The DateTime stamps are
+	/// not nullable: a missing field leaves DateTime.MinValue, and a JSON null fails
+	/// deserialization.
+	/// </summary>
+	public class FinanceInstBranchMstBaseModel
+	{
+		/// <summary>全銀コード</summary>
+		[JsonProperty("all_bank_code")]
+		public string 全銀コード { get; set; }
+		/// <summary>全銀支店コード</summary>
+		[JsonProperty("all_branch_code")]
+		public string 全銀支店コード { get; set; }
+		/// <summary>金融機関支店区分</summary>
+		[JsonProperty("fin_inst_branch_id")]
+		public string 金融機関支店区分 { get; set; }
+		/// <summary>金融機関支店名称</summary>
+		[JsonProperty("fin_inst_branch_name")]
+		public string 金融機関支店名称 { get; set; }
+		/// <summary>金融機関支店カナ名</summary>
+		[JsonProperty("fin_inst_branch_kana")]
+		public string 金融機関支店カナ名 { get; set; }
+		/// <summary>適用開始日</summary>
+		[JsonProperty("effective_date_start")]
+		public string 適用開始日 { get; set; }
+		/// <summary>適用終了日</summary>
+		[JsonProperty("effective_date_end")]
+		public string 適用終了日 { get; set; }
+		/// <summary>削除フラグ</summary>
+		[JsonProperty("delete_flg")]
+		public string 削除フラグ { get; set; }
+		/// <summary>削除日時</summary>
+		[JsonProperty("delete_dt")]
+		public DateTime 削除日時 { get; set; }
+		/// <summary>削除者ID</summary>
+		[JsonProperty("delete_id")]
+		public string 削除者ID { get; set; }
+		/// <summary>作成日時</summary>
+		[JsonProperty("create_dt")]
+		public DateTime 作成日時 { get; set; }
+		/// <summary>作成者ID</summary>
+		[JsonProperty("create_id")]
+		public string 作成者ID { get; set; }
+		/// <summary>更新日時</summary>
+		[JsonProperty("update_dt")]
+		public DateTime 更新日時 { get; set; }
+		/// <summary>更新者ID</summary>
+		[JsonProperty("update_id")]
+		public string 更新者ID { get; set; }
+		
+	}
+}

@@ -1,0 +1,16 @@
+using Ns.Common;
+
+using Galvetix.Utility;
+using Galvetix.Utility.Models;
+using Galvetix.Utility.Provider;
+using Galvetix.Utility.Provider.Common;
+
+using NLog;
+using System.Runtime.CompilerServices;
+
+namespace TalteNix
+{
+    public partial class Transfer
+    {
+    }
+}

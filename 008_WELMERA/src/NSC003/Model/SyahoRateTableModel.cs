@@ -1,0 +1,11 @@
+using NSC003.Model.@base;
+
+namespace NSC003.Model
+{
+    /// <summary>
+    /// 社会保険料率テーブルモデル
+    /// </summary>
+    public class SyahoRateTableModel : SyahoRateTableBaseModel
+    {
+    }
+}

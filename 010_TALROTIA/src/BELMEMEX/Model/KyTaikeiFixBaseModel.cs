@@ -1,0 +1,87 @@
+using System;
+using Newtonsoft.Json;
+
+namespace BELMEMEX.Model {
+    /// <summary>
+    /// TALROTIA テーブルBaseModelクラス
+    /// </summary>
+    public class KyTaikeiFixBaseModel {
+        /// <summary>
+        /// 企業コード
+        /// </summary>
+        [JsonProperty("customer_id")]
+        public string CustomerId { get; set; }
+
+        /// <summary>
+        /// 事業所SEQ
+        /// </summary>
+        [JsonProperty("jgy_seq")]
+        public int 事業所SEQ { get; set; }
+
+        /// <summary>
+        /// 体系グループSEQ
+        /// </summary>
+        [JsonProperty("taikei_grp_seq")]
+        public int 体系グループSEQ { get; set; }
+
+        /// <summary>
+        /// 項目SEQ
+        /// </summary>
+        [JsonProperty("item_seq")]
+        public int 項目SEQ { get; set; }
+
+        /// <summary>
+        /// 給与体系固定値
+        /// </summary>
+        [JsonProperty("ky_taikei_fix_value")]
+        public decimal 給与体系固定値 { get; set; }
+
+        /// <summary>
+        /// 削除フラグ
+        /// </summary>
+        [JsonProperty("delete_flg")]
+        public string 削除フラグ { get; set; }
+
+        /// <summary>
+        /// 削除日時
+        /// </summary>
+        [JsonProperty("delete_dt")]
+        public DateTime 削除日時 { get; set; }
+
+        /// <summary>
+        /// 削除者ID
+        /// </summary>
+        [JsonProperty("delete_id")]
+        public string 削除者ID { get; set; }
+
+        /// <summary>
+        /// 作成日時
+        /// </summary>
+        [JsonProperty("create_dt")]
+        public DateTime 作成日時 { get; set; }
+
+        /// <summary>
+        /// 作成者ID
+        /// </summary>
+        [JsonProperty("create_id")]
+        public string 作成者ID { get; set; }
+
+        /// <summary>
+        /// 更新日時
+        /// </summary>
+        [JsonProperty("update_dt")]
+        public DateTime 更新日時 { get; set; }
+
+        /// <summary>
+        /// 更新者ID
+        /// </summary>
+        [JsonProperty("update_id")]
+        public string 更新者ID { get; set; }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public KyTaikeiFixBaseModel() {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace JgyLocalGovOrgMst.BaseController
+{
+    /// <summary>
+    /// MasterBaseControllerクラス
+    /// </summary>
+    public class MasterBaseController
+    {
+    }
+}

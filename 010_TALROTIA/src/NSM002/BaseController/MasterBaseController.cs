@@ -1,0 +1,16 @@
+namespace NSM002.BaseController
+{
+    /// <summary>
+    /// マスタのコントローラクラス
+    /// </summary>
+    public class MasterBaseController
+    {
+        /// <summary>
+        /// マスタベースのコントローラクラスのデフォルトコンストラクタ
+        /// </summary>
+        public MasterBaseController()
+        {
+            // 何もしません
+        }
+    }
+}

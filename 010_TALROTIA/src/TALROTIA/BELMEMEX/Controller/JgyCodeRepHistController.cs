@@ -1,0 +1,11 @@
+using BELMEMEX.Model;
+
+namespace TALROTIA.BELMEMEX.Controller
+{
+    /// <summary>
+    /// All behaviour comes from the base controller.
+    /// </summary>
+    public class JgyCodeRepHistController : JgyCodeRepHistBaseController
+    {
+    }
+}

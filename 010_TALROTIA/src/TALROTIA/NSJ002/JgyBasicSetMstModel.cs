@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace TALROTIA.NSJ002
+{
+    /// <summary>
+    /// Concrete form of the site basic-settings record used by callers.
+    /// </summary>
+    public class JgyBasicSetMstModel : JgyBasicSetMstBaseModel { }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace TALROTIA.model.@base
+{
+    /// <summary>
+    /// This is a job position record under an office. Unlike the other codes, 職位コード is an int.
+    /// </summary>
+    public class JobPostMstBaseModel
+    {
+        public string CustomerId { get; set; }
+
+        public int 事業所SEQ { get; set; }
+
+        public int 職位SEQ { get; set; }
+
+        public int 職位コード { get; set; }
+
+        public string 職位名称 { get; set; }
+
+        public string 削除フラグ { get; set; }
+
+        public DateTime 削除日時 { get; set; }
+
+        public string 削除者ID { get; set; }
+
+        public DateTime 作成日時 { get; set; }
+
+        public string 作成者ID { get; set; }
+
+        public DateTime 更新日時 { get; set; }
+
+        public string 更新者ID { get; set; }
+
+        public int StartID { get; set; }
+
+        public int EndID { get; set; }
+
+        public int StartNumber { get; set; }
+
+        public int EndNumber { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace TALROTIA;
+
+/// <summary>
+/// ucJgyDataSearch
+/// </summary>
+public partial class ucJgyDataSearch : UserControl, Galvetix.Controls.ISubContent, Galvetix.Controls.Interface.IEventHandlerTidyUp, Galvetix.Controls.Interface.IDetailContent {
+    #region 定義
+
+    /// <summary>
+    /// Selects the import/export target; explicit values keep each member's number fixed if members
+    /// are reordered.
+    /// </summary>
+    public enum ImpExpTargetType {
+        JGY_LIST = 0,
+        JGY_ROUHO_LIST = 1
+    }
+
+    #endregion // 定義
+
+}

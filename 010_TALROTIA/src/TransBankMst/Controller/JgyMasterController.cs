@@ -1,0 +1,11 @@
+using TransBankMst.BaseController;
+
+namespace TransBankMst.Controller
+{
+    /// <summary>
+    /// 事業所マスタControllerクラス 
+    /// </summary>
+    public class JgyMasterController : JgyMasterBaseController
+    {
+    }
+}

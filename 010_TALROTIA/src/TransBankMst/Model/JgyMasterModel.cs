@@ -1,0 +1,9 @@
+namespace TransBankMst.Model
+{
+    /// <summary>
+    /// 事業所マスタモデルクラス
+    /// </summary>
+    public class JgyMasterModel : JgyMasterBaseModel
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Ns.Common;
+using NLog;
+using Galvetix.Utility.Logic;
+using Galvetix.Utility.Provider.Common;
+using WELROREX.BaseModel;
+
+namespace WELROREX.Model
+{
+    public class JimuUnionMstModel: JimuUnionMstBaseModel
+    {
+        public JimuUnionMstModel()
+            : base()
+        { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CALVERIA.Model {
+    /// <summary>
+    ///  項目基礎マスター（Modelクラス）
+    /// </summary>
+    public class KyItemBasicModel : KyItemBasicBaseModel { }
+}

@@ -1,0 +1,117 @@
+using System;
+using Newtonsoft.Json;
+
+namespace CALVERIA.Model {
+	/// <summary>
+	///  項目計算詳細情報テーブルのベースモデル
+	/// </summary>
+	public class KyItemFormulaDtlBaseModel {
+
+		/// <summary>
+		///  CustomerId, type: System.String
+		/// </summary>
+		public string CustomerId { get; set; }
+
+		/// <summary>
+		///  事業所SEQ, type: System.Int32
+		/// </summary>
+		public int 事業所SEQ { get; set; }
+
+		/// <summary>
+		///  体系グループSEQ, type: System.Int32
+		/// </summary>
+		public int 体系グループSEQ { get; set; }
+
+		/// <summary>
+		///  項目SEQ, type: System.Int32
+		/// </summary>
+		public int 項目SEQ { get; set; }
+
+		/// <summary>
+		///  計算式SEQ, type: System.Int32
+		/// </summary>
+		public int 計算式SEQ { get; set; }
+
+		/// <summary>
+		///  式区分, type: System.String
+		/// </summary>
+		public string 式区分 { get; set; }
+
+		/// <summary>
+		///  計算式詳細SEQ, type: System.Int32
+		/// </summary>
+		public int 計算式詳細SEQ { get; set; }
+
+		/// <summary>
+		///  行番号, type: System.Int32
+		/// </summary>
+		public int 行番号 { get; set; }
+
+		/// <summary>
+		///  式選択タイプ, type: System.String
+		/// </summary>
+		public string 式選択タイプ { get; set; }
+
+		/// <summary>
+		///  式項目SEQ, type: System.Int32
+		/// </summary>
+		public int 式項目SEQ { get; set; }
+
+		/// <summary>
+		///  式基礎項目分類, type: System.String
+		/// </summary>
+		public string 式基礎項目分類 { get; set; }
+
+		/// <summary>
+		///  式基礎項目タイプ, type: System.String
+		/// </summary>
+		public string 式基礎項目タイプ { get; set; }
+
+		/// <summary>
+		///  式数値, type: System.Decimal
+		/// </summary>
+		public decimal 式数値 { get; set; }
+
+		/// <summary>
+		///  式まるめ区分, type: System.String
+		/// </summary>
+		public string 式まるめ区分 { get; set; }
+
+		/// <summary>
+		///  削除フラグ, type: System.String
+		/// </summary>
+		public string 削除フラグ { get; set; }
+
+		/// <summary>
+		///  削除日時, type: System.DateTime
+		/// </summary>
+		public DateTime 削除日時 { get; set; }
+
+		/// <summary>
+		///  削除者ID, type: System.String
+		/// </summary>
+		public string 削除者ID { get; set; }
+
+		/// <summary>
+		///  作成日時, type: System.DateTime
+		/// </summary>
+		public DateTime 作成日時 { get; set; }
+
+		/// <summary>
+		///  作成者ID, type: System.String
+		/// </summary>
+		public string 作成者ID { get; set; }
+
+		/// <summary>
+		///  更新日時, type: System.DateTime
+		/// </summary>
+		public DateTime 更新日時 { get; set; }
+
+		/// <summary>
+		///  更新者ID, type: System.String
+		/// </summary>
+		public string 更新者ID { get; set; }
+
+	}
+
+}

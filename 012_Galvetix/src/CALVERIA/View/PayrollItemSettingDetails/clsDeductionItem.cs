@@ -1,0 +1,157 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Galvetix.Controls;
+using Ns.Common;
+using Galvetix.Utility.Provider.Common;
+using Ns.Exceptions;
+using CALVERIA.Model;
+using CALVERIA.Common;
+
+namespace CALVERIA.View.PayrollItemSettingDetails
+{
+    /// <summary>
+    /// クラス：clsDeductionItem
+    /// 概要　：控除項目のロジック
+    /// </summary>
+    internal class clsDeductionItem
+    {
+        #region メンバ変数定義
+
+
+        /// <summary>
+        /// 採番ID（項目）
+        /// </summary>
+        public const string NUMBERID_KY_ITEMSEQ = "KY01";
+
+        /// <summary>
+        /// 採番ID（式）
+        /// </summary>
+        public const string NUMBERID_KY_FORMULASEQ = "KY02";
+
+        /// <summary>
+        /// 採番ID（式詳細）
+        /// </summary>
+        public const string NUMBERID_KY_FORMULA_DETAILSEQ = "KY03";
+
+        /// <summary>
+        /// 控除項目名称
+        /// </summary>
+        public const string ITEMNAME_OTHER = "控除項目";
+
+        /// <summary>
+        /// 項目分類（控除）
+        /// </summary>
+        public const string itemClass = "4";
+
+        /// <summary>
+        /// 列：番号
+        /// </summary>
+        public const int colNum = 0;
+
+        /// <summary>
+        /// 列：条件
+        /// </summary>
+        public const int colTerms = 1;
+
+        /// <summary>
+        /// 列：計算式
+        /// </summary>
+        public const int colFormula = 2;
+
+        /// <summary>
+        /// 控除：健康保険料
+        /// </summary>
+        public const string sikyu_Kenkouhokenryou = "MA40";
+
+
+        /// <summary>
+        /// 文字列をShift_JISで指定バイト数以内に切り詰めます
+        /// </summary>
+        /// <param name="input">対象文字列</param>
+        /// <param name="maxBytes">最大バイト数</param>
+        /// <returns>切り詰めた文字列</returns>
+        public static string TruncateByByteLength(string input, int maxBytes)
+        {
+            // Walks the string one char at a time and stops at the first char that would push the
+            // total past maxBytes, so a double-byte char is never cut in half. For example, with
+            // maxBytes 5, "あいう" gives "あい" (2+2 bytes) and "あaい" keeps all three (2+1+2).
+            int byteCount = 0;
+            int charBytes = 0;
+            StringBuilder result = new StringBuilder();
+
+            // input must not be null, since foreach over null throws. An empty string or maxBytes
+            // of 0 or less returns "".
+            foreach (char c in input)
+            {
+                // On .NET 8 the "shift_jis" name resolves only after CodePagesEncodingProvider has
+                // been registered; otherwise GetEncoding throws.
+                charBytes = Encoding.GetEncoding("shift_jis").GetByteCount(new[] { c });
+                if (byteCount + charBytes > maxBytes)
+                {
+                    break;
+                }
+                result.Append(c);
+                byteCount += charBytes;
+            }
+            return result.ToString();
+        }
+
+
+        /// <summary>
+        /// DB共通処理
+        /// </summary>
+        private DBCommon dbCon = new DBCommon();
+
+        #endregion
+
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public clsDeductionItem()
+        {
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// 式区分ごとに、削除されていない行の行番号を振り直します
+        /// </summary>
+        /// <param name="modelList">項目設定詳細画面「式詳細モデル」</param>
+        /// <returns>項目設定詳細画面「式詳細モデル」</returns>
+        public static List<KyItemFormulaDtlModel> ModelListPutInOrderRowNum(List<KyItemFormulaDtlModel> modelList)
+        {
+            // Numbers restart at 1 for each 式区分. Rows flagged as deleted keep their old 行番号 and do
+            // not use up a number.
+            int rowNum = 1;
+            // Sorting first keeps the existing on-screen order within each division while the gaps
+            // are closed. Because the list holds the same objects, the caller's items are
+            // renumbered as well.
+            modelList = modelList.OrderBy(x => x.行番号).ToList();
+
+            foreach (string formulaDivision in modelList.Select(x => x.式区分).Distinct().ToList())
+            {
+                foreach (KyItemFormulaDtlModel model in modelList)
+                {
+                    if (model.式区分 == formulaDivision)
+                    {
+                        // A null, empty or "0" flag counts as not deleted. For example, rows 1, 2
+                        // (deleted) and 3 of one division become 1, 2 (unchanged) and 2.
+                        if (NsConvert.toString(model.削除フラグ) == "" || NsConvert.toString(model.削除フラグ) == "0")
+                        {
+                            model.行番号 = rowNum;
+                            rowNum += 1;
+                        }
+                    }
+                }
+                // Reset before the next division so that each division starts again from 1.
+                rowNum = 1;
+            }
+            return modelList;
+        }
+    }
+}

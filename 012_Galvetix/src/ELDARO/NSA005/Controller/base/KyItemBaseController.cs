@@ -1,0 +1,10 @@
+namespace ELDARO.NSA005.Controller.@base
+{
+
+    /// <summary>
+    /// Empty base class; it declares no members.
+    /// </summary>
+    public class KyItemBaseController
+    {
+    }
+}

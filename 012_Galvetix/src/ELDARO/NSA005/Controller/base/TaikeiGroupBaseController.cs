@@ -1,0 +1,7 @@
+namespace ELDARO.NSA005.Controller.@base
+{
+
+    public class TaikeiGroupBaseController
+    {
+    }
+}

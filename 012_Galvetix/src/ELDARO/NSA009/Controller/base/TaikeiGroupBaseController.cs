@@ -1,0 +1,9 @@
+namespace ELDARO.NSA009.Controller.@base
+{
+    /// <summary>
+    /// 体系グループの基本コントローラです。
+    /// </summary>
+    public class TaikeiGroupBaseController
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Galvetix.Utility.Base;
+using Galvetix.Utility.Provider.Common;
+using Galvetix.KyModel;
+using Ns.Common;
+
+namespace Galvetix.KyController
+{
+    /// <summary>
+    /// Adds no members; every operation comes from QcaMstBaseController.
+    /// </summary>
+    public class QcaMstController : QcaMstBaseController
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// コードマスターモデル[CodeMasterModel]
+    /// </summary>
+    public class CodeMasterModel : CodeMasterBaseModel
+    {
+    }
+}

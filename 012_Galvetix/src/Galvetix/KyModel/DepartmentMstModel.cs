@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 部門マスタモデル[DepartmentMstModel]
+    /// </summary>
+    public class DepartmentMstModel : DepartmentMstBaseModel
+    {
+    }
+}

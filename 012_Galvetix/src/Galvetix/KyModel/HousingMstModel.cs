@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 住居マスタモデル[HousingMstModel]
+    /// </summary>
+    public class HousingMstModel : HousingMstBaseModel
+    {
+    }
+}

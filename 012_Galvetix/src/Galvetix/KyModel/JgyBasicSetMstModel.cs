@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 事業所基本マスタモデル[JgyBasicSetMstModel]
+    /// </summary>
+    public class JgyBasicSetMstModel : JgyBasicSetMstBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 事業所マスタモデル[JgyMasterModel]
+    /// </summary>
+    public class JgyMasterModel : JgyMasterBaseModel
+    {
+    }
+}

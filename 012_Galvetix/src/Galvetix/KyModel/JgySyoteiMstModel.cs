@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 事業所別所定マスタモデル[JgySyoteiMstModel]
+    /// </summary>
+    public class JgySyoteiMstModel : JgySyoteiMstBaseModel
+    {
+    }
+}

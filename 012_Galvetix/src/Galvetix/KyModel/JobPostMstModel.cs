@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 役職マスタモデル[JobPostMstModel]
+    /// </summary>
+    public class JobPostMstModel : JobPostMstBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算個別コメントモデル[KyDataCommentModel]
+    /// </summary>
+    public class KyDataCommentModel : KyDataCommentBaseModel
+    {
+    }
+}

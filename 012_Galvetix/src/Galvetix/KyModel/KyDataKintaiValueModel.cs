@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算勤怠明細データ[KyDataKintaiValueModel]
+    /// </summary>
+    public class KyDataKintaiValueModel : KyDataKintaiValueBaseModel
+    {
+    }
+}

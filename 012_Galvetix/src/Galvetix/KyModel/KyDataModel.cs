@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算データモデル[KyDataModel]
+    /// </summary>
+    public class KyDataModel : KyDataBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算支給額データ[KyDataShikyuValueModel]
+    /// </summary>
+    public class KyDataShikyuValueModel : KyDataShikyuValueBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算単価データ[KyDataTankaValueModel]
+    /// </summary>
+    public class KyDataTankaValueModel : KyDataTankaValueBaseModel
+    {
+    }
+}

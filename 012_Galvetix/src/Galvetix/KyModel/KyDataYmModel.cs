@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与計算月次情報データ[KyDataYmModel]
+    /// </summary>
+    public class KyDataYmModel : KyDataYmBaseModel
+    {
+    }
+}

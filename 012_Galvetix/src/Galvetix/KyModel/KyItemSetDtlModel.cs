@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与項目設定明細[KyItemSetDtlModel]
+    /// </summary>
+    public class KyItemSetDtlModel : KyItemSetDtlBaseModel
+    {
+    }
+}

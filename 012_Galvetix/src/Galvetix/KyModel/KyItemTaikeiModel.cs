@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与項目体系データ[KyItemTaikeiModel]
+    /// </summary>
+    public class KyItemTaikeiModel : KyItemTaikeiBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 精皆勤マスタモデル[PerfAttendanceMstModel]
+    /// </summary>
+    public class PerfAttendanceMstModel : PerfAttendanceMstBaseModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 資格マスタモデル[QcaMstModel]
+    /// </summary>
+    public class QcaMstModel : QcaMstBaseModel
+    {
+    }
+}

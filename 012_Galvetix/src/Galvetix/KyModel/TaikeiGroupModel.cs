@@ -1,0 +1,9 @@
+namespace Galvetix.KyModel
+{
+    /// <summary>
+    /// 給与体系グループマスタモデル[TaikeiGroupModel]
+    /// </summary>
+    public class TaikeiGroupModel : TaikeiGroupBaseModel
+    {
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using Newtonsoft.Json;
+
+namespace NSA004.model
+{
+    /// <summary>
+    /// Deduction value row for one person, item and pay month. It has no JSON names, unlike the
+    /// attendance model, so it serialises by property name.
+    /// </summary>
+    public class KyDataKoujyoValueBaseModel
+    {
+        /// <summary>
+        /// 顧客コード
+        /// </summary>
+        public string CustomerId { get; set; }
+
+        /// <summary>
+        /// 事業所SEQ
+        /// </summary>
+        public int 事業所SEQ { get; set; }
+
+        /// <summary>
+        /// 支給計算対象月度
+        /// </summary>
+        public string 支給月度 { get; set; }
+
+        /// <summary>
+        /// 個人のSEQ
+        /// </summary>
+        public int 個人SEQ { get; set; }
+
+        /// <summary>
+        /// 体系グループSEQ
+        /// </summary>
+        public int 体系グループSEQ { get; set; }
+
+        /// <summary>
+        /// 項目SEQ
+        /// </summary>
+        public int 項目SEQ { get; set; }
+
+        /// <summary>
+        /// 項目値
+        /// </summary>
+        public decimal 項目値 { get; set; }
+
+        /// <summary>
+        /// 項目手入力有無
+        /// </summary>
+        public string 項目手入力有無 { get; set; }
+
+        /// <summary>
+        /// 日割り計算有無
+        /// </summary>
+        public string 日割り計算有無 { get; set; }
+
+        /// <summary>
+        /// 作成日時
+        /// </summary>
+        public DateTime 作成日時 { get; set; }
+
+        /// <summary>
+        /// 作成者ID
+        /// </summary>
+        public string 作成者ID { get; set; }
+
+        /// <summary>
+        /// 更新日時
+        /// </summary>
+        public DateTime 更新日時 { get; set; }
+
+        /// <summary>
+        /// 更新者ID
+        /// </summary>
+        public string 更新者ID { get; set; }
+    }
+}

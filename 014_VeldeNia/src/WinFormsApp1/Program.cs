@@ -1,0 +1,20 @@
+using VeldeNia;
+
+namespace WinFormsApp1
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // Runs the message loop until the form closes itself once the transfer finishes.
+            Application.Run(new frmTranfer());
+        }
+    }
+}
