@@ -55,6 +55,9 @@ public class InputManTests
         Assert.Equal("07", num.Text);
         num.Value = -5;
         Assert.Equal("-05", num.Text);
+        num.FieldFormat = "#,##0,,,▲,";           // the format's own grouping comma stays
+        num.Value = -12345;
+        Assert.Equal("▲12,345", num.Text);
     }
 
     [Fact]

@@ -38,7 +38,7 @@ namespace GrapeCity.Win.Editors
             Text = candidate;
             SelectionStart = start + accepted.Length;
             SelectionLength = 0;
-            if (ExitOnLastChar && IsFull) Parent?.SelectNextControl(this, true, true, true, true);
+            if (ExitOnLastChar && IsFull) ((Control)FindForm() ?? Parent)?.SelectNextControl(this, true, true, true, true);
             return true;
         }
 

@@ -96,7 +96,10 @@ namespace GrapeCity.Win.Editors
         internal string FormatValue(decimal? value)
         {
             if (value == null) return "";
-            string[] parts = (_fieldFormat + ",,,,").Split(',');
+            // 後ろの 4 つのカンマが接頭・接尾の区切り（書式自身の桁区切りのカンマは残す）
+            string[] all = _fieldFormat.Split(',');
+            string[] parts = all.Length < 5 ? new[] { _fieldFormat, "", "", "", "" }
+                : new[] { string.Join(",", all, 0, all.Length - 4) }.Concat(all.Skip(all.Length - 4)).ToArray();
             string format = parts[0].Length > 0 ? parts[0] : "#0" + (_negativeLength > 0 ? "." + new string('0', _negativeLength) : "");
             decimal v = Math.Round(value.Value, _negativeLength, MidpointRounding.AwayFromZero);
             if (v >= 0) return parts[1] + v.ToString(format, CultureInfo.InvariantCulture) + parts[2];
