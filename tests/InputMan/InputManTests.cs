@@ -136,3 +136,28 @@ public class InputManTests
         Assert.Equal("01", combo.SelectedValue);
     }
 }
+
+public class GcShortcutTests
+{
+    private static void Press(Control control, Keys keys) =>
+        typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(control, new object[] { new KeyEventArgs(keys) });
+
+    [Fact]
+    public void EnterAndShiftEnterMoveTheFocus()
+    {
+        using var form = new Form();
+        var boxes = new[] { new CheckBox(), new CheckBox(), new CheckBox() };
+        form.Controls.AddRange(boxes);
+        var shortcut = new GcShortcut();
+        foreach (var box in boxes)
+            shortcut.SetShortcuts(box, new ShortcutCollection { { Keys.Enter, shortcut, "NextControl" }, { Keys.Shift | Keys.Enter, shortcut, "PreviousControl" } });
+        form.Show();
+        boxes[1].Focus();
+
+        Press(boxes[1], Keys.Enter);
+        Assert.True(boxes[2].Focused);
+        Press(boxes[2], Keys.Shift | Keys.Enter);
+        Assert.True(boxes[1].Focused);
+    }
+}

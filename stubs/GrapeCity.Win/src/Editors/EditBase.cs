@@ -29,9 +29,17 @@ namespace GrapeCity.Win.Editors
             string text = Text;
             int start = Math.Min(SelectionStart, text.Length);
             int length = Math.Min(SelectionLength, text.Length - start);
-            if (length == 0 && Overwrite) length = Math.Min(input.Length, text.Length - start);
+            bool overwrite = length == 0 && Overwrite;
+            if (overwrite) length = Math.Min(input.Length, text.Length - start);
             string rest = text.Remove(start, length);
             string accepted = FilterInput(input, rest, start);
+            if (overwrite && accepted.Length < length)
+            {
+                // 上書きは入る文字数だけ置き換える
+                length = accepted.Length;
+                rest = text.Remove(start, length);
+                accepted = FilterInput(accepted, rest, start);
+            }
             if (accepted.Length == 0) return false;
             string candidate = rest.Insert(start, accepted);
             if (!AcceptText(candidate)) return false;

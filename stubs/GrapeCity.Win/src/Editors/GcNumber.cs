@@ -168,7 +168,7 @@ namespace GrapeCity.Win.Editors
             {
                 char c = CharRules.ToHalf(typed);
                 if (c == 'ー' || c == '−') c = '-';
-                if (char.IsDigit(c) || c == '.' || (c == '-' && NegativeAllowed)) sb.Append(c);
+                if ((c >= '0' && c <= '9') || c == '.' || (c == '-' && NegativeAllowed)) sb.Append(c);
             }
             return sb.ToString();
         }

@@ -50,7 +50,7 @@ namespace GrapeCity.Win.Editors
         }
 
         /// <summary>キーに割り当てた動作を行う。行えば true。</summary>
-        internal bool Run(Control control, (Keys Key, object Target, string Action) item)
+        private bool Run(Control control, (Keys Key, object Target, string Action) item)
         {
             if (item.Target != this) return false;
             bool forward = item.Action == "NextControl";
