@@ -84,6 +84,12 @@ namespace Tests.Spread
             sp.Down(p.X, p.Y);
             Assert.Null(sheet.Cells[1, 1].Value);
             Assert.Equal(1, sheet.ActiveRowIndex);
+
+            // screens that toggle the check box in their CellClick handler get exactly one toggle
+            sp.CellClick += (s, e) => sheet.Cells[e.Row, e.Column].Value = !((bool?)sheet.Cells[e.Row, e.Column].Value).GetValueOrDefault();
+            p = CellPoint(0, 1);
+            sp.Down(p.X, p.Y);
+            Assert.Equal(true, sheet.Cells[0, 1].Value);
         }
 
         [Fact]

@@ -299,7 +299,12 @@ namespace FarPoint.Win.Spread
             var cols = VisibleColumns(s);
             for (int i = leftColumn, x = area.X; i < cols.Count && x < area.Right; x += (int)s.columnList[cols[i]].Width, i++)
                 if (px >= x && px < x + (int)s.columnList[cols[i]].Width) { column = cols[i]; break; }
-            if (py >= 0 && py < area.Y) return (0, column, column >= 0);
+            if (py >= 0 && py < area.Y)
+            {
+                for (int hr = 0, y = 0; hr < s.ColumnHeader.rowList.Count; y += (int)s.ColumnHeader.rowList[hr].Height, hr++)
+                    if (py < y + (int)s.ColumnHeader.rowList[hr].Height) { row = hr; break; }
+                return (row, column, column >= 0);
+            }
             var rows = VisibleRows(s);
             for (int i = topRow, y = area.Y; i < rows.Count && y < area.Bottom; y += (int)s.rowList[rows[i]].Height, i++)
                 if (py >= y && py < y + (int)s.rowList[rows[i]].Height) { row = rows[i]; break; }
@@ -363,10 +368,14 @@ namespace FarPoint.Win.Spread
                         var r = new Rectangle(x, y, (int)col.Width, h);
                         using (var b = new SolidBrush(headerBack)) g.FillRectangle(b, r);
                         g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
-                        var v = last ? col.Label : Convert.ToString(s.ColumnHeader.rowList[hr].GetValue(col));
+                        var hc = s.ColumnHeader.Cells[hr, cols[i]];
+                        if (!hc.BackColor.IsEmpty) using (var b = new SolidBrush(hc.BackColor)) g.FillRectangle(b, r);
+                        if (hc.Border is ComplexBorder hb) DrawBorder(g, r, hb);
+                        if (hc.CellType is CheckBoxCellType hct) { hct.Paint(g, r, hc.Value, Font, ForeColor, CellHorizontalAlignment.Center); continue; }
+                        var v = last ? col.Label : hc.Text;
                         if (last && col.SortIndicator != SortIndicator.None) v += col.SortIndicator == SortIndicator.Ascending ? " ▲" : " ▼";
                         var wrap = (s.ColumnHeader.DefaultStyle.Renderer as EnhancedColumnHeaderRenderer)?.WordWrap ?? true;
-                        TextRenderer.DrawText(g, v, Font, r, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.EndEllipsis));
+                        TextRenderer.DrawText(g, v, hc.Font ?? Font, r, hc.ForeColor.IsEmpty ? ForeColor : hc.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.EndEllipsis));
                     }
                     y += h;
                 }
@@ -446,9 +455,11 @@ namespace FarPoint.Win.Spread
             var (row, column, header) = CellAt(e.X, e.Y);
             if (column < 0 || row < 0) return;
             var args = new CellClickEventArgs(s, row, column, e.X, e.Y, e.Button, header, false);
+            var before = header ? null : s.Cells[row, column].Value;
             OnCellClick(args);
-            if (args.Cancel || header) return;
-            ClickCell(row, column);
+            if (args.Cancel || header || row >= s.RowCount || column >= s.ColumnCount) return;
+            // A handler that already changed the clicked cell (screens toggle their check boxes themselves) has handled the click.
+            ClickCell(row, column, !Equals(before, s.Cells[row, column].Value));
         }
 
         private void ClickTab(int px)
@@ -461,7 +472,7 @@ namespace FarPoint.Win.Spread
         }
 
         /// <summary>What a click on a cell does after CellClick: make it active, select it, toggle a check box, press a button.</summary>
-        internal void ClickCell(int row, int column)
+        internal void ClickCell(int row, int column, bool valueHandled)
         {
             var s = ActiveSheet;
             var cell = s.Cells[row, column];
@@ -469,7 +480,7 @@ namespace FarPoint.Win.Spread
             MoveActiveCell(row, column);
             var ct = cell.CellType;
             bool canChange = s.OperationMode == OperationMode.Normal && !cell.Locked;
-            if (ct is CheckBoxCellType && canChange)
+            if (ct is CheckBoxCellType && canChange && !valueHandled)
             {
                 cell.Value = !CheckBoxCellType.IsChecked(cell.Value);
                 ButtonClicked?.Invoke(this, new EditorNotifyEventArgs(s, null, row, column));
