@@ -29,7 +29,7 @@ namespace ActiveReportsSample.Views
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDataSourceEdit));
-            this.spEditTable = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, resources.GetObject("resource1"));
+            this.spEditTable = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, null);
             this.spEditTable_Sheet1 = this.spEditTable.GetSheet(0);
             this.btnSave = new GrapeCity.Win.Buttons.GcButton();
             this.btnCancel = new GrapeCity.Win.Buttons.GcButton();

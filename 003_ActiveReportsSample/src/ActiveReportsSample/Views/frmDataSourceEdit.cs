@@ -150,7 +150,7 @@ namespace ActiveReportsSample.Views
             var bookList = new List<DataTable>();
             try
             {
-                ActiveReportsCommon.GetSubReportListFromPageReport(pr);
+                if (pr != null) ActiveReportsCommon.GetSubReportListFromPageReport(pr);
 
                 foreach (FarPoint.Win.Spread.SheetView sheettag in spEditTable.Sheets)
                 {
@@ -159,7 +159,7 @@ namespace ActiveReportsSample.Views
                     // Sheet names equal data set names, so a name match decides where a sheet is
                     // saved. A subreport data set that shares a name with a main report data set
                     // is saved as a main one.
-                    for (int i = 0; i <= (pr.Report.DataSets.Count - 1); i++)
+                    for (int i = 0; pr != null && i <= (pr.Report.DataSets.Count - 1); i++)
                     {
                         if (pr.Report.DataSets[i].Name == sheettag.SheetName)
                         {

@@ -1,4 +1,3 @@
-using ActiveReportsSample.Utillity;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document;
 using GrapeCity.ActiveReports.Printing;

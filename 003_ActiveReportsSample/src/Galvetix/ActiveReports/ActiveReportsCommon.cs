@@ -10,6 +10,7 @@ using GrapeCity.ActiveReports.Export.Image.Page.Renderers;
 using GrapeCity.ActiveReports.Export.Image.Page;
 using GrapeCity.ActiveReports.Rendering.IO;
 using GrapeCity.ActiveReports.SectionReportModel;
+using TextBox = GrapeCity.ActiveReports.SectionReportModel.TextBox;
 using GrapeCity.ActiveReports.Printing;
 using GrapeCity.ActiveReports.Viewer.Win;
 using System;
@@ -505,6 +506,9 @@ namespace Galvetix.ActiveReports
                         //emf
                         case ImageType.EMF:
                             imageSettings.ImageType = ImageType.EMF;
+                            break;
+                        case ImageType.TIFF:
+                            imageSettings.ImageType = ImageType.TIFF;
                             break;
                     }
                     //Img出力拡張機能を作成

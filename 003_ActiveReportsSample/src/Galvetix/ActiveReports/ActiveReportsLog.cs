@@ -1,10 +1,8 @@
 using System;
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Design.Win;
 using GrapeCity.ActiveReports.Export.Pdf;
 using System.IO;
 using System.Windows.Forms;
-using FarPoint.Win.Spread;
 
 namespace Galvetix.ActiveReports
 {
@@ -132,7 +130,8 @@ namespace Galvetix.ActiveReports
         public static string GetLogDirectory(DateTime accessDt)
         {
             //const前提は変える事も可能
-            string returnString = constLogPath;
+            // constLogPath is a Windows path; elsewhere (Mono) the same folder is kept under the local application data.
+            string returnString = Path.DirectorySeparatorChar == '\\' ? constLogPath : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "work", "次世代ログ");
 
             // Logs are grouped into one folder per year; the daily file name carries the full
             // date.

@@ -20,7 +20,7 @@ namespace test.Views
 
         private void btnSuccess_Click(object sender, EventArgs e)
         {
-            if (PrintCommon.SetDefaultPrinter(ddlPrinterName.SelectedText))
+            if (PrintCommon.SetDefaultPrinter(ddlPrinterName.Text))
             {
                 MessageBox.Show("設定を保存しました。");
                 // フォームを破却

@@ -152,7 +152,6 @@ namespace test.Views
             // gcLabel9
             // 
             this.gcLabel9.AutoSize = true;
-            this.gcLabel9.LiveSetting = System.Windows.Forms.Automation.AutomationLiveSetting.Polite;
             this.gcLabel9.Location = new System.Drawing.Point(325, 40);
             this.gcLabel9.Name = "gcLabel9";
             this.gcLabel9.Size = new System.Drawing.Size(28, 20);

@@ -51,7 +51,7 @@ namespace test.Views
                                     // as "down,right" in mm, as written on save, and not from the
                                     // page margins. A tag without a comma is ignored, so both
                                     // values stay 0.
-                                    tagValue = report.Sections["Detail"].Tag.ToString().Split(",");
+                                    tagValue = report.Sections["Detail"].Tag.ToString().Split(',');
                                 }
                                 break;
                             }
@@ -236,7 +236,7 @@ namespace test.Views
                             {
                                 // 値は負の場合  
                                 report.PageSettings.Margins.Top = PrintCommon.ConvertInch_mm(0);
-                                report.PageSettings.Margins.Bottom = PrintCommon.ConvertInch_mm(udAfterDown.Value);
+                                report.PageSettings.Margins.Bottom = PrintCommon.ConvertInch_mm(Math.Abs(udAfterDown.Value));
                             }
 
                             // A positive right offset sets the left margin and any other value
@@ -257,7 +257,7 @@ namespace test.Views
                             {
                                 // 値は負の場合  
                                 report.PageSettings.Margins.Left = PrintCommon.ConvertInch_mm(0);
-                                report.PageSettings.Margins.Right = PrintCommon.ConvertInch_mm(udAfterRight.Value);
+                                report.PageSettings.Margins.Right = PrintCommon.ConvertInch_mm(Math.Abs(udAfterRight.Value));
                             }
 
                             // タグを値を設定する
