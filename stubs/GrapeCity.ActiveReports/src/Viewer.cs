@@ -37,12 +37,28 @@ namespace GrapeCity.ActiveReports.Viewer.Win
         public int Width { get => host.Width; set => host.Width = value; }
     }
 
+    /// <summary>Shows one page image at its own size.</summary>
+    sealed class Canvas : Control
+    {
+        Image? image;
+        public Canvas() { DoubleBuffered = true; BackColor = Color.White; }
+        public Image? Image
+        {
+            get => image;
+            set { image = value; Size = value?.Size ?? Size.Empty; Invalidate(); }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (image != null) e.Graphics.DrawImage(image, new Rectangle(Point.Empty, image.Size));
+        }
+    }
+
     public class Viewer : UserControl
     {
-        readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+        readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly ListBox pages = new ListBox { Dock = DockStyle.Left, Width = 200, IntegralHeight = false };
         readonly Panel view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
-        readonly PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(8, 8) };
+        readonly Canvas picture = new Canvas { Location = new Point(8, 8) };
         readonly ToolStripComboBox zoomBox = new ToolStripComboBox { Name = "CurrentZoom", Width = 70 };
         readonly ToolStripTextBox pageBox = new ToolStripTextBox { Name = "Current", Width = 60 };
         Func<RenderedDocument>? source;
@@ -97,7 +113,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 
         public Toolbar Toolbar { get; }
         public Sidebar Sidebar { get; }
-        public Color PagesBackColor { get => view.BackColor; set => view.BackColor = value; }
+        public Color PagesBackColor { get => view.BackColor; set => view.BackColor = Color.FromArgb(255, value); }
         public int PreviewPages { get; set; }
 
         /// <summary>Raised once the loaded document's pages are shown.</summary>
@@ -138,10 +154,11 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 
         void ShowPage()
         {
-            picture.Image?.Dispose();
+            var old = picture.Image;
             picture.Image = document.Pages.Count == 0 ? null : GrapeCity.ActiveReports.Layout.Drawing.PageBitmap(document.Pages[currentPage], (float)(96 * zoom));
+            old?.Dispose();
             pageBox.Text = document.Pages.Count == 0 ? "" : $"{currentPage + 1} / {document.Pages.Count}";
-            zoomBox.Text = $"{Math.Round(zoom * 100)}%";
+            if (zoomBox.SelectedIndex < 0 || zoomBox.Text != $"{Math.Round(zoom * 100)}%") { zoomBox.SelectedIndex = -1; zoomBox.Text = $"{Math.Round(zoom * 100)}%"; }
             if (pages.Items.Count > currentPage && pages.SelectedIndex != currentPage) pages.SelectedIndex = currentPage;
         }
 

@@ -27,7 +27,7 @@ namespace GrapeCity.ActiveReports.Layout
 
         public static Bitmap PageBitmap(RenderedPage page, float dpi)
         {
-            var bmp = new Bitmap(Math.Max(1, (int)(page.Width * dpi)), Math.Max(1, (int)(page.Height * dpi)), PixelFormat.Format24bppRgb);
+            var bmp = new Bitmap(Math.Max(1, (int)(page.Width * dpi)), Math.Max(1, (int)(page.Height * dpi)), PixelFormat.Format32bppArgb);
             bmp.SetResolution(dpi, dpi);
             using (var g = Graphics.FromImage(bmp))
             {
