@@ -28,7 +28,7 @@ namespace GrapeCity.ActiveReports.Design
     /// <summary>One report item as the grid and the property grid show it.</summary>
     internal abstract class DesignItem
     {
-        [ReadOnly(true)] public string Kind { get; protected set; } = "";
+        public abstract string Kind { get; }
         public abstract string Name { get; set; }
         public abstract string Value { get; set; }
         public abstract string Left { get; set; }
@@ -43,6 +43,7 @@ namespace GrapeCity.ActiveReports.Design
     {
         readonly XmlElement e;
         public RdlItem(XmlElement element) { e = element; Kind = element.LocalName; }
+        public override string Kind { get; }
         string Get(string n) => Document.Rdl.Text(e, n) ?? "";
         void Set(string n, string v)
         {
@@ -64,6 +65,7 @@ namespace GrapeCity.ActiveReports.Design
         readonly Section section;
         readonly ARControl c;
         public SectionItem(Section section, ARControl control) { this.section = section; c = control; Kind = section.Name + "." + (control is Label ? "Label" : "TextBox"); }
+        public override string Kind { get; }
         static string F(float v) => v.ToString(System.Globalization.CultureInfo.InvariantCulture);
         static float P(string v) => float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : 0;
         public override string Name { get => c.Name; set => c.Name = value; }
@@ -94,6 +96,10 @@ namespace GrapeCity.ActiveReports.Design
 
         public Designer()
         {
+            grid.AutoGenerateColumns = false;
+            // Columns in the items' own property order (Mono's grid fills cells by that order).
+            foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(items))
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = p.Name, DataPropertyName = p.Name, HeaderText = p.Name, Width = p.Name == "Value" ? 320 : 90 });
             grid.DataSource = items;
             layoutPage.Controls.Add(grid);
             previewPage.Controls.Add(preview);
