@@ -46,10 +46,13 @@ namespace GrapeCity.ActiveReports.Printing
         public static bool Print(RenderedDocument doc, Printer printer, bool showDialog)
         {
             var pd = new System.Drawing.Printing.PrintDocument { DocumentName = doc.Name };
-            if (!string.IsNullOrEmpty(printer.PrinterName)) pd.PrinterSettings.PrinterName = printer.PrinterName;
             bool valid;
-            try { valid = pd.PrinterSettings.IsValid && System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0; }
-            catch (Exception) { valid = false; }
+            try
+            {
+                if (!string.IsNullOrEmpty(printer.PrinterName)) pd.PrinterSettings.PrinterName = printer.PrinterName;
+                valid = pd.PrinterSettings.IsValid && System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
+            }
+            catch (Exception) { valid = false; } // no printing system (e.g. no CUPS under Mono)
             if (!valid) return Spool(doc, printer.PrinterName);
 
             if (showDialog)
