@@ -200,8 +200,9 @@ namespace GrapeCity.ActiveReports.Document
                     (f, ds) => { var r = FirstRow(string.IsNullOrEmpty(ds) ? null : ds); return Layout.Data.Field(r, Column(r, f)); },
                     page, pages);
 
-            /// <summary>The text cells of the items under <paramref name="items"/>, evaluated on one row.</summary>
-            public List<Cell> Cells(XmlElement? items, float left, float top, DataRow? row, int page = 0, int pages = 0)
+            /// <summary>The text cells of the items under <paramref name="items"/>, evaluated on one row. A list nested in a
+            /// list of another data set shows that data set's row of the same position (<paramref name="rowIndex"/>).</summary>
+            public List<Cell> Cells(XmlElement? items, float left, float top, DataRow? row, int page = 0, int pages = 0, int rowIndex = 0)
             {
                 var cells = new List<Cell>();
                 foreach (var item in Rdl.Items(items))
@@ -214,8 +215,11 @@ namespace GrapeCity.ActiveReports.Document
                             Width = Units.ToInches(Rdl.Text(item, "Width"), 1), Height = Units.ToInches(Rdl.Text(item, "Height"), 0.25f),
                             Text = Layout.Data.Format(Value(item, row, page, pages), Rdl.Text(Rdl.Child(item, "Style"), "Format")),
                         });
+                    else if (item.LocalName == "List" && row != null && Table(Rdl.Text(item, "DataSetName")) is DataTable other && other != row.Table)
+                        cells.AddRange(Cells(Rdl.Child(item, "ReportItems"), l, t, rowIndex < other.Rows.Count ? other.Rows[rowIndex] : null, page, pages, rowIndex)
+                                       .Where(c => rowIndex < other.Rows.Count));
                     else
-                        cells.AddRange(Cells(Rdl.Child(item, "ReportItems"), l, t, row, page, pages));
+                        cells.AddRange(Cells(Rdl.Child(item, "ReportItems"), l, t, row, page, pages, rowIndex));
                 }
                 return cells;
             }
@@ -232,9 +236,9 @@ namespace GrapeCity.ActiveReports.Document
                         case "List":
                             var table = Table(Rdl.Text(item, "DataSetName"));
                             var rows = table?.Rows.Cast<DataRow>().ToList() ?? new List<DataRow>();
-                            foreach (var row in rows)
+                            for (int r = 0; r < rows.Count; r++)
                             {
-                                var used = p.PlaceBlock(t + shift, h, Cells(Rdl.Child(item, "ReportItems"), l, 0, row));
+                                var used = p.PlaceBlock(t + shift, h, Cells(Rdl.Child(item, "ReportItems"), l, 0, rows[r], 0, 0, r));
                                 shift = used - t + h;
                             }
                             shift -= h;
