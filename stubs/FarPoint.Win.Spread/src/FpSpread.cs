@@ -162,7 +162,9 @@ namespace FarPoint.Win.Spread
 
         /// <summary>
         /// Designer form. <paramref name="layout"/> is the form's .resx entry: null, or a string of sheet
-        /// definitions separated by "|", each "Name" optionally followed by ";ColumnCount=n;RowCount=n".
+        /// definitions separated by "|", each a sheet name followed by optional ";Key=value" parts:
+        /// ColumnCount=n, RowCount=n, Labels=a,b,c (column header texts; sets the column count) and
+        /// CheckBoxes=i,j (columns whose cells and header cell are check boxes).
         /// </summary>
         public FpSpread(LegacyBehaviors legacyBehaviors, object layout) : this()
         {
@@ -173,10 +175,22 @@ namespace FarPoint.Win.Spread
                 var sheet = new SheetView { SheetName = parts[0].Length > 0 ? parts[0] : "Sheet" + (Sheets.Count + 1) };
                 foreach (var p in parts.Skip(1).Where(p => p.Contains('=')))
                 {
-                    var kv = p.Split('=');
-                    int n = int.Parse(kv[1], CultureInfo.InvariantCulture);
-                    if (kv[0] == "ColumnCount") sheet.ColumnCount = n;
-                    else if (kv[0] == "RowCount") sheet.RowCount = n;
+                    string key = p.Substring(0, p.IndexOf('=')).Trim(), value = p.Substring(p.IndexOf('=') + 1);
+                    var items = value.Split(',').Select(v => v.Trim()).ToArray();
+                    switch (key)
+                    {
+                        case "ColumnCount": sheet.ColumnCount = int.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "RowCount": sheet.RowCount = int.Parse(value, CultureInfo.InvariantCulture); break;
+                        case "Labels":
+                            sheet.ColumnCount = Math.Max(sheet.ColumnCount, items.Length);
+                            for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].Label = items[i];
+                            break;
+                        case "CheckBoxes":
+                            foreach (var i in items.Select(v => int.Parse(v, CultureInfo.InvariantCulture)))
+                                sheet.Columns[i].CellType = sheet.ColumnHeader.Cells[0, i].CellType = new CheckBoxCellType();
+                            break;
+                        default: throw new FormatException("unknown grid layout key " + key);
+                    }
                 }
                 Sheets.Add(sheet);
             }

@@ -171,7 +171,7 @@ namespace FarPoint.Win.Spread
                     columnList.Clear();
                     ColumnHeader.ClearCells();
                     foreach (DataColumn dc in boundView.Table.Columns)
-                        columnList.Add(new Column(this) { DataField = dc.ColumnName });
+                        columnList.Add(new Column(this) { DataField = dc.ColumnName, CellType = dc.DataType == typeof(bool) ? new CheckBoxCellType() : null });
                 }
                 if (boundView != null) boundView.ListChanged += BoundListChanged;
                 LoadBoundRows();
