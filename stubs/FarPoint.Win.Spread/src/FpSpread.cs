@@ -471,6 +471,8 @@ namespace FarPoint.Win.Spread
             var args = new CellClickEventArgs(s, row, column, e.X, e.Y, e.Button, header, false);
             var before = header ? null : s.Cells[row, column].Value;
             OnCellClick(args);
+            if (!args.Cancel && header && column < s.ColumnCount && s.Columns[column].AllowAutoSort)
+                s.SortRows(column, s.Columns[column].SortIndicator != SortIndicator.Ascending, true);
             if (args.Cancel || header || row >= s.RowCount || column >= s.ColumnCount) return;
             // A handler that already changed the clicked cell (screens toggle their check boxes themselves) has handled the click.
             ClickCell(row, column, !Equals(before, s.Cells[row, column].Value));

@@ -570,6 +570,8 @@ namespace FarPoint.Win.Spread
         public bool Locked { get; set; }
         public Font Font { get; set; }
         public SortIndicator SortIndicator { get; set; }
+        /// <summary>A click on the column header (not cancelled in CellClick) sorts by this column, toggling the order.</summary>
+        public bool AllowAutoSort { get; set; }
         public float Width { get => width; set { width = value; sheet.Changed(); } }
         public bool Visible { get => visible; set { visible = value; sheet.Changed(); } }
         public Color BackColor { get => backColor ?? Color.Empty; set { backColor = value; sheet.Changed(); } }
