@@ -19,8 +19,8 @@ namespace ValbeTo.Util
             using var response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead);
             response.EnsureSuccessStatusCode();
 
-            await using var stream = await response.Content.ReadAsStreamAsync();
-            await using var fileStream = new FileStream(destination, FileMode.Create, FileAccess.Write, FileShare.None);
+            using var stream = await response.Content.ReadAsStreamAsync();
+            using var fileStream = new FileStream(destination, FileMode.Create, FileAccess.Write, FileShare.None);
             await stream.CopyToAsync(fileStream);
         }
 

@@ -19,8 +19,8 @@ namespace ValbeTo.Util
         public static async Task<string> ComputeHashAsync(string filePath)
         {
             using var sha256 = SHA256.Create();
-            await using var stream = File.OpenRead(filePath);
-            byte[] hashBytes = await sha256.ComputeHashAsync(stream);
+            using var stream = File.OpenRead(filePath);
+            byte[] hashBytes = await Task.Run(() => sha256.ComputeHash(stream));
             // For example, bytes AB-01 become "ab01", so the result is lowercase hex with no
             // separators.
             return BitConverter.ToString(hashBytes).Replace("-", "").ToLower();

@@ -29,7 +29,7 @@ namespace ValbeTo.Util
 
                 foreach (var dir in dirs)
                 {
-                    var ver = new Version(Path.GetRelativePath(localRoot, dir));
+                    var ver = new Version(Path.GetFileName(dir));
                     // Only folders strictly newer than the current version are read; for current
                     // 1.2, folder 1.2 is skipped and 1.10 is included.
                     if (current.CompareTo(ver) < 0)
@@ -39,7 +39,7 @@ namespace ValbeTo.Util
                         {
                             try
                             {
-                                string json = await File.ReadAllTextAsync(jsonPath);
+                                string json = await Task.Run(() => File.ReadAllText(jsonPath));
                                 var record = JsonSerializer.Deserialize<VersionRecord>(json);
                                 if (record != null)
                                 {
