@@ -1,0 +1,113 @@
+// Stand-in for Microsoft.Data.SqlClient.SqlCommand / SqlParameterCollection / SqlParameter (SQL Server): runs
+// the T-SQL text on the local PostgreSQL through Npgsql after TSqlRewriter has turned the forms PostgreSQL
+// lacks into its own. Values go untyped (as text of type "unknown"), so the server coerces them to the column
+// or operator they meet, as SQL Server converts a parameter implicitly.
+using System.Data.Common;
+using System.Globalization;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace Microsoft.Data.SqlClient;
+
+public sealed class SqlCommand : IDisposable
+{
+    readonly SqlConnection _connection;
+    NpgsqlCommand? _prepared;
+
+    internal SqlCommand(SqlConnection connection) => _connection = connection;
+
+    public string CommandText { get; set; } = string.Empty;
+
+    public SqlTransaction? Transaction { get; set; }
+
+    /// <summary>Seconds; 30 as in SQL Server.</summary>
+    public int CommandTimeout { get; set; } = 30;
+
+    public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
+
+    public async Task<DbDataReader> ExecuteReaderAsync()
+    {
+        try { return await Prepare().ExecuteReaderAsync(); }
+        catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
+    }
+
+    public async Task<int> ExecuteNonQueryAsync()
+    {
+        try { return await Prepare().ExecuteNonQueryAsync(); }
+        catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
+    }
+
+    /// <summary>A fresh Npgsql command each run, so a retried command starts clean.</summary>
+    internal NpgsqlCommand Prepare()
+    {
+        _prepared?.Dispose();
+        var cmd = _connection.Inner.CreateCommand();
+        cmd.CommandText = TSqlRewriter.Rewrite(CommandText);
+        cmd.CommandTimeout = CommandTimeout;
+        cmd.Transaction = Transaction?.Inner;
+        foreach (var p in Parameters.Items)
+            cmd.Parameters.Add(ToUntyped(p));
+        return _prepared = cmd;
+    }
+
+    static NpgsqlParameter ToUntyped(SqlParameter p)
+    {
+        var name = p.ParameterName.TrimStart('@');
+        var value = p.Value;
+        if (value is byte[] bytes)
+            return new NpgsqlParameter(name, NpgsqlDbType.Bytea) { Value = bytes };
+        return new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = ToText(value) };
+    }
+
+    /// <summary>The value as SQL Server would write it when converting it to text.</summary>
+    static object ToText(object? value)
+    {
+        switch (value)
+        {
+            case null:
+            case DBNull:
+                return DBNull.Value;
+            case string s:
+                return s;
+            case DateTime dt:
+                return dt.ToString("yyyy-MM-dd HH:mm:ss.FFFFFF", CultureInfo.InvariantCulture);
+            case DateTimeOffset dto:
+                return dto.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFzzz", CultureInfo.InvariantCulture);
+            case bool b:
+                return b ? "1" : "0";
+            case Enum e:
+                return Convert.ToInt64(e).ToString(CultureInfo.InvariantCulture);
+            case IFormattable f:
+                return f.ToString(null, CultureInfo.InvariantCulture);
+            default:
+                return value.ToString() ?? "";
+        }
+    }
+
+    public void Dispose() => _prepared?.Dispose();
+}
+
+public sealed class SqlParameterCollection
+{
+    internal readonly List<SqlParameter> Items = new List<SqlParameter>();
+
+    public SqlParameter AddWithValue(string parameterName, object value)
+    {
+        var p = new SqlParameter(parameterName, value);
+        Items.Add(p);
+        return p;
+    }
+}
+
+public sealed class SqlParameter
+{
+    public SqlParameter(string parameterName, object value)
+    {
+        ParameterName = parameterName;
+        Value = value;
+    }
+
+    public string ParameterName { get; set; }
+
+    public object Value { get; set; }
+}

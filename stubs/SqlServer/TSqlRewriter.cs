@@ -1,0 +1,130 @@
+// Part of the stand-in for Microsoft.Data.SqlClient (SQL Server): turns the T-SQL forms that the project's SQL
+// uses and PostgreSQL lacks into PostgreSQL. Functions that PostgreSQL can be given (GETDATE, SYSDATETIME,
+// ISNULL, REPLICATE, DATEADD, the text + text operator …) are in db/schema.sql; only what the parser itself
+// would refuse is rewritten here. Text inside string literals, quoted names and comments is never touched.
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Data.SqlClient;
+
+internal static class TSqlRewriter
+{
+    const RegexOptions Opt = RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant;
+
+    // DATEADD(MINUTE, …): the unit is a bare word, which PostgreSQL would read as a column.
+    static readonly Regex DateAdd = new Regex(@"\bDATEADD\s*\(\s*(\w+)\s*,", Opt);
+    // CONVERT(VARCHAR(8), …[, style]): the target type is a type name, not a value.
+    static readonly Regex ConvertTo = new Regex(@"\bCONVERT\s*\(\s*(N?(?:VAR)?CHAR(?:\s*\(\s*\d+\s*\))?)\s*,", Opt);
+    // SELECT TOP n … → SELECT … LIMIT n (a TOP of the outer SELECT).
+    static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", Opt);
+    // MERGE table … → MERGE INTO table …
+    static readonly Regex MergeWithoutInto = new Regex(@"^(\s*MERGE)\s+(?!INTO\b)", Opt);
+    // INSERT … OUTPUT INSERTED.c1, INSERTED.c2 VALUES … → INSERT … VALUES … RETURNING c1, c2
+    static readonly Regex OutputInserted = new Regex(@"\bOUTPUT\s+(INSERTED\.\w+(?:\s*,\s*INSERTED\.\w+)*)", Opt);
+    // UPDATE a SET … FROM t AS a JOIN … WHERE … (T-SQL update through a join)
+    static readonly Regex UpdateAlias = new Regex(@"^\s*UPDATE\s+(\w+)\s+SET\s+(.*?)\s+FROM\s+(\w+)\s+(?:AS\s+)?(\w+)\b(.*)$", Opt);
+    // DELETE a FROM t AS a JOIN … WHERE … (T-SQL delete through a join)
+    static readonly Regex DeleteAlias = new Regex(@"^\s*DELETE\s+(?!FROM\b)(\w+)\s+FROM\s+(\w+)\s+(?:AS\s+)?(\w+)\b(.*)$", Opt);
+    static readonly Regex TrailingSemicolon = new Regex(@"[\s;]*$", Opt);
+    static readonly Regex Masked = new Regex("\u0001(\\d+)\u0001");
+
+    public static string Rewrite(string sql)
+    {
+        var literals = new List<string>();
+        var code = Mask(sql ?? string.Empty, literals);
+
+        code = DateAdd.Replace(code, m => "dateadd('" + m.Groups[1].Value.ToLowerInvariant() + "',");
+        code = ConvertTo.Replace(code, m => "tsql_convert('" + m.Groups[1].Value.ToLowerInvariant() + "',");
+        code = MergeWithoutInto.Replace(code, "$1 INTO ");
+
+        var top = Top.Match(code);
+        if (top.Success)
+            code = AppendAtEnd(Top.Replace(code, "$1"), "LIMIT " + top.Groups[2].Value);
+
+        var output = OutputInserted.Match(code);
+        if (output.Success)
+        {
+            var columns = Regex.Replace(output.Groups[1].Value, @"\bINSERTED\.", "", Opt);
+            code = AppendAtEnd(code.Remove(output.Index, output.Length), "RETURNING " + columns);
+        }
+
+        var update = UpdateAlias.Match(code);
+        if (update.Success && Same(update.Groups[1], update.Groups[4]))
+        {
+            string alias = update.Groups[1].Value, table = update.Groups[3].Value;
+            var set = Regex.Replace(update.Groups[2].Value, @"\b" + Regex.Escape(alias) + @"\.(?=\w)", "", Opt);
+            code = $"UPDATE {table} AS {alias} SET {set} WHERE {alias}.ctid IN (SELECT {alias}.ctid FROM {table} AS {alias}{WithoutEnd(update.Groups[5].Value)})";
+        }
+
+        var delete = DeleteAlias.Match(code);
+        if (delete.Success && Same(delete.Groups[1], delete.Groups[3]))
+        {
+            string alias = delete.Groups[1].Value, table = delete.Groups[2].Value;
+            code = $"DELETE FROM {table} AS {alias} WHERE {alias}.ctid IN (SELECT {alias}.ctid FROM {table} AS {alias}{WithoutEnd(delete.Groups[4].Value)})";
+        }
+
+        return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
+    }
+
+    static bool Same(Group a, Group b) => string.Equals(a.Value, b.Value, StringComparison.OrdinalIgnoreCase);
+
+    static string WithoutEnd(string code) => TrailingSemicolon.Replace(code, "");
+
+    static string AppendAtEnd(string code, string clause) => WithoutEnd(code) + "\n" + clause;
+
+    /// <summary>
+    /// Moves string literals, quoted names and comments into <paramref name="literals"/> (leaving a marker), drops
+    /// the N of N'…', and turns the no-break and ideographic spaces that SQL Server takes as blanks into spaces.
+    /// </summary>
+    static string Mask(string sql, List<string> literals)
+    {
+        var code = new StringBuilder(sql.Length);
+        int i = 0;
+        while (i < sql.Length)
+        {
+            char c = sql[i];
+            int end = -1;
+            if (c == '\'' || c == '"')
+            {
+                end = i + 1;
+                while (end < sql.Length)
+                {
+                    if (sql[end] == c)
+                    {
+                        if (end + 1 < sql.Length && sql[end + 1] == c) { end += 2; continue; }
+                        break;
+                    }
+                    end++;
+                }
+                end = Math.Min(end + 1, sql.Length);
+                if (c == '\'' && code.Length > 0 && (code[code.Length - 1] == 'N' || code[code.Length - 1] == 'n')
+                    && (code.Length == 1 || !IsWordChar(code[code.Length - 2])))
+                    code.Length--;
+            }
+            else if (c == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+            {
+                end = sql.IndexOf('\n', i);
+                if (end < 0) end = sql.Length;
+            }
+            else if (c == '/' && i + 1 < sql.Length && sql[i + 1] == '*')
+            {
+                end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                end = end < 0 ? sql.Length : end + 2;
+            }
+
+            if (end >= 0)
+            {
+                code.Append('\u0001').Append(literals.Count).Append('\u0001');
+                literals.Add(sql.Substring(i, end - i));
+                i = end;
+                continue;
+            }
+
+            code.Append(c == '\u00A0' || c == '\u3000' ? ' ' : c);
+            i++;
+        }
+        return code.ToString();
+    }
+
+    static bool IsWordChar(char c) => char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '#' || c == '$';
+}
