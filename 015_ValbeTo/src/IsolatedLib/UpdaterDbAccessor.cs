@@ -50,7 +50,7 @@ namespace ValbeTo.IsolatedLib
             // The command runs on the shared connection, so OpenAsync must have been called first.
             using var cmd = _conn.CreateCommand();
             cmd.CommandText = sql;
-            foreach (var (key, value) in parameters)
+            foreach (var (key, value) in parameters.Select(p => (p.Key, p.Value)))
             {
                 // AddWithValue infers each SQL type from the runtime value; parameters must be
                 // non-null, since a null dictionary throws here.
