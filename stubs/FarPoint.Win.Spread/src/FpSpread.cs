@@ -145,7 +145,7 @@ namespace FarPoint.Win.Spread
         private int topRow, leftColumn;   // first visible row/column (indexes into the visible lists)
         private Control editor;
         private int editRow, editColumn;
-        private bool initializing;
+        private bool initializing, endingEdit;
 
         public FpSpread()
         {
@@ -682,16 +682,25 @@ namespace FarPoint.Win.Spread
         {
             var ed = editor;
             var s = ActiveSheet;
-            if (ed == null || s == null) return;
-            if (commit && editRow < s.RowCount && editColumn < s.ColumnCount)
+            if (ed == null || s == null || endingEdit) return;
+            endingEdit = true;      // EditModeOff handlers may move the focus, which ends the edit again through Leave
+            try
             {
-                var cell = s.Cells[editRow, editColumn];
-                cell.Value = (cell.CellType ?? BaseCellType.Plain).EditorResult(ed);
+                if (commit && editRow < s.RowCount && editColumn < s.ColumnCount)
+                {
+                    var cell = s.Cells[editRow, editColumn];
+                    cell.Value = (cell.CellType ?? BaseCellType.Plain).EditorResult(ed);
+                }
+                EditModeOff?.Invoke(this, EventArgs.Empty);
             }
-            EditModeOff?.Invoke(this, EventArgs.Empty);
-            editor = null;
+            finally
+            {
+                editor = null;
+                endingEdit = false;
+            }
             Controls.Remove(ed);
-            ed.Dispose();
+            // the editor may be ending from inside its own Leave event: dispose it afterwards
+            if (IsHandleCreated) BeginInvoke(new Action(ed.Dispose)); else ed.Dispose();
             Invalidate();
         }
 
