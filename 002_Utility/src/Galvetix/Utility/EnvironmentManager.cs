@@ -1,0 +1,52 @@
+using Microsoft.Identity.Client;
+using Ns.Common.Function;
+
+namespace Galvetix.Utility;
+
+/// <summary>接続先環境の設定（Environment.json の一件）</summary>
+public class EnvironmentInfo : IConfigInfo
+{
+    public string Name { get; set; } = "local";
+    /// <summary>メールOTP API のホスト（"127.0.0.1:7071" など）</summary>
+    public string MailOTP { get; set; } = "127.0.0.1:7071";
+    public string StorageName { get; set; } = "devstoreaccount1";
+    public string ContainerName { get; set; } = "galvetix";
+    public string SystemDbName { get; set; } = "galvetix";
+    public string ServerAddress { get; set; } = "127.0.0.1";
+    /// <summary>Graph の拡張属性名（利用者ID を持つ）</summary>
+    public string CustomPropertyKey { get; set; } = "customerId";
+    /// <summary>サインインのアプリ（クライアント）ID</summary>
+    public string ClientId { get; set; } = "00000000-0000-0000-0000-000000000000";
+    /// <summary>サインインの代わりに使うローカルの利用者（ユーザーID・名前・利用者ID・メール）</summary>
+    public string SignInUserId { get; set; } = "local-user";
+    public string SignInUserName { get; set; } = "ローカル ユーザー";
+    public string SignInCustomerId { get; set; } = "C0001";
+    public string SignInMail { get; set; } = "user@localhost";
+}
+
+/// <summary>
+/// 接続先環境。実行フォルダなどの Environment.json（EnvironmentInfo の JSON 配列）から読み、
+/// 無ければ既定（このマシン 127.0.0.1 の "local"）を使う。
+/// </summary>
+public static class EnvironmentManager
+{
+    private static readonly ConfigProvider<EnvironmentInfo> _config = new("Environment.json");
+
+    static EnvironmentManager()
+    {
+        _config.Initialize(new EnvironmentInfo());
+    }
+
+    public static EnvironmentInfo Current => _config.Current;
+
+    /// <summary>環境を名前で切り替える</summary>
+    public static void Switch(string name) => _config.Switch(name);
+
+    /// <summary>現在の環境のサインイン用クライアント（作るだけでは外部に接続しない）</summary>
+    public static IPublicClientApplication CreateClientApp()
+    {
+        return PublicClientApplicationBuilder.Create(Current.ClientId)
+            .WithRedirectUri("http://localhost")
+            .Build();
+    }
+}
