@@ -9,6 +9,7 @@ if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
+bash scripts/services.sh
 export MONO_IOMAP=all
 dotnet build Galvetix.slnx -nologo -v q
 xvfb-run -a dotnet test tests/Tests.csproj --no-build -nologo

@@ -40,13 +40,13 @@ public class DatabaseHelper : IDisposable
     /// <summary>
     /// An empty string picks a connection string automatically, while a null is used as given.
     /// </summary>
-    public DatabaseHelper(string? connectionString = "", bool isConnectToSystem = false)
+    public DatabaseHelper(string? connectionString = "", bool isSystem = false)
     {
-        isSystemConnection = isConnectToSystem;
+        isSystemConnection = isSystem;
 
         if (connectionString == "")
         {
-            if (isConnectToSystem == false)
+            if (isSystem == false)
             {
                 // The override connection string takes priority over the customer database built
                 // from CustomerDBName.

@@ -24,7 +24,7 @@ namespace Galvetix.Utility.Database.Repository
             var sb = new StringBuilder();
 
             //--------------------- OTP削除 ---------------------//
-            sb.AppendLine("DELETE FROM TwoFactorOtps");
+            sb.AppendLine("DELETE FROM TwoStepOtps");
             // Keeps a one-day grace period: a code that expired 23 hours ago stays, 25 hours ago
             // is removed.
             sb.AppendLine("WHERE ExpiresAt < DATEADD(day, -1, SYSDATETIME())");

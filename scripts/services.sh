@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Starts the local servers that stand in for the cloud ones (see README "Stand-ins"); safe to run again.
+#  - PostgreSQL (in place of Azure SQL / SQL Server, reached through stubs/SqlServer): installs Debian's
+#    postgresql when missing, keeps a cluster in $GALVETIX_PGDATA (outside the repo), listens on 127.0.0.1:5432
+#    (a server already there is reused), and (re)creates database "galvetix" from db/schema.sql + db/seed.sql
+#    whenever the two files have changed since the last load.
+set -euo pipefail
+cd "$(dirname "${BASH_SOURCE[0]}")/.."
+
+PGHOST=127.0.0.1 PGPORT=5432 DBNAME=galvetix
+PGDATA_DIR=${GALVETIX_PGDATA:-/var/tmp/galvetix-pg}
+pgbin() { ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1; }
+if [ -z "$(pgbin)" ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+fi
+PGBIN=$(pgbin)
+# As root the server runs as the postgres user.
+as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+psql_pg() { PGOPTIONS="-c client_min_messages=warning" "$PGBIN/psql" -X -q -v ON_ERROR_STOP=1 -h "$PGHOST" -p "$PGPORT" -U postgres "$@"; }
+
+if ! "$PGBIN/pg_isready" -q -h "$PGHOST" -p "$PGPORT"; then
+  if [ ! -f "$PGDATA_DIR/PG_VERSION" ]; then
+    mkdir -p "$PGDATA_DIR"
+    [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA_DIR"
+    as_pg "$PGBIN/initdb" -D "$PGDATA_DIR" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >/dev/null
+  fi
+  as_pg "$PGBIN/pg_ctl" -D "$PGDATA_DIR" -l "$PGDATA_DIR/server.log" -w \
+    -o "-c listen_addresses=$PGHOST -p $PGPORT -k $PGDATA_DIR" start >/dev/null
+fi
+
+# Programs connect without a user name (SQL Server took the identity from the sign-in token), so the
+# client's default, the login name, needs a role.
+me=$(id -un)
+psql_pg -d postgres -c "DO \$\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = '$me')
+  THEN CREATE ROLE \"$me\" SUPERUSER LOGIN; END IF; END \$\$;"
+
+hash=$(cat db/schema.sql db/seed.sql | sha256sum | cut -c1-64)
+loaded=$(psql_pg -d postgres -At -c "SELECT shobj_description(oid, 'pg_database') FROM pg_database WHERE datname = '$DBNAME'")
+if [ "$loaded" != "$hash" ]; then
+  psql_pg -d postgres -c "DROP DATABASE IF EXISTS $DBNAME WITH (FORCE)" -c "CREATE DATABASE $DBNAME ENCODING 'UTF8' TEMPLATE template0"
+  psql_pg -d "$DBNAME" -f db/schema.sql -f db/seed.sql
+  psql_pg -d postgres -c "COMMENT ON DATABASE $DBNAME IS '$hash'"
+fi
