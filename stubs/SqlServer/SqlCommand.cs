@@ -42,18 +42,24 @@ public sealed class SqlCommand : IDisposable
     {
         _prepared?.Dispose();
         var cmd = _connection.Inner.CreateCommand();
-        cmd.CommandText = TSqlRewriter.Rewrite(CommandText);
+        var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        foreach (var p in Parameters.Items)
+            values[p.ParameterName.TrimStart('@')] = p.Value;
+        cmd.CommandText = TSqlRewriter.Rewrite(CommandText, name =>
+        {
+            if (!values.TryGetValue(name, out var value))
+                return null;
+            var use = "p" + (cmd.Parameters.Count + 1);
+            cmd.Parameters.Add(ToUntyped(use, value));
+            return use;
+        });
         cmd.CommandTimeout = CommandTimeout;
         cmd.Transaction = Transaction?.Inner;
-        foreach (var p in Parameters.Items)
-            cmd.Parameters.Add(ToUntyped(p));
         return _prepared = cmd;
     }
 
-    static NpgsqlParameter ToUntyped(SqlParameter p)
+    static NpgsqlParameter ToUntyped(string name, object value)
     {
-        var name = p.ParameterName.TrimStart('@');
-        var value = p.Value;
         if (value is byte[] bytes)
             return new NpgsqlParameter(name, NpgsqlDbType.Bytea) { Value = bytes };
         return new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = ToText(value) };

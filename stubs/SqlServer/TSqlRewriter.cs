@@ -2,6 +2,8 @@
 // uses and PostgreSQL lacks into PostgreSQL. Functions that PostgreSQL can be given (GETDATE, SYSDATETIME,
 // ISNULL, REPLICATE, DATEADD, the text + text operator …) are in db/schema.sql; only what the parser itself
 // would refuse is rewritten here. Text inside string literals, quoted names and comments is never touched.
+// Each use of a parameter gets a name of its own, so that PostgreSQL reads its type from that one place, as it
+// does for a literal (one @CustomerId can stand beside a varchar column and in a select list).
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -27,12 +29,16 @@ internal static class TSqlRewriter
     static readonly Regex DeleteAlias = new Regex(@"^\s*DELETE\s+(?!FROM\b)(\w+)\s+FROM\s+(\w+)\s+(?:AS\s+)?(\w+)\b(.*)$", Opt);
     static readonly Regex TrailingSemicolon = new Regex(@"[\s;]*$", Opt);
     static readonly Regex Masked = new Regex("\u0001(\\d+)\u0001");
+    static readonly Regex Parameter = new Regex(@"(?<![\w@])@(\w+)", Opt);
 
-    public static string Rewrite(string sql)
+    /// <param name="useParameter">gets the name of a parameter at each use and gives the name for that use, or null
+    /// to leave it as written</param>
+    public static string Rewrite(string sql, Func<string, string?> useParameter)
     {
         var literals = new List<string>();
         var code = Mask(sql ?? string.Empty, literals);
 
+        code = Parameter.Replace(code, m => useParameter(m.Groups[1].Value) is string name ? "@" + name : m.Value);
         code = DateAdd.Replace(code, m => "dateadd('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = ConvertTo.Replace(code, m => "tsql_convert('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = MergeWithoutInto.Replace(code, "$1 INTO ");
