@@ -2,7 +2,6 @@
 // the T-SQL text on the local PostgreSQL through Npgsql after TSqlRewriter has turned the forms PostgreSQL
 // lacks into its own. Values go untyped (as text of type "unknown"), so the server coerces them to the column
 // or operator they meet, as SQL Server converts a parameter implicitly.
-using System.Data.Common;
 using System.Globalization;
 using Npgsql;
 using NpgsqlTypes;
@@ -25,9 +24,9 @@ public sealed class SqlCommand : IDisposable
 
     public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 
-    public async Task<DbDataReader> ExecuteReaderAsync()
+    public async Task<SqlDataReader> ExecuteReaderAsync()
     {
-        try { return await Prepare().ExecuteReaderAsync(); }
+        try { return new SqlDataReader(await Prepare().ExecuteReaderAsync(), TSqlRewriter.Spellings(CommandText)); }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 

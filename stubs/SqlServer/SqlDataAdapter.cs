@@ -1,7 +1,6 @@
-// Stand-in for Microsoft.Data.SqlClient.SqlDataAdapter (SQL Server): fills a DataTable from the command's
-// result on the local PostgreSQL.
+// Stand-in for Microsoft.Data.SqlClient.SqlDataAdapter (SQL Server): fills a DataTable with the rows of the
+// command's first result on the local PostgreSQL.
 using System.Data;
-using Npgsql;
 
 namespace Microsoft.Data.SqlClient;
 
@@ -13,12 +12,10 @@ public sealed class SqlDataAdapter : IDisposable
 
     public int Fill(DataTable dataTable)
     {
-        try
-        {
-            using var adapter = new NpgsqlDataAdapter(_command.Prepare());
-            return adapter.Fill(dataTable);
-        }
-        catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
+        using var reader = _command.ExecuteReaderAsync().GetAwaiter().GetResult();
+        int before = dataTable.Rows.Count;
+        dataTable.Load(reader);
+        return dataTable.Rows.Count - before;
     }
 
     public void Dispose() { }

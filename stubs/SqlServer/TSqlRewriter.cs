@@ -72,6 +72,25 @@ internal static class TSqlRewriter
         return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
     }
 
+    static readonly Regex Word = new Regex(@"(?<![\w@])[^\W\d]\w*", Opt);
+    static readonly Regex Alias = new Regex(@"(?<=\bAS\s+)[^\W\d]\w*", Opt);
+
+    /// <summary>
+    /// Each name of the SQL text (outside literals) by its lower-case form, spelled as the text spells it; a name
+    /// after AS wins over other spellings.
+    /// </summary>
+    public static IDictionary<string, string> Spellings(string sql)
+    {
+        var spellings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        var code = Mask(sql ?? string.Empty, new List<string>());
+        foreach (Match m in Word.Matches(code))
+            if (!spellings.ContainsKey(m.Value))
+                spellings[m.Value] = m.Value;
+        foreach (Match m in Alias.Matches(code))
+            spellings[m.Value] = m.Value;
+        return spellings;
+    }
+
     static bool Same(Group a, Group b) => string.Equals(a.Value, b.Value, StringComparison.OrdinalIgnoreCase);
 
     static string WithoutEnd(string code) => TrailingSemicolon.Replace(code, "");
