@@ -1,7 +1,7 @@
 using Microsoft.Identity.Client.Extensions.Msal;
 using Microsoft.Identity.Client;
 using Ns.Common;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using System.Linq.Expressions;
 using System;
 using System.IO;
@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Runtime.CompilerServices;
 using Azure.Core;
-using static Microsoft.Web.WebView2.WinForms.WebView2;
 
 /// <summary>
 /// Static holder that wires one MSAL token cache to a file on disk, so sign-in survives restarts of
@@ -53,7 +52,7 @@ public static class TokenCacheProvider
 
         using var sha = SHA256.Create();
         // Lower-case hex of a SHA-256 digest is always 64 characters.
-        return Convert.ToHexString(sha.ComputeHash(Encoding.UTF8.GetBytes(seed))).ToLower();
+        return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(seed))).Replace("-", "").ToLower();
     }
 
     private static string GetCachePath()

@@ -5,7 +5,7 @@ using Azure.Storage.Blobs.Models;
 using Azure.Storage.Blobs.Specialized;
 using Ns.Common;
 using Ns.Common.Function;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using System;
 using System.IO;
 using System.Net.Sockets;

@@ -1,7 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Ns.Common;
 using Ns.Common.Function;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Utility.Database;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,8 @@
-using Galvetix.Common.NsLog;
-using Galvetix.Common.User;
+using static Ns.Common.NsLog;
+using Ns.Common.User;
 using System.Data;
 using System.Net;
+using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime;
 using System.Security.Principal;

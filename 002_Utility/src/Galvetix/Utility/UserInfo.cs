@@ -1,4 +1,4 @@
-using Galvetix.Common.NsLog;
+using static Ns.Common.NsLog;
 
 namespace Galvetix.Utility;
 

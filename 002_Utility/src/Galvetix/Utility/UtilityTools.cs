@@ -1,7 +1,7 @@
 using System.Data;
 using System.Globalization;
 using System.Text;
-using Galvetix.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Utility;
 
 namespace Galvetix.Utility;

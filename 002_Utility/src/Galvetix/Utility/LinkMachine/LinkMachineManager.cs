@@ -1,7 +1,7 @@
 using Ns.Common;
 using Ns.Common.Exceptions;
 using Ns.Common.Function;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Ns.Common.User;
 using Galvetix.Utility.Database;
 using System.Data;

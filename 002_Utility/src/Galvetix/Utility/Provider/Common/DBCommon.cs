@@ -1,4 +1,4 @@
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using System.Data;
 
 namespace Galvetix.Utility.Provider.Common;

@@ -1,6 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Galvetix.Common;
-using Galvetix.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Utility.Provider.Common;
 using System.Data;
 using System.Net.Http;
