@@ -184,14 +184,20 @@ CREATE TABLE DeleteRequestQueueTarget (
 -- Masters shared by all customers
 ------------------------------------------------------------------------------------------------------------
 
--- コードマスタ: コードキー（'input_unit' …）ごとの区分と名称（CodeCommon）
+-- コードマスタ: コードキー（'input_unit' …）ごとの区分と名称。業務の SQL はコード区分・コード区分名称で結び、
+-- CodeCommon はコード・名称で読む（同じ値）。
 CREATE TABLE コードマスタ (
+  言語           varchar(5) DEFAULT 'ja',
   コードキー     varchar(50),
   コード区分     varchar(10),
   コード区分名称 varchar(100),
-  並び順         integer,
+  コード         varchar(10) GENERATED ALWAYS AS (コード区分) STORED,
+  名称           varchar(100) GENERATED ALWAYS AS (コード区分名称) STORED,
+  項目名         varchar(100),
+  コード種別     varchar(10),
+  表示順         integer,
   削除フラグ     varchar(1) DEFAULT '0',
-  PRIMARY KEY (コードキー, コード区分)
+  PRIMARY KEY (言語, コードキー, コード区分)
 );
 
 -- 汎用マスタ: コードごとの区分と名称、適用期間つき（UtilityTools.LoadGenericMaster）
@@ -224,12 +230,30 @@ CREATE TABLE 都道府県マスタ (
 ------------------------------------------------------------------------------------------------------------
 
 -- 採番: 会社ごと・採番ID（'JG01' 事業所SEQ、'KY01' 項目SEQ …）ごとの最後に払い出した番号（Numbering）
-CREATE TABLE 採番マスタ (
+CREATE TABLE 採番管理 (
   CustomerId   varchar(20),
   採番ID       varchar(10),
-  現在値       integer NOT NULL DEFAULT 0,
+  最終番号     integer NOT NULL DEFAULT 0,
   更新日時     timestamp,
   PRIMARY KEY (CustomerId, 採番ID)
+);
+
+-- 操作ログ（OperationLog.Insert）
+CREATE TABLE 操作ログ (
+  操作ログSEQ  serial PRIMARY KEY,
+  CustomerId   varchar(20),
+  UserId       varchar(100),
+  操作日時     timestamp,
+  プログラムID varchar(50),
+  プログラム名 varchar(100),
+  操作種別     varchar(30),
+  事業所SEQ    integer,
+  個人SEQ      integer,
+  家族SEQ      integer,
+  対象年月日   varchar(8),
+  その他SEQ_01 integer,
+  その他SEQ_02 integer,
+  その他キー   varchar(500)
 );
 
 -- 事業所マスタ（office）

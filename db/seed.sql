@@ -1,39 +1,39 @@
 -- Rows the jobs need on the local PostgreSQL (loaded after db/schema.sql by scripts/services.sh): one customer
 -- with one office and one user, the masters and the numbering rows. The user is the one the sign-in stand-in
--- signs in (CustomerId LOCAL001, UserId local-user-0001).
+-- signs in (CustomerId C0001, UserId local-user).
 
 -- 利用者: 通常契約（ASP でないので端末の紐付けは確かめない）、適用期間は無期限
 INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日)
-VALUES ('LOCAL001', 'ローカル検証株式会社', 'STD', 'STD', '20000101', '99991231');
+VALUES ('C0001', 'ローカル検証株式会社', 'STD', 'STD', '20000101', '99991231');
 
 -- 利用者のユーザー（管理ツールの管理者）
 INSERT INTO AdminList (CustomerId, UserId, 削除フラグ, 作成者ID, 作成日時, 更新者ID, 更新日時)
-VALUES ('LOCAL001', 'local-user-0001', '0', 'local-user-0001', getdate(), 'local-user-0001', getdate());
+VALUES ('C0001', 'local-user', '0', 'local-user', getdate(), 'local-user', getdate());
 
 -- 事業所 1 件（事業所SEQ 1）
 INSERT INTO 事業所マスタ (CustomerId, 事業所SEQ, 事業所コード, 事業所名称, 事業所カナ名, 事業所略称, 郵便番号, 都道府県コード,
   住所1, 電話番号, 決算月, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
-VALUES ('LOCAL001', 1, '0001', '本社', 'ホンシャ', '本社', '100-0001', '13',
-  '千代田区千代田1-1', '03-0000-0000', 3, '0', getdate(), 'local-user-0001', getdate(), 'local-user-0001');
+VALUES ('C0001', 1, '0001', '本社', 'ホンシャ', '本社', '100-0001', '13',
+  '千代田区千代田1-1', '03-0000-0000', 3, '0', getdate(), 'local-user', getdate(), 'local-user');
 
 -- 採番: 最後に払い出した番号。事業所SEQ（JG01）は上の事業所が 1 を使っている。
-INSERT INTO 採番マスタ (CustomerId, 採番ID, 現在値) VALUES
-  ('LOCAL001', 'JG01', 1),   -- 事業所SEQ
-  ('LOCAL001', 'JG02', 0),   -- 事業所労保SEQ
-  ('LOCAL001', 'JG10', 0),   -- 体系グループSEQ・給与明細備考SEQ
-  ('LOCAL001', 'KY01', 0),   -- 項目SEQ
-  ('LOCAL001', 'KY02', 0),   -- 計算式SEQ
-  ('LOCAL001', 'KY03', 0),   -- 計算式詳細SEQ
-  ('LOCAL001', 'KY04', 0),   -- 給与設定SEQ
-  ('LOCAL001', 'CM02', 0),   -- 基金団体SEQ
-  ('LOCAL001', 'CM03', 0),   -- 基金団体料率SEQ
-  ('LOCAL001', 'CM05', 0),   -- 事務組合SEQ
-  ('LOCAL001', 'CM06', 0),   -- 事務組合口座SEQ
-  ('LOCAL001', 'CM08', 0),   -- 健保組合SEQ
-  ('LOCAL001', 'CM09', 0);   -- 健保組合料率SEQ
+INSERT INTO 採番管理 (CustomerId, 採番ID, 最終番号) VALUES
+  ('C0001', 'JG01', 1),   -- 事業所SEQ
+  ('C0001', 'JG02', 0),   -- 事業所労保SEQ
+  ('C0001', 'JG10', 0),   -- 体系グループSEQ・給与明細備考SEQ
+  ('C0001', 'KY01', 0),   -- 項目SEQ
+  ('C0001', 'KY02', 0),   -- 計算式SEQ
+  ('C0001', 'KY03', 0),   -- 計算式詳細SEQ
+  ('C0001', 'KY04', 0),   -- 給与設定SEQ
+  ('C0001', 'CM02', 0),   -- 基金団体SEQ
+  ('C0001', 'CM03', 0),   -- 基金団体料率SEQ
+  ('C0001', 'CM05', 0),   -- 事務組合SEQ
+  ('C0001', 'CM06', 0),   -- 事務組合口座SEQ
+  ('C0001', 'CM08', 0),   -- 健保組合SEQ
+  ('C0001', 'CM09', 0);   -- 健保組合料率SEQ
 
 -- コードマスタ: 項目分類（給与項目の分類、ucPayrollMonthlyKjnList の振り分けと同じ）
-INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 並び順) VALUES
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順) VALUES
   ('item_class', '1', '勤怠', 1),
   ('item_class', '2', '単価支給', 2),
   ('item_class', '3', '支給', 3),
