@@ -200,6 +200,13 @@ CREATE TABLE コードマスタ (
   PRIMARY KEY (言語, コードキー, コード区分)
 );
 
+-- メッセージマスタ: NsMessageBox がコード（'SYSCOMMON_E000004' …）で読む文言。{0} … は呼び出し側の引数で置き換える。
+CREATE TABLE メッセージマスタ (
+  メッセージコード varchar(30) PRIMARY KEY,
+  タイトル         varchar(100),
+  メッセージ       varchar(1000) NOT NULL
+);
+
 -- 汎用マスタ: コードごとの区分と名称、適用期間つき（UtilityTools.LoadGenericMaster）
 CREATE TABLE 汎用マスタ (
   コード       varchar(50),
@@ -254,6 +261,20 @@ CREATE TABLE 操作ログ (
   その他SEQ_01 integer,
   その他SEQ_02 integer,
   その他キー   varchar(500)
+);
+
+-- スプレッド項目設定: 利用者・ユーザー・画面（プログラムID）・一覧（設定区分）ごとの列の表示、順序と幅（SpreadItemSetting）
+CREATE TABLE スプレッド項目設定 (
+  CustomerId   varchar(20),
+  UserId       varchar(100),
+  プログラムID varchar(50),
+  設定区分     varchar(10),
+  列名         varchar(100),
+  表示順       integer,
+  表示フラグ   varchar(1) DEFAULT '1',
+  列幅         integer,
+  更新日時     timestamp,
+  PRIMARY KEY (CustomerId, UserId, プログラムID, 設定区分, 列名)
 );
 
 -- 事業所マスタ（office）
