@@ -1,11 +1,15 @@
+using Galvetix.Utility.Database.Repository;
 using Galvetix.Utility.Login;
+using Galvetix.Utility.Provider;
 using Ns.Common;
+using Ns.Common.Exceptions;
 
 namespace Galvetix.Utility;
 
 /// <summary>
 /// サインイン。Entra ID の代わりに、Environment.json のローカル利用者（SignIn*）でサインインし、
 /// UserInfo を設定してトークンを払い出す。外部のテナントには接続しない。
+/// 二段階認証の対象ユーザー（RequireTwoStepVerification）は、LoginExecutionContext.TwoStepUi を通ってから確定する。
 /// トークンは「local.{対象}.{ユーザーID}.{乱数}」で、払い出しから 1 時間有効。
 /// </summary>
 public class EntraLoginHelper
@@ -15,12 +19,22 @@ public class EntraLoginHelper
     private static readonly Dictionary<CledentialStoreTarget, (string AccessToken, DateTimeOffset ExpiresOn)> _tokens = new();
     private static bool _signedIn;
 
-    /// <summary>サインインする。ローカル利用者が設定に無ければ LoginError</summary>
-    public Task<LoginStatus> LoginAsync(LoginExecutionContext context)
+    /// <summary>サインインする（利用者IDが無ければ AccountSetting、二段階認証を通らなければ Cancelled）</summary>
+    public async Task<LoginResultStatus> LoginAsync(LoginExecutionContext context)
     {
         try
         {
-            return Task.FromResult(SignIn() ? LoginStatus.Success : LoginStatus.LoginError);
+            var env = EnvironmentManager.Current;
+            if (string.IsNullOrWhiteSpace(env.SignInUserId) || string.IsNullOrWhiteSpace(env.SignInMail)) return LoginResultStatus.TokenError;
+            if (string.IsNullOrWhiteSpace(env.SignInCustomerId)) return LoginResultStatus.AccountSetting;
+
+            if (context?.TwoStepUi != null
+                && await new RequireTwoStepVerificationRepository().IsRequireTwoStepVerification(env.SignInCustomerId, env.SignInUserId))
+            {
+                var verification = context.TwoStepUi.Execute(new MailOtpServiceProvider(), new TwoStepVerificationContext { UserId = env.SignInUserId });
+                if (verification != TwoStepVerificationResult.Success) return LoginResultStatus.Cancelled;
+            }
+            return SignIn() ? LoginResultStatus.Success : LoginResultStatus.TokenError;
         }
         finally
         {
@@ -33,13 +47,13 @@ public class EntraLoginHelper
 
     /// <summary>サインインし直す。成功で true</summary>
     public static async Task<bool> RetryLoginAsync(LoginExecutionContext context)
-        => await new EntraLoginHelper().LoginAsync(context) == LoginStatus.Success;
+        => await new EntraLoginHelper().LoginAsync(context) == LoginResultStatus.Success;
 
-    /// <summary>サインインしていなければサインインする。できなければ例外</summary>
+    /// <summary>サインインが続いているか確かめる。続いていなければ LoginRequiredException（再ログインへ）</summary>
     public static Task EnsureAuthenticated()
     {
-        if (!(_signedIn && UserInfo.IsValid) && !SignIn())
-            throw new InvalidOperationException("ログイン情報が取得できませんでした。");
+        if (!(_signedIn && UserInfo.IsValid))
+            throw new LoginRequiredException("ログインが必要です。");
         return Task.CompletedTask;
     }
 
