@@ -1,4 +1,5 @@
 using System.Data;
+using FarPoint.Win.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
 using Microsoft.Data.SqlClient;
@@ -82,6 +83,33 @@ namespace Tests.Database
             {
                 db.Close(true);
             }
+        }
+
+        /// <summary>
+        /// A read bound to a sheet, as the office list does: the headers show the names as the SQL spells them
+        /// (PostgreSQL's own are lower case), DBCommon.GetTargetIndexFromColumnName finds a column by that name, and a
+        /// name not shown gives -1.
+        /// </summary>
+        [Fact]
+        public async Task ColumnsOfAReadAreFoundInABoundSheet()
+        {
+            var db = new DBCommon();
+            await db.Open();
+            DataTable dt;
+            try
+            {
+                dt = await db.GetDataAsync("SELECT 事業所コード, 事業所名称, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @CustomerId", Office("C0001"));
+            }
+            finally
+            {
+                db.Close(true);
+            }
+            var sheet = new SheetView { DataSource = dt };
+
+            Assert.Equal("事業所SEQ", sheet.Columns[2].Label);
+            Assert.Equal(2, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所SEQ"));
+            Assert.Equal("本社", sheet.Cells[0, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所名称")].Value);
+            Assert.Equal(-1, DBCommon.GetTargetIndexFromColumnName(sheet, "法人番号"));
         }
     }
 }

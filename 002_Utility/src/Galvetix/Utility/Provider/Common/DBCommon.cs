@@ -1,4 +1,5 @@
 using static Ns.Common.NsLog;
+using FarPoint.Win.Spread;
 using System.Data;
 
 namespace Galvetix.Utility.Provider.Common;
@@ -107,6 +108,21 @@ public partial class DBCommon : IDisposable
             db.Dispose();
             return null;
         }
+    }
+
+    /// <summary>
+    /// 一覧（DataTable を表示したシート）で、データ列名（DataField。無ければ見出し）が columnName の列の番号。無ければ -1。
+    /// </summary>
+    public static int GetTargetIndexFromColumnName(SheetView sheet, string columnName)
+    {
+        for (int i = 0; i < sheet.ColumnCount; i++)
+        {
+            var column = sheet.Columns[i];
+            var name = string.IsNullOrEmpty(column.DataField) ? column.Label : column.DataField;
+            if (string.Equals(name, columnName, StringComparison.OrdinalIgnoreCase))
+                return i;
+        }
+        return -1;
     }
 
     DatabaseHelper Helper => _helper ?? throw new InvalidOperationException("DB接続が開いていません。");
