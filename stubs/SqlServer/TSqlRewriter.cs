@@ -17,6 +17,12 @@ internal static class TSqlRewriter
     static readonly Regex DateAdd = new Regex(@"\bDATEADD\s*\(\s*(\w+)\s*,", Opt);
     // CONVERT(VARCHAR(8), …[, style]): the target type is a type name, not a value.
     static readonly Regex ConvertTo = new Regex(@"\bCONVERT\s*\(\s*(N?(?:VAR)?CHAR(?:\s*\(\s*\d+\s*\))?)\s*,", Opt);
+    // VARCHAR(MAX) / NVARCHAR(MAX) → varchar (no length limit)
+    static readonly Regex VarcharMax = new Regex(@"\bN?VARCHAR\s*\(\s*MAX\s*\)", Opt);
+    // TRY_CAST(x AS INT): null where x is not a whole number (x without parentheses)
+    static readonly Regex TryCastInt = new Regex(@"\bTRY_CAST\s*\(\s*([^()]+?)\s+AS\s+INT\s*\)", Opt);
+    // WITH name AS (… name …): a common table expression that reads itself must be marked RECURSIVE
+    static readonly Regex With = new Regex(@"^(\s*WITH)\s+(?!RECURSIVE\b)", Opt);
     // SELECT TOP n … → SELECT … LIMIT n (a TOP of the outer SELECT).
     static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", Opt);
     // MERGE table … → MERGE INTO table …
@@ -42,6 +48,9 @@ internal static class TSqlRewriter
         code = DateAdd.Replace(code, m => "dateadd('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = ConvertTo.Replace(code, m => "tsql_convert('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = MergeWithoutInto.Replace(code, "$1 INTO ");
+        code = VarcharMax.Replace(code, "varchar");
+        code = TryCastInt.Replace(code, "tsql_try_int($1)");
+        code = With.Replace(code, "$1 RECURSIVE ");
 
         var top = Top.Match(code);
         if (top.Success)

@@ -85,6 +85,44 @@ namespace Tests.Database
         }
 
         /// <summary>
+        /// 010's department tree as DepartmentMstController asks for it: a CTE that reads itself (no RECURSIVE),
+        /// VARCHAR(MAX), TRY_CAST and CHAR/VARCHAR widths that must match between the two halves.
+        /// </summary>
+        [Fact]
+        public async Task DepartmentTreeComesParentFirstInCodeOrder()
+        {
+            const string sql = @"WITH 部門ネストテーブル AS (
+SELECT CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, CAST('' AS CHAR(6)) AS 親部門コード, CAST('' AS VARCHAR(20)) AS 親部門名称
+,1 AS レベル, CAST(部門SEQ AS VARCHAR(MAX)) AS ソート
+FROM 部門マスタ WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 親部門SEQ = 0 AND (削除フラグ IS NULL OR 削除フラグ != 1)
+UNION ALL
+SELECT A.CustomerId, A.事業所SEQ, A.部門SEQ, A.部門コード, A.部門名称, B.部門コード AS 親部門コード, B.部門名称 AS 親部門名称
+,B.レベル + 1, CAST(B.ソート + '.' + CAST(A.部門SEQ AS VARCHAR) AS VARCHAR(MAX))
+FROM 部門マスタ AS A INNER JOIN 部門ネストテーブル B ON A.親部門SEQ = B.部門SEQ
+WHERE A.CustomerId = @CustomerId AND A.事業所SEQ = @事業所SEQ AND (A.削除フラグ IS NULL OR A.削除フラグ != 1))
+SELECT CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門コード, 親部門名称, レベル, ソート
+FROM 部門ネストテーブル
+ORDER BY CASE WHEN 親部門コード = '' THEN 部門コード ELSE 親部門コード END,
+CASE WHEN TRY_CAST(部門コード AS INT) IS NOT NULL THEN RIGHT(REPLICATE('0', 10) + 部門コード, 10) ELSE 部門コード END";
+            var p = new Dictionary<string, object> { ["@CustomerId"] = "TEST-DEPT", ["@事業所SEQ"] = 1 };
+            var db = new DBCommon();
+            await db.BeginTransaction();
+            try
+            {
+                await db.ExecuteAsync("INSERT INTO 部門マスタ (CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門SEQ) VALUES "
+                    + "(@CustomerId, @事業所SEQ, 1, '2', '営業部', 0), (@CustomerId, @事業所SEQ, 2, '10', '総務部', 0), (@CustomerId, @事業所SEQ, 3, '21', '営業一課', 1)", p);
+                var tree = await db.GetDataAsync(sql, p);
+                Assert.Equal(new[] { "総務部", "営業部", "営業一課" }, tree.Rows.Cast<DataRow>().Select(r => (string)r["部門名称"]));
+                Assert.Equal(new object[] { "営業部", 2, "1.3" }, new[] { tree.Rows[2]["親部門名称"], tree.Rows[2]["レベル"], tree.Rows[2]["ソート"] });
+            }
+            finally
+            {
+                db.TransRollback();
+                db.Close(true);
+            }
+        }
+
+        /// <summary>
         /// 002's repository: INSERT … SELECT FROM (VALUES …) WHERE NOT EXISTS, a join on VALUES, and DELETE t FROM … JOIN,
         /// each through DbExecutionHelper with its own connection and transaction.
         /// </summary>
