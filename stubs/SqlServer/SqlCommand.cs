@@ -26,13 +26,13 @@ public sealed class SqlCommand : IDisposable
 
     public async Task<SqlDataReader> ExecuteReaderAsync()
     {
-        try { return new SqlDataReader(await Prepare().ExecuteReaderAsync(), TSqlRewriter.Spellings(CommandText)); }
+        try { return new SqlDataReader(await Prepare().ExecuteReaderAsync().ConfigureAwait(false), TSqlRewriter.Spellings(CommandText)); }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 
     public async Task<int> ExecuteNonQueryAsync()
     {
-        try { return await Prepare().ExecuteNonQueryAsync(); }
+        try { return await Prepare().ExecuteNonQueryAsync().ConfigureAwait(false); }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 

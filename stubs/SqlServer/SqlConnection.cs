@@ -25,7 +25,7 @@ public sealed class SqlConnection : IDisposable
 
     public async Task OpenAsync()
     {
-        try { await Inner.OpenAsync(); }
+        try { await Inner.OpenAsync().ConfigureAwait(false); }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 
