@@ -3,6 +3,7 @@
 // lacks into its own. Values go untyped (as text of type "unknown"), so the server coerces them to the column
 // or operator they meet, as SQL Server converts a parameter implicitly.
 using System.Globalization;
+using System.Text;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -32,9 +33,46 @@ public sealed class SqlCommand : IDisposable
 
     public async Task<int> ExecuteNonQueryAsync()
     {
-        try { return await Prepare().ExecuteNonQueryAsync().ConfigureAwait(false); }
+        try
+        {
+            if (TSqlRewriter.BulkInsert(CommandText) is { } bulk)
+                return BulkInsert(bulk.Table, bulk.File, bulk.Options);
+            return await Prepare().ExecuteNonQueryAsync().ConfigureAwait(false);
+        }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
+
+    /// <summary>
+    /// BULK INSERT: the file's lines from FIRSTROW on go into the table's columns in order, split at FIELDTERMINATOR
+    /// (a tab by default) with no quoting, an empty field as null; the text is in CODEPAGE (65001 / UTF-8) or else the
+    /// Japanese ANSI code page 932. This machine is the server, so the file is read here and sent with COPY. A bad row
+    /// stops the load (no ERRORFILE is written).
+    /// </summary>
+    int BulkInsert(string table, string file, Dictionary<string, string> options)
+    {
+        options.TryGetValue("FIELDTERMINATOR", out var delimiter);
+        options.TryGetValue("CODEPAGE", out var codePage);
+        int firstRow = options.TryGetValue("FIRSTROW", out var first) ? int.Parse(first) : 1;
+        var encoding = codePage == "65001" || string.Equals(codePage?.Replace("-", ""), "utf8", StringComparison.OrdinalIgnoreCase)
+            ? new UTF8Encoding(false) : Encoding.GetEncoding(932);
+        var copy = $"COPY {table} FROM STDIN WITH (FORMAT csv, DELIMITER {Literal(string.IsNullOrEmpty(delimiter) ? "\t" : delimiter!)}, QUOTE {Literal("\u0001")})";
+        int rows = 0;
+        using var reader = new StreamReader(file, encoding);
+        using (var writer = _connection.Inner.BeginTextImport(copy))
+        {
+            for (int row = 1; row < firstRow && reader.ReadLine() != null; row++) { }
+            string? line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                writer.WriteLine(line);
+                rows++;
+            }
+        }
+        return rows;
+    }
+
+    /// <summary>A PostgreSQL E'…' literal of the text.</summary>
+    static string Literal(string text) => "E'" + text.Replace("\\", "\\\\").Replace("'", "''").Replace("\t", "\\t").Replace("\u0001", "\\x01") + "'";
 
     /// <summary>A fresh Npgsql command each run, so a retried command starts clean.</summary>
     internal NpgsqlCommand Prepare()

@@ -81,6 +81,24 @@ internal static class TSqlRewriter
         return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
     }
 
+    static readonly Regex BulkInsertStatement = new Regex(@"^\s*BULK\s+INSERT\s+(\S+)\s+FROM\s+'((?:[^']|'')*)'\s*(?:WITH\s*\((.*)\))?[\s;]*$", Opt);
+    static readonly Regex BulkOption = new Regex(@"(\w+)\s*=\s*(?:'((?:[^']|'')*)'|(\d+))", Opt);
+
+    /// <summary>
+    /// BULK INSERT table FROM 'file' WITH (FIRSTROW = n, FIELDTERMINATOR = 'c', CODEPAGE = 'p' …): the table, the file
+    /// and the options by name; null for any other statement.
+    /// </summary>
+    public static (string Table, string File, Dictionary<string, string> Options)? BulkInsert(string sql)
+    {
+        var m = BulkInsertStatement.Match(sql ?? string.Empty);
+        if (!m.Success)
+            return null;
+        var options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (Match o in BulkOption.Matches(m.Groups[3].Value))
+            options[o.Groups[1].Value] = o.Groups[2].Success ? o.Groups[2].Value.Replace("''", "'") : o.Groups[3].Value;
+        return (m.Groups[1].Value, m.Groups[2].Value.Replace("''", "'"), options);
+    }
+
     static readonly Regex Word = new Regex(@"(?<![\w@])[^\W\d]\w*", Opt);
     static readonly Regex Alias = new Regex(@"(?<=\bAS\s+)[^\W\d]\w*", Opt);
 

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Text;
 using Galvetix.Utility;
 using Galvetix.Utility.Database.Repository;
 using Galvetix.Utility.Provider.Common;
@@ -119,6 +120,32 @@ CASE WHEN TRY_CAST(部門コード AS INT) IS NOT NULL THEN RIGHT(REPLICATE('0',
             {
                 db.TransRollback();
                 db.Close(true);
+            }
+        }
+
+        /// <summary>
+        /// 007's transfer loads its Shift-JIS, tab-separated, CRLF files with BULK INSERT (as TransferController writes
+        /// it): the header row is skipped, fields go to the columns in order and an empty field is null.
+        /// </summary>
+        [Fact]
+        public async Task BulkInsertLoadsAShiftJisFile()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "メッセージコード\tタイトル\tメッセージ\r\nTEST_I000001\t登録\t{0}件登録しました。\r\nTEST_W000001\t\t対象がありません。\r\n", Encoding.GetEncoding(932));
+            var db = new DBCommon();
+            await db.BeginTransaction();
+            try
+            {
+                await db.ExecuteAsync("BULK INSERT メッセージマスタ FROM '" + file + "' WITH ( FIRSTROW = 2,DATAFILETYPE = 'char',FIELDTERMINATOR = '\t',ROWTERMINATOR = '\r\n')", new Dictionary<string, object>(), false);
+                var rows = await db.GetDataAsync("SELECT メッセージコード, タイトル, メッセージ FROM メッセージマスタ WHERE メッセージコード LIKE 'TEST%' ORDER BY メッセージコード");
+                Assert.Equal(new object[] { "TEST_I000001", "登録", "{0}件登録しました。" }, rows.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "TEST_W000001", DBNull.Value, "対象がありません。" }, rows.Rows[1].ItemArray);
+            }
+            finally
+            {
+                db.TransRollback();
+                db.Close(true);
+                File.Delete(file);
             }
         }
 
