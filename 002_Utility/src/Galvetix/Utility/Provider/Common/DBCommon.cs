@@ -8,7 +8,7 @@ namespace Galvetix.Utility.Provider.Common;
 /// 業務データベースへのアクセス。DatabaseHelper（顧客データベース）1つの上で、開く・トランザクション・SQL実行・閉じるを行う。
 /// 1つのインスタンスで開く・閉じるを何度でも繰り返せる（閉じるとDatabaseHelperを破棄し、次に開くとき作り直す）。
 /// </summary>
-public partial class DBCommon : IDisposable
+public class DBCommon : IDisposable
 {
     DatabaseHelper? _helper;
     bool _inTransaction;
