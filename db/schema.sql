@@ -85,6 +85,10 @@ CREATE OPERATOR <= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_le, COMM
 CREATE OPERATOR >  (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_gt, COMMUTATOR = <,  NEGATOR = <=);
 CREATE OPERATOR >= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_ge, COMMUTATOR = <=, NEGATOR = <);
 
+-- Column names as this file spells them (PostgreSQL keeps them in lower case); scripts/services.sh fills it from
+-- this file, and the stand-in gives result columns these spellings, as SQL Server gives a table's columns.
+CREATE TABLE tsql_spelling (spelled text PRIMARY KEY);
+
 ------------------------------------------------------------------------------------------------------------
 -- Customers, sign-in and administration (the "system" database on Azure; one database here)
 ------------------------------------------------------------------------------------------------------------

@@ -27,7 +27,14 @@ public sealed class SqlCommand : IDisposable
 
     public async Task<SqlDataReader> ExecuteReaderAsync()
     {
-        try { return new SqlDataReader(await Prepare().ExecuteReaderAsync().ConfigureAwait(false), TSqlRewriter.Spellings(CommandText)); }
+        try
+        {
+            var spellings = TSqlRewriter.Spellings(CommandText);
+            foreach (var schema in _connection.SchemaSpellings())
+                if (!spellings.ContainsKey(schema.Key))
+                    spellings[schema.Key] = schema.Value;
+            return new SqlDataReader(await Prepare().ExecuteReaderAsync().ConfigureAwait(false), spellings);
+        }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Data.SqlClient.SqlConnection (SQL Server / Azure SQL): opens a connection to the local
 // PostgreSQL through Npgsql. The SQL Server connection string is read for server, port, database and user.
+using System.Collections.Concurrent;
 using System.Data;
 using System.Data.Common;
 using Npgsql;
@@ -42,6 +43,26 @@ public sealed class SqlConnection : IDisposable
     }
 
     public void Dispose() => Inner.Dispose();
+
+    static readonly ConcurrentDictionary<string, IDictionary<string, string>> ColumnSpellings = new ConcurrentDictionary<string, IDictionary<string, string>>();
+
+    /// <summary>
+    /// The column names as the database's schema file spells them (table tsql_spelling, filled by scripts/services.sh),
+    /// read once per database; empty where the table is missing.
+    /// </summary>
+    internal IDictionary<string, string> SchemaSpellings() => ColumnSpellings.GetOrAdd(Inner.ConnectionString, _ =>
+    {
+        var spellings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        using var exists = new NpgsqlCommand("SELECT to_regclass('tsql_spelling') IS NOT NULL", Inner);
+        if (exists.ExecuteScalar() is true)
+        {
+            using var read = new NpgsqlCommand("SELECT spelled FROM tsql_spelling", Inner);
+            using var reader = read.ExecuteReader();
+            while (reader.Read())
+                spellings[reader.GetString(0)] = reader.GetString(0);
+        }
+        return spellings;
+    });
 
     /// <summary>
     /// Server=tcp:host[,port]; Database/Initial Catalog; User ID; Password; Connect Timeout. SQL Server-only keys

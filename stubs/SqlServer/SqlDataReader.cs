@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Data.SqlClient.SqlDataReader (SQL Server): reads the rows of the local PostgreSQL through
-// Npgsql. PostgreSQL folds unquoted names to lower case; SQL Server gives a column back as the SQL spells it, so
-// each column name is given the spelling it has in the SQL text (SELECT A.事業所SEQ → 事業所SEQ).
+// Npgsql. PostgreSQL folds unquoted names to lower case; SQL Server gives a column back as the SQL spells it (or, for
+// SELECT *, as the table does), so each column name is given the spelling it has in the SQL text (SELECT A.事業所SEQ →
+// 事業所SEQ), else the one of the schema.
 using System.Collections;
 using System.Data;
 using System.Data.Common;

@@ -86,9 +86,9 @@ namespace Tests.Database
         }
 
         /// <summary>
-        /// A read bound to a sheet, as the office list does: the headers show the names as the SQL spells them
-        /// (PostgreSQL's own are lower case), DBCommon.GetTargetIndexFromColumnName finds a column by that name, and a
-        /// name not shown gives -1.
+        /// A SELECT * bound to a sheet, as the office list does: the headers show the table's names as SQL Server
+        /// spells them (PostgreSQL's own are lower case), DBCommon.GetTargetIndexFromColumnName finds a column by that
+        /// name, and a name not shown gives -1.
         /// </summary>
         [Fact]
         public async Task ColumnsOfAReadAreFoundInABoundSheet()
@@ -98,7 +98,7 @@ namespace Tests.Database
             DataTable dt;
             try
             {
-                dt = await db.GetDataAsync("SELECT 事業所コード, 事業所名称, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @CustomerId", Office("C0001"));
+                dt = await db.GetDataAsync("SELECT * FROM 事業所マスタ WHERE CustomerId = @CustomerId", Office("C0001"));
             }
             finally
             {
@@ -106,10 +106,10 @@ namespace Tests.Database
             }
             var sheet = new SheetView { DataSource = dt };
 
-            Assert.Equal("事業所SEQ", sheet.Columns[2].Label);
-            Assert.Equal(2, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所SEQ"));
+            Assert.Equal(new[] { "CustomerId", "事業所SEQ" }, new[] { sheet.Columns[0].Label, sheet.Columns[1].Label });
+            Assert.Equal(1, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所SEQ"));
             Assert.Equal("本社", sheet.Cells[0, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所名称")].Value);
-            Assert.Equal(-1, DBCommon.GetTargetIndexFromColumnName(sheet, "法人番号"));
+            Assert.Equal(-1, DBCommon.GetTargetIndexFromColumnName(sheet, "部門SEQ"));
         }
     }
 }
