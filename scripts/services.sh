@@ -13,6 +13,9 @@ pgbin() { ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1; }
 if [ -z "$(pgbin)" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+  # the package may start its own cluster on the port; the cluster below is the one used
+  pg_lsclusters -h 2>/dev/null | while read -r ver name _ status _; do
+    [ "$status" = online ] && pg_ctlcluster "$ver" "$name" stop; done || true
 fi
 PGBIN=$(pgbin)
 # As root the server runs as the postgres user.
