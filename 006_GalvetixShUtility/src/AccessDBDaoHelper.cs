@@ -5,7 +5,7 @@ using System;
 /// <summary>
 /// Accessデータベース オブジェクトヘルパークラス
 /// </summary>
-public class AccessDBDaoHelper
+public partial class AccessDBDaoHelper
 {
     private DAO.Workspace? _workspaces = null;
     private Logger _logger = LogManager.GetCurrentClassLogger();
@@ -409,7 +409,7 @@ public class AccessDBDaoHelper
     /// <param name="rs">Recordset</param>
     /// <param name="strFldName">フィールド名</param>
     /// <returns>Type</returns>
-    public int GetValueDecimal(DAO.Recordset rs, string strFldName)
+    public decimal GetValueDecimal(DAO.Recordset rs, string strFldName)
     {
         try
         {
