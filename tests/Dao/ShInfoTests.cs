@@ -4,7 +4,9 @@ using Xunit;
 
 namespace Tests.Dao
 {
-    /// <summary>006 ShInfo reads the legacy product settings (SHSINFOV4 / SHSASP stand-ins) from ShInfo.ini beside the program.</summary>
+    /// <summary>006 ShInfo reads the legacy product settings (SHSINFOV4 / SHSASP stand-ins) from ShInfo.ini beside the program.
+    /// Tests that write that file join the collection "ShInfo.ini" so they do not run at the same time.</summary>
+    [Collection("ShInfo.ini")]
     public class ShInfoTests
     {
         [Fact]
