@@ -1692,3 +1692,35 @@ CREATE TABLE 非課税限度額テーブル (
   更新日時 timestamp,
   更新者ID varchar
 );
+
+-- 給与項目体系 (columns from the SQL only)
+CREATE TABLE 給与項目体系 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目セットID varchar,
+  項目セット連番 integer,
+  有効フラグ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与明細備考 (columns from the SQL only)
+CREATE TABLE 給与明細備考 (
+  CustomerId varchar,
+  給与明細備考SEQ integer,
+  給与明細備考コード varchar,
+  給与明細備考 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);

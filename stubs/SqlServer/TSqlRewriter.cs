@@ -125,8 +125,8 @@ internal static class TSqlRewriter
     static string AppendAtEnd(string code, string clause) => WithoutEnd(code) + "\n" + clause;
 
     /// <summary>
-    /// Moves string literals, quoted names and comments into <paramref name="literals"/> (leaving a marker), drops
-    /// the N of N'…', and turns the no-break and ideographic spaces that SQL Server takes as blanks into spaces.
+    /// Moves string literals, quoted names and comments into <paramref name="literals"/> (leaving a marker), writes
+    /// [name] as "name", drops the N of N'…', and turns the no-break and ideographic spaces that SQL Server takes as blanks into spaces.
     /// </summary>
     static string Mask(string sql, List<string> literals)
     {
@@ -162,6 +162,23 @@ internal static class TSqlRewriter
             {
                 end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
                 end = end < 0 ? sql.Length : end + 2;
+            }
+
+            else if (c == '[')
+            {
+                // [名前] (']]' stands for ']') → "名前"
+                var name = new StringBuilder();
+                end = i + 1;
+                while (end < sql.Length && !(sql[end] == ']' && (end + 1 >= sql.Length || sql[end + 1] != ']')))
+                {
+                    name.Append(sql[end]);
+                    end += sql[end] == ']' ? 2 : 1;
+                }
+                end = Math.Min(end + 1, sql.Length);
+                code.Append('\u0001').Append(literals.Count).Append('\u0001');
+                literals.Add("\"" + name.Replace("\"", "\"\"") + "\"");
+                i = end;
+                continue;
             }
 
             if (end >= 0)

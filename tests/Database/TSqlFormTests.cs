@@ -27,7 +27,7 @@ namespace Tests.Database
         [Theory]
         [InlineData("SELECT TOP 1 都道府県名 FROM 都道府県マスタ ORDER BY 都道府県コード DESC", "沖縄県")]
         [InlineData("SELECT CONVERT(CHAR(8), DATEADD(day, -1, @t), 112)", "20240229")]
-        [InlineData("SELECT ISNULL(MAX(事業所SEQ), 0) FROM 事業所マスタ WHERE CustomerId = 'NONE'", "0")]
+        [InlineData("SELECT ISNULL(MAX(事業所SEQ), 0) AS [最大[SEQ]]] FROM 事業所マスタ WHERE CustomerId = 'NONE'", "0")]
         [InlineData("SELECT CONVERT(VARCHAR, CAST(SUBSTRING('0401', 1, 2) AS INT)) + N'月' + CONVERT(VARCHAR, CAST(SUBSTRING('0401', 3, 2) AS INT)) + N'日'", "4月1日")]
         [InlineData("SELECT RIGHT(REPLICATE('0', 10) + '123', 10)", "0000000123")]
         [InlineData("SELECT\u3000都道府県名 + '　' + 都道府県カナ名\u00A0FROM 都道府県マスタ WHERE 都道府県コード = @code", "東京都　トウキョウト")]
