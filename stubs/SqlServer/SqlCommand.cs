@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Data.SqlClient.SqlCommand / SqlParameterCollection / SqlParameter (SQL Server): runs
 // the T-SQL text on the local PostgreSQL through Npgsql after TSqlRewriter has turned the forms PostgreSQL
 // lacks into its own. Values go untyped (as text of type "unknown"), so the server coerces them to the column
-// or operator they meet, as SQL Server converts a parameter implicitly.
+// or operator they meet, as SQL Server converts a parameter implicitly. BULK INSERT is loaded with COPY.
 using System.Globalization;
 using System.Text;
 using Npgsql;
