@@ -20,11 +20,13 @@ namespace GrapeCity.ActiveReports.Rendering.IO
 
         public bool OverwriteOutputFile { get; set; }
 
-        /// <summary>Path of output <paramref name="index"/> (0 = the primary file, then name_2.ext …).</summary>
+        /// <summary>Path of output <paramref name="index"/>: a name holding {0} is numbered from 1, otherwise
+        /// the first output takes the name and later ones name_2.ext ….</summary>
         internal string PathFor(string extension, int index = 0)
         {
             folder.Create();
-            var path = Path.Combine(folder.FullName, primaryName + (index == 0 ? "" : "_" + (index + 1)) + extension);
+            var name = primaryName.Contains("{0}") ? string.Format(primaryName, index + 1) : primaryName + (index == 0 ? "" : "_" + (index + 1));
+            var path = Path.Combine(folder.FullName, name + extension);
             if (File.Exists(path) && !OverwriteOutputFile) throw new IOException($"出力ファイル {path} は既に存在します。");
             return path;
         }

@@ -482,7 +482,7 @@ namespace Galvetix.ActiveReports
                     // Output format and numbering are controlled by filename, per the {0} note
                     // above.
                     var imageSettings = new GrapeCity.ActiveReports.Export.Image.Page.Settings();
-                    // Only PNG, BMP, GIF, JPEG and EMF are mapped. Any other ImageType leaves the
+                    // PNG, BMP, GIF, JPEG, EMF and TIFF are mapped. Any other ImageType leaves the
                     // settings at their default format, while the log still names the requested
                     // type.
                     switch (filetype)
@@ -507,6 +507,7 @@ namespace Galvetix.ActiveReports
                         case ImageType.EMF:
                             imageSettings.ImageType = ImageType.EMF;
                             break;
+                        //tiff
                         case ImageType.TIFF:
                             imageSettings.ImageType = ImageType.TIFF;
                             break;
