@@ -136,7 +136,7 @@ namespace GrapeCity.ActiveReports
             p.Document.Name = Name;
             float y = 0;
             foreach (var section in Sections.Where(s => s.Type != "PageHeader" && s.Type != "PageFooter"))
-                foreach (var row in section.Type == "Detail" ? rows : new List<DataRow?> { first }!)
+                foreach (var row in section.Type == "Detail" ? rows : new List<DataRow?> { first })
                     y = p.PlaceBlock(y, section.Height, Cells(section, row)) + section.Height;
             p.Decorate((n, t) => Of("PageHeader") is Section h ? Cells(h, first) : new List<Cell>(), ps.Margins.Top,
                        (n, t) => Of("PageFooter") is Section f ? Cells(f, first) : new List<Cell>(), ps.PaperHeight - ps.Margins.Bottom - fh);
