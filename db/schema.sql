@@ -52,6 +52,10 @@ BEGIN
   RETURN left(s, len);
 END $$;
 
+-- TRY_CAST(s AS INT): the stand-in passes s; null when s is not a whole number.
+CREATE FUNCTION tsql_try_int(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN btrim($1) ~ '^[+-]?[0-9]{1,9}$' THEN btrim($1)::integer END $$;
+
 -- varchar compared with a number (適用開始日 <= 20240401, 削除フラグ != 1): SQL Server turns the text into the
 -- number; an empty text counts as 0.
 CREATE FUNCTION tsql_int(text) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$ SELECT CASE WHEN btrim($1) = '' THEN 0 ELSE btrim($1)::bigint END $$;
@@ -80,6 +84,10 @@ CREATE OPERATOR <  (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_lt, COMM
 CREATE OPERATOR <= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_le, COMMUTATOR = >=, NEGATOR = >);
 CREATE OPERATOR >  (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_gt, COMMUTATOR = <,  NEGATOR = <=);
 CREATE OPERATOR >= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_ge, COMMUTATOR = <=, NEGATOR = <);
+
+-- Column names as this file spells them (PostgreSQL keeps them in lower case); scripts/services.sh fills it from
+-- this file, and the stand-in gives result columns these spellings, as SQL Server gives a table's columns.
+CREATE TABLE tsql_spelling (spelled text PRIMARY KEY);
 
 ------------------------------------------------------------------------------------------------------------
 -- Customers, sign-in and administration (the "system" database on Azure; one database here)
@@ -200,6 +208,13 @@ CREATE TABLE コードマスタ (
   PRIMARY KEY (言語, コードキー, コード区分)
 );
 
+-- メッセージマスタ: NsMessageBox がコード（'SYSCOMMON_E000004' …）で読む文言。{0} … は呼び出し側の引数で置き換える。
+CREATE TABLE メッセージマスタ (
+  メッセージコード varchar(30) PRIMARY KEY,
+  タイトル         varchar(100),
+  メッセージ       varchar(1000) NOT NULL
+);
+
 -- 汎用マスタ: コードごとの区分と名称、適用期間つき（UtilityTools.LoadGenericMaster）
 CREATE TABLE 汎用マスタ (
   コード       varchar(50),
@@ -256,6 +271,20 @@ CREATE TABLE 操作ログ (
   その他キー   varchar(500)
 );
 
+-- スプレッド項目設定: 利用者・ユーザー・画面（プログラムID）・一覧（設定区分）ごとの列の表示、順序と幅（SpreadItemSetting）
+CREATE TABLE スプレッド項目設定 (
+  CustomerId   varchar(20),
+  UserId       varchar(100),
+  プログラムID varchar(50),
+  設定区分     varchar(10),
+  列名         varchar(100),
+  表示順       integer,
+  表示フラグ   varchar(1) DEFAULT '1',
+  列幅         integer,
+  更新日時     timestamp,
+  PRIMARY KEY (CustomerId, UserId, プログラムID, 設定区分, 列名)
+);
+
 -- 事業所マスタ（office）
 CREATE TABLE 事業所マスタ (
   CustomerId           varchar(20),
@@ -310,4 +339,1356 @@ CREATE TABLE 事業所マスタ (
   更新日時             timestamp,
   更新者ID             varchar(100),
   PRIMARY KEY (CustomerId, 事業所SEQ)
+);
+
+------------------------------------------------------------------------------------------------------------
+-- Masters of the office screens (010) and of the union / insurer screens (008): columns from each table's model
+-- (the generated base model; types from its properties) and from the SQL that reads and writes it. 部門マスタ keeps
+-- SQL Server's widths, which the department tree's recursive query repeats (CAST('' AS CHAR(6)), VARCHAR(20)).
+------------------------------------------------------------------------------------------------------------
+
+-- 事務組合マスタ (JimuUnionMstModel)
+CREATE TABLE 事務組合マスタ (
+  CustomerId varchar,
+  事務組合SEQ integer,
+  事務組合コード varchar,
+  事務組合名称 varchar,
+  郵便番号 varchar,
+  都道府県コード varchar,
+  住所1 varchar,
+  住所2 varchar,
+  住所3 varchar,
+  電話番号 varchar,
+  FAX番号 varchar,
+  代表者職名 varchar,
+  代表者氏名 varchar,
+  担当者氏名 varchar,
+  法人番号登録有無 varchar,
+  法人番号 varchar,
+  登録番号 varchar,
+  予備欄01 varchar,
+  予備欄02 varchar,
+  予備欄03 varchar,
+  振込第１期 varchar,
+  振込第２期 varchar,
+  振込第３期 varchar,
+  振替第１期 varchar,
+  振替第２期 varchar,
+  振替第３期 varchar,
+  口座振替選択行番号 integer,
+  口座振替並び順 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事務組合労働保険情報 (JimuUnionRohoInfoModel)
+CREATE TABLE 事務組合労働保険情報 (
+  CustomerId varchar,
+  事務組合SEQ integer,
+  事務組合労働保険末尾区分 varchar,
+  事務組合労働保険設定区分 varchar,
+  労保番号1 varchar,
+  労保番号2 varchar,
+  労保番号3 varchar,
+  労保番号4 varchar,
+  労保最終枝番号 varchar,
+  保険料延納回数 varchar,
+  保険料支払口座 varchar,
+  申告済保険料 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事務組合銀行口座情報 (JimuUnionBankUInfoModel)
+CREATE TABLE 事務組合銀行口座情報 (
+  CustomerId varchar,
+  事務組合SEQ integer,
+  事務組合口座SEQ integer,
+  全銀銀行コード varchar,
+  全銀支店コード varchar,
+  銀行名称 varchar,
+  支店名称 varchar,
+  預金種別 varchar,
+  口座番号 varchar,
+  口座名義 varchar,
+  口座振替情報 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  事務組合口座コード varchar,
+  全銀コード varchar,
+  支店コード varchar
+);
+
+-- 健保組合マスタ (KenpoUnionMstModel)
+CREATE TABLE 健保組合マスタ (
+  CustomerId varchar,
+  健保組合SEQ integer,
+  健保組合コード varchar,
+  健保組合名称 varchar,
+  保険者区分 varchar,
+  保険者番号 varchar,
+  都道府県コード varchar,
+  郵便番号 varchar,
+  住所1 varchar,
+  住所2 varchar,
+  住所3 varchar,
+  電話番号 varchar,
+  FAX番号 varchar,
+  健組介護保険料調整方法 varchar,
+  健組調整保険料調整方法 varchar,
+  健組固有項目01 varchar,
+  健組固有項目02 varchar,
+  健組固有項目03 varchar,
+  健組固有項目04 varchar,
+  健組固有項目05 varchar,
+  健組固有項目06 varchar,
+  健組固有項目07 varchar,
+  健組固有項目08 varchar,
+  健組固有項目09 varchar,
+  健組固有項目10 varchar,
+  メモ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除者ID varchar,
+  削除日時 timestamp,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp
+);
+
+-- 健保組合料率マスタ (KenpoUnionRateMstModel)
+CREATE TABLE 健保組合料率マスタ (
+  CustomerId varchar,
+  健保組合SEQ integer,
+  健保組合料率SEQ integer,
+  適用開始日 timestamp,
+  健保組合_健保料率 numeric,
+  健保組合_健保料率_事業主 numeric,
+  健保組合_健保料率_個人 numeric,
+  健保組合_調整料率 numeric,
+  健保組合_調整料率_事業主 numeric,
+  健保組合_調整料率_個人 numeric,
+  健保組合_小計料率 numeric,
+  健保組合_小計料率_事業主 numeric,
+  健保組合_小計料率_個人 numeric,
+  健保組合_介護料率 numeric,
+  健保組合_介護料率_事業主 numeric,
+  健保組合_介護料率_個人 numeric,
+  健保組合_合計料率 numeric,
+  健保組合_合計料率_事業主 numeric,
+  健保組合_合計料率_個人 numeric,
+  健保組合_特定料率_個人 numeric,
+  健保組合_賞与料率 numeric,
+  健保組合_賞与料率_事業主 numeric,
+  健保組合_賞与料率_個人 numeric,
+  健保組合_賞与介護料率 numeric,
+  健保組合_賞与介護料率_事業主 numeric,
+  健保組合_賞与介護料率_個人 numeric,
+  削除フラグ varchar DEFAULT '0',
+  削除者ID varchar,
+  削除日時 timestamp,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp,
+  保険者区分 varchar
+);
+
+-- 厚生年金料率マスタ (KonenRateMstModel)
+CREATE TABLE 厚生年金料率マスタ (
+  負担区分 varchar,
+  適用開始日 varchar,
+  適用終了日 varchar,
+  厚年保険料率 numeric,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp
+);
+
+-- 基金団体マスタ (columns from the SQL only)
+CREATE TABLE 基金団体マスタ (
+  CustomerId varchar,
+  基金団体SEQ integer,
+  削除フラグ varchar DEFAULT '0',
+  基金団体コード varchar,
+  基金団体名称 varchar,
+  基金番号 varchar,
+  都道府県コード varchar,
+  郵便番号 varchar,
+  住所1 varchar,
+  住所2 varchar,
+  住所3 varchar,
+  電話番号 varchar,
+  FAX番号 varchar,
+  厚年料率設定区分 varchar,
+  六五歳以上設定区分 varchar,
+  賞与設定区分 varchar,
+  基金料率パターンSEQ integer,
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 基金団体料率マスタ (columns from the SQL only)
+CREATE TABLE 基金団体料率マスタ (
+  CustomerId varchar,
+  適用開始日 varchar,
+  基金団体料率SEQ integer,
+  基金団体SEQ integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 子ども子育て拠出金料率マスタ (KodomoRateMstModel)
+CREATE TABLE 子ども子育て拠出金料率マスタ (
+  負担区分 varchar,
+  適用開始日 varchar,
+  適用終了日 varchar,
+  子ども子育て拠出金料率 numeric,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp
+);
+
+-- 社会保険料率テーブル (columns from the SQL only)
+CREATE TABLE 社会保険料率テーブル (
+  社保料率区分 varchar,
+  都道府県コード varchar,
+  適用開始日 varchar,
+  適用終了日 varchar
+);
+
+-- 金融機関マスタ (FinanceInstMstModel)
+CREATE TABLE 金融機関マスタ (
+  全銀コード varchar,
+  金融機関区分 varchar,
+  金融機関名称 varchar,
+  金融機関カナ名 varchar,
+  適用開始日 varchar,
+  適用終了日 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 金融機関支店マスタ (FinanceInstBranchMstModel)
+CREATE TABLE 金融機関支店マスタ (
+  全銀コード varchar,
+  全銀支店コード varchar,
+  金融機関支店区分 varchar,
+  金融機関支店名称 varchar,
+  金融機関支店カナ名 varchar,
+  適用開始日 varchar,
+  適用終了日 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 事業場マスタ (JgyLocationMstModel)
+CREATE TABLE 事業場マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  事業場SEQ integer,
+  事業場コード varchar,
+  事業場名称 varchar,
+  事業場カナ名 varchar,
+  郵便番号 varchar,
+  都道府県コード varchar,
+  住所1 varchar,
+  住所2 varchar,
+  住所カナ1 varchar,
+  住所カナ2 varchar,
+  電話番号 varchar,
+  FAX番号 varchar,
+  代表者氏名 varchar,
+  代表者職名 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  住所3 varchar,
+  住所カナ3 varchar,
+  代表者カナ氏名 varchar,
+  Zero事業場SEQ integer
+);
+
+-- 事業所労保マスタ (JgyRouhoMstModel)
+CREATE TABLE 事業所労保マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  事業所労保SEQ integer,
+  事業所労保コード varchar,
+  労働保険名称 varchar,
+  事業場SEQ integer,
+  労保番号1 varchar,
+  労保番号2 varchar,
+  労保番号3 varchar,
+  労保番号4 varchar,
+  労保枝番号 varchar,
+  労保末尾番号 varchar,
+  労保関係成立区分 varchar,
+  労保関係成立年月日 timestamp,
+  労保関係適用区分 varchar,
+  労保関係計算区分 varchar,
+  労保関係消滅年月日 timestamp,
+  労保関係消滅理由 varchar,
+  労保保険料支払区分 varchar,
+  労保担当者氏名 varchar,
+  事務組合SEQ integer,
+  取引銀行SEQ integer,
+  事務組合銀行SEQ integer,
+  雇保事業所番号1 varchar,
+  雇保事業所番号2 varchar,
+  雇保事業所番号3 varchar,
+  安定所コード varchar,
+  雇保区分 varchar,
+  監督署コード varchar,
+  事業分類コード varchar,
+  事業種類コード varchar,
+  事業種類細目コード varchar,
+  事業概要 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 事業所労保設定マスタ (JgyRouhoSetMstModel)
+CREATE TABLE 事業所労保設定マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  主となる労災業種 varchar,
+  主となる雇用保険事業種類 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事業所地方公共団体マスタ (JgyLocalGovOrgMstModel)
+CREATE TABLE 事業所地方公共団体マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  団体コード varchar,
+  徴収義務者番号 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事業所基本設定マスタ (JgyBasicSetMstModel)
+CREATE TABLE 事業所基本設定マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  給与計算有無 varchar,
+  給与体系使用区分 varchar,
+  賃金入力方法区分 varchar,
+  部門使用有無 varchar,
+  給与現金支払初期値設定区分 varchar,
+  社保_控除月区分 varchar,
+  社保_健保_端数処理法令区分 varchar,
+  社保_健保_端数処理区分 varchar,
+  社保_健保_切上額 integer,
+  社保_健保_介護保険料調整方法 varchar,
+  社保_健組_調整保険料調整方法 varchar,
+  社保_厚年_端数処理法令区分 varchar,
+  社保_厚年_端数処理区分 varchar,
+  社保_厚年_切上額 integer,
+  所得税_年末調整有無 varchar,
+  所得税_計算区分 varchar,
+  所得税_税務署コード varchar,
+  所得税_徴収義務者番号 varchar,
+  労保_端数処理区分 varchar,
+  雇保_計算区分 varchar,
+  有給_有給管理区分 varchar,
+  有給_繰越区分 varchar,
+  有給_管理簿作成区分 varchar,
+  有給_基準日区分 varchar,
+  有給_付与月_区分 varchar,
+  有給_付与月_開始月_事業所単位 varchar,
+  有給_付与月_初年度 varchar,
+  有給_付与日数_区分 varchar,
+  有給_付与日数_初年度 numeric,
+  有給_付与日数_次年度増加日数 numeric,
+  有給_付与日数_次次年度増加日数 numeric,
+  有給_付与日数_上限 numeric,
+  有給_付与日数_入社時 numeric,
+  日付入力形式 varchar,
+  住民税指定番号 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事業所所定労働マスタ (JgySyoteiMstModel)
+CREATE TABLE 事業所所定労働マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  所定労働SEQ integer,
+  所定労働コード varchar,
+  所定労働名称 varchar,
+  所定労働起算月度 varchar,
+  所定労働起算日付 varchar,
+  法定休日曜日 varchar,
+  所定休日曜日 varchar,
+  年間休日数 integer,
+  一日所定時間 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 事業所社保情報 (JgySyahoMstModel)
+CREATE TABLE 事業所社保情報 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  保険者SEQ integer,
+  業態分類コード varchar,
+  健保_保険者区分 varchar,
+  健保_協会支部コード varchar,
+  健保_適用年月日 varchar,
+  健保_社会保険事業所整理記号_漢字 varchar,
+  健保_社会保険事業所整理記号_カナ varchar,
+  健保_社会保険事業所整理記号_協会けんぽ_前 varchar,
+  健保_社会保険事業所整理記号_協会けんぽ_後 varchar,
+  健保_社会保険事業所整理記号_CSV用_数字 varchar,
+  健保_社会保険事業所整理記号_CSV用_カナ varchar,
+  健保_社会保険事業所番号 varchar,
+  健保_最終番号 integer,
+  健保_自動採番 varchar,
+  健保組合SEQ integer,
+  健組_編入年月日 varchar,
+  健組_社会保険事業所整理記号_前 varchar,
+  健組_社会保険事業所整理記号_後 varchar,
+  健組_社会保険事業所番号 varchar,
+  厚年_適用区分 varchar,
+  厚年_適用年月日 varchar,
+  基金_加入年月日 varchar,
+  基金_団体SEQ integer,
+  基金_事業所整理記号_前 varchar,
+  基金_事業所整理記号_後 varchar,
+  基金_事業所番号 varchar,
+  管轄年金事務所コード varchar,
+  特定適用事業所区分 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp
+);
+
+-- 住居マスタ (HousingMstModel)
+CREATE TABLE 住居マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  住居SEQ integer,
+  住居コード varchar,
+  住居名称 varchar,
+  住居手当 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 保険者マスタ (InsurerMstModel)
+CREATE TABLE 保険者マスタ (
+  CustomerId varchar,
+  保険者SEQ integer,
+  保険者コード varchar,
+  保険者名称 varchar,
+  保険者区分 varchar,
+  保険者番号 varchar,
+  都道府県コード varchar,
+  郵便番号 varchar,
+  住所1 varchar,
+  住所2 varchar,
+  住所3 varchar,
+  電話番号 varchar,
+  FAX番号 varchar,
+  社保料率パターンSEQ integer,
+  メモ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除者ID varchar,
+  削除日時 timestamp,
+  作成者ID varchar,
+  作成日時 timestamp,
+  更新者ID varchar,
+  更新日時 timestamp,
+  健組介護保険料調整方法 varchar,
+  健組調整保険料調整方法 varchar
+);
+
+-- 取引銀行マスタ (TransBankMstModel)
+CREATE TABLE 取引銀行マスタ (
+  全銀コード varchar,
+  金融機関向先名称 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  会社コード varchar,
+  開始日 timestamp,
+  終了日 timestamp,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  CustomerId varchar,
+  事業所SEQ integer,
+  取引銀行SEQ integer,
+  取引銀行コード varchar,
+  全銀支店コード varchar,
+  預金種別 varchar,
+  口座番号 varchar,
+  口座名義 varchar,
+  口座名義カナ varchar,
+  FB会社コード varchar,
+  FBレコード区切 varchar,
+  FB最終レコード varchar
+);
+
+-- 地方公共団体マスタ (columns from the SQL only)
+CREATE TABLE 地方公共団体マスタ (
+  団体名 varchar,
+  団体コード varchar,
+  削除フラグ varchar DEFAULT '0'
+);
+
+-- 役職マスタ (JobPostMstModel)
+CREATE TABLE 役職マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  職位SEQ integer,
+  職位コード integer,
+  職位名称 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  役職SEQ integer,
+  役職コード varchar,
+  役職名称 varchar,
+  役職手当 integer
+);
+
+-- 所定労働テーブル (SyoteiWorkTableModel)
+CREATE TABLE 所定労働テーブル (
+  CustomerId varchar,
+  事業所SEQ integer,
+  所定労働SEQ integer,
+  所定労働年度 varchar,
+  年平均所定労働日数 numeric,
+  年平均所定労働時間 integer,
+  年平均自動計算有無 varchar,
+  年平均端数処理区分 varchar,
+  年平均小数桁数 integer,
+  所定労働最終設定区分 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 所定労働月別テーブル (SyoteiWorkMonthTableModel)
+CREATE TABLE 所定労働月別テーブル (
+  CustomerId varchar,
+  事業所SEQ integer,
+  所定労働SEQ integer,
+  所定労働年度 varchar,
+  所定労働年月 varchar,
+  暦日数 integer,
+  月所定労働日数 integer,
+  月所定労働時間 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 資格マスタ (QcaMstModel)
+CREATE TABLE 資格マスタ (
+  キュー郵便番号 varchar,
+  住所コード varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  CustomerId varchar,
+  事業所SEQ integer,
+  資格SEQ integer,
+  資格コード varchar,
+  資格名称 varchar,
+  資格手当 integer
+);
+
+-- 部門マスタ (DepartmentMstModel)
+CREATE TABLE 部門マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  部門SEQ integer,
+  部門コード char(6),
+  部門名称 varchar(20),
+  親部門SEQ integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+------------------------------------------------------------------------------------------------------------
+-- Payroll (012 and the parts that share its tables): the tables with a model, columns as above.
+------------------------------------------------------------------------------------------------------------
+
+-- 不就労マスタ (UnemployedMstModel)
+CREATE TABLE 不就労マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  給与区分 varchar,
+  欠勤免除 integer,
+  欠勤上限 integer,
+  遅早免除 integer,
+  遅早上限 integer,
+  遅早変換 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 体系グループ (TaikeiGroupModel)
+CREATE TABLE 体系グループ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  体系グループコード varchar,
+  体系グループ名称 varchar,
+  締日 varchar,
+  支払日 varchar,
+  支払月区分 varchar,
+  支払休日区分 varchar,
+  月度表示 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 個人マスタ (KjnMasterModel)
+CREATE TABLE 個人マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  個人SEQ integer,
+  個人コード varchar,
+  姓 varchar,
+  名 varchar,
+  カナ姓 varchar,
+  カナ名 varchar,
+  ミドル名 varchar,
+  ミドルカナ名 varchar,
+  性別 varchar,
+  生年月日 timestamp,
+  体系グループSEQ integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  部門SEQ integer,
+  役職SEQ integer,
+  資格SEQ integer,
+  住居SEQ integer
+);
+
+-- 家族手当マスタ (FmAllowanceMstModel)
+CREATE TABLE 家族手当マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  家族手当配偶者 integer,
+  家族手当第1子 integer,
+  家族手当第2子以降 integer,
+  家族手当その他 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 精皆勤マスタ (PerfAttendanceMstModel)
+CREATE TABLE 精皆勤マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  精皆勤SEQ integer,
+  出勤使用フラグ varchar,
+  有給フラグ varchar,
+  特休フラグ varchar,
+  欠勤日数フラグ varchar,
+  遅早時間フラグ varchar,
+  遅早回数フラグ varchar,
+  出勤日数 integer,
+  欠勤日数 integer,
+  遅早時間 integer,
+  遅早回数 integer,
+  掛率 numeric,
+  旧システム連番 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与データ (KyDataModel)
+CREATE TABLE 給与データ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  個人コード varchar,
+  姓 varchar,
+  名 varchar,
+  給与計算状況 varchar,
+  給与計算方法 varchar,
+  給与設定SEQ integer,
+  支払日 timestamp,
+  開始日 timestamp,
+  締切日 timestamp,
+  支給額合計 bigint,
+  社保算定額合計 bigint,
+  社保算定除外 bigint,
+  労保算定額合計 bigint,
+  労保算定除外 bigint,
+  課税額合計 bigint,
+  非課税額合計 bigint,
+  固定的賃金合計 bigint,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 bigint,
+  社会保険料合計 bigint,
+  社保控除後計 bigint,
+  控除額合計 bigint,
+  差引支給額 bigint,
+  有給休暇日数 numeric,
+  有給休暇時間数 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与支払額1 bigint,
+  給与支払額2 bigint,
+  給与支払額3 bigint,
+  給与支払額4 bigint,
+  給与支払額5 bigint,
+  給与支払方法1 varchar,
+  給与支払方法2 varchar,
+  給与支払方法3 varchar,
+  給与支払方法4 varchar,
+  給与支払方法5 varchar,
+  賃金データ作成フラグ varchar,
+  賃金データ作成日時 timestamp,
+  賃金データ作成者ID varchar
+);
+
+-- 給与データ勤怠値 (KyDataKintaiValueModel)
+CREATE TABLE 給与データ勤怠値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ単価値 (KyDataTankaValueModel)
+CREATE TABLE 給与データ単価値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 numeric,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ控除値 (KyDataKoujyoValueModel)
+CREATE TABLE 給与データ控除値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  日割り計算有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ支給値 (KyDataShikyuValueModel)
+CREATE TABLE 給与データ支給値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 numeric,
+  日割り計算有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  他項目加算区分 varchar,
+  他項目加算前項目値 numeric
+);
+
+-- 給与データ月度 (KyDataYmModel)
+CREATE TABLE 給与データ月度 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  体系グループSEQ integer,
+  完了フラグ varchar,
+  完了日時 timestamp,
+  完了者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ項目 (KyDataItemModel)
+CREATE TABLE 給与データ項目 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  体系グループSEQ integer,
+  給与設定SEQ integer,
+  項目SEQ integer,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  項目セット連番 integer,
+  属性変更可否 varchar,
+  入力区分 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  印字有無 varchar,
+  並び順 integer,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与体系固定 (KyTaikeiFixModel)
+CREATE TABLE 給与体系固定 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  給与体系固定値 numeric,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与個人固定 (KyKjnFixModel)
+CREATE TABLE 給与個人固定 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  給与個人固定値 numeric,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与印刷設定同期 (KyPrintSetSyncModel)
+CREATE TABLE 給与印刷設定同期 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  リストID varchar,
+  リスト位置 varchar,
+  項目分類 varchar,
+  項目番号 integer,
+  項目名称印字 varchar,
+  項目表題印字 varchar,
+  項目内容印字 varchar,
+  項目内容印字方法 varchar,
+  台帳項目名 varchar,
+  台帳計算式 varchar,
+  台帳計算式２ varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目 (KyItemModel)
+CREATE TABLE 給与項目 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  項目セット連番 integer,
+  属性変更可否 varchar,
+  入力区分 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  印字有無 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  旧システム項目分類 varchar,
+  旧システム項目タイプ varchar,
+  旧システム項目番号 integer,
+  旧システム計算式数 integer,
+  旧システムデータ1 integer,
+  旧システムデータ2 integer,
+  旧システムデータ3 varchar,
+  旧システムデータ4 varchar,
+  並び順 integer,
+  入力順 integer,
+  有効フラグ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与項目セット (KyItemSetModel)
+CREATE TABLE 給与項目セット (
+  項目セットID varchar,
+  項目セット連番 integer,
+  項目セット名称 varchar,
+  項目分類 varchar,
+  項目選択可否 varchar,
+  項目固定有無 varchar,
+  デフォルト有無 varchar,
+  複数設定可否 varchar,
+  複数連番文字 varchar,
+  賃金管理データ移送先 varchar,
+  備考 varchar,
+  並び順 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  入力順 integer
+);
+
+-- 給与項目セット詳細 (KyItemSetDtlModel)
+CREATE TABLE 給与項目セット詳細 (
+  項目セットID varchar,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目セット分類 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目基礎 (KyItemBasicModel)
+CREATE TABLE 給与項目基礎 (
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目基礎名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  属性変更可否 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  日付項目区分 varchar,
+  印字有無 varchar,
+  旧システム項目分類 varchar,
+  旧システム項目タイプ varchar,
+  並び順 integer,
+  自動計算種類 varchar,
+  自動計算再帰除外フラグ varchar,
+  計算順 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  入力順 integer
+);
+
+-- 給与項目基礎計算根拠 (KyItemCalcBasisModel)
+CREATE TABLE 給与項目基礎計算根拠 (
+  項目分類 varchar,
+  項目タイプ varchar,
+  計算根拠項目分類 varchar,
+  計算根拠項目タイプ varchar,
+  月給対象有無 varchar,
+  日給月給対象有無 varchar,
+  日給対象有無 varchar,
+  時給対象有無 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目計算式 (KyItemFormulaModel)
+CREATE TABLE 給与項目計算式 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  計算式SEQ integer,
+  条件式有無 varchar,
+  条件式 varchar,
+  計算式 varchar,
+  旧システム式番号 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与項目 varchar
+);
+
+-- 給与項目計算式詳細 (KyItemFormulaDtlModel)
+CREATE TABLE 給与項目計算式詳細 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  計算式SEQ integer,
+  式区分 varchar,
+  計算式詳細SEQ integer,
+  行番号 integer,
+  式選択タイプ varchar,
+  式項目SEQ integer,
+  式基礎項目分類 varchar,
+  式基礎項目タイプ varchar,
+  式数値 numeric,
+  式まるめ区分 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与項目 varchar,
+  給与項目計算式 varchar
+);
+
+-- 非課税限度額テーブル (NonTaxLimitTableModel)
+CREATE TABLE 非課税限度額テーブル (
+  CustomerId varchar,
+  適用開始日 varchar,
+  非課税通勤01 integer,
+  非課税通勤02 integer,
+  非課税通勤03 integer,
+  非課税通勤04 integer,
+  非課税通勤05 integer,
+  非課税通勤06 integer,
+  非課税通勤07 integer,
+  非課税通勤08 integer,
+  非課税通勤09 integer,
+  非課税通勤10 integer,
+  非課税通勤11 integer,
+  非課税通勤12 integer,
+  非課税通勤13 integer,
+  非課税通勤14 integer,
+  非課税通勤15 integer,
+  非課税宿日直手当 integer,
+  非課税食事手当 integer,
+  非課税夜食手当 integer,
+  適用終了日 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
 );

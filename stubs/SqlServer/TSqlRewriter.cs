@@ -17,6 +17,12 @@ internal static class TSqlRewriter
     static readonly Regex DateAdd = new Regex(@"\bDATEADD\s*\(\s*(\w+)\s*,", Opt);
     // CONVERT(VARCHAR(8), …[, style]): the target type is a type name, not a value.
     static readonly Regex ConvertTo = new Regex(@"\bCONVERT\s*\(\s*(N?(?:VAR)?CHAR(?:\s*\(\s*\d+\s*\))?)\s*,", Opt);
+    // VARCHAR(MAX) / NVARCHAR(MAX) → varchar (no length limit)
+    static readonly Regex VarcharMax = new Regex(@"\bN?VARCHAR\s*\(\s*MAX\s*\)", Opt);
+    // TRY_CAST(x AS INT): null where x is not a whole number (x without parentheses)
+    static readonly Regex TryCastInt = new Regex(@"\bTRY_CAST\s*\(\s*([^()]+?)\s+AS\s+INT\s*\)", Opt);
+    // WITH name AS (… name …): a common table expression that reads itself must be marked RECURSIVE
+    static readonly Regex With = new Regex(@"^(\s*WITH)\s+(?!RECURSIVE\b)", Opt);
     // SELECT TOP n … → SELECT … LIMIT n (a TOP of the outer SELECT).
     static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", Opt);
     // MERGE table … → MERGE INTO table …
@@ -42,6 +48,9 @@ internal static class TSqlRewriter
         code = DateAdd.Replace(code, m => "dateadd('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = ConvertTo.Replace(code, m => "tsql_convert('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = MergeWithoutInto.Replace(code, "$1 INTO ");
+        code = VarcharMax.Replace(code, "varchar");
+        code = TryCastInt.Replace(code, "tsql_try_int($1)");
+        code = With.Replace(code, "$1 RECURSIVE ");
 
         var top = Top.Match(code);
         if (top.Success)
@@ -70,6 +79,24 @@ internal static class TSqlRewriter
         }
 
         return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
+    }
+
+    static readonly Regex BulkInsertStatement = new Regex(@"^\s*BULK\s+INSERT\s+(\S+)\s+FROM\s+'((?:[^']|'')*)'\s*(?:WITH\s*\((.*)\))?[\s;]*$", Opt);
+    static readonly Regex BulkOption = new Regex(@"(\w+)\s*=\s*(?:'((?:[^']|'')*)'|(\d+))", Opt);
+
+    /// <summary>
+    /// BULK INSERT table FROM 'file' WITH (FIRSTROW = n, FIELDTERMINATOR = 'c', CODEPAGE = 'p' …): the table, the file
+    /// and the options by name; null for any other statement.
+    /// </summary>
+    public static (string Table, string File, Dictionary<string, string> Options)? BulkInsert(string sql)
+    {
+        var m = BulkInsertStatement.Match(sql ?? string.Empty);
+        if (!m.Success)
+            return null;
+        var options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (Match o in BulkOption.Matches(m.Groups[3].Value))
+            options[o.Groups[1].Value] = o.Groups[2].Success ? o.Groups[2].Value.Replace("''", "'") : o.Groups[3].Value;
+        return (m.Groups[1].Value, m.Groups[2].Value.Replace("''", "'"), options);
     }
 
     static readonly Regex Word = new Regex(@"(?<![\w@])[^\W\d]\w*", Opt);
