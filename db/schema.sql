@@ -311,3 +311,16 @@ CREATE TABLE 事業所マスタ (
   更新者ID             varchar(100),
   PRIMARY KEY (CustomerId, 事業所SEQ)
 );
+
+------------------------------------------------------------------------------------------------------------
+-- 011 MIDATRO
+------------------------------------------------------------------------------------------------------------
+
+-- ユーザーの一覧（Entra ID のテナントのユーザーの代わり）。管理ツールが一覧に出し、HTTP の代役
+-- （stubs/HttpStandIn）がメールのワンタイムパスワードの宛先を引き、ユーザー削除で消す。
+CREATE TABLE DirectoryUsers (
+  UserId       varchar(100) PRIMARY KEY,
+  CustomerId   varchar(20),
+  UserName     varchar(100),
+  Mail         varchar(255)
+);

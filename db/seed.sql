@@ -56,3 +56,8 @@ INSERT INTO 都道府県マスタ (都道府県コード, 都道府県名, 都�
   ('40', '福岡県', 'フクオカケン'), ('41', '佐賀県', 'サガケン'), ('42', '長崎県', 'ナガサキケン'),
   ('43', '熊本県', 'クマモトケン'), ('44', '大分県', 'オオイタケン'), ('45', '宮崎県', 'ミヤザキケン'),
   ('46', '鹿児島県', 'カゴシマケン'), ('47', '沖縄県', 'オキナワケン');
+
+-- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
+INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
+  ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
+  ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');

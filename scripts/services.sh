@@ -42,3 +42,44 @@ if [ "$loaded" != "$hash" ]; then
   psql_pg -d "$DBNAME" -f db/schema.sql -f db/seed.sql
   psql_pg -d postgres -c "COMMENT ON DATABASE $DBNAME IS '$hash'"
 fi
+
+# - Azurite (in place of Azure Blob/Queue storage; npm package "azurite") and the HTTP stand-in
+#   (stubs/HttpStandIn: mail-OTP API, user-delete function …) run under node from $GALVETIX_NODE (outside the
+#   repo; npm installs azurite and pg there when missing), on 127.0.0.1: blob 10000, queue 10001, table 10002;
+#   stand-in HTTPS 7071 (certificate made here for 127.0.0.1 and trusted system-wide and by Mono) and HTTP 7072.
+#   A server already listening is reused; logs and data go to $GALVETIX_STANDIN.
+NODE_DIR=${GALVETIX_NODE:-/var/tmp/galvetix-node}
+STANDIN_DIR=${GALVETIX_STANDIN:-/var/tmp/galvetix-standin}
+mkdir -p "$NODE_DIR" "$STANDIN_DIR/azurite"
+if ! command -v node >/dev/null; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq nodejs npm >/dev/null
+fi
+if [ ! -x "$NODE_DIR/node_modules/.bin/azurite" ] || [ ! -d "$NODE_DIR/node_modules/pg" ]; then
+  npm install --prefix "$NODE_DIR" --no-audit --no-fund --loglevel=error azurite@3.37.0 pg@8 >/dev/null
+fi
+listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+wait_port() { for _ in $(seq 1 50); do listening "$1" && return 0; sleep 0.2; done; echo "port $1 did not open" >&2; return 1; }
+
+if ! listening 10001; then
+  nohup "$NODE_DIR/node_modules/.bin/azurite" --silent --skipApiVersionCheck --blobHost 127.0.0.1 \
+    --queueHost 127.0.0.1 --tableHost 127.0.0.1 --location "$STANDIN_DIR/azurite" \
+    >"$STANDIN_DIR/azurite.log" 2>&1 &
+  wait_port 10001
+fi
+
+if [ ! -f "$STANDIN_DIR/standin.crt" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=127.0.0.1" \
+    -addext "subjectAltName=IP:127.0.0.1,DNS:localhost" \
+    -keyout "$STANDIN_DIR/standin.key" -out "$STANDIN_DIR/standin.crt" 2>/dev/null
+fi
+if [ "$(id -u)" = 0 ] && ! cmp -s "$STANDIN_DIR/standin.crt" /usr/local/share/ca-certificates/galvetix-standin.crt; then
+  cp "$STANDIN_DIR/standin.crt" /usr/local/share/ca-certificates/galvetix-standin.crt
+  update-ca-certificates >/dev/null 2>&1
+  command -v cert-sync >/dev/null && cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
+fi
+if ! listening 7072; then
+  STANDIN_DIR="$STANDIN_DIR" NODE_PATH="$NODE_DIR/node_modules" \
+    nohup node stubs/HttpStandIn/server.js >"$STANDIN_DIR/standin.log" 2>&1 &
+  wait_port 7072 && wait_port 7071
+fi
