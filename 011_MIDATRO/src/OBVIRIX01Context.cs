@@ -1,7 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Ns.Common.Exceptions;
 using Ns.Common.Interface;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Ns.Common.UiExecution;
 using Galvetix.Controls;
 using Galvetix.Controls.UI.TwoStepVerification.MailOtp;

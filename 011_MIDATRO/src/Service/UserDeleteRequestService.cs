@@ -1,19 +1,18 @@
 using System.Data;
 using System.Net;
+using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
-using GrapeCity.Win.Layout;
 using Microsoft.Data.SqlClient;
 using Microsoft.Identity.Client;
 using Microsoft.Identity.Client.Extensibility;
 using Ns.Common;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Controls;
-using Galvetix.Controls.Spread;
 using Ns.Spread;
 using Galvetix.Utility;
 
