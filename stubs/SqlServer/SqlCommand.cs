@@ -2,7 +2,6 @@
 // the T-SQL text on the local PostgreSQL through Npgsql after TSqlRewriter has turned the forms PostgreSQL
 // lacks into its own. Values go untyped (as text of type "unknown"), so the server coerces them to the column
 // or operator they meet, as SQL Server converts a parameter implicitly.
-using System.Data.Common;
 using System.Globalization;
 using Npgsql;
 using NpgsqlTypes;
@@ -25,9 +24,9 @@ public sealed class SqlCommand : IDisposable
 
     public SqlParameterCollection Parameters { get; } = new SqlParameterCollection();
 
-    public async Task<DbDataReader> ExecuteReaderAsync()
+    public async Task<SqlDataReader> ExecuteReaderAsync()
     {
-        try { return await Prepare().ExecuteReaderAsync(); }
+        try { return new SqlDataReader(await Prepare().ExecuteReaderAsync(), TSqlRewriter.Spellings(CommandText)); }
         catch (Exception ex) when (SqlException.Maps(ex)) { throw SqlException.From(ex); }
     }
 
@@ -42,18 +41,24 @@ public sealed class SqlCommand : IDisposable
     {
         _prepared?.Dispose();
         var cmd = _connection.Inner.CreateCommand();
-        cmd.CommandText = TSqlRewriter.Rewrite(CommandText);
+        var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        foreach (var p in Parameters.Items)
+            values[p.ParameterName.TrimStart('@')] = p.Value;
+        cmd.CommandText = TSqlRewriter.Rewrite(CommandText, name =>
+        {
+            if (!values.TryGetValue(name, out var value))
+                return null;
+            var use = "p" + (cmd.Parameters.Count + 1);
+            cmd.Parameters.Add(ToUntyped(use, value));
+            return use;
+        });
         cmd.CommandTimeout = CommandTimeout;
         cmd.Transaction = Transaction?.Inner;
-        foreach (var p in Parameters.Items)
-            cmd.Parameters.Add(ToUntyped(p));
         return _prepared = cmd;
     }
 
-    static NpgsqlParameter ToUntyped(SqlParameter p)
+    static NpgsqlParameter ToUntyped(string name, object value)
     {
-        var name = p.ParameterName.TrimStart('@');
-        var value = p.Value;
         if (value is byte[] bytes)
             return new NpgsqlParameter(name, NpgsqlDbType.Bytea) { Value = bytes };
         return new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = ToText(value) };
