@@ -1,5 +1,4 @@
 using NLog;
-using Galvetix.Utility.Extension;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -562,7 +562,7 @@ namespace CALVERIA.Controller
             sql.AppendLine("WHERE CustomerId = @CustomerId ");
             sql.AppendLine("AND 事業所SEQ = @事業所SEQ ");
             sql.AppendLine("AND (削除フラグ IS NULL OR 削除フラグ != 1) ");
-            sql.AppendLine($"AND 項目セットID IN ({string.Join(',', setIdParams)})");
+            sql.AppendLine($"AND 項目セットID IN ({string.Join(",", setIdParams)})");
 
             dicParam["@CustomerId"] = NsConvert.ToDBString(param.CustomerId);
             dicParam["@事業所SEQ"] = NsConvert.ToDBString(param.事業所SEQ);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Ns.Common.Constants;
 using Ns.Common;
 using System.Data;
 

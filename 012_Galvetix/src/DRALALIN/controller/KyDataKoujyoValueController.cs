@@ -4,7 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 using Galvetix.Utility.Provider.Common;
 
-using DRALALIN.model;
+using NSA004.model;
+using NSA004.controller;
 
 namespace DRALALIN.controller
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using Galvetix.Utility.Provider.Common;
 
-using DRALALIN.model;
+using NSA004.model;
 using Ns.Common;
 
 namespace DRALALIN.controller

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Galvetix.Utility.Provider.Common;
 
-using DRALALIN.model;
+using NSA004.model;
 
 namespace DRALALIN.controller
 {

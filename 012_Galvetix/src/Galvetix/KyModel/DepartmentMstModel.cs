@@ -1,3 +1,4 @@
+using NSA004.model;
 namespace Galvetix.KyModel
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using JobPostMst.BaseModel;
 namespace Galvetix.KyModel
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using SELRABEX.Model.@base;
 using Newtonsoft.Json;
 
 namespace Galvetix.KyModel

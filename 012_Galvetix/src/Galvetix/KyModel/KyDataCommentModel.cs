@@ -1,3 +1,4 @@
+using PrileZoModel;
 namespace Galvetix.KyModel
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using PrileZoModel;
 using System.Collections.Generic;
 
 namespace Galvetix.KyModel

@@ -1,3 +1,4 @@
+using OBVOBEX.model;
 namespace Galvetix.KyModel
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using CALVERIA.Model;
 namespace Galvetix.KyModel
 {
     /// <summary>

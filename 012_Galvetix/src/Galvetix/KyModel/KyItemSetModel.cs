@@ -1,3 +1,4 @@
+using CALVERIA.Model;
 using Newtonsoft.Json;
 
 namespace Galvetix.KyModel

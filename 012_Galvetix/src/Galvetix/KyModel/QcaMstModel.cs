@@ -1,3 +1,4 @@
+using Galvetix.TransModel;
 namespace Galvetix.KyModel
 {
     /// <summary>

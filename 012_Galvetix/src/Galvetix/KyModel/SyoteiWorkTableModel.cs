@@ -1,3 +1,4 @@
+using BELMEMEX.Model;
 namespace Galvetix.KyModel
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using Ns.Common;
 using Galvetix.KyModel;
-using Ns.ModelService;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.Provider.Mssql;
 
 namespace Galvetix.KyUtility
 {

@@ -4,9 +4,7 @@ using Entity = Galvetix.KyModel;
 using Commons = Ns.Common;
 using Ns.Common;
 using Galvetix.Utility;
-using Ns.Models;
 using Galvetix.KyModel;
-using Ns.Models.Model;
 
 using Microsoft.CodeAnalysis.Scripting;
 

@@ -1,6 +1,4 @@
 using Ns.Common;
-using Ns.KyBusiness;
-using Ns.KyDao;
 using Galvetix.KyModel;
 
 

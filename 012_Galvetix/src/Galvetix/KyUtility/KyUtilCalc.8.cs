@@ -1,12 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using Galvetix.Args;
 using Galvetix.Common;
-using Galvetix.Controller;
-using Galvetix.Controls.Dialog;
 using Galvetix.KyController;
 using Galvetix.KyModel;
-using Galvetix.KyModuleReport;
 using Galvetix.Utility.Provider.Common;
 using NLog;
 

@@ -6,10 +6,7 @@ using Galvetix.KyUtility;
 using Galvetix.Common;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.KyRule.ScriptCalculator.Model;
 using Galvetix.KyModel;
-using Galvetix.KyRule.ScriptCalculator;
-using Galvetix.KyRule;
 
 namespace Galvetix.KyUtility
 {

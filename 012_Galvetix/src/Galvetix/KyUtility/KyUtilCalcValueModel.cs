@@ -1,3 +1,4 @@
+using PrileZoModel;
 using Galvetix.KyModel;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using BELMEMEX.Model;
 using Galvetix.Common;
 using Galvetix.KyModel;
 using Galvetix.KyUtility;

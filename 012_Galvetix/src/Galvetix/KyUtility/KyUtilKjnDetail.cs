@@ -1,10 +1,7 @@
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.DB.Extensions;
 using Galvetix.KyCommon;
-using Ns.KyCommonDAC.OBVOBEX;
 using Galvetix.KyModel;
-using Ns.KyProvider;
 using Galvetix.KyUtility;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Transactions;
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.DB;
 using Galvetix.Utility;
 using Galvetix.Utility.Base;
 using Galvetix.Utility.Provider.Common;

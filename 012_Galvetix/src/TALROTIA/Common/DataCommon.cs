@@ -1,4 +1,3 @@
-using Galvetix.ActiveReports;
 using Ns.Common;
 using System.Data;
 
