@@ -13,6 +13,10 @@ namespace Galvetix.KyModel
         public int 事業所SEQ { get; set; }
         /// <summary>個人SEQ</summary>
         public int 個人SEQ { get; set; }
+        /// <summary>適用開始日(yyyyMMdd)</summary>
+        public string 適用開始日 { get; set; }
+        /// <summary>適用終了日(yyyyMMdd)</summary>
+        public string 適用終了日 { get; set; }
         /// <summary>給与区分</summary>
         public string 給与区分 { get; set; }
         /// <summary>基本給</summary>

@@ -538,13 +538,18 @@ namespace Galvetix.KyUtility
         }
 
         /// <summary>
-        /// 事業所社保情報（社保適用月に有効なもの）
+        /// 事業所社保情報（事業所に1件）
         /// </summary>
         public static async Task<JgySyahoMstModel> GetJgySyahoInfo(string customerId, int jgySeq, DateTime syahoMonth, DateTime payDate, DBCommon dbCon = null)
         {
-            var p = Key(customerId, jgySeq);
-            p["@基準日"] = NsConvert.ToDBString(syahoMonth.ToString("yyyyMMdd"));
-            return await QueryModel<JgySyahoMstModel>("SELECT * FROM 事業所社保情報 WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 適用開始日 <= @基準日 AND 適用終了日 >= @基準日 AND 削除フラグ = '0' ORDER BY 適用開始日 DESC", p, dbCon);
+            var model = await QueryModel<JgySyahoMstModel>("SELECT * FROM 事業所社保情報 WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 削除フラグ = '0'",
+                Key(customerId, jgySeq), dbCon);
+            if (model != null)
+            {
+                model.社保適用月 = syahoMonth;
+                model.支払日 = payDate;
+            }
+            return model;
         }
 
         /// <summary>
@@ -579,7 +584,7 @@ namespace Galvetix.KyUtility
         /// 非課税限度額（適用開始日のもの）
         /// </summary>
         public static async Task<NonTaxTableModel> GetNonTaxTableModel(string startDate, DBCommon dbCon = null)
-            => await QueryModel<NonTaxTableModel>("SELECT * FROM 非課税テーブル WHERE 適用開始日 = @適用開始日",
+            => await QueryModel<NonTaxTableModel>("SELECT * FROM 非課税限度額テーブル WHERE 適用開始日 = @適用開始日 AND 削除フラグ = '0'",
                 new Dictionary<string, object> { ["@適用開始日"] = NsConvert.ToDBString(startDate) }, dbCon);
 
         #endregion

@@ -107,13 +107,13 @@ namespace Galvetix.KyController
     /// <summary>給与項目基礎</summary>
     public class KyItemBasicBaseController : KyBaseController<KyItemBasicModel>
     {
-        public KyItemBasicBaseController() : base("給与項目基礎", "CustomerId", "事業所SEQ", "体系グループSEQ", "項目SEQ") { }
+        public KyItemBasicBaseController() : base("給与項目基礎", "項目分類", "項目タイプ") { }
     }
 
     /// <summary>給与項目基礎計算根拠</summary>
     public class KyItemCalcBasisBaseController : KyBaseController<KyItemCalcBasisModel>
     {
-        public KyItemCalcBasisBaseController() : base("給与項目基礎計算根拠", "CustomerId", "事業所SEQ", "体系グループSEQ", "項目SEQ") { }
+        public KyItemCalcBasisBaseController() : base("給与項目基礎計算根拠", "項目分類", "項目タイプ", "計算根拠項目分類", "計算根拠項目タイプ") { }
     }
 
     /// <summary>給与項目計算式</summary>
@@ -137,7 +137,7 @@ namespace Galvetix.KyController
     /// <summary>給与項目セット詳細</summary>
     public class KyItemSetDtlBaseController : KyBaseController<KyItemSetDtlModel>
     {
-        public KyItemSetDtlBaseController() : base("給与項目セット詳細", "項目セットID", "項目セット連番") { }
+        public KyItemSetDtlBaseController() : base("給与項目セット詳細", "項目セットID", "項目分類", "項目タイプ") { }
     }
 
     /// <summary>給与項目体系</summary>
@@ -161,13 +161,13 @@ namespace Galvetix.KyController
     /// <summary>非課税限度額テーブル</summary>
     public class NonTaxLimitTableBaseController : KyBaseController<NonTaxLimitTableModel>
     {
-        public NonTaxLimitTableBaseController() : base("非課税限度額テーブル", "非課税限度額SEQ") { }
+        public NonTaxLimitTableBaseController() : base("非課税限度額テーブル", "CustomerId", "適用開始日") { }
     }
 
-    /// <summary>非課税テーブル</summary>
+    /// <summary>非課税限度額テーブル</summary>
     public class NonTaxTableBaseController : KyBaseController<NonTaxTableModel>
     {
-        public NonTaxTableBaseController() : base("非課税テーブル", "非課税限度額SEQ") { }
+        public NonTaxTableBaseController() : base("非課税限度額テーブル", "CustomerId", "適用開始日") { }
     }
 
     /// <summary>精皆勤マスタ</summary>
@@ -209,13 +209,13 @@ namespace Galvetix.KyController
     /// <summary>源泉徴収税額表テーブル</summary>
     public class TaxAmountTableBaseController : KyBaseController<TaxAmountTableModel>
     {
-        public TaxAmountTableBaseController() : base("源泉徴収税額表テーブル", "連番") { }
+        public TaxAmountTableBaseController() : base("源泉徴収税額表テーブル", "適用開始日", "等級") { }
     }
 
     /// <summary>所得税計算テーブル</summary>
     public class TaxCalcTableBaseController : KyBaseController<TaxCalcTableModel>
     {
-        public TaxCalcTableBaseController() : base("所得税計算テーブル", "連番") { }
+        public TaxCalcTableBaseController() : base("所得税計算テーブル", "適用開始日", "表区分", "連番") { }
     }
 
     /// <summary>不就労マスタ</summary>
