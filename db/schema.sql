@@ -1692,3 +1692,28 @@ CREATE TABLE 非課税限度額テーブル (
   更新日時 timestamp,
   更新者ID varchar
 );
+
+------------------------------------------------------------------------------------------------------------
+-- Galvetix.Controls (branch controls)
+------------------------------------------------------------------------------------------------------------
+
+-- メッセージマスタのアイコン・ボタン（NsMessageBoxIcon / NsMessageButtons の名前）。アイコンが無ければコードの種別
+-- （_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンが無ければ OK。
+ALTER TABLE メッセージマスタ ADD COLUMN アイコン varchar(20), ADD COLUMN ボタン varchar(20);
+
+-- 郵便番号マスタ: 郵便番号から住所を引く（ucPostNo、郵便番号検索）
+CREATE TABLE 郵便番号マスタ (
+  郵便番号SEQ    serial PRIMARY KEY,
+  郵便番号       varchar(7),
+  都道府県コード varchar(2),
+  都道府県名     varchar(10),
+  都道府県カナ名 varchar(20),
+  住所1          varchar(100),
+  住所2          varchar(100),
+  住所カナ1      varchar(200),
+  住所カナ2      varchar(200),
+  団体コード     varchar(6),
+  適用開始日     varchar(8) DEFAULT '19000101',
+  適用終了日     varchar(8) DEFAULT '99991231',
+  削除フラグ     varchar(1) DEFAULT '0'
+);

@@ -5,6 +5,7 @@ using Xunit;
 
 // DataCheck of the input controls: mandatory, length and range errors, the message shown and the
 // error state cleared again once the input is right.
+[Collection("NsMessageBox")]
 public class InputCheckTests
 {
     [Fact]

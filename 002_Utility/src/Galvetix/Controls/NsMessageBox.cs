@@ -90,11 +90,18 @@ namespace Galvetix.Controls
             return Show(MainForm, message, title, icon, labels, defaultIndex);
         }
 
-        /// <summary>エラーを表示する（detail があれば改行して付ける）</summary>
+        /// <summary>エラーを表示する（message はメッセージコードでも文言でもよい。detail があれば改行して付ける）</summary>
         public static void Error(Control parent, string message, string title = "", string detail = "")
         {
-            string text = string.IsNullOrEmpty(detail) ? message : message + Environment.NewLine + detail;
-            ShowCustomDialog(parent, text, string.IsNullOrEmpty(title) ? "エラー" : title, NsMessageBoxIcon.Error, NsMessageButtons.OK);
+            var msg = BuildMessage(message, null, detail);
+            ShowCustomDialog(parent, msg.Text, string.IsNullOrEmpty(title) ? "エラー" : title, NsMessageBoxIcon.Error, NsMessageButtons.OK);
+        }
+
+        /// <summary>メッセージコードなら文言に、そうでなければそのまま返す</summary>
+        internal static string TextOf(string messageIdOrText)
+        {
+            if (provider == null || string.IsNullOrEmpty(messageIdOrText)) return messageIdOrText ?? "";
+            return provider.GetMessage(messageIdOrText)?.Text ?? messageIdOrText;
         }
 
         /// <summary>お知らせを表示する</summary>

@@ -111,11 +111,12 @@ namespace Galvetix.Controls
         public abstract bool DataCheck();
 
         /// <summary>
-        /// メッセージを表示する。bError = true でエラー表示（枠を赤く）、message が空で bError = false なら消す。
+        /// メッセージを表示する（メッセージコードなら文言にする）。bError = true でエラー表示（枠を赤く）、
+        /// message が空で bError = false なら消す。
         /// </summary>
         public void SetMessage(string message, bool bError)
         {
-            ErrorMessage = message ?? "";
+            ErrorMessage = NsMessageBox.TextOf(message);
             errorState = bError;
             if (ErrorMessageShow && ErrorMessage.Length > 0 && IsHandleCreated && Visible && inputArea != null)
             {
