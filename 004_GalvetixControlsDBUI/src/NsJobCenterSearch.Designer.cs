@@ -31,13 +31,13 @@ namespace Galvetix.Controls.DB.UI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NsJobCenterSearch));
             this.pnlWrapper = new System.Windows.Forms.Panel();
             this.spContainer = new System.Windows.Forms.SplitContainer();
-            this.pnlRoundedSearch = new Galvetix.Controls.DB.UI.RoundedPanel();
+            this.pnlRoundedSearch = new Galvetix.Controls.RoundedPanel();
             this.pnlSearch = new System.Windows.Forms.Panel();
-            this.txtJobCenterName = new Galvetix.Controls.DB.UI.ucTextBox();
+            this.txtJobCenterName = new Galvetix.Controls.ucTextBox();
             this.gcLabel2 = new GrapeCity.Win.Buttons.GcLabel();
-            this.cmbPref = new Galvetix.Controls.DB.UI.ucComboBox();
+            this.cmbPref = new Galvetix.Controls.ucComboBox();
             this.gcLabel1 = new GrapeCity.Win.Buttons.GcLabel();
-            this.btnSearch = new Galvetix.Controls.DB.UI.ucButton();
+            this.btnSearch = new Galvetix.Controls.ucButton();
             //FarPointのコンポーネントはコンテナに包含して、そのコンテナを経由して操作することが必須。
             this.spList = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, resources.GetObject("spContainer.Panel2.Controls"));
             this.spList_Sheet1 = this.spList.GetSheet(0);
@@ -210,7 +210,7 @@ namespace Galvetix.Controls.DB.UI
             // 
             // btnSearch
             // 
-            this.btnSearch.ApplyStyle = Galvetix.Controls.DB.UI.ucButton.ButtonStyle.SearchBtn;
+            this.btnSearch.ApplyStyle = Galvetix.Controls.ucButton.ButtonStyle.SearchBtn;
             this.btnSearch.AutoShrink = true;
             this.btnSearch.BackColorSet.Disable = System.Drawing.Color.FromArgb(35, 37, 65);
             this.btnSearch.BackColorSet.Hover = System.Drawing.Color.FromArgb(54, 91, 160);
@@ -230,7 +230,7 @@ namespace Galvetix.Controls.DB.UI
             this.btnSearch.IconColorSet.Hover = System.Drawing.Color.Empty;
             this.btnSearch.IconColorSet.Normal = System.Drawing.Color.White;
             this.btnSearch.IconColorSet.Selected = System.Drawing.Color.Empty;
-            this.btnSearch.IconKey = Expression.ProStudioNs.IconKey.fa_search;
+            this.btnSearch.IconKey = Galvetix.Controls.IconKey.fa_search;
             this.btnSearch.IconSize = new System.Drawing.Size(20, 20);
             this.btnSearch.IconTextSpace = 0;
             this.btnSearch.Location = new System.Drawing.Point(318, 70);
@@ -291,7 +291,7 @@ namespace Galvetix.Controls.DB.UI
         private FarPoint.Win.Spread.FpSpread spList;
         private ucButton btnSearch;
         private System.Windows.Forms.Panel pnlSearch;
-        private Galvetix.Controls.DB.UI.RoundedPanel pnlRoundedSearch;
+        private Galvetix.Controls.RoundedPanel pnlRoundedSearch;
         private System.Windows.Forms.SplitContainer spContainer;
         private ucComboBox cmbPref;
         private GrapeCity.Win.Buttons.GcLabel gcLabel2;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Galvetix.Common;
-using Galvetix.Common.Enums;
+using Ns.Common.Enums;
 using Galvetix.Controls.DB.UI.Search.JobCenterSearch.Model;
 using Galvetix.Controls.DB.UI.Search.JobCenterSearch.Controller;
-using Galvetix.Spread;
+using Ns.Spread;
 using System.Threading.Tasks;
 
 namespace Galvetix.Controls.DB.UI

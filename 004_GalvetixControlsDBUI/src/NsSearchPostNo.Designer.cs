@@ -20,17 +20,17 @@ namespace Galvetix.Controls.DB.UI
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NsSearchPostNo));
             this.pnlWrapper = new System.Windows.Forms.Panel();
-            this.btnCancel = new Galvetix.Controls.DB.UI.ucButton();
-            this.btnDecision = new Galvetix.Controls.DB.UI.ucButton();
+            this.btnCancel = new Galvetix.Controls.ucButton();
+            this.btnDecision = new Galvetix.Controls.ucButton();
             this.spContainer = new System.Windows.Forms.SplitContainer();
-            this.pnlRoundedSearch = new Galvetix.Controls.DB.UI.RoundedPanel();
+            this.pnlRoundedSearch = new Galvetix.Controls.RoundedPanel();
             this.pnlSearch = new System.Windows.Forms.Panel();
             this.lblNotData = new GrapeCity.Win.Buttons.GcLabel();
-            this.txtPostNo2 = new Galvetix.Controls.DB.UI.ucTextBox();
+            this.txtPostNo2 = new Galvetix.Controls.ucTextBox();
             this.lblHyphen = new GrapeCity.Win.Buttons.GcLabel();
-            this.txtPostNo1 = new Galvetix.Controls.DB.UI.ucTextBox();
+            this.txtPostNo1 = new Galvetix.Controls.ucTextBox();
             this.gcLabel1 = new GrapeCity.Win.Buttons.GcLabel();
-            this.btnSearch = new Galvetix.Controls.DB.UI.ucButton();
+            this.btnSearch = new Galvetix.Controls.ucButton();
             this.spList = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, resources.GetObject("spContainer.Panel2.Controls"));
             this.spList_Sheet1 = this.spList.GetSheet(0);
             this.gcShortcut1 = new GrapeCity.Win.Editors.GcShortcut(this.components);
@@ -61,7 +61,7 @@ namespace Galvetix.Controls.DB.UI
             // btnCancel
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnCancel.ApplyStyle = Galvetix.Controls.DB.UI.ucButton.ButtonStyle.Cancel;
+            this.btnCancel.ApplyStyle = Galvetix.Controls.ucButton.ButtonStyle.Cancel;
             this.btnCancel.AutoShrink = true;
             this.btnCancel.BackColorSet.Disable = System.Drawing.SystemColors.ControlDark;
             this.btnCancel.BackColorSet.Hover = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(243)))), ((int)(((byte)(250)))));
@@ -81,7 +81,7 @@ namespace Galvetix.Controls.DB.UI
             this.btnCancel.IconColorSet.Hover = System.Drawing.Color.Empty;
             this.btnCancel.IconColorSet.Normal = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(109)))), ((int)(((byte)(191)))));
             this.btnCancel.IconColorSet.Selected = System.Drawing.Color.Empty;
-            this.btnCancel.IconKey = Galvetix.Controls.DB.UI.IconKey.none;
+            this.btnCancel.IconKey = Galvetix.Controls.IconKey.none;
             this.btnCancel.IconSize = new System.Drawing.Size(20, 20);
             this.btnCancel.IconTextSpace = 0;
             this.btnCancel.Location = new System.Drawing.Point(195, 510);
@@ -105,7 +105,7 @@ namespace Galvetix.Controls.DB.UI
             // btnDecision
             // 
             this.btnDecision.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnDecision.ApplyStyle = Galvetix.Controls.DB.UI.ucButton.ButtonStyle.OK;
+            this.btnDecision.ApplyStyle = Galvetix.Controls.ucButton.ButtonStyle.OK;
             this.btnDecision.AutoShrink = true;
             this.btnDecision.BackColorSet.Disable = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(37)))), ((int)(((byte)(65)))));
             this.btnDecision.BackColorSet.Hover = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(91)))), ((int)(((byte)(160)))));
@@ -125,7 +125,7 @@ namespace Galvetix.Controls.DB.UI
             this.btnDecision.IconColorSet.Hover = System.Drawing.Color.Empty;
             this.btnDecision.IconColorSet.Normal = System.Drawing.Color.White;
             this.btnDecision.IconColorSet.Selected = System.Drawing.Color.Empty;
-            this.btnDecision.IconKey = Galvetix.Controls.DB.UI.IconKey.none;
+            this.btnDecision.IconKey = Galvetix.Controls.IconKey.none;
             this.btnDecision.IconSize = new System.Drawing.Size(20, 20);
             this.btnDecision.IconTextSpace = 0;
             this.btnDecision.Location = new System.Drawing.Point(35, 510);
@@ -225,7 +225,7 @@ namespace Galvetix.Controls.DB.UI
             this.txtPostNo2.CaretHide = false;
             this.txtPostNo2.Disable = false;
             this.txtPostNo2.ErrorMessageShow = true;
-            this.txtPostNo2.ErrorMsgFontSize = Galvetix.Controls.DB.UI.ErrMesSize.Small;
+            this.txtPostNo2.ErrorMsgFontSize = 9F; // ErrMesSize.Small: ucInputBase takes the size in points
             this.txtPostNo2.ExitOnLastChar = true;
             this.txtPostNo2.HelpId = "CMN010_002";
             this.txtPostNo2.HighlightText = true;
@@ -275,7 +275,7 @@ namespace Galvetix.Controls.DB.UI
             this.txtPostNo1.CaretHide = false;
             this.txtPostNo1.Disable = false;
             this.txtPostNo1.ErrorMessageShow = true;
-            this.txtPostNo1.ErrorMsgFontSize = Galvetix.Controls.DB.UI.ErrMesSize.Small;
+            this.txtPostNo1.ErrorMsgFontSize = 9F; // ErrMesSize.Small: ucInputBase takes the size in points
             this.txtPostNo1.ExitOnLastChar = true;
             this.txtPostNo1.HelpId = "CMN010_001";
             this.txtPostNo1.HighlightText = true;
@@ -315,7 +315,7 @@ namespace Galvetix.Controls.DB.UI
             // 
             // btnSearch
             // 
-            this.btnSearch.ApplyStyle = Galvetix.Controls.DB.UI.ucButton.ButtonStyle.OK;
+            this.btnSearch.ApplyStyle = Galvetix.Controls.ucButton.ButtonStyle.OK;
             this.btnSearch.AutoShrink = true;
             this.btnSearch.BackColorSet.Disable = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(37)))), ((int)(((byte)(65)))));
             this.btnSearch.BackColorSet.Hover = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(91)))), ((int)(((byte)(160)))));
@@ -335,7 +335,7 @@ namespace Galvetix.Controls.DB.UI
             this.btnSearch.IconColorSet.Hover = System.Drawing.Color.Empty;
             this.btnSearch.IconColorSet.Normal = System.Drawing.Color.White;
             this.btnSearch.IconColorSet.Selected = System.Drawing.Color.Empty;
-            this.btnSearch.IconKey = Galvetix.Controls.DB.UI.IconKey.Search;
+            this.btnSearch.IconKey = Galvetix.Controls.IconKey.Search;
             this.btnSearch.IconSize = new System.Drawing.Size(20, 20);
             this.btnSearch.IconTextSpace = 0;
             this.btnSearch.Location = new System.Drawing.Point(231, 21);

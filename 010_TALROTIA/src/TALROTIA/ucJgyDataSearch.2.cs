@@ -2,14 +2,10 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using Ns.Common;
-using Ns.Common.Const;
 using Ns.Common.User;
-using Ns.Common.Util;
 using Galvetix.Controls;
-using Galvetix.Controls.DB.Const;
 using Galvetix.Controls.DB.UI;
 using Galvetix.Controls.Interface;
-using Ns.Renkei;
 using Ns.Spread;
 using Galvetix.Utility;
 using TALROTIA.BELMEMEX.Controller;
@@ -24,7 +20,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static TALROTIA.Const.UtilsConst;
 using static TALROTIA.JgyDataSearch.clsJgyDataSearch;
 
 namespace TALROTIA

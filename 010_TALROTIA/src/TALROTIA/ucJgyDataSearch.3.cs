@@ -9,23 +9,17 @@ using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 
 using FarPoint.Win;
-using FarPoint.Win.SpreadJ;
 
 using GrapeCity.Win.Editors;
 
 using Galvetix.Utility;
 using Ns.Spread;
 using Ns.Common;
-using Ns.Common.Const;
 using Ns.Common.Enums;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.Forms;
 using Galvetix.Controls.Interface;
-using Galvetix.Controls.DB.Const;
-using Galvetix.Controls.DB.Utility;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Controls.Forms.XML;
 using Galvetix.Controls.DB.UI;
 namespace TALROTIA;
 public partial class ucJgyDataSearch : UserControl, ISubContent, IEventHandlerTidyUp, IDetailContent{

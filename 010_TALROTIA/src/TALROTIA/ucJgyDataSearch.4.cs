@@ -1,17 +1,12 @@
 using GrapeCity.Win.Editors;
 using NLog.LayoutRenderers;
 using Ns.Common;
-using Ns.Common.Constants;
 using Ns.Common.Models;
 using Galvetix.Controls;
 using Galvetix.Controls.DB;
 using Galvetix.Controls.Interface;
-using Ns.MessageUtility;
 using Galvetix.Utility;
 using TALROTIA.Common;
-using TALROTIA.CustomControl.Constants;
-using TALROTIA.DaoJgy.Models;
-using TALROTIA.Models;
 using System.Data;
 using System.Text.RegularExpressions;
 

@@ -1,6 +1,6 @@
 using Microsoft.VisualBasic;
 using Ns.Common;
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Controls;
 using Galvetix.Controls.Interface;
 using System;

@@ -1,26 +1,12 @@
-using AppInfo;
 using GrapeCity.Win.Editors;
 using Microsoft.VisualBasic;
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.DB.Utility;
 using Galvetix.Controls.Interface;
 using Ns.Exceptions;
-using Ns.Lib.Common.DB.DA;
-using Ns.Lib.Win.Forms;
-using Ns.Lib.Win.Forms.DR;
-using Ns.Log;
-using Ns.Reports;
-using Galvetix.Utility.DSConvertExtensionMethod;
-using Galvetix.Utility.Provider.Data;
-using Galvetix.Utility.Provider.Select;
-using Galvetix.Utility.Provider.ConfigDatas;
 using BELMEMEX.Controller;
 using BELMEMEX.Model;
-using BELMEMEX.View;
-using TALROTIA.DR;
 using TALROTIA.BELMEMEX.Controller;
-using SelectSentence.Controller;
 using System;
 using System.Data;
 using System.Drawing;
@@ -30,7 +16,6 @@ using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
 using Size = System.Drawing.Size;
 using System.Text.RegularExpressions;
-using static Ns.Lib.Win.Forms.CommonInforSelect;
 
 namespace TALROTIA
 {

@@ -5,9 +5,7 @@ using FarPoint.Win.Spread.Model;
 using BELMEMEX.Model;
 using TALROTIA;
 using TALROTIA.Common;
-using TALROTIA.Common.User;
 using TALROTIA.BELMEMEX.Controller;
-using TALROTIA.BELMEMEX.Forms;
 using Ns.Common;
 using Ns.Common.Enums;
 using Ns.Common.Exceptions;
@@ -17,13 +15,11 @@ using Galvetix.Controls.Interface;
 using Ns.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
-using NSJ.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using BELMEMEX.Tables;
 
 namespace TALROTIA
 {

@@ -18,7 +18,6 @@ using Ns.Common.User;
 using Galvetix.Controls;
 using Galvetix.Controls.DB.UI;
 using Galvetix.Controls.Interface;
-using Galvetix.Controls.UI;
 using Galvetix.Controls.Util;
 using Ns.Spread;
 using Galvetix.Utility;

@@ -1,12 +1,8 @@
 using TALROTIA.Common;
-using TALROTIA.Common.ConstCommon;
-using WELROREX.Common;
-using WELROREX.Const;
+using static TALROTIA.Common.ConstCommon;
 using WELROREX.Model;
 using Ns.Common;
 using Galvetix.Controls;
-using Ns.Entity;
-using Ns.Func;
 using System;
 using System.Data;
 using System.Drawing.Text;

@@ -1,11 +1,6 @@
-using GcDataControlExtensionSet;
 using GrapeCity.Win.Buttons;
 using GrapeCity.Win.Editors;
-using GrapeCity.Win.Spreadsheet;
 using Ns.Common;
-using Ns.Common.Controller;
-using Ns.Common.DataCalc;
-using Ns.Common.Extensions;
 using Ns.Common.User;
 using Galvetix.Controls;
 using Galvetix.Utility;

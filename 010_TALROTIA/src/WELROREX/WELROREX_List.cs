@@ -2,8 +2,6 @@ using FarPoint.Win.Spread;
 using Ns.Common;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.Enum;
-using Galvetix.Controls.Model;
 using Ns.Spread;
 using Galvetix.Utility;
 using TALROTIA.Common;

@@ -1,7 +1,6 @@
 using System;
 using Ns.Common;
 using Galvetix.Utility;
-using Galvetix.Utility.Validate;
 
 namespace DepartmentMst.BaseModel
 {

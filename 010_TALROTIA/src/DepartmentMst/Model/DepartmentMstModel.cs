@@ -1,7 +1,5 @@
 using Ns.Common;
-using Galvetix.Utility.Common.Extention;
 using Galvetix.Utility.Controller;
-using Galvetix.Utility.Validate;
 using DepartmentMst.BaseModel;
 
 namespace DepartmentMst.Model

@@ -5,9 +5,9 @@ using System.Text;
 using Galvetix.Utility.Log;
 using System;
 using Ns.Common;
+using TALROTIA.model;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
-using HousingMst.Model;
 namespace HousingMst.BaseController
 {
     /// <summary>

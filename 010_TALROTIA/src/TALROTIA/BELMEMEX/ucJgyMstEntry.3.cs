@@ -2,21 +2,14 @@ using BELMEMEX.Model;
 using TALROTIA.BELMEMEX.Controller;
 using Ns.Common;
 using Ns.Common.User;
-using Galvetix.Controls.Spread;
-using Ns.Eum;
 using Ns.Spread;
 using Galvetix.Utility;
-using Galvetix.Utility.Convert;
-using Galvetix.Utility.Extension;
 using Galvetix.Utility.Provider.Common;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using static BELMEMEX.Controller.JgyMasterController;
-using static Galvetix.Controls.Spread.SpreadPbDate;
-using static Galvetix.Controls.Spread.SpreadUtils;
-using static Galvetix.Utility.ItemComponent;
 using static Galvetix.Utility.OperationLog;
 
 namespace TALROTIA.BELMEMEX

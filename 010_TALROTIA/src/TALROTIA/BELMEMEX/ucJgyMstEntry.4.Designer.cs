@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GrapeCity.Win.CalendarControl;
 using GrapeCity.Win.Editors;
 using Galvetix.Controls;
 

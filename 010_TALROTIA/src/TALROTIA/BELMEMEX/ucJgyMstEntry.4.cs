@@ -12,7 +12,6 @@ using Galvetix.Utility;
 using Ns.Spread;
 
 using TALROTIA.Common;
-using TALROTIA.BELMEMEX.Entity;
 
 using Newtonsoft.Json;
 

@@ -3,15 +3,10 @@ using Galvetix.Controls;
 using Galvetix.Utility;
 using BELMEMEX.Controller;
 using BELMEMEX.Model;
-using BELMEMEX.Util;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Ns.Spread;
-using TALROTIA.BELMEMEX.EdtForm;
-using GrapeCity.Win.Spreadsheet.Data;
-using GrapeCity.Win.Spreadsheet.Extensions;
-using BELMEMEX.BELMEMEX;
 namespace TALROTIA.BELMEMEX
 {
     public partial class ucJgyMstEntry : UserControl

@@ -1,11 +1,9 @@
-using GrapeCity.Spreadsheet.Data;
 using GrapeCity.Win.Buttons;
 using GrapeCity.Win.Editors;
 using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Controls.DB.UI.Search.PostNoSearch;
 using Galvetix.Utility;
-using BELMEMEX.BL;
 using BELMEMEX.Model;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using GrapeCity.Win.PlusPak;
 namespace TALROTIA.BELMEMEX
 {
     public partial class ucJgyMstEntry : System.Windows.Forms.UserControl

@@ -1,7 +1,5 @@
 using GrapeCity.Win.Editors;
-using Galvetix.Controls.MessageDisplay;
 using Galvetix.Utility;
-using TALROTIA.NSJ001;
 
 namespace TALROTIA.NSJ002
 {

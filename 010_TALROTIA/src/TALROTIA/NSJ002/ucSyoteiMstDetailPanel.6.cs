@@ -1,15 +1,10 @@
-using GrapeCity.Win.ElTabHeader;
 using Ns.Common;
-using Ns.Common.Enum;
 using Ns.Common.Models;
 using Ns.Common.User;
-using Ns.Components;
 using Galvetix.Controls;
-using Galvetix.Controls.Theme;
 using Galvetix.Utility;
 using TALROTIA.Common;
 using TALROTIA.NSJ002;
-using TALROTIA.NSJ005;
 using FarPoint.Win.Spread;
 using System;
 using System.ComponentModel;

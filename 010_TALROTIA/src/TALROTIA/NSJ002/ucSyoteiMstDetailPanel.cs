@@ -1,13 +1,10 @@
 using Galvetix.Controls;
 using Galvetix.Utility;
-using TALROTIA.Controller;
 using TALROTIA.NSJ002.Controller;
 using TALROTIA.Utils;
-using TALROTIA.Utils.Code;
 using Ns.Spread;
 using Ns.Common;
 using FarPoint.Win.Spread;
-using TALROTIA.Common.Err;
 using Ns.Common.User;
 using Color = System.Drawing.Color;
 using NsLog = Ns.Common.NsLog;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Threading.Tasks;
 
-using TransBankMst.Utility;
 using Ns.Common;
 using Galvetix.Utility;
 

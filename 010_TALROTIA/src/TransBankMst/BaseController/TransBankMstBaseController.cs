@@ -9,7 +9,6 @@ using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
 
 using TransBankMst.Model;
-using TransBankMst.Utility;
 
 namespace TransBankMst.BaseController
 {

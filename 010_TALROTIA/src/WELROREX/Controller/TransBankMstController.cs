@@ -1,8 +1,6 @@
-using Controls;
 using Galvetix.Utility.Provider.Common;
 using WELROREX.BaseController;
 using WELROREX.Model;
-using WELROREX.Presenter;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;

@@ -4,7 +4,6 @@ using BELMEMEX.Model;
 using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.Provider.MiddlewareClientModule;
 using System.Data;
 using System.Text;
 using System.Text.Json;

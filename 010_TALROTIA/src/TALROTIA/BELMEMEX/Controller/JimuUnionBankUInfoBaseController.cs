@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Data;
 
 using Ns.Common;
-using Galvetix.Controls.Core;
 
 using Ns;
 using Galvetix.Utility;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Galvetix.Utility.Models.Common;
 using Galvetix.Utility.Provider.Common;
 using Ns.Common;
 using Galvetix.Controls.DB;

@@ -1,6 +1,4 @@
 using BELMEMEX.Model;
-using TALROTIA.BELMEMEX.Data;
-using TALROTIA.BELMEMEX.Data.DataCopy;
 
 namespace TALROTIA.BELMEMEX.Controller
 {

@@ -1,17 +1,7 @@
-using Ns.Base.Model;
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.ComboDBList;
-using Galvetix.Controls.ReadingHelper;
-using Ns.DB.Provider;
-using Galvetix.Utility.Configuration;
 using Galvetix.Utility.Provider.Common;
-using TALROTIA.Common.Base.Authorization;
-using TALROTIA.Common.Base.Controller;
-using TALROTIA.Common.Base.DataControl;
-using TALROTIA.Common.Base.Message;
-using TALROTIA.Common.FormCommon;
-using TALROTIA.Utils.AppEnums;
+using static TALROTIA.Utils.AppEnums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,26 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
-using Galvetix.Utility.Const;
-using Galvetix.Utility.Service;
 using Ns.Common;
 using Galvetix.Utility;
 using Galvetix.Controls;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 using Newtonsoft.Json;
-using TALROTIA.NSJGYA;
 using TALROTIA.NSJ002;
 
-using GrapeCity.Spreadsheet.Data;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using FarPoint.Win.Spread.UpdateMode;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.ConditionalFormatting;
-using TALROTIA.Utils.AppEnums;
-using Microsoft.IdentityModel.Tokens;
+using static TALROTIA.Utils.AppEnums;
 
 namespace TALROTIA.NSJ002.Controller
 {

@@ -6,8 +6,6 @@ using static TALROTIA.Utils.AppEnums;
 using Ns.Common;
 using Galvetix.Utility.Provider.Common;
 using Galvetix.Utility;
-using Galvetix.Controls.Spread;
-using Galvetix.Utility.Provider.Class;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
