@@ -12,7 +12,6 @@ using TALROTIA.BELMEMEX.Controller;
 using BELMEMEX.Model;
 using TALROTIA.Common;
 using TALROTIA.JgyDataSearch;
-using TALROTIA.BELMEMEX.Model;
 using TALROTIA.Utils;
 using System;
 using System.Collections.Generic;

@@ -24,7 +24,6 @@ using Galvetix.Controls.DB.UI;
 namespace TALROTIA;
 public partial class ucJgyDataSearch : UserControl, ISubContent, IEventHandlerTidyUp, IDetailContent{
     #region フィールド
-    private ucImportLinkToItem importLinkToItem;
     #endregion フィールド
     #region データベースから取得する項目
     /// <summary>

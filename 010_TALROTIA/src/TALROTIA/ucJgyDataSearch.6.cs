@@ -4,7 +4,7 @@ using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Controls.Interface;
 using Ns.Exceptions;
-using BELMEMEX.Controller;
+using TALROTIA.BELMEMEX.Controller;
 using BELMEMEX.Model;
 using TALROTIA.BELMEMEX.Controller;
 using System;

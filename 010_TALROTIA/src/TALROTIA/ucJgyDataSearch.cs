@@ -19,6 +19,7 @@ using Galvetix.Controls;
 using Galvetix.Controls.DB.UI;
 using Galvetix.Controls.Interface;
 using Galvetix.Controls.Util;
+using Galvetix.Controls.UI;
 using Ns.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider;
@@ -149,7 +150,6 @@ namespace TALROTIA {
         /// <summary>
         /// 画面コントロール
         /// </summary>
-        private IContainer components;
         private Panel pnScreen;
         private ucButton btnShowItemSetting;
         private FpSpread spJgyList;

@@ -44,7 +44,6 @@ namespace WELROREX
         public bool IsErrorPop { get => isErrorPop; set => isErrorPop = value; }
         private bool isErrorPop = true;
 
-        private IContainer components;
         private Panel pnlWrap;
         private ucTextBox utxtRohoTantoName;
         private ucComboBox ucmbRohoSyometsuRea;

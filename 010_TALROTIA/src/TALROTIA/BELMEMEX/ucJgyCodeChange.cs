@@ -3,7 +3,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Galvetix.Utility;
-using TALROTIA.BELMEMEX.Model;
 using System.Data;
 using Galvetix.Controls;
 using BELMEMEX.Model;

@@ -1,7 +1,7 @@
 using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Utility;
-using BELMEMEX.Controller;
+using TALROTIA.BELMEMEX.Controller;
 using BELMEMEX.Model;
 using System;
 using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-namespace TALROTIA.DALVANIX002 {
+namespace TALROTIA.NSJ002 {
     public partial class ucSyoteiMstDetailPanel : System.Windows.Forms.UserControl {
         private void InitializeComponentPart4() {
             numDay6.AllowNextBackShortCut = true;

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using BELMEMEX.Model;
 
 namespace TALROTIA.NSJ002
 {

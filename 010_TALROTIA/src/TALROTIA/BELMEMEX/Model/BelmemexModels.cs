@@ -7,13 +7,15 @@ namespace BELMEMEX.Model
     public class JgyBasicSetMstModel : JgyBasicSetMstBaseModel { }
     public class JgySyahoMstModel : JgySyahoMstBaseModel { }
     public class JgyRouhoSetMstModel : JgyRouhoSetMstBaseModel { }
-    public class JgyRouhoMstModel : JgyRouhoMstBaseModel { }
+    public class JgyRouhoMstModel : JgyRouhoMstBaseModel
+    {
+        /// <summary>一覧の事業場名を引く事業所（選択中の事業所）</summary>
+        public int 表示対象事業所SEQ { get; set; }
+    }
     public class JgyLocationMstModel : JgyLocationMstBaseModel { }
     public class JgyCodeRepHistModel : JgyCodeRepHistBaseModel { }
     public class InsurerMstModel : InsurerMstBaseModel { }
     public class JimuUnionBankUInfoModel : JimuUnionBankUInfoBaseModel { }
-    public class JimuUnionMstModel : WELROREX.BaseModel.JimuUnionMstBaseModel { }
-    public class JimuUnionRohoInfoModel : WELROREX.BaseModel.JimuUnionRohoInfoBaseModel { }
     public class TransBankMstModel : TransBankMst.BaseModel.TransBankMstBaseModel { }
 
     /// <summary>
