@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic;
 using GrapeCity.Win.Editors;
 using NLog.LayoutRenderers;
 using Ns.Common;
@@ -338,7 +339,7 @@ namespace TALROTIA
                         // Split on "-" always yields at least one element, so wkary[0] is safe
                         // even for an empty value. The part after the hyphen is checked only when
                         // a hyphen is present, and anything after a second hyphen is not checked.
-                        wkary = NsConvert.toString(wkString).Split("-");
+                        wkary = NsConvert.toString(wkString).Split('-');
                         if (!strCheck(wkary[0], "（健組）整理番号_前", row + 1, ref message, false, 4))
                         {
                             blnRet = false;
@@ -382,7 +383,7 @@ namespace TALROTIA
                         }
 
                         wkString = Microsoft.VisualBasic.Strings.StrConv(NsConvert.toString(dt.Rows[row]["（厚年）整理番号"]), VbStrConv.Narrow, 0);
-                        wkary = NsConvert.toString(wkString).Split("-");
+                        wkary = NsConvert.toString(wkString).Split('-');
                         if (!strCheck(wkary[0], "（厚年）整理番号_前", row + 1, ref message, false, 4))
                         {
                             blnRet = false;
@@ -411,7 +412,7 @@ namespace TALROTIA
                     // This symbol is not narrowed because its first part is kanji. It is split on
                     // half-width "-" only, so a full-width hyphen leaves the whole value in the
                     // first part, where it is held to 6 characters.
-                    wkary = NsConvert.toString(dt.Rows[row]["事業所整理記号"]).Split("-");
+                    wkary = NsConvert.toString(dt.Rows[row]["事業所整理記号"]).Split('-');
                     if (!strCheck(wkary[0], "事業所整理記号_漢字", row + 1, ref message, false, 6))
                     {
                         blnRet = false;
@@ -427,7 +428,7 @@ namespace TALROTIA
                     // Narrowing here also turns a full-width hyphen into "-", so the value splits
                     // as two numeric parts of up to 2 and 6 digits.
                     wkString = Microsoft.VisualBasic.Strings.StrConv(NsConvert.toString(dt.Rows[row]["事業所整理記号（健保協会用）"]), VbStrConv.Narrow, 0);
-                    wkary = NsConvert.toString(wkString).Split("-");
+                    wkary = NsConvert.toString(wkString).Split('-');
                     if (!numCheck(wkary[0], "事業所整理記号（健保協会用）_前半の数字", row + 1, ref message, false, 2, false))
                     {
                         blnRet = false;
@@ -443,7 +444,7 @@ namespace TALROTIA
                     // For the electronic-filing form, the first part is numeric (up to 2 digits)
                     // and the second part is free text up to 5 characters.
                     wkString = Microsoft.VisualBasic.Strings.StrConv(NsConvert.toString(dt.Rows[row]["事業所整理記号（電子申請CSV添付方式用）"]), VbStrConv.Narrow, 0);
-                    wkary = NsConvert.toString(wkString).Split("-");
+                    wkary = NsConvert.toString(wkString).Split('-');
                         if (!numCheck(wkary[0], "事業所整理記号（電子申請CSV添付方式用）_数字", row + 1, ref message, false, 2, false))
                     {
                         blnRet = false;

@@ -125,7 +125,7 @@ namespace TALROTIA
                             // Split on hyphens, so "13-1-01-123456" gives four parts. Only the
                             // first part is required to be present as a split element, and the
                             // later parts are checked only if they exist.
-                            splitedNum = NsConvert.toString(halfWork).Split("-");
+                            splitedNum = NsConvert.toString(halfWork).Split('-');
 
                             // The field is optional, so an empty first part passes.
                             if (!this.numCheck(splitedNum[0], "労働保険番号1", i + 1, ref message, false, 2))
@@ -359,7 +359,7 @@ namespace TALROTIA
                             // The employment office number needs three hyphen-separated parts, for
                             // example "1301-123456-7". Each missing part adds its own required
                             // message.
-                            splitedNum = NsConvert.toString(halfWork).Split("-");
+                            splitedNum = NsConvert.toString(halfWork).Split('-');
                             // 1
                             if (!this.numCheck(splitedNum[0], "（雇保）雇用保険 事務所番号1", i + 1, ref message, true, 4))
                             {

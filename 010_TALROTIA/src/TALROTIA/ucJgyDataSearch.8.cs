@@ -14,7 +14,9 @@ public partial class ucJgyDataSearch : UserControl, Galvetix.Controls.ISubConten
     /// </summary>
     public enum ImpExpTargetType {
         JGY_LIST = 0,
-        JGY_ROUHO_LIST = 1
+        JGY_ROUHO_LIST = 1,
+        // 取込・出力の事業所情報の別名
+        JGY_INFO = JGY_LIST, JGY = JGY_LIST
     }
 
     #endregion // 定義

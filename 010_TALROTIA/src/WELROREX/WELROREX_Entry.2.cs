@@ -83,19 +83,19 @@ namespace WELROREX
 
                     // The 事務組合 fields are filled only under 事務組合 成立; every other 成立区分 saves all
                     // three SEQs as 0.
-                    if (ucmbRohoSeiritsuKbn.SelectText == ConstWELROREX.RohoSeiritsuKbn.JimuKumiai)
+                    if (ucmbRohoSeiritsuKbn.SelectValue == ConstWELROREX.RohoSeiritsuKbn.JimuKumiai)
                     {
                         GlModel.事務組合SEQ = NsConvert.toInt(ucmbRohoAdmin.SelectValue);
                         // The account combo holds two kinds of SEQ depending on the payment kind.
                         // Under Jimu it lists 事務組合 accounts, under Direct it lists trading banks,
                         // so exactly one of the two bank SEQs gets the selected value and the
                         // other is forced to 0.
-                        if (ucmbRohoPayment.SelectText == ConstWELROREX.paymentKbn.Jimu)
+                        if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Jimu)
                         {
                             GlModel.取引銀行SEQ = 0;
                             GlModel.事務組合銀行SEQ = NsConvert.toInt(ucmbRohoTransAcc.SelectValue);
                         }
-                        else if (ucmbRohoPayment.SelectText == ConstWELROREX.paymentKbn.Direct)
+                        else if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Direct)
                         {
                             GlModel.取引銀行SEQ = NsConvert.toInt(ucmbRohoTransAcc.SelectValue);
                             GlModel.事務組合銀行SEQ = 0;
@@ -187,7 +187,7 @@ namespace WELROREX
             {
                 // Errors are logged with the customer, the user and the selected site, shown as a
                 // generic error, and rethrown so the caller can stop its own follow-up steps.
-                NsLog.ErrorLog(e, "TALROTIA：WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(e, "TALROTIA：WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(parent: (Form)TopLevelControl, messageId: "SYSCOMMON_E000004");
                 throw;
             }
@@ -577,7 +577,7 @@ namespace WELROREX
             }
             catch (Exception e)
             {
-                NsLog.ErrorLog(e, "TALROTIA：WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(e, "TALROTIA：WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(parent: (Form)TopLevelControl, messageId: "SYSCOMMON_E000004");
                 throw;
             }
@@ -651,7 +651,7 @@ namespace WELROREX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(parent: (Form)TopLevelControl, messageId: "SYSCOMMON_E000004");
                 throw;
             }
@@ -717,7 +717,7 @@ namespace WELROREX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_WELROREX_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(parent: (Form)TopLevelControl, messageId: "SYSCOMMON_E000004");
                 throw;
             }

@@ -14,7 +14,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static TALROTIA.Common.ConstCommon;
-using DataCommon = TALROTIA.Common.DataCommon;
+using DataCommon = WELROREX.DataCommon;
 
 namespace WELROREX
 {
@@ -490,9 +490,9 @@ namespace WELROREX
                             事業所SEQ = param.事業所SEQ
                         };
 
-                        // The office name is used only when the read result is Normal; otherwise
+                        // The office name is used only when the read result is Exsist; otherwise
                         // the default site gets an empty name.
-                        if (await OfficeBasicController.ReadAsync(mdl) == ConstCommon.ConstReadResult.Normal)
+                        if (await OfficeBasicController.ReadAsync(mdl) == TALROTIA.Utils.AppEnums.ReadResult.Exsist)
                         {
                             jgyName = NsConvert.toString(mdl.事業所名称);
                         }

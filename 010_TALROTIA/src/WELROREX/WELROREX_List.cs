@@ -349,7 +349,7 @@ namespace WELROREX
             }
 
             // 削除確認メッセージを出して、完了メッセージを出す
-            if (NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_Q000003", null, null) != message.ButtonType.OK)
+            if (NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_Q000003", null, null) != 0)
             {
                 return;
             }

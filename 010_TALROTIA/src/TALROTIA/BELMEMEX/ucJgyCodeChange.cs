@@ -61,7 +61,7 @@ namespace TALROTIA.BELMEMEX
 
                 // 確認メッセージ
                 if (NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form, "事業所コードを変更します。よろしいですか？",
-                    "メッセージ", NsMessageBoxIcon.Question, NsMessageButtons.OKCancel) != NsDialogResult.OK)
+                    "メッセージ", NsMessageBoxIcon.Question, NsMessageButtons.OKCancel) != (int)NsDialogResult.OK)
                 {
                     return;
                 }

@@ -9,6 +9,24 @@ using Galvetix.Controls.Interface;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
 using BELMEMEX.Model;
+using KjnMasterBaseModel = Galvetix.KyModel.KjnMasterBaseModel;
+using KjnKySetMstBaseModel = Galvetix.KyModel.KjnKySetMstBaseModel;
+using KjnTsukinAllowBaseModel = Galvetix.KyModel.KjnTsukinAllowBaseModel;
+using UnemployedMstBaseModel = Galvetix.KyModel.UnemployedMstBaseModel;
+using KyDataBaseModel = PrileZoModel.KyDataBaseModel;
+using KyDataCalcBasisBaseModel = Galvetix.KyModel.KyDataCalcBasisBaseModel;
+using KyDataSetBaseModel = Galvetix.KyModel.KyDataSetBaseModel;
+using KyDataKintaiValueBaseModel = PrileZoModel.KyDataKintaiValueBaseModel;
+using KyDataTankaValueBaseModel = PrileZoModel.KyDataTankaValueBaseModel;
+using KyDataShikyuValueBaseModel = PrileZoModel.KyDataShikyuValueBaseModel;
+using KyDataKoujyoValueBaseModel = PrileZoModel.KyDataKoujyoValueBaseModel;
+using KyDataTsukinBaseModel = Galvetix.KyModel.KyDataTsukinBaseModel;
+using KyDataItemBaseModel = PrileZoModel.KyDataItemBaseModel;
+using KyDataItemFormulaBaseModel = Galvetix.KyModel.KyDataItemFormulaBaseModel;
+using KyDataItemFormulaDtlBaseModel = Galvetix.KyModel.KyDataItemFormulaDtlBaseModel;
+using KyDataCommentBaseModel = PrileZoModel.KyDataCommentBaseModel;
+using TransBankMstBaseModel = TransBankMst.BaseModel.TransBankMstBaseModel;
+using JobPostMstBaseModel = JobPostMst.BaseModel.JobPostMstBaseModel;
 using TALROTIA.JgyDataSearch;
 using TALROTIA.BELMEMEX.Controller;
 using System;
@@ -149,7 +167,7 @@ namespace TALROTIA.BELMEMEX
             //------------------------
             var res = NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "コピーを開始します。よろしいですか？", "メッセージ", NsMessageBoxIcon.Question, NsMessageButtons.OKCancel);
             // Cancel here leaves the inputs untouched and nothing is written.
-            if (res != DialogResult.OK)
+            if (res != (int)DialogResult.OK)
             {
                 return;
             }

@@ -395,7 +395,7 @@ namespace TALROTIA.BELMEMEX
             {
                 //エラーログ出力
                 NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_ucJgyMstEntry", UserInfo.CustomerId
-                                , UserInfo.UserId, User.UserSetting.SelectedJgy.toString()
+                                , UserInfo.UserId, Ns.Common.User.UserSetting.SelectedJgy.toString()
                                 , "", "", "", "", "", "");
 
                 // The dialog is owned by the top-level form. If this control has not yet been

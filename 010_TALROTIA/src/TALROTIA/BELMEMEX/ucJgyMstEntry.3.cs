@@ -9,7 +9,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using static TALROTIA.BELMEMEX.Controller.JgyMasterController;
+using static TALROTIA.Common.ConstCommon;
 using static Galvetix.Utility.OperationLog;
 
 namespace TALROTIA.BELMEMEX

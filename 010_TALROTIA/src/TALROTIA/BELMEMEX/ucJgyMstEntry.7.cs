@@ -30,7 +30,7 @@ namespace TALROTIA.BELMEMEX
             {
                 // The log entry records the customer, user and selected office, so the failure can
                 // be traced to the screen state.
-                Ns.Common.NsLog.ErrorLog(exception, "TALROTIA：BELMEMEX_ucJgyMstEntry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                Ns.Common.NsLog.ErrorLog(exception, "TALROTIA：BELMEMEX_ucJgyMstEntry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 // The dialog is owned by the top-level form so it appears over the screen that
                 // failed.
                 NsMessageBox.ShowCustomDialog(

@@ -433,7 +433,9 @@ namespace TALROTIA.Common
             /// <summary>
             /// 参照
             /// </summary>
-            View = 2
+            View = 2,
+            // 画面側が新規を呼ぶ別名
+            Insert = New, NewCreate = New, Entry = New
         }
         #endregion
     }

@@ -1,4 +1,22 @@
 using BELMEMEX.Model;
+using KjnMasterBaseModel = Galvetix.KyModel.KjnMasterBaseModel;
+using KjnKySetMstBaseModel = Galvetix.KyModel.KjnKySetMstBaseModel;
+using KjnTsukinAllowBaseModel = Galvetix.KyModel.KjnTsukinAllowBaseModel;
+using UnemployedMstBaseModel = Galvetix.KyModel.UnemployedMstBaseModel;
+using KyDataBaseModel = PrileZoModel.KyDataBaseModel;
+using KyDataCalcBasisBaseModel = Galvetix.KyModel.KyDataCalcBasisBaseModel;
+using KyDataSetBaseModel = Galvetix.KyModel.KyDataSetBaseModel;
+using KyDataKintaiValueBaseModel = PrileZoModel.KyDataKintaiValueBaseModel;
+using KyDataTankaValueBaseModel = PrileZoModel.KyDataTankaValueBaseModel;
+using KyDataShikyuValueBaseModel = PrileZoModel.KyDataShikyuValueBaseModel;
+using KyDataKoujyoValueBaseModel = PrileZoModel.KyDataKoujyoValueBaseModel;
+using KyDataTsukinBaseModel = Galvetix.KyModel.KyDataTsukinBaseModel;
+using KyDataItemBaseModel = PrileZoModel.KyDataItemBaseModel;
+using KyDataItemFormulaBaseModel = Galvetix.KyModel.KyDataItemFormulaBaseModel;
+using KyDataItemFormulaDtlBaseModel = Galvetix.KyModel.KyDataItemFormulaDtlBaseModel;
+using KyDataCommentBaseModel = PrileZoModel.KyDataCommentBaseModel;
+using TransBankMstBaseModel = TransBankMst.BaseModel.TransBankMstBaseModel;
+using JobPostMstBaseModel = JobPostMst.BaseModel.JobPostMstBaseModel;
 
 namespace TALROTIA.BELMEMEX.Controller
 {

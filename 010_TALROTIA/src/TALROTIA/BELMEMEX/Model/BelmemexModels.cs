@@ -3,7 +3,11 @@ using System;
 namespace BELMEMEX.Model
 {
     // 画面・コントローラが使う取得情報モデル（各 BaseModel の列そのまま）
-    public class JgyMasterModel : JgyMasterBaseModel { }
+    public class JgyMasterModel : JgyMasterBaseModel
+    {
+        /// <summary>一覧で見せてよい事業所（null は制限なし）</summary>
+        public System.Collections.Generic.List<int> 権限許可事業所SEQ { get; set; }
+    }
     public class JgyBasicSetMstModel : JgyBasicSetMstBaseModel { }
     public class JgySyahoMstModel : JgySyahoMstBaseModel { }
     public class JgyRouhoSetMstModel : JgyRouhoSetMstBaseModel { }

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BELMEMEX.Model;
+using Galvetix.Controls;
+using Galvetix.Controls.UI;
+using Galvetix.Utility;
+using Galvetix.Utility.Provider.Common;
+using Microsoft.VisualBasic;
+using Ns.Common;
+using TALROTIA.BELMEMEX.Controller;
+using TALROTIA.JgyDataSearch;
+
+namespace TALROTIA
+{
+    public partial class ucJgyDataSearch
+    {
+        #region 絞込み・表示項目
+        /// <summary>絞込み条件を消して一覧を出し直す</summary>
+        private async void btnClear_Click(object sender, EventArgs e)
+        {
+            txtSearch.InputText = "";
+            await SetScreen();
+        }
+
+        /// <summary>絞込み条件（コード・名称・カナのあいまい一致）で一覧を出し直す</summary>
+        private async void btnFilterApply_Click(object sender, EventArgs e)
+        {
+            await SetScreen();
+        }
+
+        /// <summary>絞込みパネルの表示・非表示を切り替える</summary>
+        private void btnFilter_Click(object sender, EventArgs e)
+        {
+            filterDisplay = !filterDisplay;
+            ChangeFilterDisplay(filterDisplay);
+        }
+
+        private void ChangeFilterDisplay(bool display)
+        {
+            pnFilter.Visible = display;
+        }
+
+        /// <summary>事業所一覧の表示項目設定を開く（保存すると一覧に反映）</summary>
+        private async void btnShowItemSetting_Click(object sender, EventArgs e)
+        {
+            var setting = new SpreadItemSetting(new DBAccessProvider());
+            await setting.ShowSpreadItemSetting(spJgyList, "BELMEMEX");
+            setting.ucClose += (s, x) => NsModalManager.Instance.CloseModalWindow(TopLevelControl as Form, true);
+            NsModalManager.Instance.OpenModalWindow(TopLevelControl as Form, setting);
+        }
+        #endregion
+
+        /// <summary>
+        /// ログイン者が見てよい事業所SEQ（事業所権限）。契約先に権限の登録が無ければ null（制限なし）
+        /// </summary>
+        private async Task<List<int>> GetPermittedJgySeqList()
+        {
+            var dbCon = new DBCommon();
+            try
+            {
+                await dbCon.Open();
+                var dt = await dbCon.GetDataAsync("SELECT UserId, 事業所SEQ FROM 事業所権限 WHERE CustomerId = @CustomerId",
+                    new Dictionary<string, object> { { "@CustomerId", NsConvert.toString(UserInfo.CustomerId) } });
+                if (dt == null || dt.Rows.Count == 0) return null;
+                return dt.AsEnumerable().Where(r => NsConvert.toString(r["UserId"]) == NsConvert.toString(UserInfo.UserId))
+                    .Select(r => NsConvert.toInt(r["事業所SEQ"])).ToList();
+            }
+            finally { dbCon.Close(); }
+        }
+
+        #region 出力・旧プログラム
+        /// <summary>
+        /// 一覧（事業所または労保）の表示中の列をそのまま CSV（Shift_JIS）に書き出す。path が空なら保存先を聞く
+        /// </summary>
+        private async Task ExportEveryInputItem(ImpExpTargetType type, string path)
+        {
+            var sheet = (type == ImpExpTargetType.JGY_ROUHO_LIST ? spRouhoList : spJgyList).ActiveSheet;
+            if (string.IsNullOrEmpty(path))
+            {
+                using (var dlg = new SaveFileDialog { Filter = "CSVファイル|*.csv", FileName = (type == ImpExpTargetType.JGY_ROUHO_LIST ? "労働保険一覧" : "事業所一覧") + ".csv" })
+                {
+                    if (dlg.ShowDialog(TopLevelControl as Form) != DialogResult.OK) return;
+                    path = dlg.FileName;
+                }
+            }
+            var cols = Enumerable.Range(0, sheet.ColumnCount).Where(c => sheet.Columns[c].Visible).ToList();
+            var sb = new StringBuilder();
+            sb.AppendLine(string.Join(",", cols.Select(c => csv(sheet.Columns[c].Label))));
+            for (int r = 0; r < sheet.RowCount; r++)
+            {
+                sb.AppendLine(string.Join(",", cols.Select(c => csv(sheet.Cells[r, c].Text))));
+            }
+            await Task.Run(() => File.WriteAllText(path, sb.ToString(), Encoding.GetEncoding("Shift_JIS")));
+        }
+
+        private static string csv(string s)
+        {
+            s ??= "";
+            return s.IndexOfAny(new[] { ',', '"', '\n', '\r' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+        }
+
+        /// <summary>
+        /// 旧プログラム（プログラムと同じ場所の exeName.exe）を選択中の事業所で起動する
+        /// </summary>
+        private async Task RunExeFile(string exeName)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName + ".exe");
+            if (!File.Exists(exe))
+            {
+                NsMessageBox.ShowCustomDialog(TopLevelControl as Form, $"{exeName} が見つかりません。", "エラー", Ns.Common.Enums.NsMessageBoxIcon.Error);
+                return;
+            }
+            await Task.Run(() => System.Diagnostics.Process.Start(exe, $"{UserInfo.CustomerId} {Ns.Common.User.UserSetting.SelectedJgy}"));
+        }
+        #endregion
+
+        #region 取込（社保・労保）
+        /// <summary>取込：事業所社保情報（無ければ作る）</summary>
+        private async Task saveForSyahoMst(DBCommon dbCon, DataTable dt, int IndexNo)
+        {
+            var con = new JgySyahoMstController();
+            var key = new JgySyahoMstModel { CustomerId = NsConvert.toString(UserInfo.CustomerId), 事業所SEQ = NsConvert.toInt(dt.Rows[IndexNo]["事業所SEQ"]) };
+            var r = con.GetPrimaryModel(con.GetModelList(await con.Search(key, dbCon)), true);
+            bool isExist = r != null;
+            if (!isExist)
+            {
+                r = key;
+                r.作成日時 = DateTime.Now;
+                r.作成者ID = NsConvert.toString(UserInfo.UserId);
+            }
+            r.健保_保険者区分 = value(dt, IndexNo, "健保適用区分", r.健保_保険者区分, "1");
+            r.健保_適用年月日 = value(dt, IndexNo, "健保適用年月日", r.健保_適用年月日, "");
+            r.健保_最終番号 = NsConvert.toInt(value(dt, IndexNo, "健保最終番号", NsConvert.toString(r.健保_最終番号), "0"));
+            r.健保_社会保険事業所整理記号_漢字 = value(dt, IndexNo, "事業所整理記号", r.健保_社会保険事業所整理記号_漢字, "");
+            r.健保_社会保険事業所番号 = value(dt, IndexNo, "事業所番号", r.健保_社会保険事業所番号, "");
+            r.厚年_適用区分 = value(dt, IndexNo, "厚年適用区分", r.厚年_適用区分, "1");
+            r.厚年_適用年月日 = value(dt, IndexNo, "厚年適用年月日", r.厚年_適用年月日, "");
+            r.健組_編入年月日 = value(dt, IndexNo, "（健組）編入年月日", r.健組_編入年月日, "");
+            r.健組_社会保険事業所番号 = value(dt, IndexNo, "（健組）事業所番号", r.健組_社会保険事業所番号, "");
+            r.基金_加入年月日 = value(dt, IndexNo, "（厚年）加入年月日", r.基金_加入年月日, "");
+            r.基金_事業所番号 = value(dt, IndexNo, "（厚年）事業所番号", r.基金_事業所番号, "");
+            r.削除フラグ = "0";
+            r.更新日時 = DateTime.Now;
+            r.更新者ID = NsConvert.toString(UserInfo.UserId);
+            if (isExist) await con.Update(r, dbCon); else await con.Insert(r, dbCon);
+        }
+
+        /// <summary>取込：事業所労保設定マスタ（無ければ作る）</summary>
+        private async Task saveForRouhoSet(DBCommon dbCon, DataTable dt, int IndexNo)
+        {
+            var con = new JgyRouhoSetMstController();
+            var key = new JgyRouhoSetMstModel { CustomerId = NsConvert.toString(UserInfo.CustomerId), 事業所SEQ = NsConvert.toInt(dt.Rows[IndexNo]["事業所SEQ"]) };
+            var r = con.GetPrimaryModel(con.GetModelList(await con.Search(key, dbCon)), true);
+            if (r != null) return;
+            key.主となる労災業種 = "";
+            key.主となる雇用保険事業種類 = "";
+            key.削除フラグ = "0";
+            key.作成日時 = key.更新日時 = DateTime.Now;
+            key.作成者ID = key.更新者ID = NsConvert.toString(UserInfo.UserId);
+            await con.Insert(key, dbCon);
+        }
+
+        /// <summary>取込：事業所労保マスタ（労働保険コードで既存なら更新、無ければ JG02 で採番して登録）。行ごとに1トランザクション</summary>
+        private async Task saveForJgyRouho(DataTable dt, int IndexNo)
+        {
+            var con = new JgyRouhoMstController();
+            var dbCon = new DBCommon();
+            try
+            {
+                await dbCon.BeginTransaction();
+                var jgy = await new JgyMasterController().SearchForCode(new JgyMasterModel { CustomerId = NsConvert.toString(UserInfo.CustomerId), 事業所コード = narrow(dt, IndexNo, "事業所コード") }, dbCon);
+                if (jgy.Rows.Count == 0) throw new Exception($"{IndexNo + 1}行目：事業所コードが見つかりません。");
+                int jgySeq = NsConvert.toInt(jgy.Rows[0]["事業所SEQ"]);
+                string code = narrow(dt, IndexNo, "労働保険コード");
+                var found = await dbCon.GetDataAsync("SELECT 事業所労保SEQ FROM 事業所労保マスタ WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 事業所労保コード = @コード AND (削除フラグ IS NULL OR 削除フラグ != '1')",
+                    new Dictionary<string, object> { { "@CustomerId", NsConvert.toString(UserInfo.CustomerId) }, { "@事業所SEQ", jgySeq }, { "@コード", code } });
+                bool isExist = found != null && found.Rows.Count > 0;
+                var r = new JgyRouhoMstModel { CustomerId = NsConvert.toString(UserInfo.CustomerId), 事業所SEQ = jgySeq };
+                if (isExist)
+                {
+                    r.事業所労保SEQ = NsConvert.toInt(found.Rows[0]["事業所労保SEQ"]);
+                    r = (await con.SearchForModel(r)).Skip(1).FirstOrDefault() ?? r;
+                }
+                else
+                {
+                    r.事業所労保SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, "JG02", 1);
+                    r.作成日時 = DateTime.Now;
+                    r.作成者ID = NsConvert.toString(UserInfo.UserId);
+                }
+                r.事業所労保コード = code;
+                r.労働保険名称 = NsConvert.toString(dt.Rows[IndexNo]["労働保険名称"]);
+                r.労保番号1 = narrow(dt, IndexNo, "労保番号1");
+                r.労保番号2 = narrow(dt, IndexNo, "労保番号2");
+                r.労保番号3 = narrow(dt, IndexNo, "労保番号3");
+                r.労保番号4 = narrow(dt, IndexNo, "労保番号4");
+                r.労保枝番号 = narrow(dt, IndexNo, "労働保険 枝番");
+                r.労保末尾番号 = narrow(dt, IndexNo, "労働保険 末尾区分");
+                r.労保関係成立区分 = narrow(dt, IndexNo, "保険関係成立区分");
+                r.労保関係適用区分 = narrow(dt, IndexNo, "保険関係適用区分");
+                r.労保関係消滅理由 = narrow(dt, IndexNo, "保険関係消滅理由");
+                r.労保保険料支払区分 = narrow(dt, IndexNo, "保険料支払方法");
+                r.労保担当者氏名 = NsConvert.toString(dt.Rows[IndexNo]["担当者氏名"]);
+                r.削除フラグ = "0";
+                r.更新日時 = DateTime.Now;
+                r.更新者ID = NsConvert.toString(UserInfo.UserId);
+                if (isExist) await con.Update(r, dbCon); else await con.Insert(r, dbCon);
+                dbCon.TransCommit();
+            }
+            catch
+            {
+                dbCon.TransRollback();
+                throw;
+            }
+            finally { dbCon.Close(); }
+        }
+
+        private static string narrow(DataTable dt, int row, string col)
+            => dt.Columns.Contains(col) ? (Strings.StrConv(NsConvert.toString(dt.Rows[row][col]), VbStrConv.Narrow, 0) ?? "") : "";
+
+        /// <summary>取込の値。空欄なら既存行は今の値、新規は既定値</summary>
+        private static string value(DataTable dt, int row, string col, string current, string def)
+        {
+            string v = narrow(dt, row, col);
+            return v != "" ? v : (current ?? def);
+        }
+        #endregion
+    }
+}
