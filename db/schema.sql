@@ -2358,3 +2358,132 @@ CREATE TABLE 郵便番号マスタ (
 
 -- Galvetix.Controls: message icon and buttons
 ALTER TABLE メッセージマスタ ADD COLUMN アイコン varchar(20), ADD COLUMN ボタン varchar(20);
+
+------------------------------------------------------------------------------------------------------------
+-- 004/010 office: 事業所マスタ画面（一覧・登録・コード変更・コピー・取込・労保）と検索画面が読むテーブル
+------------------------------------------------------------------------------------------------------------
+
+-- 利用形態ごとの上限（MaxCountJGY＝事業所の上限件数、NULL は上限なし）。Customers.UsageTypeId で結ぶ
+CREATE TABLE UsageTypeMaster (
+  UsageTypeId  varchar(20) PRIMARY KEY,
+  UsageTypeName varchar(100),
+  MaxCountJGY  integer
+);
+
+-- 事業所権限：ユーザーが一覧で見てよい事業所。契約先に行が無ければ制限なし
+CREATE TABLE 事業所権限 (
+  CustomerId varchar(20),
+  UserId     varchar(100),
+  事業所SEQ  integer,
+  PRIMARY KEY (CustomerId, UserId, 事業所SEQ)
+);
+
+-- 事業所コードの変更・削除の履歴（履歴タイプ 1:更新 2:削除）
+CREATE TABLE JgyCodeRepHist (
+  履歴ID             serial PRIMARY KEY,
+  履歴タイプ         varchar(1),
+  履歴日時           timestamp,
+  CustomerId         varchar(20),
+  事業所SEQ          integer,
+  変更前事業所コード varchar(10),
+  変更後事業所コード varchar(10),
+  完了フラグ         varchar(1),
+  完了日時           timestamp
+);
+
+-- 官署マスタ（検索画面と一覧の名称引き）
+CREATE TABLE 税務署マスタ (
+  税務署コード varchar(5) PRIMARY KEY, 税務署名称 varchar(50), 都道府県コード varchar(2),
+  適用開始日 varchar(8) DEFAULT '19000101', 適用終了日 varchar(8) DEFAULT '99991231', 削除フラグ varchar(1) DEFAULT '0'
+);
+CREATE TABLE 年金事務所マスタ (
+  年金事務所コード varchar(5) PRIMARY KEY, 年金事務所名称 varchar(50), 都道府県コード varchar(2),
+  適用開始日 varchar(8) DEFAULT '19000101', 適用終了日 varchar(8) DEFAULT '99991231', 削除フラグ varchar(1) DEFAULT '0'
+);
+CREATE TABLE 労働基準監督署マスタ (
+  監督署コード varchar(5) PRIMARY KEY, 監督署名称 varchar(50), 都道府県コード varchar(2),
+  適用開始日 varchar(8) DEFAULT '19000101', 適用終了日 varchar(8) DEFAULT '99991231', 削除フラグ varchar(1) DEFAULT '0'
+);
+CREATE TABLE 公共職業安定所マスタ (
+  安定所コード varchar(5) PRIMARY KEY, 安定所名称 varchar(50), 都道府県コード varchar(2),
+  適用開始日 varchar(8) DEFAULT '19000101', 適用終了日 varchar(8) DEFAULT '99991231', 削除フラグ varchar(1) DEFAULT '0'
+);
+CREATE TABLE 労災事業種類マスタ (
+  事業種類コード varchar(5) PRIMARY KEY, 事業種類名称 varchar(100), 削除フラグ varchar(1) DEFAULT '0'
+);
+
+-- 事業所コピーが写す個人のテーブルのうち、ほかに定義の無いもの（列は個人の鍵と記録列だけ）
+CREATE TABLE 個人名称パターン (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 個人家族情報 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 個人家族社保情報 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 在留資格情報 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE ローマ字氏名情報 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 扶養家族所得税申告情報 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 個人通勤経路テーブル (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+CREATE TABLE 個人自由項目 (
+  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
+  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+
+-- from ky
+ALTER TABLE 個人マスタ ADD COLUMN
+  処理コード integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  所定労働SEQ integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  所定区分 varchar(200);
+ALTER TABLE 個人マスタ ADD COLUMN
+  日所定労働時間数 integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  月所定労働日数 numeric(18,6);
+ALTER TABLE 個人マスタ ADD COLUMN
+  月所定労働時間数 integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  部門内連番 integer;
+ALTER TABLE 社会保険料率テーブル ADD COLUMN
+  社保料率_個人 numeric(18,6);
+ALTER TABLE 社会保険料率テーブル ADD COLUMN
+  社保料率_事業主 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  適用終了日 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  賞与設定区分 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  六五歳以上設定区分 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人男_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人女_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_免除_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人男_掛金率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人女_掛金率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_高齢者_掛金率_個人 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_高齢者_掛金率_事業主 numeric(18,6);
