@@ -103,10 +103,10 @@ CREATE TABLE Customers (
   適用終了日   varchar(8)
 );
 
--- 利用形態・オプションごとに使えるメニュー
+-- 利用形態・オプションごとに使えるメニュー（MenuId は NSMENU の MenuCatalog の番号。FetchCustomerData が int で読む）
 CREATE TABLE UsageTypeMenu (
   UsageTypeId  varchar(20),
-  MenuId       varchar(50),
+  MenuId       integer,
   PRIMARY KEY (UsageTypeId, MenuId)
 );
 CREATE TABLE CustomersUsageOption (
@@ -117,7 +117,7 @@ CREATE TABLE CustomersUsageOption (
 );
 CREATE TABLE UsageOptionMenu (
   OptionId     varchar(20),
-  MenuId       varchar(50),
+  MenuId       integer,
   PRIMARY KEY (OptionId, MenuId)
 );
 

@@ -6,6 +6,12 @@
 INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日)
 VALUES ('C0001', 'ローカル検証株式会社', 'STD', 'STD', '20000101', '99991231');
 
+-- 通常契約で使えるメニュー（NSMENU の MenuCatalog: 101-104 事業所・所定労働・役職、201-203 事務組合・健保組合・基金団体、
+-- 301-306 給与の画面）
+INSERT INTO UsageTypeMenu (UsageTypeId, MenuId) VALUES
+  ('STD', 101), ('STD', 102), ('STD', 103), ('STD', 104), ('STD', 201), ('STD', 202), ('STD', 203),
+  ('STD', 301), ('STD', 302), ('STD', 303), ('STD', 304), ('STD', 305), ('STD', 306);
+
 -- 利用者のユーザー（管理ツールの管理者）
 INSERT INTO AdminList (CustomerId, UserId, 削除フラグ, 作成者ID, 作成日時, 更新者ID, 更新日時)
 VALUES ('C0001', 'local-user', '0', 'local-user', getdate(), 'local-user', getdate());

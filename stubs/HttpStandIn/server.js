@@ -1,5 +1,5 @@
 // Stands in for the project's HTTP services in the cloud (see README "Stand-ins"): the mail one-time-code API,
-// the user-delete Azure Function, and room for the Lunoma upload API and the update server. One process,
+// the user-delete Azure Function, Graph /v1.0/me, and room for the Lunoma upload API and the update server. One process,
 // listening on 127.0.0.1: HTTPS on STANDIN_HTTPS_PORT (7071; the mail-OTP client builds "https://" + host) and
 // plain HTTP on STANDIN_HTTP_PORT (7072), both serving the same routes. Data goes to the local PostgreSQL
 // (database galvetix) and to files under STANDIN_DIR.
@@ -13,7 +13,7 @@ const fs = require('fs');
 const path = require('path');
 const { Pool } = require('pg');
 
-const SERVICES = ['mailOtp', 'userDelete'];
+const SERVICES = ['mailOtp', 'userDelete', 'graph'];
 
 const dir = process.env.STANDIN_DIR || '/var/tmp/galvetix-standin';
 fs.mkdirSync(dir, { recursive: true });

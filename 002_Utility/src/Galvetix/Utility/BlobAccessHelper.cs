@@ -28,8 +28,10 @@ public class BlobAccessHelper
     {
         _strageAccountName = EnvironmentManager.Current.StorageName;
         _containerName = EnvironmentManager.Current.ContainerName;
-        // Public cloud blob endpoint built from the account name.
-        _blobEndPointUri = "https://" + _strageAccountName + ".blob.core.windows.net";
+        // The configured endpoint (Azurite on this machine), else the public cloud one built from the account name.
+        _blobEndPointUri = string.IsNullOrWhiteSpace(EnvironmentManager.Current.BlobEndpoint)
+            ? "https://" + _strageAccountName + ".blob.core.windows.net"
+            : EnvironmentManager.Current.BlobEndpoint.TrimEnd('/');
     }
 
     /// <summary>

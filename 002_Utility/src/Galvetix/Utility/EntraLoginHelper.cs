@@ -10,7 +10,7 @@ namespace Galvetix.Utility;
 /// サインイン。Entra ID の代わりに、Environment.json のローカル利用者（SignIn*）でサインインし、
 /// UserInfo を設定してトークンを払い出す。外部のテナントには接続しない。
 /// 二段階認証の対象ユーザー（RequireTwoStepVerification）は、LoginExecutionContext.TwoStepUi を通ってから確定する。
-/// トークンは「local.{対象}.{ユーザーID}.{乱数}」で、払い出しから 1 時間有効。
+/// トークンは「local.{対象}.{ユーザーID}.{乱数}」（ストレージ用は署名の無い JWT）で、払い出しから 1 時間有効。
 /// </summary>
 public class EntraLoginHelper
 {
@@ -28,13 +28,21 @@ public class EntraLoginHelper
             if (string.IsNullOrWhiteSpace(env.SignInUserId) || string.IsNullOrWhiteSpace(env.SignInMail)) return LoginResultStatus.TokenError;
             if (string.IsNullOrWhiteSpace(env.SignInCustomerId)) return LoginResultStatus.AccountSetting;
 
+            // UserInfo is set first (as the sign-in's id token gives it): the one-time code is sent to UserInfo.UserId.
+            if (!SignIn()) return LoginResultStatus.TokenError;
             if (context?.TwoStepUi != null
                 && await new RequireTwoStepVerificationRepository().IsRequireTwoStepVerification(env.SignInCustomerId, env.SignInUserId))
             {
+                _signedIn = false;
                 var verification = context.TwoStepUi.Execute(new MailOtpServiceProvider(), new TwoStepVerificationContext { UserId = env.SignInUserId });
-                if (verification != TwoStepVerificationResult.Success) return LoginResultStatus.Cancelled;
+                if (verification != TwoStepVerificationResult.Success)
+                {
+                    SignOut();
+                    return LoginResultStatus.Cancelled;
+                }
+                _signedIn = true;
             }
-            return SignIn() ? LoginResultStatus.Success : LoginResultStatus.TokenError;
+            return LoginResultStatus.Success;
         }
         finally
         {
@@ -65,11 +73,33 @@ public class EntraLoginHelper
         {
             if (!_tokens.TryGetValue(target, out var token) || token.ExpiresOn <= DateTimeOffset.UtcNow.AddMinutes(5))
             {
-                token = ($"local.{target}.{UserInfo.UserId}.{Guid.NewGuid():N}", DateTimeOffset.UtcNow.AddHours(1));
+                var expiresOn = DateTimeOffset.UtcNow.AddHours(1);
+                token = (target == CledentialStoreTarget.Blob ? StorageToken(expiresOn) : $"local.{target}.{UserInfo.UserId}.{Guid.NewGuid():N}", expiresOn);
                 _tokens[target] = token;
             }
             return Task.FromResult<(string, DateTimeOffset)?>(token);
         }
+    }
+
+    /// <summary>
+    /// ストレージ用のトークン。ストレージ（Azurite の OAuth basic）は Entra のトークンと同じ JWT の形
+    /// （発行者・対象・有効期間）だけを確かめるので、署名の無い JWT にする。
+    /// </summary>
+    private static string StorageToken(DateTimeOffset expiresOn)
+    {
+        static string B64(string json) => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(json)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        long now = DateTimeOffset.UtcNow.AddMinutes(-5).ToUnixTimeSeconds();
+        string claims = Newtonsoft.Json.JsonConvert.SerializeObject(new
+        {
+            aud = "https://storage.azure.com",
+            iss = "https://sts.windows.net/" + UserInfo.CustomerId + "/",
+            iat = now,
+            nbf = now,
+            exp = expiresOn.ToUnixTimeSeconds(),
+            oid = UserInfo.UserId,
+            upn = UserInfo.Mail,
+        });
+        return B64("{\"alg\":\"none\",\"typ\":\"JWT\"}") + "." + B64(claims) + ".";
     }
 
     /// <summary>サインアウト（トークンと UserInfo を捨てる）</summary>

@@ -7,10 +7,14 @@ namespace Galvetix.Utility;
 public class EnvironmentInfo : IConfigInfo
 {
     public string Name { get; set; } = "local";
-    /// <summary>メールOTP API のホスト（"127.0.0.1:7071" など）</summary>
-    public string MailOTP { get; set; } = "127.0.0.1:7071";
+    /// <summary>メールOTP API のホスト（"localhost:7071" など。Mono の TLS は証明書を IP アドレスでは照合しないので名前で）</summary>
+    public string MailOTP { get; set; } = "localhost:7071";
     public string StorageName { get; set; } = "devstoreaccount1";
     public string ContainerName { get; set; } = "galvetix";
+    /// <summary>BLOB のエンドポイント（Azurite は "https://localhost:10000/devstoreaccount1"）。空なら https://{StorageName}.blob.core.windows.net</summary>
+    public string BlobEndpoint { get; set; } = "https://localhost:10000/devstoreaccount1";
+    /// <summary>Microsoft Graph のホスト（/v1.0/me。"localhost:7071" は HTTP の代役）</summary>
+    public string Graph { get; set; } = "localhost:7071";
     public string SystemDbName { get; set; } = "galvetix";
     public string ServerAddress { get; set; } = "127.0.0.1";
     /// <summary>Graph の拡張属性名（利用者ID を持つ）</summary>

@@ -108,7 +108,7 @@ public static class UserIdentityAccessor
             using var httpClient2= new HttpClient();
             httpClient2.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
 
-            var response = await httpClient2.GetAsync(@"https://graph.microsoft.com/v1.0/me?$select=mail,displayName,id," + key);
+            var response = await httpClient2.GetAsync("https://" + EnvironmentManager.Current.Graph + "/v1.0/me?$select=mail,displayName,id," + key);
 
             if (response.IsSuccessStatusCode)
             {

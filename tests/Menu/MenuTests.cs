@@ -1,0 +1,151 @@
+using Galvetix.Controls;
+using Galvetix.Controls.Interface;
+using Galvetix.Controls.Util;
+using Galvetix.Utility;
+using Galvetix.Utility.Provider;
+using Ns.Common.Function;
+using Ns.Common.Interface;
+using Ns.Common.User;
+using NSMENU;
+using Xunit;
+
+// The main menu's start (sign-in, two-step code, machine binding), blob storage and opening a screen,
+// against the local PostgreSQL, the HTTP stand-in and Azurite (scripts/services.sh).
+[Collection("Menu")]
+public class MenuTests
+{
+    public MenuTests() => Startup.LoadSettings();
+
+    private static async Task Sql(string sql)
+    {
+        using var db = new DatabaseHelper();
+        await db.OpenConnectionAsync();
+        await db.ExecuteAsync(sql, new Dictionary<string, object> { { "@c", "C0001" }, { "@u", "local-user" } });
+    }
+
+    [Fact]
+    public async Task SignInFillsUserInfoAndTheMenusOfTheContract()
+    {
+        EntraLoginHelper.SignOut();
+        Assert.Null(await Startup.SignInAsync(null));
+
+        Assert.Equal(new[] { "local-user", "ローカル ユーザー", "C0001", "user@localhost" },
+            new[] { UserInfo.UserId, UserInfo.UserName, UserInfo.CustomerId, UserInfo.Mail });
+        Assert.Equal("STD", UserSetting.UserContract!.ServiceKind);
+        Assert.Equal(MenuCatalog.Entries.Count, MenuCatalog.ForContract(UserSetting.UserContract).Count);
+    }
+
+    [Fact]
+    public async Task AnUnregisteredMachineIsRegisteredAndAnotherUsersPcRefused()
+    {
+        await Startup.SignInAsync(null);
+        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u");
+
+        Assert.Null(await Startup.BindMachineAsync());
+        using (var db = new DatabaseHelper(isSystem: true))
+        {
+            await db.OpenConnectionAsync();
+            var rows = await db.GetDataAsync("SELECT MacAddress FROM LinkUserToMachine WHERE CustomerId = 'C0001' AND UserId = 'local-user' AND 削除フラグ = '0'", new Dictionary<string, object>());
+            Assert.Equal(NsFunctions.GetMacAddressList()[0], Assert.Single(rows.Rows.Cast<System.Data.DataRow>())[0]);
+        }
+
+        // the user is bound to another PC: this one is refused, nothing is registered over it
+        await Sql("UPDATE LinkUserToMachine SET MacAddress = 'AA-BB-CC-DD-EE-FF' WHERE CustomerId = @c AND UserId = @u");
+        Assert.Equal("この PC は登録されていません。", await Startup.BindMachineAsync());
+        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u");
+    }
+
+    /// <summary>Reads the mailed code from the stand-in's mail log, tries a wrong one first.</summary>
+    private sealed class MailLogCodeUi : ITwoStepVerificationUi
+    {
+        public readonly List<bool> Verified = new();
+
+        public TwoStepVerificationResult Execute(MailOtpServiceProvider provider, TwoStepVerificationContext context)
+        {
+            if (!Task.Run(() => provider.CreateOTP(600)).GetAwaiter().GetResult()) return TwoStepVerificationResult.Failed;
+            string log = Path.Combine(Environment.GetEnvironmentVariable("GALVETIX_STANDIN") ?? "/var/tmp/galvetix-standin", "mail.log");
+            string code = File.ReadAllLines(log).Last(l => l.Contains("\tuser=" + context.UserId + "\t")).Split('=').Last();
+            string wrong = ((int.Parse(code) + 1) % 1000000).ToString("D6");
+            Verified.Add(Task.Run(() => provider.VerifyOtpAsync(wrong)).GetAwaiter().GetResult());
+            Verified.Add(Task.Run(() => provider.VerifyOtpAsync(code)).GetAwaiter().GetResult());
+            return Verified.Last() ? TwoStepVerificationResult.Success : TwoStepVerificationResult.Failed;
+        }
+    }
+
+    [Fact]
+    public async Task AUserWhoNeedsTwoStepPassesOnlyWithTheMailedCode()
+    {
+        await Startup.SignInAsync(null);
+        await Sql("INSERT INTO RequireTwoStepVerification (CustomerId, UserId, CreatedBy) VALUES (@c, @u, @u) ON CONFLICT DO NOTHING");
+        try
+        {
+            EntraLoginHelper.SignOut();
+            var ui = new MailLogCodeUi();
+            Assert.Null(await Startup.SignInAsync(ui));
+            Assert.Equal(new[] { false, true }, ui.Verified);
+        }
+        finally
+        {
+            await Sql("DELETE FROM RequireTwoStepVerification WHERE CustomerId = @c AND UserId = @u");
+        }
+    }
+
+    [Fact]
+    public async Task ABlobGoesUpAndComesBack()
+    {
+        await Startup.SignInAsync(null);
+        string dir = Path.Combine(Path.GetTempPath(), "menu-blob-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "up.txt"), "給与明細 2026-12");
+        string blobName = "tests/" + Guid.NewGuid().ToString("N") + ".txt";
+
+        var blob = new BlobAccessHelper();
+        Assert.True(await blob.UploadFileToBlobAsync(Path.Combine(dir, "up.txt"), blobName, BlobAccessHelper.ContainerExistenceBehavior.CreateIfNotExists));
+        Assert.True(await blob.DownloadFileToBlobAsync(blobName, Path.Combine(dir, "down.txt")));
+        Assert.Equal("給与明細 2026-12", File.ReadAllText(Path.Combine(dir, "down.txt")));
+        Assert.False(await blob.DownloadFileToBlobAsync("tests/missing.txt", Path.Combine(dir, "none.txt")));
+        Directory.Delete(dir, true);
+    }
+
+    /// <summary>A screen as the parts write them: loads in Initialize, then raises TidyUp.</summary>
+    public sealed class ProbeScreen : UserControl, ISubContent, IDetailContent, IEventHandlerTidyUp
+    {
+        public readonly Button Child = new Button { Bounds = new Rectangle(10, 10, 100, 20) };
+        public bool Loaded, LaidOutAfterLoad;
+        public event EventHandler<ControlTidyUp>? TidyUp;
+
+        public ProbeScreen() => Controls.Add(Child);
+
+        public async Task Initialize()
+        {
+            await Task.Delay(50);
+            Loaded = true;
+            TidyUp?.Invoke(this, new ControlTidyUp(this));
+        }
+
+        public void ApplyLayout() => LaidOutAfterLoad = Loaded;
+    }
+
+    [Fact]
+    public async Task TheMenuOpensAScreenAwaitsItsInitializeAndScalesIt()
+    {
+        // no message loop runs here: awaits must not wait for one (creating a control would install its context)
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        var panel = new Panel { Size = new Size(800, 600) };
+        var host = new ScreenHost(panel);
+        UserSetting.LayoutScaleFactor = 1.5f;
+        try
+        {
+            var screen = (ProbeScreen)await host.OpenAsync(new MenuEntry(999, "probe", typeof(ProbeScreen).AssemblyQualifiedName!));
+
+            Assert.Same(screen, Assert.Single(panel.Controls.Cast<Control>()));
+            Assert.True(screen.LaidOutAfterLoad);
+            Assert.Equal(150, screen.Child.Width);
+        }
+        finally
+        {
+            UserSetting.LayoutScaleFactor = 1f;
+        }
+        Assert.False(new MenuEntry(998, "未作成", "Nowhere.Screen, Nowhere").IsAvailable);
+    }
+}
