@@ -1,6 +1,7 @@
 using System.Data;
 using FarPoint.Win.Spread;
 using Galvetix.Controls;
+using Galvetix.Controls.DB.UI.Search.PostNoSearch;
 using Galvetix.Controls.UI;
 using Galvetix.Utility;
 using Xunit;
@@ -91,5 +92,28 @@ public class DbBackedControlTests
         // A new grid of the same screen comes up with 部門 hidden again
         await restore.CreateDispItemSetBasic(again, programId, "KY");
         Assert.Equal(new[] { true, true, true, false }, again.ActiveSheet.Columns.Cast<Column>().Select(c => c.Visible));
+    }
+
+    [Fact]
+    public async Task PostNoFindsTheOnlyAddressOfATypedCode()
+    {
+        var post = new ucPostNo();
+        var addr = new ucTextBox();
+        post.AddressControl1 = addr;
+        SynchronizationContext.SetSynchronizationContext(null);
+
+        post.FrontValue = "100";
+        post.RearValue = "0001";
+        await post.LookUpTypedAsync();
+
+        // No Address_Selected handler: the address goes into the address box
+        Assert.Equal(("13", "千代田区千代田"), (post.result.都道府県コード, addr.InputText));
+
+        ucPostNo.AddressSelectedReason? reason = null;
+        post.Address_Selected += (s, e) => reason = e.Reason;
+        post.RearValue = "0002";   // no such code
+        await post.LookUpTypedAsync();
+        Assert.Null(reason);
+        Assert.Equal("該当する住所がありません。", post.ErrorMessage);
     }
 }
