@@ -1697,9 +1697,13 @@ CREATE TABLE 非課税限度額テーブル (
 -- Galvetix.Controls (branch controls)
 ------------------------------------------------------------------------------------------------------------
 
--- メッセージマスタのアイコン・ボタン（NsMessageBoxIcon / NsMessageButtons の名前）。アイコンが無ければコードの種別
--- （_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンが無ければ OK。
-ALTER TABLE メッセージマスタ ADD COLUMN アイコン varchar(20), ADD COLUMN ボタン varchar(20);
+-- メッセージ表示設定: メッセージマスタのコードのアイコン・ボタン（NsMessageBoxIcon / NsMessageButtons の名前）。
+-- 行が無ければアイコンはコードの種別（_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンは OK。
+CREATE TABLE メッセージ表示設定 (
+  メッセージコード varchar(30) PRIMARY KEY,
+  アイコン         varchar(20),
+  ボタン           varchar(20)
+);
 
 -- 郵便番号マスタ: 郵便番号から住所を引く（ucPostNo、郵便番号検索）
 CREATE TABLE 郵便番号マスタ (

@@ -95,10 +95,16 @@ INSERT INTO メッセージマスタ (メッセージコード, タイトル, �
   ('I9010', '', '既に同じコードが登録されています。'),
   ('I9036', '', '事務組合に登録されていない末尾区分です。');
 
--- 確認（はい＝0、いいえ＝1 を返す）
-UPDATE メッセージマスタ SET ボタン = 'YesNo'
- WHERE メッセージコード IN ('SYSCOMMON_Q000001', 'SYSCOMMON_Q000002', 'SYSCOMMON_Q000003', 'SYSCOMMON_W000005', 'SYSCOMMON_W000026');
-UPDATE メッセージマスタ SET アイコン = 'Warning' WHERE メッセージコード LIKE 'I9%';
+-- 確認（はい＝0、いいえ＝1 を返す）と、入力チェックの警告
+INSERT INTO メッセージ表示設定 (メッセージコード, アイコン, ボタン) VALUES
+  ('SYSCOMMON_Q000001', 'Question', 'YesNo'),
+  ('SYSCOMMON_Q000002', 'Question', 'YesNo'),
+  ('SYSCOMMON_Q000003', 'Question', 'YesNo'),
+  ('SYSCOMMON_W000005', 'Warning', 'YesNo'),
+  ('SYSCOMMON_W000026', 'Warning', 'YesNo'),
+  ('I9007', 'Warning', 'OK'),
+  ('I9010', 'Warning', 'OK'),
+  ('I9036', 'Warning', 'OK');
 
 -- 郵便番号: 1件だけ当たる番号と、同じ番号で2件ある番号
 INSERT INTO 郵便番号マスタ (郵便番号, 都道府県コード, 都道府県名, 都道府県カナ名, 住所1, 住所2, 住所カナ1, 住所カナ2, 団体コード) VALUES

@@ -6,13 +6,13 @@ using Ns.Common.Enums;
 namespace Galvetix.Controls
 {
     /// <summary>
-    /// メッセージマスタ（メッセージコード・タイトル・メッセージ・アイコン・ボタン）からメッセージを引く。
+    /// メッセージマスタ（メッセージコード・タイトル・メッセージ）とメッセージ表示設定（アイコン・ボタン）からメッセージを引く。
     /// 最初に引いたときに全件を読み込み、以降は読み込んだものを使う。アイコンが無ければコードの種別
     /// （_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンが無ければ OK。
     /// </summary>
     public class DBMessageProvider : IMessageProvider
     {
-        private const string SelectSql = "SELECT メッセージコード, タイトル, メッセージ, アイコン, ボタン FROM メッセージマスタ";
+        private const string SelectSql = "SELECT m.メッセージコード, m.タイトル, m.メッセージ, d.アイコン, d.ボタン FROM メッセージマスタ m LEFT JOIN メッセージ表示設定 d ON d.メッセージコード = m.メッセージコード";
 
         private Dictionary<string, NsMessage> messages;
 
