@@ -10,6 +10,7 @@ using GrapeCity.ActiveReports.Export.Image.Page.Renderers;
 using GrapeCity.ActiveReports.Export.Image.Page;
 using GrapeCity.ActiveReports.Rendering.IO;
 using GrapeCity.ActiveReports.SectionReportModel;
+using TextBox = GrapeCity.ActiveReports.SectionReportModel.TextBox;
 using GrapeCity.ActiveReports.Printing;
 using GrapeCity.ActiveReports.Viewer.Win;
 using System;
@@ -481,7 +482,7 @@ namespace Galvetix.ActiveReports
                     // Output format and numbering are controlled by filename, per the {0} note
                     // above.
                     var imageSettings = new GrapeCity.ActiveReports.Export.Image.Page.Settings();
-                    // Only PNG, BMP, GIF, JPEG and EMF are mapped. Any other ImageType leaves the
+                    // PNG, BMP, GIF, JPEG, EMF and TIFF are mapped. Any other ImageType leaves the
                     // settings at their default format, while the log still names the requested
                     // type.
                     switch (filetype)
@@ -505,6 +506,10 @@ namespace Galvetix.ActiveReports
                         //emf
                         case ImageType.EMF:
                             imageSettings.ImageType = ImageType.EMF;
+                            break;
+                        //tiff
+                        case ImageType.TIFF:
+                            imageSettings.ImageType = ImageType.TIFF;
                             break;
                     }
                     //Img出力拡張機能を作成
