@@ -1737,3 +1737,32 @@ CREATE TABLE DirectoryUsers (
   UserName     varchar(100),
   Mail         varchar(255)
 );
+
+------------------------------------------------------------------------------------------------------------
+-- Galvetix.Controls (branch controls)
+------------------------------------------------------------------------------------------------------------
+
+-- メッセージ表示設定: メッセージマスタのコードのアイコン・ボタン（NsMessageBoxIcon / NsMessageButtons の名前）。
+-- 行が無ければアイコンはコードの種別（_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンは OK。
+CREATE TABLE メッセージ表示設定 (
+  メッセージコード varchar(30) PRIMARY KEY,
+  アイコン         varchar(20),
+  ボタン           varchar(20)
+);
+
+-- 郵便番号マスタ: 郵便番号から住所を引く（ucPostNo、郵便番号検索）
+CREATE TABLE 郵便番号マスタ (
+  郵便番号SEQ    serial PRIMARY KEY,
+  郵便番号       varchar(7),
+  都道府県コード varchar(2),
+  都道府県名     varchar(10),
+  都道府県カナ名 varchar(20),
+  住所1          varchar(100),
+  住所2          varchar(100),
+  住所カナ1      varchar(200),
+  住所カナ2      varchar(200),
+  団体コード     varchar(6),
+  適用開始日     varchar(8) DEFAULT '19000101',
+  適用終了日     varchar(8) DEFAULT '99991231',
+  削除フラグ     varchar(1) DEFAULT '0'
+);
