@@ -2,13 +2,15 @@ using System.Configuration;
 using System.Data;
 using Ns.Common.UiExecution;
 using Galvetix.Controls;
+using Galvetix.Controls.UI.TwoStepVerification.MailOtp;
 using Galvetix.Utility;
+using Galvetix.Utility.Login;
 using MIDATRO.Service;
 
 namespace MIDATRO
 {
     /// <summary>
-    /// 管理ツールのメイン画面。起動時にサインイン・管理者の確認（OBVIRIX01Context）と顧客ロックを行い、
+    /// 管理ツールのメイン画面。起動時にサインイン、管理者の確認（OBVIRIX01Context）と顧客ロックを行い、
     /// 利用者のユーザーの一覧から、管理者権限の付与・剥奪、二段階認証の設定・解除、ユーザー削除を行う。
     /// </summary>
     public partial class MIDATRO_frmMain : Form
@@ -33,6 +35,7 @@ namespace MIDATRO
             AddButton("ユーザー削除", async () => await DeleteUsersAsync(SelectedUsers()));
             AddButton("閉じる", () => { Close(); return Task.CompletedTask; });
 
+            DatabaseHelper.LoadSettingFiles();
             NsMessageBox.MainForm = this;
             UiExecution.Context = new OBVIRIX01Context();
         }
@@ -51,11 +54,22 @@ namespace MIDATRO
         }
 
         /// <summary>
-        /// 起動処理。サインインと管理者の確認はコンテキストが行う（管理者でなければ終了する）。
+        /// 起動処理。サインインし（二段階認証の対象ならコードを確かめる）、管理者の確認はコンテキストが行う
+        /// （管理者でなければ終了する）。
         /// 顧客ロックが取れなければ（別の管理ツールが起動中）終了する。
         /// </summary>
         internal async Task StartAsync()
         {
+            if (!await EntraLoginHelper.TryRestoreSessionAsync())
+            {
+                var login = new LoginExecutionContext { WaitForm = new WaitFormExecutor(), TwoStepUi = new MailOtpVerificationUi() };
+                if (await new EntraLoginHelper().LoginAsync(login) != LoginResultStatus.Success)
+                {
+                    NsMessageBox.Error(this, "サインインできませんでした。");
+                    Close();
+                    return;
+                }
+            }
             await UiExecution.Context.ExecuteAsync(async ct =>
             {
                 if (!await new LockManager(UserInfo.CustomerId, UserInfo.UserId).TryAcquireAsync(ct))
@@ -159,6 +173,8 @@ namespace MIDATRO
             }
         }
 
-        private static string Setting(string key) => ConfigurationManager.AppSettings[key] ?? "";
+        /// <summary>プログラムの設定（MIDATRO.exe.config）</summary>
+        private static string Setting(string key)
+            => ConfigurationManager.OpenExeConfiguration(typeof(MIDATRO_frmMain).Assembly.Location).AppSettings.Settings[key]?.Value ?? "";
     }
 }

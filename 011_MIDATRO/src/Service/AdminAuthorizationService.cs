@@ -196,7 +196,7 @@ namespace MIDATRO.Service
 
                 // If no admins would remain for this customer, every revocation in the batch is
                 // undone, not just the last one.
-                if (admin.Rows.Count < 1 || (int)admin.Rows[0][0] == 0)
+                if (admin.Rows.Count < 1 || Convert.ToInt32(admin.Rows[0][0]) == 0)
                 {
                     dbHelper.RollbackTrans();
                     NsLog.NsLogger.Error("管理者がいなくなるため、管理者権限を外せません。");

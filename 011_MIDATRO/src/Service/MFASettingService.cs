@@ -21,11 +21,11 @@ namespace MIDATRO.Service
         {
             if (enableMFA)
             {
-                await DisableMFA(users, ct);
+                await EnableMFA(users, ct);
             }
             else
             {
-                await EnableMFA(users, ct);
+                await DisableMFA(users, ct);
             }
         }
 

@@ -75,7 +75,7 @@ namespace MIDATRO.Service
 
             // Both 200 and 207 Multi-Status are parsed as results; with 207 some users may have
             // failed, so callers should pass the result to ThrowIfAnyFailed.
-            if (!(response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.MultiStatus))
+            if (!(response.StatusCode == HttpStatusCode.OK || response.StatusCode == (HttpStatusCode)207))
             {
                 // The response body is included in the exception for diagnosis; if it cannot be
                 // read, the status code is still reported.
@@ -100,7 +100,7 @@ namespace MIDATRO.Service
 
         private static async Task<string> SafeReadAsync(HttpResponseMessage res, CancellationToken ct)
         {
-            try { return await res.Content.ReadAsStringAsync(ct); }
+            try { return await res.Content.ReadAsStringAsync(); }
             catch { return ""; }
         }
 

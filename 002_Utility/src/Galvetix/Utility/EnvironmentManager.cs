@@ -45,8 +45,7 @@ public static class EnvironmentManager
     /// <summary>現在の環境のサインイン用クライアント（作るだけでは外部に接続しない）</summary>
     public static IPublicClientApplication CreateClientApp()
     {
-        return PublicClientApplicationBuilder.Create(Current.ClientId)
-            .WithRedirectUri("http://localhost")
-            .Build();
+        return Login.LocalTenant.Attach(PublicClientApplicationBuilder.Create(Current.ClientId)
+            .WithRedirectUri("http://localhost"));
     }
 }
