@@ -81,11 +81,6 @@ INSERT INTO メッセージマスタ (メッセージコード, タイトル, �
   ('SYSCOMMON_W000024', '警告', '対象が選択されていません。'),
   ('SYSCOMMON_W000025', '警告', '行が選択されていません。');
 
--- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
-INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
-  ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
-  ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');
-
 -- ---------------------------------------------------------------------------------------------------------
 -- Galvetix.Controls (branch controls): the other message codes the screens pass, the confirmations' buttons,
 -- postal codes
@@ -123,3 +118,8 @@ INSERT INTO 郵便番号マスタ (郵便番号, 都道府県コード, 都道�
   ('5300001', '27', '大阪府', 'ｵｵｻｶﾌ', '大阪市北区', '梅田', 'ｵｵｻｶｼｷﾀｸ', 'ｳﾒﾀﾞ', '271276'),
   ('4520961', '23', '愛知県', 'ｱｲﾁｹﾝ', '清須市', '春日振形', 'ｷﾖｽｼ', 'ﾊﾙﾋﾌﾘｶﾀ', '232335'),
   ('4520961', '23', '愛知県', 'ｱｲﾁｹﾝ', '清須市', '春日宮重町', 'ｷﾖｽｼ', 'ﾊﾙﾋﾐﾔｼｹﾞﾁｮｳ', '232335');
+
+-- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
+INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
+  ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
+  ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');
