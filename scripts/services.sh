@@ -54,12 +54,12 @@ fi
 
 # - Azurite (in place of Azure Blob/Queue storage; npm package "azurite") and the HTTP stand-in
 #   (stubs/HttpStandIn: mail-OTP API, user-delete function …) run under node from $GALVETIX_NODE (outside the
-#   repo; npm installs azurite and pg there when missing), on 127.0.0.1: blob 10000, queue 10001, table 10002 (HTTPS);
+#   repo; npm installs azurite and pg there when missing), on 127.0.0.1: blob 10000, queue 10001, table 10002, and HTTPS blob 10010 with OAuth;
 #   stand-in HTTPS 7071 (certificate made here for 127.0.0.1 and trusted system-wide and by Mono) and HTTP 7072.
 #   A server already listening is reused; logs and data go to $GALVETIX_STANDIN.
 NODE_DIR=${GALVETIX_NODE:-/var/tmp/galvetix-node}
 STANDIN_DIR=${GALVETIX_STANDIN:-/var/tmp/galvetix-standin}
-mkdir -p "$NODE_DIR" "$STANDIN_DIR/azurite"
+mkdir -p "$NODE_DIR" "$STANDIN_DIR/azurite" "$STANDIN_DIR/azurite-blob"
 if ! command -v node >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq nodejs npm >/dev/null
@@ -69,6 +69,13 @@ if [ ! -x "$NODE_DIR/node_modules/.bin/azurite" ] || [ ! -d "$NODE_DIR/node_modu
 fi
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 wait_port() { for _ in $(seq 1 50); do listening "$1" && return 0; sleep 0.2; done; echo "port $1 did not open" >&2; return 1; }
+
+if ! listening 10001; then
+  nohup "$NODE_DIR/node_modules/.bin/azurite" --silent --skipApiVersionCheck --blobHost 127.0.0.1 \
+    --queueHost 127.0.0.1 --tableHost 127.0.0.1 --location "$STANDIN_DIR/azurite" \
+    >"$STANDIN_DIR/azurite.log" 2>&1 &
+  wait_port 10001
+fi
 
 if [ ! -f "$STANDIN_DIR/standin.crt" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=127.0.0.1" \
@@ -80,16 +87,14 @@ if [ "$(id -u)" = 0 ] && ! cmp -s "$STANDIN_DIR/standin.crt" /usr/local/share/ca
   update-ca-certificates >/dev/null 2>&1
   command -v cert-sync >/dev/null && cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
 fi
-# Azurite serves HTTPS with the same certificate and takes the sign-in stand-in's storage tokens (--oauth basic),
-# as BlobAccessHelper signs in with a bearer token.
-if ! listening 10001; then
-  nohup "$NODE_DIR/node_modules/.bin/azurite" --silent --skipApiVersionCheck --blobHost 127.0.0.1 \
-    --queueHost 127.0.0.1 --tableHost 127.0.0.1 --location "$STANDIN_DIR/azurite" \
-    --oauth basic --cert "$STANDIN_DIR/standin.crt" --key "$STANDIN_DIR/standin.key" \
-    >"$STANDIN_DIR/azurite.log" 2>&1 &
-  wait_port 10001
+# Blob storage for BlobAccessHelper (Environment.json BlobEndpoint): HTTPS on 10010 with the certificate above,
+# taking the sign-in stand-in's storage tokens (--oauth basic), as BlobAccessHelper signs in with a bearer token.
+if ! listening 10010; then
+  nohup "$NODE_DIR/node_modules/.bin/azurite-blob" --silent --skipApiVersionCheck --blobHost 127.0.0.1 --blobPort 10010 \
+    --location "$STANDIN_DIR/azurite-blob" --oauth basic --cert "$STANDIN_DIR/standin.crt" --key "$STANDIN_DIR/standin.key" \
+    >"$STANDIN_DIR/azurite-blob.log" 2>&1 &
+  wait_port 10010
 fi
-
 if ! listening 7072; then
   STANDIN_DIR="$STANDIN_DIR" NODE_PATH="$NODE_DIR/node_modules" \
     nohup node stubs/HttpStandIn/server.js >"$STANDIN_DIR/standin.log" 2>&1 &
