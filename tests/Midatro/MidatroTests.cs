@@ -125,7 +125,7 @@ namespace Tests.Midatro
         [Fact]
         public async Task DeleteUser_IsRefusedWhenNoAdminWouldRemain()
         {
-            var ex = await Assert.ThrowsAnyAsync<Exception>(() => new UserDeleteRequestService(null!).CanRemoveUsersSafely("local-user"));
+            await Assert.ThrowsAnyAsync<Exception>(() => new UserDeleteRequestService(null!).CanRemoveUsersSafely("local-user"));
             Assert.Contains("管理者がいなくなるため、管理者権限を外せません。", dialogs.Messages);
         }
 

@@ -59,3 +59,27 @@ namespace Galvetix.Controls
         }
     }
 }
+
+namespace Galvetix.Controls
+{
+    /// <summary>
+    /// 生成したときに待機表示（WaitForm）を出し、Dispose で閉じる。ログイン処理の間に出す
+    /// （LoginExecutionContext.WaitForm に渡すと、ログインが終わったところで Dispose される）。
+    /// </summary>
+    public class WaitFormExecutor : IDisposable
+    {
+        private readonly TaskCompletionSource<bool> done = new TaskCompletionSource<bool>();
+        private readonly WaitForm form;
+
+        public WaitFormExecutor()
+        {
+            form = new WaitForm { AsyncOperation = () => done.Task };
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            done.TrySetResult(true);
+        }
+    }
+}
