@@ -54,7 +54,7 @@ fi
 
 # - Azurite (in place of Azure Blob/Queue storage; npm package "azurite") and the HTTP stand-in
 #   (stubs/HttpStandIn: mail-OTP API, user-delete function …) run under node from $GALVETIX_NODE (outside the
-#   repo; npm installs azurite and pg there when missing), on 127.0.0.1: blob 10000, queue 10001, table 10002, and HTTPS blob 10010 with OAuth;
+#   repo; npm installs azurite and pg there when missing), on 127.0.0.1: blob 10000, queue 10001, table 10002, and HTTPS blob 10100 with OAuth;
 #   stand-in HTTPS 7071 (certificate made here for 127.0.0.1 and trusted system-wide and by Mono) and HTTP 7072.
 #   A server already listening is reused; logs and data go to $GALVETIX_STANDIN.
 NODE_DIR=${GALVETIX_NODE:-/var/tmp/galvetix-node}
@@ -87,13 +87,14 @@ if [ "$(id -u)" = 0 ] && ! cmp -s "$STANDIN_DIR/standin.crt" /usr/local/share/ca
   update-ca-certificates >/dev/null 2>&1
   command -v cert-sync >/dev/null && cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
 fi
-# Blob storage for BlobAccessHelper (Environment.json BlobEndpoint): HTTPS on 10010 with the certificate above,
+# Blob storage for BlobAccessHelper (Environment.json BlobEndpoint): HTTPS on 10100 (a port the storage client reads
+# as path-style, the account in the path, like 10000) with the certificate above,
 # taking the sign-in stand-in's storage tokens (--oauth basic), as BlobAccessHelper signs in with a bearer token.
-if ! listening 10010; then
-  nohup "$NODE_DIR/node_modules/.bin/azurite-blob" --silent --skipApiVersionCheck --blobHost 127.0.0.1 --blobPort 10010 \
+if ! listening 10100; then
+  nohup "$NODE_DIR/node_modules/.bin/azurite-blob" --silent --skipApiVersionCheck --blobHost 127.0.0.1 --blobPort 10100 \
     --location "$STANDIN_DIR/azurite-blob" --oauth basic --cert "$STANDIN_DIR/standin.crt" --key "$STANDIN_DIR/standin.key" \
     >"$STANDIN_DIR/azurite-blob.log" 2>&1 &
-  wait_port 10010
+  wait_port 10100
 fi
 if ! listening 7072; then
   STANDIN_DIR="$STANDIN_DIR" NODE_PATH="$NODE_DIR/node_modules" \

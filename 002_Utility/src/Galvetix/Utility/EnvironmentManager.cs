@@ -11,8 +11,8 @@ public class EnvironmentInfo : IConfigInfo
     public string MailOTP { get; set; } = "localhost:7071";
     public string StorageName { get; set; } = "devstoreaccount1";
     public string ContainerName { get; set; } = "galvetix";
-    /// <summary>BLOB のエンドポイント（Azurite は "https://localhost:10010/devstoreaccount1"）。空なら https://{StorageName}.blob.core.windows.net</summary>
-    public string BlobEndpoint { get; set; } = "https://localhost:10010/devstoreaccount1";
+    /// <summary>BLOB のエンドポイント（Azurite は "https://localhost:10100/devstoreaccount1"）。空なら https://{StorageName}.blob.core.windows.net</summary>
+    public string BlobEndpoint { get; set; } = "https://localhost:10100/devstoreaccount1";
     /// <summary>Microsoft Graph のホスト（/v1.0/me。"localhost:7071" は HTTP の代役）</summary>
     public string Graph { get; set; } = "localhost:7071";
     public string SystemDbName { get; set; } = "galvetix";
