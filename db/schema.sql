@@ -332,3 +332,23 @@ CREATE TABLE 事業所マスタ (
   更新者ID             varchar(100),
   PRIMARY KEY (CustomerId, 事業所SEQ)
 );
+
+------------------------------------------------------------------------------------------------------------
+-- 009 memo
+------------------------------------------------------------------------------------------------------------
+
+-- メモ（メインメニューのメモ、NSMENU.Forms.Main.Header.Memo）。MemoSeq は利用者ごとの連番、MemoDate は yyyymmdd
+-- （繰り返しの起点）。FrequencyType は MemoFrequencyType（0 なし、1 毎日、2 毎週、3 毎月、4 毎年）、
+-- RepeatRuleOptionType は MemoRepeatRuleOptionType（0 なし、1 日、2 月、3 曜日、4 第n週）。NSCNV_MEMO が旧システムから移す。
+CREATE TABLE Memos (
+  CustomerId           varchar(20),
+  MemoSeq              integer,
+  UserId               varchar(100),
+  MemoDate             varchar(8),
+  MemoText             varchar(1000),
+  FrequencyType        integer DEFAULT 0,
+  RepeatRuleOptionType integer DEFAULT 0,
+  CreatedBy            varchar(100),
+  CreatedAt            timestamp DEFAULT getdate(),
+  PRIMARY KEY (CustomerId, MemoSeq)
+);

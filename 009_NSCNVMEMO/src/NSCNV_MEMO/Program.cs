@@ -6,8 +6,17 @@ namespace NSCNV_MEMO
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // SystemAware takes one DPI at startup for the whole session.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+        }
+    }
+
+    internal static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            ApplicationConfiguration.Initialize();
+            Galvetix.Utility.DatabaseHelper.LoadSettingFiles();
+            Application.Run(new frmMemoConverter());
         }
     }
 }

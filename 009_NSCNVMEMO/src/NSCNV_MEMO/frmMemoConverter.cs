@@ -5,6 +5,7 @@ using Galvetix.Controls;
 using Galvetix.Controls.UI.TwoStepVerification.MailOtp;
 using Galvetix.Utility;
 using Galvetix.Utility.Login;
+using LoginStatus = Galvetix.Utility.Login.LoginResultStatus;
 using static NSCNV_MEMO.MemoConverter.clsMemoConverter;
 
 namespace NSCNV_MEMO
@@ -116,8 +117,8 @@ namespace NSCNV_MEMO
                 confirmMessage += "データは追加登録されますので、複数回実行しないでください。" + Environment.NewLine;
                 confirmMessage += Environment.NewLine;
 
-                // A result of 1 is taken as Cancel, and nothing is converted.
-                if (NsMessageBox.ShowCustomDialog(this, confirmMessage, "メモデータ移行", NsMessageBoxIcon.Information, NsMessageButtons.OKCancel) == 1)
+                // Anything but OK is taken as Cancel, and nothing is converted.
+                if (NsMessageBox.ShowCustomDialog(this, confirmMessage, "メモデータ移行", NsMessageBoxIcon.Information, NsMessageButtons.OKCancel) != (int)NsDialogResult.OK)
                 {
                     return;
                 }

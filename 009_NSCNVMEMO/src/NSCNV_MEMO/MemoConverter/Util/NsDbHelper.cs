@@ -1,4 +1,4 @@
-using Ns.Common.NsLog;
+using static Ns.Common.NsLog;
 using Galvetix.Utility;
 using System.Data;
 
@@ -24,7 +24,7 @@ namespace NSCNV_MEMO.MemoConverter.Util
             if (dbHelper == null)
             {
                 created = true;
-                dbHelper = new(cancel: false);
+                dbHelper = new(isSystem: false);
                 await dbHelper.OpenConnectionAsync();
             }
             try
@@ -65,7 +65,7 @@ namespace NSCNV_MEMO.MemoConverter.Util
             if (dbHelper == null)
             {
                 created = true;
-                dbHelper = new(cancel: false);
+                dbHelper = new(isSystem: false);
                 await dbHelper.OpenConnectionAsync();
             }
             try
