@@ -34,9 +34,9 @@ namespace Ns.Common.Enums
     {
         None = 0,
         OK,
-        Cancel,
         Yes,
         No,
+        Cancel,
     }
 
     /// <summary>ダイアログの結果（NsDialogResult と同じ値）</summary>
