@@ -24,22 +24,23 @@ namespace NSCNV_MEMO.MemoConverter
         private const string MemoFolderName = "MEMO";
 
         /// <summary>
-        /// 読込中の表示をしながら処理を実行する（処理の例外はログに残してエラーを表示する）
+        /// 読込中の表示をしながら処理を実行する（処理の例外はログに残してエラーを表示する）。
+        /// 表示はモードレスなので、処理の中で表示元の画面を閉じられる。
         /// </summary>
         /// <param name="process">実行する処理</param>
         /// <param name="owner">表示元の画面</param>
         public static void ShowLoadingDisplay(Func<Task> process, Form owner)
         {
-            using (var waitForm = new WaitForm { MessageText = "読込中...", AsyncOperation = process })
+            var waitForm = new WaitForm { MessageText = "読込中...", AsyncOperation = process };
+            waitForm.FormClosed += (s, e) =>
             {
-                waitForm.ShowDialog(owner);
-
                 if (waitForm.OperationException is Exception ex)
                 {
                     ErrorLog(ex, "NSCNV：MEMO_clsMemoConverter", UserInfo.CustomerId, UserInfo.UserId);
                     NsMessageBox.Error(owner, "読込処理でエラーが発生しました。", "メモデータ移行", ex.Message);
                 }
-            }
+            };
+            waitForm.Show(owner);
         }
 
         /// <summary>
