@@ -396,6 +396,10 @@ CREATE TABLE 個人マスタ (
   作成者ID varchar(200),
   更新日時 timestamp,
   更新者ID varchar(200),
+  役職SEQ integer,
+  資格SEQ integer,
+  住居SEQ integer,
+  部門SEQ integer,
   PRIMARY KEY (CustomerId, 事業所SEQ, 個人SEQ)
 );
 CREATE TABLE 個人通勤手当テーブル (
@@ -1023,6 +1027,9 @@ CREATE TABLE 給与項目基礎 (
   作成者ID varchar(200),
   更新日時 timestamp,
   更新者ID varchar(200),
+  自動計算種類 varchar(200),
+  自動計算再帰除外フラグ varchar(200),
+  計算順 integer,
   PRIMARY KEY (項目分類, 項目タイプ)
 );
 CREATE TABLE 給与項目基礎計算根拠 (
@@ -1105,7 +1112,7 @@ CREATE TABLE 給与項目セット (
   作成者ID varchar(200),
   更新日時 timestamp,
   更新者ID varchar(200),
-  PRIMARY KEY (項目セットID)
+  PRIMARY KEY (項目セットID, 項目セット連番)
 );
 CREATE TABLE 給与項目セット詳細 (
   項目セットID varchar(200),
@@ -1563,6 +1570,7 @@ CREATE TABLE 基金団体料率マスタ (
   更新者ID varchar(200),
   PRIMARY KEY (CustomerId, 基金団体SEQ, 適用開始日)
 );
+
 CREATE TABLE 個人入退社履歴 (
   個人SEQ integer,
   入社年月日 varchar(200),

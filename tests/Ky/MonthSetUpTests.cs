@@ -17,16 +17,33 @@ namespace Tests.Ky
             await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["体系グループコード"] = "01", ["体系グループ名称"] = "月給者",
                 ["締日"] = "99", ["月度表示"] = "1", ["支払日"] = "25", ["支払月区分"] = "2", ["支払休日区分"] = "0" });
             await db.Insert("事業所基本設定マスタ", new() { ["事業所SEQ"] = 1, ["社保_控除月区分"] = "2", ["社保_健保_端数処理法令区分"] = "1",
-                ["社保_厚年_端数処理法令区分"] = "1", ["社保_健保_介護保険料調整方法"] = "0", ["労保_端数処理区分"] = "", ["所得税_計算区分"] = "1" });
+                ["社保_厚年_端数処理法令区分"] = "1", ["社保_健保_介護保険料調整方法"] = "0", ["労保_端数処理区分"] = "", ["所得税_計算区分"] = "2" });   // 所得税は税額表（月額表）から
             await db.Insert("事業所社保情報", new() { ["事業所SEQ"] = 1, ["健保_保険者区分"] = "1", ["健保_協会支部コード"] = "13", ["厚年_適用区分"] = "1" });
+            await db.Insert("事業所所定労働マスタ", new() { ["事業所SEQ"] = 1, ["所定労働SEQ"] = 1, ["所定労働コード"] = "01", ["所定労働名称"] = "通常", ["所定労働起算月度"] = "04" });
+        }
+
+        /// <summary>Scheduled hours of the month (所定): 2024 year average 20.5 days / 164 h, May 20 days / 160 h.</summary>
+        internal static async Task SetUpSyotei(KyDb db)
+        {
+            var list = await KyUtilDataSet.GetSyoteiList(new KyUtilDataSetModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 体系グループSEQ = 1 });
+            var syotei = Assert.Single(list);
+            Assert.Equal("2024", syotei.所定労働年度);
+            Assert.False(syotei.当年平均所定設定有無);
+            syotei.年平均所定労働日数 = 20.5m;
+            syotei.年平均所定労働時間 = 164 * 60;
+            syotei.暦日数 = 31;
+            syotei.月所定労働日数 = 20;
+            syotei.月所定労働時間 = 160 * 60;
+            syotei.更新者ID = "ky-test";
+            Assert.True(await KyUtilDataSet.UpdateForSyotei(list));
         }
 
         /// <summary>An item of the group (給与項目) with its formula rows.</summary>
         internal static async Task Item(KyDb db, int seq, string setId, string cls, string inputId, string name,
-            string add = "1", string syaho = "1", string tax = "1", string round = "3")
+            string add = "1", string syaho = "1", string tax = "1", string round = "3", int no = 1)
         {
-            await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = seq, ["項目分類"] = cls, ["項目タイプ"] = "01",
-                ["項目名称"] = name, ["項目セットID"] = setId, ["項目セット連番"] = 1, ["入力区分"] = inputId, ["標準入力区分"] = inputId,
+            await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = seq, ["項目分類"] = cls, ["項目タイプ"] = setId,
+                ["項目名称"] = name, ["項目セットID"] = setId, ["項目セット連番"] = no, ["入力区分"] = inputId, ["標準入力区分"] = inputId,
                 ["整数部桁数"] = 9, ["小数部桁数"] = 0, ["まるめ方法"] = round, ["加算区分"] = add, ["社保算定基礎"] = syaho, ["労保算定基礎"] = syaho,
                 ["課税区分"] = tax, ["固定的賃金区分"] = "9", ["並び順"] = seq, ["入力順"] = seq, ["有効フラグ"] = "1" });
         }
@@ -78,6 +95,12 @@ namespace Tests.Ky
             Assert.Equal(new[] { 1, 2 }, items.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
             Assert.Single((await db.Select("SELECT * FROM 給与データ項目計算式 WHERE CustomerId = @CustomerId AND 支給月度 = '202405'")).Rows);
             Assert.Equal(3, (await db.Select("SELECT * FROM 給与データ項目計算式詳細 WHERE CustomerId = @CustomerId AND 支給月度 = '202405'")).Rows.Count);
+
+            await SetUpSyotei(db);
+            var month = await db.Select("SELECT 所定労働年度, 月所定労働日数 FROM 所定労働月別テーブル WHERE CustomerId = @CustomerId AND 所定労働年月 = '202405'");
+            Assert.Equal("2024", month.Rows[0]["所定労働年度"]);
+            Assert.Equal(20, Convert.ToInt32(month.Rows[0]["月所定労働日数"]));
+            Assert.Equal(20.5m, Convert.ToDecimal((await db.Select("SELECT 年平均所定労働日数 FROM 所定労働テーブル WHERE CustomerId = @CustomerId")).Rows[0][0]));
         }
     }
 }

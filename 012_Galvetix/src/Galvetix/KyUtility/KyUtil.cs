@@ -17,7 +17,7 @@ namespace Galvetix.KyUtility
     /// まるめ、項目（項目セットID・項目分類・入力区分・各区分）の判定を受け持つ。
     /// </summary>
     /// <remarks>
-    /// 項目セットIDは「英字2桁 + 項目分類 + 0」（BA30 = 基本給の支給項目、MA40 = 健康保険料の控除項目 …）、
+    /// 項目タイプは「英字2桁 + 項目分類 + 0」（BA30 = 基本給の支給項目、MA40 = 健康保険料の控除項目 …）、
     /// 集計項目は末尾が 99（BA99 = 基本給計 …）。
     /// まるめ方法は 1:切り上げ 2:四捨五入 3:切り捨て（計算式の F2/F1/F3 と同じ）。
     /// 区分の「9」は使用しない。
@@ -227,8 +227,8 @@ namespace Galvetix.KyUtility
             }
         }
 
-        private static string SetId(KyDataItemModel item) => NsConvert.toString(item?.項目セットID);
-        private static bool IsSetIn(KyDataItemModel item, params string[] ids) => ids.Contains(SetId(item));
+        private static string SetId(KyDataItemModel item) => NsConvert.toString(item?.項目タイプ);
+        private static bool IsSetIn(KyDataItemModel item, params string[] types) => types.Contains(SetId(item));
         private static string Class(KyDataItemModel item) => NsConvert.toString(item?.項目分類);
 
         // 入力区分（0:使用しない 1:システム固定 2:毎月入力 3:前月繰越後入力 4:計算式 5:個別固定 6:給与体系固定）

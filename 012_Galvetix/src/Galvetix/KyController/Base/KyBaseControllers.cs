@@ -131,7 +131,7 @@ namespace Galvetix.KyController
     /// <summary>給与項目セット</summary>
     public class KyItemSetBaseController : KyBaseController<KyItemSetModel>
     {
-        public KyItemSetBaseController() : base("給与項目セット", "項目セットID") { }
+        public KyItemSetBaseController() : base("給与項目セット", "項目セットID", "項目セット連番") { }
     }
 
     /// <summary>給与項目セット詳細</summary>
