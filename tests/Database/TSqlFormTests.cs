@@ -1,4 +1,5 @@
 using System.Data;
+using System.Text;
 using Galvetix.Utility;
 using Galvetix.Utility.Database.Repository;
 using Galvetix.Utility.Provider.Common;
@@ -26,7 +27,7 @@ namespace Tests.Database
         [Theory]
         [InlineData("SELECT TOP 1 都道府県名 FROM 都道府県マスタ ORDER BY 都道府県コード DESC", "沖縄県")]
         [InlineData("SELECT CONVERT(CHAR(8), DATEADD(day, -1, @t), 112)", "20240229")]
-        [InlineData("SELECT ISNULL(MAX(事業所SEQ), 0) FROM 事業所マスタ WHERE CustomerId = 'NONE'", "0")]
+        [InlineData("SELECT ISNULL(MAX(事業所SEQ), 0) AS [最大[SEQ]]] FROM 事業所マスタ WHERE CustomerId = 'NONE'", "0")]
         [InlineData("SELECT CONVERT(VARCHAR, CAST(SUBSTRING('0401', 1, 2) AS INT)) + N'月' + CONVERT(VARCHAR, CAST(SUBSTRING('0401', 3, 2) AS INT)) + N'日'", "4月1日")]
         [InlineData("SELECT RIGHT(REPLICATE('0', 10) + '123', 10)", "0000000123")]
         [InlineData("SELECT\u3000都道府県名 + '　' + 都道府県カナ名\u00A0FROM 都道府県マスタ WHERE 都道府県コード = @code", "東京都　トウキョウト")]
@@ -81,6 +82,70 @@ namespace Tests.Database
             {
                 db.TransRollback();
                 db.Close(true);
+            }
+        }
+
+        /// <summary>
+        /// 010's department tree as DepartmentMstController asks for it: a CTE that reads itself (no RECURSIVE),
+        /// VARCHAR(MAX), TRY_CAST and CHAR/VARCHAR widths that must match between the two halves.
+        /// </summary>
+        [Fact]
+        public async Task DepartmentTreeComesParentFirstInCodeOrder()
+        {
+            const string sql = @"WITH 部門ネストテーブル AS (
+SELECT CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, CAST('' AS CHAR(6)) AS 親部門コード, CAST('' AS VARCHAR(20)) AS 親部門名称
+,1 AS レベル, CAST(部門SEQ AS VARCHAR(MAX)) AS ソート
+FROM 部門マスタ WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 親部門SEQ = 0 AND (削除フラグ IS NULL OR 削除フラグ != 1)
+UNION ALL
+SELECT A.CustomerId, A.事業所SEQ, A.部門SEQ, A.部門コード, A.部門名称, B.部門コード AS 親部門コード, B.部門名称 AS 親部門名称
+,B.レベル + 1, CAST(B.ソート + '.' + CAST(A.部門SEQ AS VARCHAR) AS VARCHAR(MAX))
+FROM 部門マスタ AS A INNER JOIN 部門ネストテーブル B ON A.親部門SEQ = B.部門SEQ
+WHERE A.CustomerId = @CustomerId AND A.事業所SEQ = @事業所SEQ AND (A.削除フラグ IS NULL OR A.削除フラグ != 1))
+SELECT CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門コード, 親部門名称, レベル, ソート
+FROM 部門ネストテーブル
+ORDER BY CASE WHEN 親部門コード = '' THEN 部門コード ELSE 親部門コード END,
+CASE WHEN TRY_CAST(部門コード AS INT) IS NOT NULL THEN RIGHT(REPLICATE('0', 10) + 部門コード, 10) ELSE 部門コード END";
+            var p = new Dictionary<string, object> { ["@CustomerId"] = "TEST-DEPT", ["@事業所SEQ"] = 1 };
+            var db = new DBCommon();
+            await db.BeginTransaction();
+            try
+            {
+                await db.ExecuteAsync("INSERT INTO 部門マスタ (CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門SEQ) VALUES "
+                    + "(@CustomerId, @事業所SEQ, 1, '2', '営業部', 0), (@CustomerId, @事業所SEQ, 2, '10', '総務部', 0), (@CustomerId, @事業所SEQ, 3, '21', '営業一課', 1)", p);
+                var tree = await db.GetDataAsync(sql, p);
+                Assert.Equal(new[] { "総務部", "営業部", "営業一課" }, tree.Rows.Cast<DataRow>().Select(r => (string)r["部門名称"]));
+                Assert.Equal(new object[] { "営業部", 2, "1.3" }, new[] { tree.Rows[2]["親部門名称"], tree.Rows[2]["レベル"], tree.Rows[2]["ソート"] });
+            }
+            finally
+            {
+                db.TransRollback();
+                db.Close(true);
+            }
+        }
+
+        /// <summary>
+        /// 007's transfer loads its Shift-JIS, tab-separated, CRLF files with BULK INSERT (as TransferController writes
+        /// it): the header row is skipped, fields go to the columns in order and an empty field is null.
+        /// </summary>
+        [Fact]
+        public async Task BulkInsertLoadsAShiftJisFile()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "メッセージコード\tタイトル\tメッセージ\r\nTEST_I000001\t登録\t{0}件登録しました。\r\nTEST_W000001\t\t対象がありません。\r\n", Encoding.GetEncoding(932));
+            var db = new DBCommon();
+            await db.BeginTransaction();
+            try
+            {
+                await db.ExecuteAsync("BULK INSERT メッセージマスタ FROM '" + file + "' WITH ( FIRSTROW = 2,DATAFILETYPE = 'char',FIELDTERMINATOR = '\t',ROWTERMINATOR = '\r\n')", new Dictionary<string, object>(), false);
+                var rows = await db.GetDataAsync("SELECT メッセージコード, タイトル, メッセージ FROM メッセージマスタ WHERE メッセージコード LIKE 'TEST%' ORDER BY メッセージコード");
+                Assert.Equal(new object[] { "TEST_I000001", "登録", "{0}件登録しました。" }, rows.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "TEST_W000001", DBNull.Value, "対象がありません。" }, rows.Rows[1].ItemArray);
+            }
+            finally
+            {
+                db.TransRollback();
+                db.Close(true);
+                File.Delete(file);
             }
         }
 
