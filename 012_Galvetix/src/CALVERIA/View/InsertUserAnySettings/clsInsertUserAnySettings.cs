@@ -1,6 +1,5 @@
 using Ns.Common;
 using Galvetix.Controls;
-using Ns.CsvOperation;
 using Ns.Exceptions;
 using Galvetix.Utility.Provider.Common;
 using CALVERIA.Common;

@@ -172,11 +172,11 @@ namespace CALVERIA.View.PayrollItemSettings
                     case "4":
                     case "5":
                         model.有効フラグ = "1";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         break;
                     default:
                         model.有効フラグ = "0";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         break;
                 }
             }
@@ -230,26 +230,26 @@ namespace CALVERIA.View.PayrollItemSettings
                     case "1":
                         target.Add("'MB40'");
                         model.有効フラグ = "1";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         // The list is cleared so that the second update affects only MC40 and does
                         // not turn MB40 back off.
                         target.Clear();
                         target.Add("'MC40'");
                         model.有効フラグ = "0";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         break;
                     // Class 2 enables both pension items; any other class disables both.
                     case "2":
                         target.Add("'MB40'");
                         target.Add("'MC40'");
                         model.有効フラグ = "1";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         break;
                     default:
                         target.Add("'MB40'");
                         target.Add("'MC40'");
                         model.有効フラグ = "0";
-                        iCnt = await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
+                        await controller.SetValidForTargetPayrollItemTaikei(model, target, dbCon);
                         break;
                 }
             }

@@ -1,12 +1,12 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Ns.Common;
-using Galvetix.Controls.DB;
 using Galvetix.KyModel;
 using Galvetix.Utility.Provider.Common;
 using OBVOBEX.controller;
 using OBVOBEX.model;
-using OBVOBEX.View.common;
+using KyItemModel = OBVOBEX.model.KyItemModel;
+using KyDataSetModel = OBVOBEX.model.KyDataSetModel;
 using OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,15 @@
 using FarPoint.Win;
 using FarPoint.Win.Spread;
-using Galvetix.Controls.DB;
 using Galvetix.KyModel;
 using Galvetix.Utility.Provider.Common;
 using OBVOBEX.controller;
 using OBVOBEX.model;
-using OBVOBEX.View.common;
+using KyItemModel = OBVOBEX.model.KyItemModel;
+using KyDataSetModel = OBVOBEX.model.KyDataSetModel;
+using KyDataKintaiValueModel = OBVOBEX.model.KyDataKintaiValueModel;
+using KyDataTankaValueModel = OBVOBEX.model.KyDataTankaValueModel;
+using KyDataShikyuValueModel = OBVOBEX.model.KyDataShikyuValueModel;
+using KyDataKoujyoValueModel = OBVOBEX.model.KyDataKoujyoValueModel;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -209,7 +213,7 @@ namespace OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList
                 // NsConvert.toInt returns for it.
                 foreach (Row row in sheet.Rows)
                 {
-                    dicRowIdxToKjnSeq[NsConvert.toInt(sheet.Cells[row.Index, sheet.GetTargetIndexFromColumnName("個人SEQ")].Value)] = row.Index;
+                    dicRowIdxToKjnSeq[NsConvert.toInt(sheet.Cells[row.Index, DBCommon.GetTargetIndexFromColumnName(sheet, "個人SEQ")].Value)] = row.Index;
                 }
 
                 foreach (var kyItemModel in kyItemModelList)
@@ -408,10 +412,10 @@ namespace OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList
                             newSheet.RowCount += 1;
                         }
                         isFirstAdd = true;
-                        newSheet.Cells[newSheet.Rows.Count - 1, 0].Value = sheet.Cells[idx, sheet.GetTargetIndexFromColumnName("個人コード")].Value;
-                        newSheet.Cells[newSheet.Rows.Count - 1, 1].Value = sheet.Cells[idx, sheet.GetTargetIndexFromColumnName("氏名")].Value;
+                        newSheet.Cells[newSheet.Rows.Count - 1, 0].Value = sheet.Cells[idx, DBCommon.GetTargetIndexFromColumnName(sheet, "個人コード")].Value;
+                        newSheet.Cells[newSheet.Rows.Count - 1, 1].Value = sheet.Cells[idx, DBCommon.GetTargetIndexFromColumnName(sheet, "氏名")].Value;
                         // Maps 個人SEQ to the row in the new sheet, not in the source sheet.
-                        dicRowIdxToKjnSeq[NsConvert.toInt(sheet.Cells[idx, sheet.GetTargetIndexFromColumnName("個人SEQ")].Value)] = newSheet.Rows.Count - 1;
+                        dicRowIdxToKjnSeq[NsConvert.toInt(sheet.Cells[idx, DBCommon.GetTargetIndexFromColumnName(sheet, "個人SEQ")].Value)] = newSheet.Rows.Count - 1;
                         isExist = true;
                     }
                 }
