@@ -1760,13 +1760,20 @@ CREATE TABLE 個人給与設定マスタ (
   更新者ID varchar(200),
   PRIMARY KEY (CustomerId, 事業所SEQ, 個人SEQ)
 );
-ALTER TABLE 個人マスタ ADD COLUMN 処理コード integer;
-ALTER TABLE 個人マスタ ADD COLUMN 所定労働SEQ integer;
-ALTER TABLE 個人マスタ ADD COLUMN 所定区分 varchar(200);
-ALTER TABLE 個人マスタ ADD COLUMN 日所定労働時間数 integer;
-ALTER TABLE 個人マスタ ADD COLUMN 月所定労働日数 numeric(18,6);
-ALTER TABLE 個人マスタ ADD COLUMN 月所定労働時間数 integer;
-ALTER TABLE 個人マスタ ADD COLUMN 部門内連番 integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  処理コード integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  所定労働SEQ integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  所定区分 varchar(200);
+ALTER TABLE 個人マスタ ADD COLUMN
+  日所定労働時間数 integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  月所定労働日数 numeric(18,6);
+ALTER TABLE 個人マスタ ADD COLUMN
+  月所定労働時間数 integer;
+ALTER TABLE 個人マスタ ADD COLUMN
+  部門内連番 integer;
 CREATE TABLE 個人通勤手当テーブル (
   CustomerId varchar(200),
   事業所SEQ integer,
@@ -2100,8 +2107,10 @@ CREATE TABLE 給与データ通勤手当 (
   更新者ID varchar(200),
   PRIMARY KEY (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 通勤手当SEQ)
 );
-ALTER TABLE 社会保険料率テーブル ADD COLUMN 社保料率_個人 numeric(18,6);
-ALTER TABLE 社会保険料率テーブル ADD COLUMN 社保料率_事業主 numeric(18,6);
+ALTER TABLE 社会保険料率テーブル ADD COLUMN
+  社保料率_個人 numeric(18,6);
+ALTER TABLE 社会保険料率テーブル ADD COLUMN
+  社保料率_事業主 numeric(18,6);
 CREATE TABLE 源泉徴収税額表テーブル (
   適用開始日 varchar(200),
   等級 integer,
@@ -2153,17 +2162,28 @@ CREATE TABLE 所得税計算テーブル (
   更新者ID varchar(200),
   PRIMARY KEY (適用開始日, 表区分, 連番)
 );
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 適用終了日 varchar(200);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 賞与設定区分 varchar(200);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 六五歳以上設定区分 varchar(200);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_料率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_個人男_料率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_個人女_料率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_免除_料率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_個人男_掛金率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_個人女_掛金率 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_高齢者_掛金率_個人 numeric(18,6);
-ALTER TABLE 基金団体料率マスタ ADD COLUMN 厚年基金_高齢者_掛金率_事業主 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  適用終了日 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  賞与設定区分 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  六五歳以上設定区分 varchar(200);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人男_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人女_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_免除_料率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人男_掛金率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_個人女_掛金率 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_高齢者_掛金率_個人 numeric(18,6);
+ALTER TABLE 基金団体料率マスタ ADD COLUMN
+  厚年基金_高齢者_掛金率_事業主 numeric(18,6);
 CREATE TABLE 個人入退社履歴 (
   個人SEQ integer,
   入社年月日 varchar(200),
