@@ -176,3 +176,7 @@ INSERT INTO 給与項目セット (項目セットID, 項目セット連番, 項
   ('ZD30', 1, '差引支給額', '3', '1', '0', '0', '0', '0');
 INSERT INTO 給与項目セット詳細 (項目セットID, 項目分類, 項目タイプ, 項目セット分類, 削除フラグ)
   SELECT 項目セットID, 項目分類, 項目タイプ, '1', '0' FROM 給与項目基礎;
+-- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
+INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
+  ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
+  ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');
