@@ -7,7 +7,6 @@ using System.Data.Common;
 
 using Ns.Common;
 using Galvetix.Utility;
-using Galvetix.Utility.Models;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 

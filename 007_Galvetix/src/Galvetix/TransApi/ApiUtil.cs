@@ -1,4 +1,3 @@
-using DAO;
 using Microsoft.VisualBasic;
 using NLog.Targets;
 using Ns.Common;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Reflection.Metadata;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using DAO;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using NLog;
@@ -110,7 +109,7 @@ namespace Galvetix.TransApi
                 catch (HttpRequestException ex)
                 {
                     _logger.Error(ex, "APIの実行に失敗しました。");
-                    apiResult.HttpStatus = ex.StatusCode.HasValue ? (int)ex.StatusCode.Value : 0;
+                    apiResult.HttpStatus = 0; // net48: HttpRequestException carries no status code
                     apiResult.Message = ex.Message;
                     apiResult.Result = false;
                 }

@@ -5,7 +5,6 @@ using NLog;
 
 using Ns.Common;
 using Galvetix.Utility;
-using Galvetix.Utility.Models;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 using Newtonsoft.Json;
