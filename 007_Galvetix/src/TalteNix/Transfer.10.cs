@@ -2,8 +2,6 @@ using DAO;
 using Microsoft.VisualBasic;
 using Ns.Common;
 using Galvetix.TransModel;
-using NS.Util;
-using ShUtil;
 using System.Linq.Expressions;
 
 namespace TalteNix;

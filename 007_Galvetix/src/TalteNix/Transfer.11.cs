@@ -1,10 +1,6 @@
 using DAO;
 using Newtonsoft.Json;
-using Ns.ApiModel;
-using Ns.AttendanceUtility;
 using Ns.Common;
-using Ns.Core;
-using Ns.Logger;
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;

@@ -1,8 +1,4 @@
-using Ns.DataBase;
-using Ns.ModelBase;
 using NLog;
-using Ns.Tools;
-using ShUtility;
 using System;
 using Ns.Common;
 using System.Collections.Generic;
@@ -12,8 +8,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using static ShUtility.Common;
-using Ns.Model;
 using DAO;
 
 namespace TalteNix

@@ -1,8 +1,6 @@
-using Common;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using DAO;
-using static DAO.DaoMain;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.IO.Compression;
@@ -10,7 +8,6 @@ using Newtonsoft.Json;
 using Galvetix.Common;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 using Galvetix.TransModel;
 using Newtonsoft.Json.Schema;
 

@@ -1,11 +1,8 @@
 using DAO;
 using Galvetix.Common;
-using Galvetix.KintaiModel;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using NLog;
-using Galvetix.Utility.Nettransfer;
-using Galvetix.Utility.Tenko;
 using System.IO.Compression;
 using System.Reflection;
 using System.Text.Json;

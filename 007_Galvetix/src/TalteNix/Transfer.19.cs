@@ -1,5 +1,4 @@
 using Ns.Common;
-using Galvetix.ShUtility.INF;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 

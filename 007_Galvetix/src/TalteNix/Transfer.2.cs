@@ -5,8 +5,6 @@ using System.Text;
 
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
-using Galvetix.TransSql;
-using Galvetix.ResultModel;
 using Galvetix.Common;    //NsConvert用
 using Galvetix.Utility;   //ログ用
 using NLog;

@@ -1,7 +1,5 @@
 using DAO;
 using Ns.Common;
-using Ns.Dao;
-using Ns.Model.FormControl;
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;

@@ -1,18 +1,14 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.FileIO;
 using Newtonsoft.Json.Bson;
 using Ns.Common;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
-using Galvetix.Utility.Http;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Reflection.Emit;
 using System.Threading.Tasks;
 using static System.Net.Mime.MediaTypeNames;
-using static System.Runtime.InteropServices.JavaScript.JSType;
-
 namespace TalteNix
 {
     /// <summary>

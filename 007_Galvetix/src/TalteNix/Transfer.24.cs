@@ -5,12 +5,9 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Galvetix.Common;
-using Galvetix.Exceptions;
-using Galvetix.Model;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using System.Runtime.CompilerServices;
-using ShUtility;
 
 namespace TalteNix
 {

@@ -14,10 +14,7 @@ using NLog.Targets;
 using Ns.Common;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
-using Ns.WebApi;
-using Ns.Logger;
 using Newtonsoft.Json;
-using Ns.EmptyPlugin;
 
 namespace TalteNix
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dao;
 using NLog;
 using System.Threading.Tasks;
 using Ns.Common;
@@ -9,7 +8,6 @@ using Galvetix.ShUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using Microsoft.VisualBasic;
-using Ns.ShModel;
 
 namespace TalteNix
 {

@@ -6,21 +6,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 using Galvetix.Common;
-using Galvetix.EUC2UTF16;
-using Galvetix.System;
 using Galvetix.TransModel;
 using Galvetix.Utility;
-using Galvetix.Views2;
-using PayNavi.SHCOMN;
-using PayNavi2025;
-using Shiharai_Renmei.model;
-using static PayNavi.SHCOMN.SHDBANDFUNC;
-using static PayNavi.SHCOMN.SHKYUFUNC;
-using static PayNavi2025.RNJIDLL;
-using Paynavi2023.DAO;
-using Galvetix.TransModel.Migrate;
 using TalteNix;
-using PayNavi2025.Transfer;
 using Galvetix.ShUtility;
 
 namespace TalteNix

@@ -1,9 +1,6 @@
 using Microsoft.VisualBasic;
 using NLog;
 using Ns.Common;
-using TalteNix.Model;
-using TalteNix.NengoConv;
-using TalteNix.UserClass;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 

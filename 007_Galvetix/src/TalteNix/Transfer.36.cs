@@ -1,13 +1,8 @@
-using CommonCtrl;
 using DAO;
 using Ns.Common;
 using Galvetix.ShUtility;
 using Galvetix.TransCommon;
-using TalteNix.Common;
-using TalteNix.Common.Const;
-using TalteNix.Common.Util.Sqlite;
 using Galvetix.TransModel;
-using NsSqlite;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -6,20 +6,13 @@ using System.Threading.Tasks;
 using NLog;
 
 using Galvetix.Common;
-using Galvetix.DM;
-using Galvetix.MB;
 using Galvetix.TransModel;
 
 using DAO;
 using Galvetix.ShUtility;
-using Galvetix.Utility.Common.DmRsv;
-using Galvetix.Utility.Common;
-using Galvetix.Utility.Common.Logging;
-using Galvetix.Common.Logging;
 using Newtonsoft.Json;
 using System.IO.Compression;
 using System.Net.Http;
-using Microsoft.VisualBasic.FileIO;
 using System.Runtime.CompilerServices;
 
 

@@ -6,25 +6,21 @@ using Newtonsoft.Json;
 using NLog;
 using Ns.Common;
 using Galvetix.ShUtility;
-using TalteNix.Model;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using System.Text.Json.Nodes;
-using Dao = Microsoft.Office.Interop.Access.Dao;
+using Dao = DAO;
 using static System.Net.WebRequestMethods;
 using Directory = System.IO.Directory;
 using File = System.IO.File;
-using Mdb;
 using System.IO;
 using System.Transactions;
 using System.Windows.Markup;
 using Microsoft.SqlServer.Server;
-using System.Windows.Documents;
 using System.Drawing.Printing;
 using System.Diagnostics;
 using System.Data.SqlClient;
 using System.Text.Json;
-using ZstdNet;
 
 namespace TalteNix
 {

@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.FileIO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
@@ -12,10 +11,7 @@ using Galvetix.ShUtility;
 using Ns.Common;
 using DAO;
 using Galvetix.TransModel;
-using Ns.Models;
 using System.Linq;
-using SHMSTR13;
-using Ns.Service.InTi;
 using System.Linq.Expressions;
 using Microsoft.CodeAnalysis;
 

@@ -1,11 +1,9 @@
 using Ns.Common;
-using Ns.Constant;
 using Galvetix.ShUtility;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Transactions;
 using System;
-using static Galvetix.ShUtility.ShConstants;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 
@@ -21,7 +19,7 @@ namespace TalteNix
         /// </summary>
         /// <param name="userModel">ユーザ情報</param>
         /// <param name="tableModel">テーブル情報</param>
-        public async Task<bool> Exec(UserModel userModel, TableModel tableModel)
+        public async Task<bool> Exec(TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Starts empty so that tables whose case only runs a setter, or does nothing, still
             // report zero records and export a header-only file rather than failing on a null

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DAO;
-using Ns.Batch;
 using Ns.Common;
-using Ns.DaoModel;
-using Ns.ExcelModel;
-using Ns.ExcelUtil;
-using Ns.Shunit;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 

@@ -16,10 +16,6 @@ using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using static Ns.Common.NsConvert;
-using static Galvetix.Utility.LmsUtility;
-using static Galvetix.Utility.ShConvert;
-using static Galvetix.Utility.ShGod;
-
 #pragma warning disable CS8632
 
 namespace TalteNix

@@ -7,24 +7,12 @@ using System.Data.Common;
 
 using System.IO.Compression;
 
-using Ns.KizaiModel;
 using System.Text.Json;
 using System.Security.Cryptography;
-using Ns.DAO;
-using Ns.InterfaceCommon;
-using Ns.Exceptions;
-using Ns.EitoModel;
-using Ns.FukuokaModel;
-using Ns.ModelConvert;
-using Ns.NCR.OutPut;
-using Ns.SystemParam;
 using Galvetix.Utility;
 using Galvetix.TransModel;
 using Newtonsoft.Json.Linq;
 using Ns.Common;
-using Ns.Common.Models;
-using Ns.Common.Models.Base;
-using NCR.Base;
 
 using Newtonsoft.Json;
 
@@ -33,7 +21,6 @@ using static System.Net.Mime.MediaTypeNames;
 using Galvetix.ShUtility;
 using System.Threading.Tasks;
 using NLog;
-using NCR.Base.Log;
 using Microsoft.VisualBasic;
 
 namespace TalteNix

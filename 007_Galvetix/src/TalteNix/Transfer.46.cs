@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static Ns.Common.Encoding;
-
 namespace TalteNix
 {
 	public partial class Transfer

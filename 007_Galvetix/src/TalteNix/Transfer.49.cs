@@ -1,9 +1,5 @@
 using Galvetix.Common;
-using Galvetix.DcaModel;
-using Galvetix.DenModel;
-using Galvetix.Shared;
 using Galvetix.TransModel;
-using NsAPIModel;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -16,7 +12,6 @@ using Galvetix.Utility;
 using DAO;
 using Newtonsoft.Json;
 using System.IO.Compression;
-using NsUtility = Galvetix.Utility.Utility;
 using Galvetix.ShUtility;
 
 namespace TalteNix

@@ -1,15 +1,10 @@
 using DAO;
-using IWshRuntimeLibrary;
 using Microsoft.SqlServer.Server;
 using NLog;
 using NLog.Targets;
 using Ns.Common;
-using Ns.Models.Kyuyo;
-using TalteNix.Models;
-using TalteNix.Properties;
 using Galvetix.TransModel;
 using Galvetix.Utility;
-using PdfSharpCore.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -20,7 +15,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Security.Principal;
 using System.Threading.Tasks;
-using Galvetix.Utility.Models;
 using Microsoft.Win32;
 using Color = System.Drawing.Color;
 

@@ -1,4 +1,3 @@
-using Dao.Model;
 using DAO;
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
@@ -8,8 +7,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using Ns.Common;
-using static Ns.Common.NsConstant;
-
 namespace TalteNix
 {
     public partial class Transfer

@@ -2,8 +2,6 @@ using DAO;
 using Newtonsoft.Json;
 using NLog;
 using Ns.Common;
-using Ns.Config;
-using Ns.Config.Models;
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;

@@ -6,8 +6,6 @@ using ShUtility = Galvetix.ShUtility;
 using Ns.Common;
 using Galvetix.TransModel;
 using Newtonsoft.Json;
-using Galvetix.TransModel.KountsuuModel;
-using DAO = Ns.Dao;
 using System.Net.Http;
 using System.IO.Compression;
 using System.Linq;

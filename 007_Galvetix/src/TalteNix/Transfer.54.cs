@@ -5,18 +5,12 @@ using System.Numerics;
 using System.Threading.Tasks;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
 using Galvetix.Common;
-using Galvetix.Informix;
-using Galvetix.ShUtil;
 using Galvetix.TransModel;
 using Galvetix.Utility;
-using static Galvetix.BankDB.BankDbMethod;
-using static Galvetix.ShUtil.ShUtilMethod;
-using static TalteNix.Utils.PasswordCipher;
 using Path = System.IO.Path;
 using Recordset = DAO.Recordset;
 

@@ -3,18 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Db;
 using DAO;
 
-using Ns.SysModel;
-using Ns.SysModel.Service;
 using Ns.Common;
-using Ns.Aud;
-using Ns.Aud.Unit;
-using Ns.Cdu;
-using Ns.Db.Unit;
-using Ns.Err;
-using Ns.Err.Unit;
 using Galvetix.Utility;
 
 

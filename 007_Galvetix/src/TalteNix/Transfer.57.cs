@@ -1,7 +1,6 @@
 using Ns.Common;
 
 using Galvetix.Utility;
-using Galvetix.Utility.Models;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 

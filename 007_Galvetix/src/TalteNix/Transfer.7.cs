@@ -1,17 +1,8 @@
-using DAO = Microsoft.Office.Interop.Access.Dao;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using NLog;
-using Galvetix.ShUtility.Database;
-using Galvetix.ShUtility.Files;
-using Galvetix.ShUtility.Utility;
 using Galvetix.TransController;
 using Galvetix.TransModel;
-using Ns.TransService;
-using Ns.TransView.TransferTable;
 using Galvetix.Utility.Database;
-using Galvetix.Utility.Log;
-using Galvetix.Utility.Service;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using Ns.Common;
 using System.Runtime.Versioning;
 using Galvetix.TransModel;
 using Galvetix.TransController;
-using Galvetix.ShUtility.Utility;
 
 namespace TalteNix
 {

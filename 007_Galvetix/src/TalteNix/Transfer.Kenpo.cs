@@ -1,17 +1,7 @@
 using DAO;
-using DAO.Utility;
 using Newtonsoft.Json;
 using Ns.Common;
-using Ns.CrudBase;
-using Ns.Model;
-using Ns.Model.Entity;
-using Ns.Model.Entity.Shinkei;
-using Ns.SModel.Common;
 using Galvetix.TransModel;
-using NS.Utility;
-using NS.Utility.Aws.AwsS3;
-using NS.Utility.Aws.AwsS3.Entity;
-using NS.Utility.Aws.AwsS3.Impl;
 using Galvetix.Utility;
 using System.Diagnostics;
 

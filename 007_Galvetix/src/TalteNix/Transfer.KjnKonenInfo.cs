@@ -1,5 +1,4 @@
 using Ns.Common;
-using Galvetix.ShUtility.NoticeUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using System;

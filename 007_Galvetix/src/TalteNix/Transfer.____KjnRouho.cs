@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using DAO;
 using Ns.Common;
 using Galvetix.Utility;
-using Ns.Parameters;
-using Galvetix.ShUtility.Services;
 using Galvetix.TransModel;
 
 namespace TalteNix
@@ -16,7 +14,7 @@ namespace TalteNix
         /// <summary>
         /// 個人労保情報を取得する
         /// </summary>
-        public async Task<List<object>> Get社労夢KjnRouhoInfoList(UserModel userModel, TableModel tableModel)
+        public async Task<List<object>> Get社労夢KjnRouhoInfoList(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> list = new List<object>();
             KjnRouhoInfoModel model = new KjnRouhoInfoModel();

@@ -1,21 +1,11 @@
 using DAO;
-using Ns.Common.Dao.Master;
 using Galvetix.TransModel;
 using Galvetix.ShUtility;
 using System.Configuration;
 using ADODB;
 using System.Diagnostics;
 using Ns.Common;
-using Ns.Common.Dilo.SrMst;
-using Ns.Common.Dilo.KenpoUnion;
-using Ns.Common.Dilo.KikinOrg;
-using Ns.Common.Dilo.JimuUnion;
-using Ns.Common.Dilo.Jgy;
-using Ns.Common.Dao.Kjn;
-using Ns.Common.Dilo.Ky;
 using NLog;
-using Ns.Common.Security;
-using TalteNix.Common;
 
 
 namespace TalteNix

@@ -1,18 +1,12 @@
 using NLog;
 using Ns.Common;
-using Ns.Model;
-using Galvetix.ShUtility.Extensions;
 using Galvetix.TransModel;
-using Ns.Util;
 using Galvetix.Utility;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
-using Acms = Ns.AppCommon.Shared.Const;
-using DAO = DATABASE.Wrap.MSJetOLEDB40;
-
 namespace TalteNix
 {
     public partial class Transfer

@@ -11,17 +11,9 @@ using Newtonsoft.Json.Linq;
 
 using NLog;
 
-using Galvetix.Common.CommonClass;
-using Galvetix.Common.CommonDao;
-using Galvetix.Common.CommonDto;
-using Galvetix.HttpCommon;
-using Galvetix.Module.Lib.Common;
 using Galvetix.ShUtility;
-using Galvetix.ShUtility.CommonMethod;
-using Galvetix.ShUtility.CommonMethod.DBtransfer;
 using Galvetix.TransModel;
 using Galvetix.Utility;
-using Galvetix.Utility.Models;
 
 namespace TalteNix
 {
