@@ -17,7 +17,7 @@ namespace TalteNix
         /// <summary>
         /// 事業場ＭＳＴのデータを作成
         /// </summary>
-        private async Task<List<Object>> InsertJgyLocationData()
+        private async Task<List<Object>> InsertJgyLocationData(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<Object> inserts = new List<Object>();
             // With no DAO or no source database, an empty list is returned and nothing is

@@ -15,7 +15,7 @@ namespace TalteNix
         /// </summary>
         /// <returns></returns>
         private async Task<List<object>> JGY(
-            )
+            TransferUserModel userModel, TransferTableModel tableModel)
         {
             List <object> result = new List <object>();
 

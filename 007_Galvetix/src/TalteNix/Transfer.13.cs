@@ -17,7 +17,7 @@ namespace TalteNix
         /// <summary>
         /// (3)事業所労保情報
         /// </summary>
-        public async Task<List<Object>> JgyRouhoMstTransfer()
+        public async Task<List<Object>> JgyRouhoMstTransfer(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<Object> dt = new List<Object>();
 

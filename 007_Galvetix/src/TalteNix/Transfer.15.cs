@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace TalteNix
         /// 事業所基本
         /// </summary>
         /// <returns></returns>
-        public async Task<List<object>> JgySyahoMst()
+        public async Task<List<object>> JgySyahoMst(TransferUserModel userModel, TransferTableModel tableModel)
         {
             var response = new List<object>();
 

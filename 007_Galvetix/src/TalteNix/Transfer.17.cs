@@ -1,7 +1,7 @@
+using Ns.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Galvetix.Common;
 using Galvetix.TransModel;
 
 namespace TalteNix
@@ -11,7 +11,7 @@ namespace TalteNix
         /// <summary>
         /// 労保事務組合マスターを事務組合情報・口座情報・労保情報に変換する
         /// </summary>
-        public async Task<List<object>> TransJimuUnionMst()
+        public async Task<List<object>> TransJimuUnionMst(TransferUserModel userModel)
         {
             List<object> list = new List<object>();
             DAO.Recordset rs = null;

@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using Ns.Common;
 using Galvetix.TransModel;
 using Galvetix.Utility;
@@ -6,7 +7,7 @@ namespace TalteNix
 {
     public partial class Transfer
     {
-        public async Task<List<object>> trKikinOrafInf(string Transcallkubun = "")
+        public async Task<List<object>> trKikinOrafInf(TransferUserModel userModel, string Transcallkubun = "")
         {
             List<object> dt = new List<object>();
 

@@ -16,7 +16,7 @@ namespace TalteNix
         /// list when the DAO or the database is not set. Nothing is written to the database here;
         /// the caller gets the models.
         /// </summary>
-        public async Task<List<Object>> KG360KjnFamilyInTaxInfoCreate()
+        public async Task<List<Object>> KG360KjnFamilyInTaxInfoCreate(TransferUserModel userModel, TransferTableModel tableModel)
         {
             //デフォルトの戻り値と変数設定
             List<Object> retList = new List<Object>();

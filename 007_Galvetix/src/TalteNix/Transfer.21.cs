@@ -21,7 +21,7 @@ namespace TalteNix
         /// K.扶養家族の情報
         /// </summary>
         /// <returns></returns>
-        private async Task<List<object>> KjnFamilyAsync()
+        private async Task<List<object>> KjnFamilyAsync(TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Only the family records are returned. The matching health-insurance records are left
             // in KjnFamilySyahoInfoList. When the connection or the source database is not set, an

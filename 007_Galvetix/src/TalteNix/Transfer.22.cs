@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json.Bson;
 using Ns.Common;

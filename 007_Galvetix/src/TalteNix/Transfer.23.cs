@@ -9,7 +9,7 @@ namespace TalteNix
     public partial class Transfer
     {
         #region 年調情報
-        public async Task<List<object>> Get年調情報from国税DBListAsync()
+        public async Task<List<object>> Get年調情報from国税DBListAsync(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> dt = new List<object>();
             // These first instances are replaced before use. Every period builds fresh objects, so

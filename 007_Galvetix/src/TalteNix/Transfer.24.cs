@@ -1,10 +1,10 @@
+using Ns.Common;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Galvetix.Common;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using System.Runtime.CompilerServices;
@@ -18,7 +18,7 @@ namespace TalteNix
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        private async Task<List<Object>> TransKenpoIn(string dt)
+        private async Task<List<Object>> TransKenpoIn(string dt, TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Holds one or two records per matched employee: an optional past coverage period
             // ending the day before the current one starts, then the current period. Each record

@@ -26,7 +26,7 @@ namespace TalteNix
         /// per employee that resolves to both an office ID and a personal ID. Returns an empty list
         /// when the DAO object or database handle is null.
         /// </summary>
-        public async Task<List<object>> Get雇用保険Async()
+        public async Task<List<object>> Get雇用保険Async(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> dt = new List<object>();
             KjnKohoInfoModel newModel = new KjnKohoInfoModel();

@@ -23,7 +23,7 @@ public partial class Transfer
     /// whose 事業所コード has no JG01 numbering are skipped and counted in tableModel.事業所未存在件数. Returns
     /// an empty list when the DAO or either database is not open.
     /// </summary>
-    public async Task<List<object>> GetDataKJN01()
+    public async Task<List<object>> GetDataKJN01(TransferUserModel userModel, TransferTableModel tableModel)
     {
         var retLst=new List<object>();
         DAO.Recordset table02Rst = null;

@@ -8,7 +8,7 @@ namespace TalteNix
 {
     public partial class Transfer
     {
-        public async Task<List<object>> KjnPaidLeaveCtrlTrans()
+        public async Task<List<object>> KjnPaidLeaveCtrlTrans(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> dest = [];
             KjnPaidLeaveCtrlModel model = new();

@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -12,7 +13,7 @@ namespace TalteNix;
 		/// office and person numbering both resolve; returns an empty list when any database handle
 		/// is missing.
 		/// </summary>
-		private async Task<List<object>> CreateTable_WF010()
+		private async Task<List<object>> CreateTable_WF010(TransferUserModel userModel, TransferTableModel tableModel)
 		{
 			List<object> list = new List<object>();
 			TransModel.KjnReEmplHistModel record = new TransModel.KjnReEmplHistModel();
@@ -70,8 +71,8 @@ namespace TalteNix;
 						{
 							break;
 						}
-						string[] array = RemoveSpChar(DAO2.Fields["データ1"].Value).Split(",");
-						string[] array2 = RemoveSpChar(DAO2.Fields["データ2"].Value).Split(",");
+						string[] array = RemoveSpChar(DAO2.Fields["データ1"].Value).Split(',');
+						string[] array2 = RemoveSpChar(DAO2.Fields["データ2"].Value).Split(',');
 						// Both the current and the before-change strings need at least 24
 						// comma-separated fields; a shorter entry is skipped whole rather than
 						// partly filled.

@@ -1,4 +1,4 @@
-using Galvetix.Common;
+using Ns.Common;
 using Galvetix.Utility.Provider.Common;
 using Galvetix.TransController;
 using Galvetix.TransModel;
@@ -259,7 +259,7 @@ namespace TalteNix
             int line = 0;
             // Tokens are split on single spaces. Example: "A12 + 100" gives three rows: item,
             // operator "C1" and numeric "B1" with 式数値 100.
-            string[] formularDtllist = formula.Split(" ");
+            string[] formularDtllist = formula.Split(' ');
             foreach (string formulaDtl in formularDtllist)
             {
                 line++;

@@ -21,7 +21,7 @@ namespace TalteNix
         /// 年調詳細表_住民税控除額取得
         /// </summary>
         /// <returns></returns>
-        public async Task<List<object>> getKjnResTaxDtlProc()
+        public async Task<List<object>> getKjnResTaxDtlProc(TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Each employee yields twelve records, one per month from June 2025 through May 2026,
             // so the returned list holds 12 entries per processed employee.
@@ -109,7 +109,7 @@ namespace TalteNix
                                     rsPa.Seek("=", jigyoCode, kojinCode, "JUUMINZEI", 1);
                                     if (rsPa.NoMatch == false)
                                     {
-                                        GetuWariAry = RemoveSpChar(rsPa.Fields["データ1"].Value).Split(",");
+                                        GetuWariAry = RemoveSpChar(rsPa.Fields["データ1"].Value).Split(',');
                                         if (GetuWariAry.Length != 12)
                                         {
                                             GetuWariAry = null;

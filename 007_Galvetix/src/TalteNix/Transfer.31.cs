@@ -1,3 +1,4 @@
+using Ns.Common;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

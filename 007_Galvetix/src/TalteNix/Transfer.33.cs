@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using Microsoft.VisualBasic;
 using NLog;
 using Ns.Common;
@@ -18,7 +19,7 @@ namespace TalteNix
         /// sequence numbers; rows that fail either lookup are counted in tableModel and skipped,
         /// not added.
         /// </summary>
-        async Task<List<object>> mstKjnSyahoInfoMake()
+        async Task<List<object>> mstKjnSyahoInfoMake(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> objctList = new List<object>();
             TransModel.KjnSyahoInfoModel model = new TransModel.KjnSyahoInfoModel();
@@ -151,7 +152,7 @@ namespace TalteNix
                     if (!rs_データ移行.NoMatch)
                     {
                         string[] strUnit;
-                        strUnit = RemoveSpChar(rs_データ移行.Fields["データ1"].Value).Split(",");
+                        strUnit = RemoveSpChar(rs_データ移行.Fields["データ1"].Value).Split(',');
                         // Only a value with exactly two comma-separated parts is used, e.g.
                         // "50000,1" gives a bonus of 50000; anything else leaves 0.
                         if (strUnit.Length == 2)

@@ -25,7 +25,7 @@ namespace TalteNix
         /// 事績簿EPMDB連携データ_賃金計算_算出根拠転送
         /// </summary>
         /// <returns></returns>
-        public async Task<List<object>> KyDataCalcBasis()
+        public async Task<List<object>> KyDataCalcBasis(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> resultList = new List<object>();
 

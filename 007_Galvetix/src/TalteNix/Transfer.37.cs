@@ -1,3 +1,4 @@
+using Ns.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +6,6 @@ using System.Threading.Tasks;
 
 using NLog;
 
-using Galvetix.Common;
 using Galvetix.TransModel;
 
 using DAO;
@@ -25,7 +25,7 @@ namespace TalteNix
         /// returns an empty list when the DAO or either database is not open, so callers cannot
         /// tell "no data" from "not connected".
         /// </summary>
-        private async Task<List<object>> Get勤怠データ_勤怠集計表()
+        private async Task<List<object>> Get勤怠データ_勤怠集計表(TransferUserModel userModel, TransferTableModel tableModel)
             {
             List<object> retDt = new List<object>();
             if (_dao == null || _SHMSTR04DB == null || _SHMSTR01DB == null)

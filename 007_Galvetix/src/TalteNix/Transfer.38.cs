@@ -35,7 +35,7 @@ namespace TalteNix
         /// list when either database handle is missing, and the caller cannot tell that apart from
         /// an empty source table.
         /// </summary>
-        private async Task<List<object>> mtdCreateKyItemFormulaDtl()
+        private async Task<List<object>> mtdCreateKyItemFormulaDtl(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> lst = new List<object>();
             Dao.Recordset rs = null;

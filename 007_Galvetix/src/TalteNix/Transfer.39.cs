@@ -24,7 +24,7 @@ namespace TalteNix
         /// then the recurring allowances and deductions. Rows that cannot be matched are skipped
         /// and counted on tableModel, so the list holds only fully resolved records.
         /// </summary>
-        private async Task<List< object>> MasSaKyKjnFixDao()
+        private async Task<List< object>> MasSaKyKjnFixDao(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> list = new List<object>();
             Recordset rsKojin = null;

@@ -10,7 +10,7 @@ namespace TalteNix
 {
     public partial class Transfer
     {
-        private async Task<List<object>> Create給与支払方法Async()
+        private async Task<List<object>> Create給与支払方法Async(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> result = new List<object>();
 

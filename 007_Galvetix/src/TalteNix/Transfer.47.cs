@@ -11,7 +11,7 @@ namespace TalteNix
     public partial class Transfer
     {
         // 非課税テーブル取得
-        public async Task<List<object>> GetNonTaxLimitTransferData()
+        public async Task<List<object>> GetNonTaxLimitTransferData(TransferUserModel userModel)
         {
             // Returns up to three records, one per key 1..3 found; keys with no row are skipped,
             // so the list may be shorter or empty.

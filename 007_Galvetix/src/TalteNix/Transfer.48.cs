@@ -15,7 +15,7 @@ namespace TalteNix
         /// </summary>
         /// <param name="perfAttendanceMst"></param>
         /// <returns>List<object></returns>
-        private async Task<List<object>> GetTransData3(Galvetix.TransModel.PerfAttendanceMstModel perfAttendanceMst)
+        private async Task<List<object>> GetTransData3(Galvetix.TransModel.PerfAttendanceMstModel perfAttendanceMst, TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> dw_data = new List<object>();
             Galvetix.TransModel.PerfAttendanceMstModel perfAttendanceMstModel = new Galvetix.TransModel.PerfAttendanceMstModel();
@@ -63,7 +63,7 @@ namespace TalteNix
 
                     if (Get_JGSEQ == 0)
                     {
-                        this.tableModel.事業所未存在件数++;
+                        tableModel.事業所未存在件数++;
                         rs.MoveNext();
                         continue;
                     }
@@ -71,7 +71,7 @@ namespace TalteNix
                     Get_JKYSEQ = (int)GetNumberingInfo("JG10", 0, str, str_code);
                     if (Get_JKYSEQ == 0)
                     {
-                        this.tableModel.その他未存在件数++;
+                        tableModel.その他未存在件数++;
                         rs.MoveNext();
                         continue;
                     }

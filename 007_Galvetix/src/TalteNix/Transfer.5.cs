@@ -1,3 +1,4 @@
+using Ns.Common;
 using System;
 using System.Collections.Generic;
 using NLog;
@@ -5,7 +6,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using DAO;
-using Galvetix.Common;
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
 

@@ -23,7 +23,7 @@ namespace TalteNix
     public partial class Transfer
     {
         // 社労士マスター取込
-        private async Task<List<object>> GetSRMasterModels()
+        private async Task<List<object>> GetSRMasterModels(TransferUserModel userModel)
         {
             // Returns at most one row: the office comes from the record keyed 1, and the record
             // keyed 2 only supplies its readings and two codes.

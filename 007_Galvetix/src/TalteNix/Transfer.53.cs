@@ -24,7 +24,7 @@ namespace TalteNix
         /// <summary>
         /// 事業所所定労働データ作成
         /// </summary>
-        public async Task<List<object>> Work_03_Jg09()
+        public async Task<List<object>> Work_03_Jg09(TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Builds one record per yearly row of the office standard working-hours table; rows
             // for unknown offices are counted and skipped, not added.

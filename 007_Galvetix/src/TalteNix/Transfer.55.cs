@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

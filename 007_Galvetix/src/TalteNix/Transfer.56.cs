@@ -13,7 +13,7 @@ public partial class Transfer
         /// Builds one bank-master record per 取引銀行 row whose office resolves to a JG01 number.
         /// Returns an empty list when the DAO or either database is not set.
         /// </summary>
-        private async System.Threading.Tasks.Task<List<object>> INSERT_SD09B(){
+        private async System.Threading.Tasks.Task<List<object>> INSERT_SD09B(TransferUserModel userModel, TransferTableModel tableModel){
 
             List<object> insValList  = new List<object>();
             TransBankMstModel transBankMstModel = new TransBankMstModel();

@@ -21,7 +21,7 @@ namespace TalteNix
         /// <summary>
         /// 健組マスター のインポート処理
         /// </summary>
-        public async Task<List<object>> Syaho00IkoTransKps()
+        public async Task<List<object>> Syaho00IkoTransKps(TransferUserModel userModel)
         {
             var retList = new List<object>();
 
@@ -232,7 +232,7 @@ namespace TalteNix
 	                var ukeDataStr = RemoveSpChar(rsKe5.Fields["健組予備１"].Value);
 	                if (ukeDataStr != "")
 	                {
-						var splitData = ukeDataStr.Split(",");
+						var splitData = ukeDataStr.Split(',');
 						// At most four names are taken from this field, stored as 固有項目区分 "1" to
 						// "4". Any further comma-separated entries are ignored, and an empty entry
 						// between commas still produces an item.
@@ -261,7 +261,7 @@ namespace TalteNix
 					var ukeDataStr2 = RemoveSpChar(rsKe5.Fields["健組予備２"].Value);
 					if (ukeDataStr2 != "")
 					{
-						var splitData2 = ukeDataStr2.Split(",");
+						var splitData2 = ukeDataStr2.Split(',');
 						// At most two names are taken from this field, stored as 固有項目区分 "5" and
 						// "6", so they follow the four slots used by 健組予備１.
 						for (int i = 0; i < splitData2.Length; i++)

@@ -16,7 +16,7 @@ namespace TalteNix
         /// 共通設定-事業所 MDB属性取得
         /// </summary>
         /// <returns>MDB属性リスト</returns>
-        private async Task<List<object>> GetJgyBasicSetMstMdbModeAsync()
+        private async Task<List<object>> GetJgyBasicSetMstMdbModeAsync(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> mdbList = new List<object>();
 

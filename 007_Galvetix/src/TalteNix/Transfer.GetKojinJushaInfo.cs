@@ -1,3 +1,4 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -8,7 +9,7 @@ namespace TalteNix {
         /// 個人外国人等サブ情報テーブルから処理対象のデータ取得を行います
         /// </summary>
         /// <returns>処理対象のデータ群</returns>
-        private async Task<List<object>> GetKojinJushaInfo() {
+        private async Task<List<object>> GetKojinJushaInfo(TransferUserModel userModel, TransferTableModel tableModel) {
             DAO.Recordset rsTmp = null;
             try {
 

@@ -14,7 +14,7 @@ namespace TalteNix
         /// contribution-rate records go into KenpoUnionRateList instead of the result, which is
         /// replaced with a new list on each call.
         /// </summary>
-        async Task<List<object>> FNJ90GetMstData()
+        async Task<List<object>> FNJ90GetMstData(TransferUserModel userModel, TransferTableModel tableModel)
         {
             var rst = new List<object>();
 
@@ -107,7 +107,7 @@ namespace TalteNix
                     Keyword = RemoveSpChar(RsA.Fields["健組予備１"].Value);
                     if (Keyword != "")
                     {
-                        AddrWk = Keyword.Split(",");
+                        AddrWk = Keyword.Split(',');
                         for (int i = 0; i < AddrWk.Length; i++)
                         {
                             if (i > 3)
@@ -137,7 +137,7 @@ namespace TalteNix
                     Keyword = RemoveSpChar(RsA.Fields["健組予備２"].Value);
                     if (Keyword != "")
                     {
-                        AddrWk = Keyword.Split(",");
+                        AddrWk = Keyword.Split(',');
                         for (int i2 = 0; i2 < AddrWk.Length; i2++)
                         {
                             if (i2 > 1)

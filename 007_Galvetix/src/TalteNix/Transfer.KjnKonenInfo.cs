@@ -14,7 +14,7 @@ namespace TalteNix
         /// earlier period, then always one current period. Returns an empty list when _dao or
         /// _SHMSTR02DB is null.
         /// </summary>
-        private async Task<List<object>> KjnKonenInfoModel()
+        private async Task<List<object>> KjnKonenInfoModel(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> rslt = new List<object>();
 

@@ -85,7 +85,7 @@ namespace Galvetix.TransModel
         public string 時間外対象有無 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public int 月所定労働日数 { get; set; }
+        public decimal 月所定労働日数 { get; set; }
         public int 月所定労働時間数 { get; set; }
         public DateTime 生年月日 { get; set; }
         public string 短時間労働者区分 { get; set; }
@@ -258,7 +258,7 @@ namespace Galvetix.TransModel
         public string 旧姓 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public int 月所定労働日数 { get; set; }
+        public decimal 月所定労働日数 { get; set; }
         public int 月所定労働時間数 { get; set; }
         public string 現住所別有無 { get; set; }
         public DateTime 生年月日 { get; set; }
@@ -599,18 +599,18 @@ namespace Galvetix.TransModel
         public string 雇保区分 { get; set; }
         public string 雇保取得時_契約更新有無 { get; set; }
         public string 雇保取得時_就職経路 { get; set; }
-        public string 雇保取得時_所定労働分 { get; set; }
-        public string 雇保取得時_所定労働時 { get; set; }
+        public int 雇保取得時_所定労働分 { get; set; }
+        public int 雇保取得時_所定労働時 { get; set; }
         public string 雇保取得時_支払態様 { get; set; }
         public string 雇保取得時_職種コード { get; set; }
-        public string 雇保取得時_賃金月額 { get; set; }
+        public int 雇保取得時_賃金月額 { get; set; }
         public string 雇保取得時_雇用期間定め { get; set; }
         public string 雇保取得時_雇用期間終了 { get; set; }
         public string 雇保取得時_雇用期間開始 { get; set; }
         public string 雇保喪失時_事情 { get; set; }
         public string 雇保喪失時_原因 { get; set; }
-        public string 雇保喪失時_所定労働分 { get; set; }
-        public string 雇保喪失時_所定労働時 { get; set; }
+        public int 雇保喪失時_所定労働分 { get; set; }
+        public int 雇保喪失時_所定労働時 { get; set; }
         public string 雇保職種 { get; set; }
         public string 雇保被保険者区分 { get; set; }
         public string 雇保資格取得区分 { get; set; }
@@ -769,7 +769,7 @@ namespace Galvetix.TransModel
         public string 削除者ID { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 適用開始日 { get; set; }
+        public DateTime 適用開始日 { get; set; }
     }
 
     public class KjnInTaxInfoModel
@@ -836,7 +836,7 @@ namespace Galvetix.TransModel
         public string 削除者ID { get; set; }
         public string 同居特別障害者 { get; set; }
         public string 同居老親 { get; set; }
-        public string 年少扶養 { get; set; }
+        public int 年少扶養 { get; set; }
         public string 扶養親族 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
@@ -991,16 +991,16 @@ namespace Galvetix.TransModel
         public string 事務組合労働保険設定区分 { get; set; }
         public DateTime 作成日時 { get; set; }
         public string 作成者ID { get; set; }
-        public string 保険料延納回数 { get; set; }
+        public int 保険料延納回数 { get; set; }
         public string 保険料支払口座 { get; set; }
-        public string 労保最終枝番号 { get; set; }
+        public int 労保最終枝番号 { get; set; }
         public string 労保番号1 { get; set; }
         public string 労保番号2 { get; set; }
         public string 労保番号3 { get; set; }
         public string 労保番号4 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 申告済保険料 { get; set; }
+        public long 申告済保険料 { get; set; }
     }
 
     public class KjnEntHistBaseModel
@@ -1047,9 +1047,9 @@ namespace Galvetix.TransModel
     {
         public string CustomerId { get; set; }
         public string 七十歳以上被用者区分 { get; set; }
-        public string 七十歳到達時_4回以上賞与 { get; set; }
-        public string 七十歳到達時_現物 { get; set; }
-        public string 七十歳到達時_賃金 { get; set; }
+        public int 七十歳到達時_4回以上賞与 { get; set; }
+        public int 七十歳到達時_現物 { get; set; }
+        public int 七十歳到達時_賃金 { get; set; }
         public string 不該当年月日 { get; set; }
         public int 事業所SEQ { get; set; }
         public DateTime 作成日時 { get; set; }
@@ -1080,7 +1080,7 @@ namespace Galvetix.TransModel
         public string 提出先市区町村コード { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 特別徴収額 { get; set; }
+        public int 特別徴収額 { get; set; }
     }
 
     public class KjnRouhoInfoModel
@@ -1187,7 +1187,7 @@ namespace Galvetix.TransModel
         public string 年度 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 月割額 { get; set; }
+        public int 月割額 { get; set; }
     }
 
     public class KyDataCommentModel
@@ -1290,13 +1290,13 @@ namespace Galvetix.TransModel
     {
         public string テキスト値 { get; set; }
         public string データ区分 { get; set; }
-        public string 値1 { get; set; }
-        public string 値2 { get; set; }
-        public string 値3 { get; set; }
-        public string 値4 { get; set; }
-        public string 値5 { get; set; }
+        public int 値1 { get; set; }
+        public int 値2 { get; set; }
+        public int 値3 { get; set; }
+        public int 値4 { get; set; }
+        public int 値5 { get; set; }
         public string 数値値 { get; set; }
-        public string 日付値 { get; set; }
+        public DateTime 日付値 { get; set; }
         public string 項目名称 { get; set; }
     }
 
@@ -1566,20 +1566,20 @@ namespace Galvetix.TransModel
         public int 基金団体料率SEQ { get; set; }
         public string 適用開始日 { get; set; }
         public decimal 厚年保険料率 { get; set; }
-        public string 厚年基金_料率 { get; set; }
-        public string 厚年基金_掛金率 { get; set; }
-        public string 厚年基金_個人男_料率 { get; set; }
-        public string 厚年基金_個人男_掛金率 { get; set; }
-        public string 厚年基金_個人女_料率 { get; set; }
-        public string 厚年基金_個人女_掛金率 { get; set; }
-        public string 厚年基金_高齢者_掛金率_事業主 { get; set; }
-        public string 厚年基金_高齢者_掛金率_個人 { get; set; }
-        public string 厚年基金_賞与_料率_事業主 { get; set; }
-        public string 厚年基金_賞与_料率_個人 { get; set; }
-        public string 厚年基金_賞与_掛金率_事業主 { get; set; }
-        public string 厚年基金_賞与_掛金率_個人 { get; set; }
-        public string 厚年基金_賞与_高齢者_事業主 { get; set; }
-        public string 厚年基金_賞与_高齢者_個人 { get; set; }
+        public decimal 厚年基金_料率 { get; set; }
+        public decimal 厚年基金_掛金率 { get; set; }
+        public decimal 厚年基金_個人男_料率 { get; set; }
+        public decimal 厚年基金_個人男_掛金率 { get; set; }
+        public decimal 厚年基金_個人女_料率 { get; set; }
+        public decimal 厚年基金_個人女_掛金率 { get; set; }
+        public decimal 厚年基金_高齢者_掛金率_事業主 { get; set; }
+        public decimal 厚年基金_高齢者_掛金率_個人 { get; set; }
+        public int 厚年基金_賞与_料率_事業主 { get; set; }
+        public int 厚年基金_賞与_料率_個人 { get; set; }
+        public decimal 厚年基金_賞与_掛金率_事業主 { get; set; }
+        public decimal 厚年基金_賞与_掛金率_個人 { get; set; }
+        public decimal 厚年基金_賞与_高齢者_事業主 { get; set; }
+        public decimal 厚年基金_賞与_高齢者_個人 { get; set; }
         public string 六五歳以上設定区分 { get; set; }
         public string 賞与設定区分 { get; set; }
         public string 削除フラグ { get; set; }
@@ -1589,10 +1589,10 @@ namespace Galvetix.TransModel
         public string 作成者ID { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 厚年基金_個人女_合計 { get; set; }
-        public string 厚年基金_個人男_合計 { get; set; }
-        public string 厚年基金_免除_料率 { get; set; }
-        public string 厚年基金_合計 { get; set; }
+        public decimal 厚年基金_個人女_合計 { get; set; }
+        public decimal 厚年基金_個人男_合計 { get; set; }
+        public decimal 厚年基金_免除_料率 { get; set; }
+        public decimal 厚年基金_合計 { get; set; }
     }
 
     public class KikinRatePtnBaseModel
