@@ -19,7 +19,7 @@ namespace TalteNix
 
             try
             {
-                shmst03z = this._dao.RsOpen(this._SHMSTR00DB, @"厚年基金マスター", KEY1: "KEY1");
+                shmst03z = this._dao.RsOpen(this._SHMSTR00DB, @"厚年基金マスター", null, "KEY1");
                 this._dao.Index(shmst03z, "KEY1");
                 // Organisation SEQ values start here and go up by one per row, so the first
                 // organisation gets 402001, the second 402002, and so on.
@@ -55,7 +55,7 @@ namespace TalteNix
                     string KikinOrgCode = ConvertNarrow(shmst03z.Fields["基金団体コード"].Value);
                     // This records the mapping from the organisation code to its SEQ for this row.
                     // It must run once per row, before any lookup that relies on it.
-                    this.SetNumberingInfo(COD00: "CM02", dKEY1: SEQ, dKEY2: KikinOrgCode);
+                    this.SetNumberingInfo("CM02", SEQ, KikinOrgCode);
                     // The prefecture is taken from the cleaned address. It is then used as the key
                     // for the PREF lookup below, and the lookup result is cast to string without a
                     // null check.
@@ -67,7 +67,7 @@ namespace TalteNix
                         基金団体コード = KikinOrgCode,
                         基金団体名称 = this.RemoveSpChar(shmst03z.Fields["基金団体名称"].Value),
                         基金番号 = ConvertNarrow(shmst03z.Fields["基金番号"].Value),
-                        都道府県コード = (string)this.GetNumberingInfo(COD00: "PREF", dKEY1: "", dKEY2: ConverAddr)!,
+                        都道府県コード = (string)this.GetNumberingInfo("PREF", "", ConverAddr)!,
                         郵便番号 = ConvertNarrow(shmst03z.Fields["郵便番号"].Value),
                         住所1 = NsStringUtil.ByteLenSplit(this.RemoveSpChar(shmst03z.Fields["住所"].Value), new int[] { 50, 40 }, " ")[0],
                         住所2 = NsStringUtil.ByteLenSplit(this.RemoveSpChar(shmst03z.Fields["住所"].Value), new int[] { 50, 40 }, " ")[1],

@@ -44,7 +44,7 @@ namespace TalteNix
                     string shain_cd = this.RemoveSpChar(rs.Fields["個人コード"].Value);
 
                     // 事業所SEQ（TM_事業所）
-                    shif_seq = this.GetNumberingInfo("JG01", 0, sf_cd);
+                    shif_seq = (int)this.GetNumberingInfo("JG01", 0, sf_cd);
 
                     // A zero sequence means the office was not found; the row is counted as
                     // missing and skipped so no record points to an unknown office.
@@ -56,7 +56,7 @@ namespace TalteNix
                     }
 
                     // 個人SEQ（TM_個人）
-                    user_seq = this.GetNumberingInfo("KJ01", 0, sf_cd, shain_cd);
+                    user_seq = (int)this.GetNumberingInfo("KJ01", 0, sf_cd, shain_cd);
 
                     // The same rule applies to the employee lookup, which is only reached once the
                     // office lookup has succeeded.

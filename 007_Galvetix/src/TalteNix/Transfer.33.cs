@@ -39,17 +39,17 @@ namespace TalteNix
             DAO.Recordset? rs_データ移行 = null;
             try
             {
-                rs_個人基本 = await _dao.RsOpen(_SHMSTR02DB, "個人基本", null, "KEY1");
-                await _dao.Index(rs_個人基本, "KEY1");
-                rs_個人社会保険 = await _dao.RsOpen(_SHMSTR02DB, "個人社会保険", null, "KEY1");
-                await _dao.Index(rs_個人社会保険, "KEY1");
-                rs_データ移行 = await _dao.RsOpen(_SHMSTR11DB, "個人保存テーブル", null, "KEY1");
-                await _dao.Index(rs_データ移行, "KEY1");
+                rs_個人基本 = _dao.RsOpen(_SHMSTR02DB, "個人基本", null, "KEY1");
+                _dao.Index(rs_個人基本, "KEY1");
+                rs_個人社会保険 = _dao.RsOpen(_SHMSTR02DB, "個人社会保険", null, "KEY1");
+                _dao.Index(rs_個人社会保険, "KEY1");
+                rs_データ移行 = _dao.RsOpen(_SHMSTR11DB, "個人保存テーブル", null, "KEY1");
+                _dao.Index(rs_データ移行, "KEY1");
 
 
                 // Seeking ">" 0 positions on the first KEY1 entry, so the loop walks the whole
                 // table in index order.
-                await rs_個人基本.Seek(">", 0);
+                rs_個人基本.Seek(">", 0);
 
                 key = 0;
                 while (!rs_個人基本.NoMatch && !rs_個人基本.EOF)
@@ -64,32 +64,32 @@ namespace TalteNix
                     KojinCode = RemoveSpChar(rs_個人基本.Fields["個人コード"].Value);
                     // A lookup result of 0 means the office has no new-format number, so the
                     // employee is skipped and counted before the employee lookup runs.
-                    JigyosyoSeq =Convert.ToInt32( await GetNumberingInfo("JG01", 0, JigyosyoCode));
+                    JigyosyoSeq =Convert.ToInt32( GetNumberingInfo("JG01", 0, JigyosyoCode));
                     if (JigyosyoSeq == 0)
                     {
                         tableModel.事業所未存在件数++;
-                        await rs_個人基本.MoveNext();
+                        rs_個人基本.MoveNext();
                         continue;
                     }
 
-                    KojinSeq = Convert.ToInt32(await GetNumberingInfo("KJ01", 0, JigyosyoCode, KojinCode));
+                    KojinSeq = Convert.ToInt32(GetNumberingInfo("KJ01", 0, JigyosyoCode, KojinCode));
 
                     if (KojinSeq == 0)
                     {
                         tableModel.個人未存在件数++;
-                        await rs_個人基本.MoveNext();
+                        rs_個人基本.MoveNext();
                         continue;
                     }
 
                     // Two-step lookup: the office code gives an intermediate number, which is then
                     // mapped to the rate-pattern sequence.
-                    InsSyahoptSeq =Convert.ToInt32( await GetNumberingInfo("JGYINS", 0, JigyosyoCode));
-                    InsSyahoptSeq = Convert.ToInt32(await GetNumberingInfo("INSSYAHOPT", 0, InsSyahoptSeq));
+                    InsSyahoptSeq =Convert.ToInt32( GetNumberingInfo("JGYINS", 0, JigyosyoCode));
+                    InsSyahoptSeq = Convert.ToInt32(GetNumberingInfo("INSSYAHOPT", 0, InsSyahoptSeq));
 
                     // 個人社会保険
-                    await rs_個人社会保険.Seek("=", JigyosyoCode, KojinCode);
+                    rs_個人社会保険.Seek("=", JigyosyoCode, KojinCode);
                     // データ移行
-                    await rs_データ移行.Seek("=", JigyosyoCode, KojinCode, "SYOYO4KAI", 1);
+                    rs_データ移行.Seek("=", JigyosyoCode, KojinCode, "SYOYO4KAI", 1);
 
 
                     // A fresh model per row is required because each instance is stored in the
@@ -171,7 +171,7 @@ namespace TalteNix
 
                     objctList.Add(model);
 
-                    await rs_個人基本.MoveNext();
+                    rs_個人基本.MoveNext();
                 }
 
 

@@ -1,4 +1,5 @@
 using Ns.Common;
+using TransCommon = Galvetix.TransCommon;
 using Galvetix.ShUtility;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -29,7 +30,7 @@ namespace TalteNix
             // stays empty if the failure happens before the name is read.
             string テーブル名 = "";
             // Passed as null to the file export.
-            IFile MyIFile = null;
+            string[] MyIFile = null;
             try
             {
                 // ユーザ情報から会社コードを取得

@@ -78,7 +78,7 @@ namespace TalteNix
                     // The address is cut by byte length into a first part of at most 50 bytes and
                     // a second of at most 40, split at a space; anything past 90 bytes does not
                     // reach the record.
-                    AddrWk = NsStringUtil.ByteLenSplit(RemoveSpChar(RsA.Fields["住所"].Value), [50, 40], " ");
+                    AddrWk = NsStringUtil.ByteLenSplit(RemoveSpChar(RsA.Fields["住所"].Value), new[] { 50, 40 }, " ");
                     kenpoUnion.住所1 = AddrWk[0];
                     kenpoUnion.住所2 = AddrWk[1];
                     kenpoUnion.住所3 = "";

@@ -311,6 +311,10 @@ namespace TalteNix
         /// 指定フォルダ下にcustomeridディレクトリを作成してそこを起点とする
         /// </summary>
         public string 出力先フォルダ { get; set; }
+
+        public string Error { get; set; }
+
+        public bool エラー { get; set; }
     }
 
     /// <summary>
@@ -393,5 +397,9 @@ namespace TalteNix
         /// その他未存在件数
         /// </summary>
         public int その他未存在件数 { get; set; }
+
+        public string Error { get; set; }
+
+        public bool エラー { get; set; }
     }
 }

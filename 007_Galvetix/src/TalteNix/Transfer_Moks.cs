@@ -39,10 +39,10 @@ namespace TalteNix
             try
             {
 
-                fkrTable = this._dao.RsOpen(this._SHMSTR03DB, "不就労テーブル", condition: null, index: "KEY1");
+                fkrTable = this._dao.RsOpen(this._SHMSTR03DB, "不就労テーブル", null, "KEY1");
 
                 this._dao.Index(fkrTable, "KEY1");
-                fkrTable.Seek(seek: ">", index: 0);
+                fkrTable.Seek(">", 0);
 
                 while (fkrTable.NoMatch == false && fkrTable.EOF == false)
                 {
@@ -60,7 +60,7 @@ namespace TalteNix
                     string add = NsConvert.toInt(fkrTable.Fields["給与体系コード"].Value).ToString("00");
 
                     // 事業所SEQを取得
-                    var 事業所SEQ = (int)GetNumberingInfo(defaultNoCode1, 0, holidaysSypCode, keyWord3: null, keyWord4: null, keyWord5: null, keyWord6: null);
+                    var 事業所SEQ = (int)GetNumberingInfo(defaultNoCode1, 0, holidaysSypCode);
                     // A result of 0 means the office code has no migrated sequence number; the row
                     // is counted as a missing office and skipped, producing no records.
                     if (事業所SEQ == 0)
@@ -74,7 +74,7 @@ namespace TalteNix
                     }
 
                     // 体系グループSEQを取得
-                    var 体系グループSEQ = (int)GetNumberingInfo(defaultNoCode2, 0, holidaysSypCode, add, keyWord4: null, keyWord5: null, keyWord6: null);
+                    var 体系グループSEQ = (int)GetNumberingInfo(defaultNoCode2, 0, holidaysSypCode, add);
                     // The group lookup is keyed by office code plus the two-digit pay-system code,
                     // e.g. code 3 becomes "03"; 0 means no migrated group, so the row is counted
                     // and skipped.

@@ -16,4 +16,5 @@ public static class NsConvertExtension
     public static object ToDBString(this string? value) => NsConvert.ToDBString(value);
     public static object ToDBInteger(this int value) => NsConvert.ToDBInteger(value);
     public static object ToDBDate(this DateTime value) => NsConvert.ToDBDate(value);
+    public static string Left(this string? value, int length) => NsStringUtil.Left(value, length);
 }

@@ -1,3 +1,5 @@
+using Ns.Common;
+using System.Data;
 using Galvetix.Utility.Provider.Common;
 using Galvetix.TransModel;
 
@@ -9,5 +11,31 @@ namespace Galvetix.TransController
     public class KyItemFormulaController : KyItemFormulaBaseController
     {
 
+        /// <summary>
+        /// 給与項目計算式を検索する
+        /// </summary>
+        /// <param name="model"></param>
+        /// <param name="con">DbCommon接続プール</param>
+        /// <returns></returns>
+        public async Task<DataTable> GetKyItemFormulaList(KyItemFormulaModel model, DBCommon con = null)
+        {
+            sql = "SELECT * FROM 給与項目計算式 "
+                + "WHERE CustomerId = @CustomerId "
+                ;
+
+            //プレースホルダーのパラメータを格納するDictionaryオフジェクトを作成
+            parameters = new Dictionary<string, object>();
+            parameters["@CustomerId"] = NsConvert.ToDBString(model.CustomerId);
+
+            try
+            {
+                await DbOpen(con);
+                return await dbCon.GetDataAsync(sql, parameters);
+            }
+            finally
+            {
+                DbClose();
+            }
+        }
     }
 }

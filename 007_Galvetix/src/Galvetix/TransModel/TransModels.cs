@@ -1602,4 +1602,140 @@ namespace Galvetix.TransModel
     public class KyDataTsukinModel
     {
     }
+    public class KjnReEmplHistModel
+    {
+        public string CustomerId { get; set; }
+        public int 事業所SEQ { get; set; }
+        public int 個人SEQ { get; set; }
+        public string 再雇用年月日 { get; set; }
+        public string 入社年月日 { get; set; }
+        public string 退職年月日 { get; set; }
+        public string 健保加入区分 { get; set; }
+        public string 健保資格取得年月日 { get; set; }
+        public string 健保資格喪失年月日 { get; set; }
+        public string 厚年加入区分 { get; set; }
+        public string 厚年資格取得年月日 { get; set; }
+        public string 厚年資格喪失年月日 { get; set; }
+        public int 社保資格取得時_賃金 { get; set; }
+        public int 社保資格取得時_現物 { get; set; }
+        public int 社保資格取得時_賞与 { get; set; }
+        public int 健保標準報酬月額 { get; set; }
+        public int 厚年標準報酬月額 { get; set; }
+        public string 社保改訂理由 { get; set; }
+        public string 社保適用年月日 { get; set; }
+        public string 給与区分 { get; set; }
+        public int 基本給 { get; set; }
+        public int 所定労働SEQ { get; set; }
+        public string 所定区分 { get; set; }
+        public int 日所定労働時間数 { get; set; }
+        public decimal 月所定労働日数 { get; set; }
+        public int 月所定労働時間数 { get; set; }
+        public string 変更前再雇用年月日 { get; set; }
+        public string 変更前入社年月日 { get; set; }
+        public string 変更前退職年月日 { get; set; }
+        public string 変更前健保加入区分 { get; set; }
+        public string 変更前健保資格取得年月日 { get; set; }
+        public string 変更前健保資格喪失年月日 { get; set; }
+        public string 変更前厚年加入区分 { get; set; }
+        public string 変更前厚年資格取得年月日 { get; set; }
+        public string 変更前厚年資格喪失年月日 { get; set; }
+        public int 変更前社保資格取得時_賃金 { get; set; }
+        public int 変更前社保資格取得時_現物 { get; set; }
+        public int 変更前社保資格取得時_賞与 { get; set; }
+        public int 変更前健保標準報酬月額 { get; set; }
+        public int 変更前厚年標準報酬月額 { get; set; }
+        public string 変更前社保改訂理由 { get; set; }
+        public string 変更前社保適用年月日 { get; set; }
+        public string 変更前給与区分 { get; set; }
+        public int 変更前基本給 { get; set; }
+        public int 変更前所定労働SEQ { get; set; }
+        public string 変更前所定区分 { get; set; }
+        public int 変更前日所定労働時間数 { get; set; }
+        public decimal 変更前月所定労働日数 { get; set; }
+        public int 変更前月所定労働時間数 { get; set; }
+        public string 削除フラグ { get; set; }
+        public DateTime 削除日時 { get; set; }
+        public string 削除者ID { get; set; }
+        public DateTime 作成日時 { get; set; }
+        public string 作成者ID { get; set; }
+        public DateTime 更新日時 { get; set; }
+        public string 更新者ID { get; set; }
+    }
+
+    public class KjnSyahoInfoModel
+    {
+        public string CustomerId { get; set; }
+        public int 事業所SEQ { get; set; }
+        public int 個人SEQ { get; set; }
+        public string 適用開始日 { get; set; }
+        public string 適用終了日 { get; set; }
+        public string 短時間労働者区分 { get; set; }
+        public int 社保料率パターンSEQ { get; set; }
+        public string 二以上勤務区分 { get; set; }
+        public string 二以上勤務選択事業所区分 { get; set; }
+        public int 二以上勤務指定金額_健保 { get; set; }
+        public int 二以上勤務指定金額_介護 { get; set; }
+        public int 二以上勤務指定金額_厚年 { get; set; }
+        public int 二以上勤務報酬月額_自社賃金 { get; set; }
+        public int 二以上勤務報酬月額_自社現物 { get; set; }
+        public int 二以上勤務報酬月額_他社 { get; set; }
+        public string 二以上勤務メモ { get; set; }
+        public string 健保保険料区分 { get; set; }
+        public int 健保指定金額_従業員 { get; set; }
+        public int 健保指定金額_事業主 { get; set; }
+        public string 介護保険料区分 { get; set; }
+        public int 介護保険指定金額_従業員 { get; set; }
+        public int 介護保険指定金額_事業主 { get; set; }
+        public string 厚年保険料区分 { get; set; }
+        public int 厚年指定金額_従業員 { get; set; }
+        public int 厚年指定金額_事業主 { get; set; }
+        public string 基金保険料区分 { get; set; }
+        public int 基金指定金額_従業員 { get; set; }
+        public int 基金指定金額_事業主 { get; set; }
+        public int 社保資格取得時_賃金 { get; set; }
+        public int 社保資格取得時_現物 { get; set; }
+        public int 社保資格取得時_賞与 { get; set; }
+        public string 削除フラグ { get; set; }
+        public DateTime 削除日時 { get; set; }
+        public string 削除者ID { get; set; }
+        public DateTime 作成日時 { get; set; }
+        public string 作成者ID { get; set; }
+        public DateTime 更新日時 { get; set; }
+        public string 更新者ID { get; set; }
+    }
+
+    public class KjnRomajiInfoModel
+    {
+        public string CustomerId { get; set; }
+        public int 事業所SEQ { get; set; }
+        public int 個人SEQ { get; set; }
+        public int 扶養者SEQ { get; set; }
+        public string ローマ字氏名 { get; set; }
+        public string ローマ字カナ氏名 { get; set; }
+        public string 漢字氏名姓 { get; set; }
+        public string 漢字氏名名 { get; set; }
+        public string 漢字氏名カナ姓 { get; set; }
+        public string 漢字氏名カナ名 { get; set; }
+        public string 通称名姓 { get; set; }
+        public string 通称名名 { get; set; }
+        public string 通称名カナ姓 { get; set; }
+        public string 通称名カナ名 { get; set; }
+        public string 理由1 { get; set; }
+        public string 理由2 { get; set; }
+        public string 理由3 { get; set; }
+        public string 理由4 { get; set; }
+        public string 理由その他 { get; set; }
+        public string 住民票有無 { get; set; }
+        public string 関連届書使用氏名_ローマ字 { get; set; }
+        public string 関連届書使用氏名_漢字 { get; set; }
+        public string 関連届書使用氏名_通称 { get; set; }
+        public string 削除フラグ { get; set; }
+        public DateTime 削除日時 { get; set; }
+        public string 削除者ID { get; set; }
+        public DateTime 作成日時 { get; set; }
+        public string 作成者ID { get; set; }
+        public DateTime 更新日時 { get; set; }
+        public string 更新者ID { get; set; }
+    }
+
 }
