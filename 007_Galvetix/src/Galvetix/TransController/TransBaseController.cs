@@ -1,5 +1,6 @@
 using System.Data;
 using System.Reflection;
+using Ns.Common;
 using Galvetix.TransModel;
 using Galvetix.Utility.Provider.Common;
 
@@ -61,7 +62,7 @@ namespace Galvetix.TransController
         }
 
         /// <summary>
-        /// 検索結果をモデルのリストに変換する（列名と同名のプロパティへ、NULLは既定値のまま）
+        /// 検索結果をモデルのリストに変換する（列名と同名のプロパティへ NsConvert で変換、NULLは既定値のまま）
         /// </summary>
         public List<TModel> GetModelList(DataTable dt)
         {
@@ -75,7 +76,12 @@ namespace Galvetix.TransController
                     if (!p.CanWrite || !dt.Columns.Contains(p.Name) || row[p.Name] is DBNull) continue;
                     Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                     object v = row[p.Name];
-                    p.SetValue(model, t == typeof(string) ? Convert.ToString(v) : t == typeof(bool) && v is string s ? s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) : Convert.ChangeType(v, t));
+                    p.SetValue(model, t == typeof(string) ? NsConvert.toString(v)
+                        : t == typeof(int) ? NsConvert.toInt(v)
+                        : t == typeof(long) ? NsConvert.toLong(v)
+                        : t == typeof(decimal) ? NsConvert.toDecimal(v)
+                        : t == typeof(bool) ? NsConvert.toBool(v)
+                        : Convert.ChangeType(v, t));
                 }
                 list.Add(model);
             }
