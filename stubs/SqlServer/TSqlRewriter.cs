@@ -4,6 +4,7 @@
 // would refuse is rewritten here. Text inside string literals, quoted names and comments is never touched.
 // Each use of a parameter gets a name of its own, so that PostgreSQL reads its type from that one place, as it
 // does for a literal (one @CustomerId can stand beside a varchar column and in a select list).
+using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -41,6 +42,8 @@ internal static class TSqlRewriter
     /// to leave it as written</param>
     public static string Rewrite(string sql, Func<string, string?> useParameter)
     {
+        if (BulkInsert.Match(sql ?? string.Empty) is { Success: true } bulk)
+            return ToCopy(bulk);
         var literals = new List<string>();
         var code = Mask(sql ?? string.Empty, literals);
 
@@ -79,6 +82,35 @@ internal static class TSqlRewriter
         }
 
         return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
+    }
+
+    // BULK INSERT t FROM 'file' WITH (FIRSTROW = n, FIELDTERMINATOR = '…', ROWTERMINATOR = '…', CODEPAGE = '…', …)
+    static readonly Regex BulkInsert = new Regex(@"^\s*BULK\s+INSERT\s+(\w+)\s+FROM\s+'((?:[^']|'')*)'\s*(?:WITH\s*\((.*)\))?\s*;?\s*$", Opt);
+    static readonly Regex BulkOption = new Regex(@"(\w+)\s*=\s*(?:'((?:[^']|'')*)'|(\w+))", Opt);
+
+    /// <summary>
+    /// BULK INSERT → COPY … FROM 'file' (read by the server, as SQL Server reads its own path): fields split by
+    /// FIELDTERMINATOR, an empty field is NULL, FIRSTROW = 2 skips the header line, whose names give the columns;
+    /// the file is in the server's code page (Shift-JIS) unless CODEPAGE names UTF-8. ERRORFILE is not kept.
+    /// </summary>
+    static string ToCopy(Match bulk)
+    {
+        string table = bulk.Groups[1].Value, file = bulk.Groups[2].Value.Replace("''", "'");
+        var o = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (Match m in BulkOption.Matches(bulk.Groups[3].Value))
+            o[m.Groups[1].Value] = m.Groups[2].Success ? m.Groups[2].Value.Replace("''", "'") : m.Groups[3].Value;
+        string delimiter = o.TryGetValue("FIELDTERMINATOR", out var d) ? d.Replace("\\t", "\t") : "\t";
+        bool utf8 = o.TryGetValue("CODEPAGE", out var cp) && Regex.IsMatch(cp, "^(utf-?8|65001)$", Opt);
+        bool header = o.TryGetValue("FIRSTROW", out var first) && first.Trim() == "2";
+        string columns = "";
+        if (header)
+        {
+            var enc = utf8 ? Encoding.UTF8 : Encoding.GetEncoding(932);
+            using var reader = new StreamReader(file, enc);
+            columns = " (" + string.Join(", ", (reader.ReadLine() ?? "").Split(new[] { delimiter }, StringSplitOptions.None)) + ")";
+        }
+        return $"COPY {table}{columns} FROM '{file.Replace("'", "''")}' WITH (FORMAT csv, DELIMITER E'{delimiter.Replace("\t", "\\t").Replace("'", "''")}', "
+            + $"QUOTE E'\\x01', HEADER {(header ? "true" : "false")}, ENCODING '{(utf8 ? "UTF8" : "SJIS")}')";
     }
 
     static readonly Regex Word = new Regex(@"(?<![\w@])[^\W\d]\w*", Opt);
