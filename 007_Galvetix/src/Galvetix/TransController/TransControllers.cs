@@ -52,7 +52,6 @@ namespace Galvetix.TransController
         public async Task<DataTable> GetInsurerMstFixedList(InsurerMstFixedModel model, DBCommon con = null)
         {
             sql = "SELECT * FROM 保険者マスタ_固定 "
-                + "WHERE 削除フラグ = '0' "
                 ;
 
             //プレースホルダーのパラメータを格納するDictionaryオフジェクトを作成

@@ -42,7 +42,7 @@ namespace Galvetix.TransModel
         public int 健保標準報酬月額 { get; set; }
         public int 健保等級 { get; set; }
         public DateTime 入社日 { get; set; }
-        public string 処理コード { get; set; }
+        public int 処理コード { get; set; }
         public string 労働時間自動計算有無 { get; set; }
         public string 労災保険労働者区分 { get; set; }
         public decimal 労災保険料率 { get; set; }
@@ -180,7 +180,7 @@ namespace Galvetix.TransModel
         public string 完了者ID { get; set; }
         public string 所得税計算区分 { get; set; }
         public string 扶養人数適用開始日 { get; set; }
-        public string 支払日 { get; set; }
+        public DateTime 支払日 { get; set; }
         public string 支給月度 { get; set; }
         public string 時間計算精度変更有無 { get; set; }
         public DateTime 更新日時 { get; set; }
@@ -237,12 +237,12 @@ namespace Galvetix.TransModel
         public int 個人SEQ { get; set; }
         public string 個人コード { get; set; }
         public string 備考 { get; set; }
-        public string 処理コード { get; set; }
+        public int 処理コード { get; set; }
         public string 削除フラグ { get; set; }
         public DateTime 削除日時 { get; set; }
         public string 削除者ID { get; set; }
         public string 勤怠システム個人キー { get; set; }
-        public string 厚生年金最初取得日 { get; set; }
+        public DateTime 厚生年金最初取得日 { get; set; }
         public string 名 { get; set; }
         public string 外国籍者有無 { get; set; }
         public string 姓 { get; set; }
@@ -412,7 +412,7 @@ namespace Galvetix.TransModel
         public string 姓 { get; set; }
         public long 差引支給額 { get; set; }
         public long 控除額合計 { get; set; }
-        public string 支払日 { get; set; }
+        public DateTime 支払日 { get; set; }
         public string 支給月度 { get; set; }
         public long 支給額合計 { get; set; }
         public DateTime 更新日時 { get; set; }
@@ -544,7 +544,7 @@ namespace Galvetix.TransModel
         public DateTime 削除日時 { get; set; }
         public string 削除者ID { get; set; }
         public string 厚年資格喪失年月日 { get; set; }
-        public string 収入額 { get; set; }
+        public int 収入額 { get; set; }
         public string 国内協力者住所1 { get; set; }
         public string 国内協力者住所2 { get; set; }
         public string 国内協力者住所3 { get; set; }
@@ -682,12 +682,12 @@ namespace Galvetix.TransModel
         public int 口座振替並び順 { get; set; }
         public int 口座振替選択行番号 { get; set; }
         public string 担当者氏名 { get; set; }
-        public string 振替第１期 { get; set; }
-        public string 振替第２期 { get; set; }
-        public string 振替第３期 { get; set; }
-        public string 振込第１期 { get; set; }
-        public string 振込第２期 { get; set; }
-        public string 振込第３期 { get; set; }
+        public DateTime 振替第１期 { get; set; }
+        public DateTime 振替第２期 { get; set; }
+        public DateTime 振替第３期 { get; set; }
+        public DateTime 振込第１期 { get; set; }
+        public DateTime 振込第２期 { get; set; }
+        public DateTime 振込第３期 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
         public string 法人番号 { get; set; }
@@ -805,23 +805,23 @@ namespace Galvetix.TransModel
         public DateTime 作成日時 { get; set; }
         public string 作成者ID { get; set; }
         public int 個人SEQ { get; set; }
-        public string 入社時有給付与日数 { get; set; }
-        public string 初年度有給日数 { get; set; }
+        public decimal 入社時有給付与日数 { get; set; }
+        public decimal 初年度有給日数 { get; set; }
         public string 削除フラグ { get; set; }
         public DateTime 削除日時 { get; set; }
         public string 削除者ID { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
         public string 有給付与月 { get; set; }
-        public string 有給付与経過月数 { get; set; }
+        public decimal 有給付与経過月数 { get; set; }
         public string 有給付与設定区分 { get; set; }
-        public string 有給前年繰越日数 { get; set; }
-        public string 有給取得日数 { get; set; }
-        public string 有給最高付与日数 { get; set; }
-        public string 有給本年付与日数 { get; set; }
+        public decimal 有給前年繰越日数 { get; set; }
+        public decimal 有給取得日数 { get; set; }
+        public decimal 有給最高付与日数 { get; set; }
+        public decimal 有給本年付与日数 { get; set; }
         public int 有給管理SEQ { get; set; }
-        public string 次年度有給増加日数 { get; set; }
-        public string 次次年度有給増加日数 { get; set; }
+        public decimal 次年度有給増加日数 { get; set; }
+        public decimal 次次年度有給増加日数 { get; set; }
     }
 
     public class KjnInTaxCntDataModel
@@ -834,19 +834,19 @@ namespace Galvetix.TransModel
         public string 削除フラグ { get; set; }
         public DateTime 削除日時 { get; set; }
         public string 削除者ID { get; set; }
-        public string 同居特別障害者 { get; set; }
-        public string 同居老親 { get; set; }
+        public int 同居特別障害者 { get; set; }
+        public int 同居老親 { get; set; }
         public int 年少扶養 { get; set; }
-        public string 扶養親族 { get; set; }
+        public int 扶養親族 { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-        public string 特別障害者 { get; set; }
-        public string 特定 { get; set; }
+        public int 特別障害者 { get; set; }
+        public int 特定 { get; set; }
         public int 税法上扶養人数 { get; set; }
-        public string 老人 { get; set; }
+        public int 老人 { get; set; }
         public string 適用終了日 { get; set; }
         public string 適用開始日 { get; set; }
-        public string 障害者 { get; set; }
+        public int 障害者 { get; set; }
     }
 
     public class KjnFamilyInTaxInfoBaseModel
@@ -1031,7 +1031,7 @@ namespace Galvetix.TransModel
         public string 作成者ID { get; set; }
         public int 個人SEQ { get; set; }
         public string 健保加入区分 { get; set; }
-        public string 健保番号 { get; set; }
+        public int 健保番号 { get; set; }
         public string 健保資格喪失原因 { get; set; }
         public string 健組健保番号 { get; set; }
         public string 削除フラグ { get; set; }
@@ -1165,7 +1165,7 @@ namespace Galvetix.TransModel
         public int 個人SEQ { get; set; }
         public string 個人自由項目内容 { get; set; }
         public string 個人自由項目区分 { get; set; }
-        public string 個人自由項目番号 { get; set; }
+        public int 個人自由項目番号 { get; set; }
         public string 削除フラグ { get; set; }
         public DateTime 削除日時 { get; set; }
         public string 削除者ID { get; set; }

@@ -1,0 +1,58 @@
+#!/usr/bin/env python3
+"""Makes a sample old-system database folder for the data transfer (014 VeldeNia on 007 TalteNix.Transfer):
+SHMSTR00-05/11/91.db as folders of the DAO stand-in (stubs/Dao, format in README), two offices and five
+employees, every other table the transfer reads present and empty. The columns of each table are the fields
+the transfer's readers name (read from 007_Galvetix/src/TalteNix), all Text, keyed as the readers seek.
+Usage: python3 scripts/transfer-sample.py <folder>"""
+import glob, os, re, sys
+
+here = os.path.dirname(os.path.abspath(__file__))
+out = sys.argv[1] if len(sys.argv) > 1 else '/tmp/veldenia/old'
+tables = {}  # (db, table) -> {'fields': [...], 'keys': n}
+for f in glob.glob(os.path.join(here, '../007_Galvetix/src/TalteNix/*.cs')):
+    if f.endswith('Transfer.2.cs'):
+        continue  # not built (README)
+    s = open(f, encoding='utf-8-sig').read()
+    for m in re.finditer(r'(\w+)\s*=\s*(?:await\s+)?\(?(?:this\.)?_dao\)?\.RsOpen\(\s*(?:this\.)?_(SHMSTR\d\d)DB\s*,\s*@?"([^"]+)"', s):
+        var, t = m.group(1), tables.setdefault((m.group(2), m.group(3)), {'fields': [], 'keys': 1, 'ix': {'KEY1'}})
+        t['ix'].update(re.findall(r'\.Index\(\s*' + re.escape(var) + r'\s*,\s*"(\w+)"', s))
+        for fm in re.finditer(r'\b' + re.escape(var) + r'\.Fields\[\s*"([^"]+)"\s*\]', s):
+            if fm.group(1) not in t['fields']:
+                t['fields'].append(fm.group(1))
+        for sm in re.finditer(r'\b' + re.escape(var) + r'\.Seek\(\s*"[^"]*"\s*,([^;]*)\);', s):
+            args = [a for a in re.split(r',(?![^(]*\))', sm.group(1)) if 'Type.Missing' not in a]
+            t['keys'] = max(t['keys'], len(args))
+
+# rows: (db, table) -> list of {column: value}
+offices = [{'事業所コード': '1', '事業所名称': '山田商事株式会社', '名称フリガナ': 'ﾔﾏﾀﾞｼｮｳｼﾞ', '郵便番号': '1000001',
+            '都道府県名': '東京都', '住所１': '千代田区千代田1-1', '電話番号': '03-0000-0001', '給与締日': '25', '給与支払日': '10'},
+           {'事業所コード': '2', '事業所名称': '鈴木工業有限会社', '名称フリガナ': 'ｽｽﾞｷｺｳｷﾞｮｳ', '郵便番号': '5300001',
+            '都道府県名': '大阪府', '住所１': '大阪市北区梅田1-1', '電話番号': '06-0000-0002', '給与締日': '31', '給与支払日': '25'}]
+people = [('1', '1', '山田', '太郎', 'ﾔﾏﾀﾞ', 'ﾀﾛｳ', '1', '1970-04-01'), ('1', '2', '佐藤', '花子', 'ｻﾄｳ', 'ﾊﾅｺ', '2', '1985-10-12'),
+          ('1', '3', '田中', '一郎', 'ﾀﾅｶ', 'ｲﾁﾛｳ', '1', '1992-01-20'), ('2', '1', '鈴木', '次郎', 'ｽｽﾞｷ', 'ｼﾞﾛｳ', '1', '1965-07-07'),
+          ('2', '2', '高橋', '美咲', 'ﾀｶﾊｼ', 'ﾐｻｷ', '2', '1998-03-03')]
+rows = {('SHMSTR01', '事業所基本'): offices,
+        ('SHMSTR01', '事業所台帳'): [{'事業所コード': o['事業所コード']} for o in offices],
+        ('SHMSTR02', '個人基本'): [{'事業所コード': p[0], '個人コード': p[1], '姓': p[2], '名': p[3], '姓フリガナ': p[4],
+                                 '名フリガナ': p[5], '性別': p[6], '生年月日': p[7], '入社年月日': '2020-04-01', '基本給': '250000'} for p in people],
+        ('SHMSTR02', '個人社会保険'): [{'事業所コード': p[0], '個人コード': p[1]} for p in people]}
+
+def key_columns(fields, n):
+    named = [c for c in ('事業所コード', '個人コード') if c in fields]
+    return (named + ['キー%d' % i for i in range(len(named) + 1, n + 1)])[:max(n, len(named) or 1)] or ['キー1']
+
+for (db, name), t in sorted(tables.items()):
+    folder = os.path.join(out, db + '.db')
+    os.makedirs(folder, exist_ok=True)
+    keys = key_columns(t['fields'], t['keys'])
+    cols = keys + [c for c in t['fields'] if c not in keys]
+    for r in rows.get((db, name), []):
+        cols += [c for c in r if c not in cols]
+    with open(os.path.join(folder, name + '.tsv'), 'w', encoding='utf-8') as w:
+        w.write('\t'.join(c + ':Text' for c in cols) + '\n')
+        w.write('\t'.join(ix + '=' + ','.join(keys) for ix in sorted(t['ix'])) + '\n')
+        for r in rows.get((db, name), []):
+            w.write('\t'.join(r.get(c, '') for c in cols) + '\n')
+for db in ('SHMSTR00', 'SHMSTR01', 'SHMSTR02', 'SHMSTR03', 'SHMSTR04', 'SHMSTR05', 'SHMSTR11', 'SHMSTR91'):
+    os.makedirs(os.path.join(out, db + '.db'), exist_ok=True)
+print(out, len(tables), 'tables')
