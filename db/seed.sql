@@ -74,3 +74,8 @@ INSERT INTO メッセージマスタ (メッセージコード, タイトル, �
   ('SYSCOMMON_W000015', '警告', '{0}件は取り込めませんでした。'),
   ('SYSCOMMON_W000024', '警告', '対象が選択されていません。'),
   ('SYSCOMMON_W000025', '警告', '行が選択されていません。');
+
+-- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
+INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
+  ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
+  ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');
