@@ -13,7 +13,7 @@ const fs = require('fs');
 const path = require('path');
 const { Pool } = require('pg');
 
-const SERVICES = ['mailOtp', 'userDelete'];
+const SERVICES = ['mailOtp', 'userDelete', 'lunoma'];
 
 const dir = process.env.STANDIN_DIR || '/var/tmp/galvetix-standin';
 fs.mkdirSync(dir, { recursive: true });
