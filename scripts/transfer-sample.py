@@ -3,11 +3,12 @@
 SHMSTR00-05/11/91.db as folders of the DAO stand-in (stubs/Dao, format in README), two offices and five
 employees, every other table the transfer reads present and empty. The columns of each table are the fields
 the transfer's readers name (read from 007_Galvetix/src/TalteNix), all Text, keyed as the readers seek.
-Usage: python3 scripts/transfer-sample.py <folder>"""
+Usage: python3 scripts/transfer-sample.py <folder> [--empty]   (--empty: the tables without rows)"""
 import glob, os, re, sys
 
 here = os.path.dirname(os.path.abspath(__file__))
 out = sys.argv[1] if len(sys.argv) > 1 else '/tmp/veldenia/old'
+empty = '--empty' in sys.argv
 tables = {}  # (db, table) -> {'fields': [...], 'keys': n}
 for f in glob.glob(os.path.join(here, '../007_Galvetix/src/TalteNix/*.cs')):
     if f.endswith('Transfer.2.cs'):
@@ -31,22 +32,24 @@ offices = [{'事業所コード': '1', '事業所名称': '山田商事株式会
 people = [('1', '1', '山田', '太郎', 'ﾔﾏﾀﾞ', 'ﾀﾛｳ', '1', '1970-04-01'), ('1', '2', '佐藤', '花子', 'ｻﾄｳ', 'ﾊﾅｺ', '2', '1985-10-12'),
           ('1', '3', '田中', '一郎', 'ﾀﾅｶ', 'ｲﾁﾛｳ', '1', '1992-01-20'), ('2', '1', '鈴木', '次郎', 'ｽｽﾞｷ', 'ｼﾞﾛｳ', '1', '1965-07-07'),
           ('2', '2', '高橋', '美咲', 'ﾀｶﾊｼ', 'ﾐｻｷ', '2', '1998-03-03')]
-rows = {('SHMSTR01', '事業所基本'): offices,
+rows = {} if empty else {('SHMSTR01', '事業所基本'): offices,
         ('SHMSTR01', '事業所台帳'): [{'事業所コード': o['事業所コード']} for o in offices],
         ('SHMSTR02', '個人基本'): [{'事業所コード': p[0], '個人コード': p[1], '姓': p[2], '名': p[3], '姓フリガナ': p[4],
                                  '名フリガナ': p[5], '性別': p[6], '生年月日': p[7], '入社年月日': '2020-04-01', '基本給': '250000'} for p in people],
         ('SHMSTR02', '個人社会保険'): [{'事業所コード': p[0], '個人コード': p[1]} for p in people]}
 
-def key_columns(fields, n):
-    named = [c for c in ('事業所コード', '個人コード') if c in fields]
+def key_columns(db, fields, n):
+    # office tables (SHMSTR01) and employee tables (SHMSTR02) are keyed by 事業所コード[, 個人コード] first
+    first = {'SHMSTR01': ['事業所コード'], 'SHMSTR02': ['事業所コード', '個人コード']}.get(db, [])
+    named = [c for c in ('事業所コード', '個人コード') if c in fields or c in first[:n]]
     return (named + ['キー%d' % i for i in range(len(named) + 1, n + 1)])[:max(n, len(named) or 1)] or ['キー1']
 
 for (db, name), t in sorted(tables.items()):
     folder = os.path.join(out, db + '.db')
     os.makedirs(folder, exist_ok=True)
-    keys = key_columns(t['fields'], t['keys'])
+    keys = key_columns(db, t['fields'], t['keys'])
     cols = keys + [c for c in t['fields'] if c not in keys]
-    for r in rows.get((db, name), []):
+    for r in offices + rows.get((db, name), []) if name == '事業所基本' else rows.get((db, name), []):
         cols += [c for c in r if c not in cols]
     with open(os.path.join(folder, name + '.tsv'), 'w', encoding='utf-8') as w:
         w.write('\t'.join(c + ':Text' for c in cols) + '\n')

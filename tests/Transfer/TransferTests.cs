@@ -1,0 +1,147 @@
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using Galvetix.ShUtility;
+using Galvetix.TransApi;
+using Galvetix.Utility;
+using Galvetix.Utility.Login;
+using Galvetix.Utility.Provider.Common;
+using TalteNix;
+using Xunit;
+
+namespace Tests.Transfer
+{
+    /// <summary>
+    /// 007 TalteNix.Transfer (the jobs 014 VeldeNia runs): export from an old database on the DAO stand-in, upload to
+    /// the Lunoma API stand-in, import into PostgreSQL. The old database's tables are made empty by the README recipe
+    /// (scripts/transfer-sample.py --empty); the test adds its offices and employees through the DAO stand-in.
+    /// </summary>
+    public class TransferTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "transfer-" + Guid.NewGuid().ToString("N")) + "/";
+        private static readonly Encoding ShiftJis = Encoding.GetEncoding(932);
+
+        public TransferTests()
+        {
+            DatabaseHelper.LoadSettingFiles();
+            Assert.True(EntraLoginHelper.RetryLoginAsync(new LoginExecutionContext()).Result);
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShInfo.ini"), "[SHINFO]\nUserName=検証事務所\n");
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+        }
+
+        private void MakeOldDatabase()
+        {
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../scripts/transfer-sample.py"));
+            using (Process p = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" \"{_dir}old\" --empty") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+            var dao = new AccessDBDaoHelper();
+            DAO.Database db01 = dao.Open(_dir + "old/", "SHMSTR01.db", "");
+            DAO.Database db02 = dao.Open(_dir + "old/", "SHMSTR02.db", "");
+            Add(dao, db01, "事業所基本", ("事業所コード", "1"), ("事業所名称", "山田商事株式会社"), ("都道府県名", "東京都"), ("郵便番号", "1000001"));
+            Add(dao, db01, "事業所基本", ("事業所コード", "2"), ("事業所名称", "鈴木工業有限会社"), ("都道府県名", "大阪府"), ("郵便番号", "5300001"));
+            foreach (var (office, person, sei, mei) in new[] { ("1", "1", "山田", "太郎"), ("1", "2", "佐藤", "花子"), ("2", "1", "鈴木", "次郎") })
+            {
+                Add(dao, db02, "個人基本", ("事業所コード", office), ("個人コード", person), ("姓", sei), ("名", mei), ("生年月日", "1980-04-01"));
+                Add(dao, db02, "個人社会保険", ("事業所コード", office), ("個人コード", person));
+            }
+            dao.DbClose(db01);
+            dao.DbClose(db02);
+        }
+
+        private static void Add(AccessDBDaoHelper dao, DAO.Database db, string table, params (string Name, string Value)[] values)
+        {
+            DAO.Recordset rs = dao.RsOpen(db, table);
+            rs.AddNew();
+            foreach (var (name, value) in values) rs.Fields[name].Value = value;
+            rs.Update();
+            dao.RsClose(rs);
+        }
+
+        private static string[] Rows(string path) => File.ReadAllLines(path, ShiftJis);
+
+        private static string Cell(string[] rows, int row, string column)
+            => rows[row].Split('\t')[Array.IndexOf(rows[0].Split('\t'), column)];
+
+        [Fact]
+        public async Task ExportWritesShiftJisTabSeparatedRows()
+        {
+            MakeOldDatabase();
+            var trans = new TalteNix.Transfer("C0001", _dir + "old/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            foreach (string name in new[] { "都道府県マスタ", "事業所マスタ", "個人マスタ" })
+            {
+                Assert.True(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == name)), user.Error);
+            }
+            trans.CloseForExport();
+
+            string[] offices = Rows(_dir + "out/JgyMaster.txt");
+            Assert.Equal(3, offices.Length);
+            Assert.Equal("山田商事株式会社", Cell(offices, 1, "事業所名称"));
+            Assert.Equal("13", Cell(offices, 1, "都道府県コード"));
+            Assert.Equal("27", Cell(offices, 2, "都道府県コード"));
+            string[] people = Rows(_dir + "out/KjnMaster.txt");
+            Assert.Equal(new[] { "山田", "佐藤", "鈴木" }, people.Skip(1).Select(r => Cell(people, Array.IndexOf(people, r), "姓")));
+            // an employee's office is the new office SEQ numbered by the office export
+            Assert.Equal(Cell(offices, 2, "事業所SEQ"), Cell(people, 3, "事業所SEQ"));
+        }
+
+        [Fact]
+        public async Task ExportOfAMissingDatabaseFolderFailsWithTheTableNamed()
+        {
+            var trans = new TalteNix.Transfer("C0001", _dir + "nothing/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            Assert.False(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == "事業所マスタ")));
+            Assert.True(user.エラー);
+            Assert.Equal(Environment.NewLine + "テーブルの取得に失敗しました。: 事業所マスタ", user.Error);
+            Assert.False(Directory.Exists(_dir + "out/"));
+        }
+
+        [Fact]
+        public async Task UploadStoresTheZippedFileOnTheApi()
+        {
+            Directory.CreateDirectory(_dir);
+            File.WriteAllText(_dir + "JgyMaster.txt", "CustomerId\t事業所名称\r\nC0001\t山田商事\r\n", ShiftJis);
+            var user = new TransferUserModel { CustomerId = "C0001" };
+            var table = new TransferTableModel { テーブル名 = "事業所マスタ", テーブル論理名 = "JgyMaster", ファイルパス = _dir + "JgyMaster.txt" };
+
+            string token = await ApiUtil.GetAccessToken("C0001", UserInfo.UserId);
+            string stored = await ApiUtil.ConvertFileUpload(user, table, token, UserInfo.UserId);
+
+            Assert.Equal(File.ReadAllBytes(_dir + "JgyMaster.txt"), File.ReadAllBytes(stored));
+            using (ZipArchive zip = ZipFile.OpenRead(Path.ChangeExtension(stored, ".zip")))
+            {
+                Assert.Equal("JgyMaster.txt", zip.Entries.Single().FullName);
+            }
+            Assert.Null(await ApiUtil.ConvertFileUpload(user, table, "not-a-token", UserInfo.UserId));
+        }
+
+        [Fact]
+        public async Task ImportReplacesTheCustomersRowsFromTheFile()
+        {
+            Directory.CreateDirectory(_dir);
+            File.WriteAllText(_dir + "DepartmentMst.txt",
+                "CustomerId\t事業所SEQ\t部門SEQ\t部門コード\t部門名称\r\nTEST-TRANSFER\t1\t1\t10\t総務部\r\nTEST-TRANSFER\t1\t2\t20\t営業部\r\n", ShiftJis);
+            var trans = new TalteNix.Transfer("TEST-TRANSFER", _dir, _dir);
+            TransferTableModel table = trans.TableList.First(t => t.テーブル名 == "部門マスタ");
+            table.ファイルパス = _dir + "DepartmentMst.txt";
+
+            await trans.ExecuteImport(trans.UserList[0], table);
+            await trans.ExecuteImport(trans.UserList[0], table);
+
+            var db = new DBCommon();
+            await db.Open(false);
+            var rows = await db.GetDataAsync("SELECT 部門名称 FROM 部門マスタ WHERE CustomerId = @CustomerId ORDER BY 部門SEQ",
+                new Dictionary<string, object> { ["@CustomerId"] = "TEST-TRANSFER" });
+            db.Close();
+            Assert.Equal(new[] { "総務部", "営業部" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+        }
+    }
+}
