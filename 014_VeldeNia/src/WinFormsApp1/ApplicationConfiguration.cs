@@ -10,7 +10,7 @@ namespace WinFormsApp1
             Application.EnableVisualStyles();
             // Must be called before any window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
+            // Application.SetHighDpiMode(HighDpiMode.SystemAware): not in net48, where DPI awareness is set by the app manifest.
         }
     }
 }
