@@ -143,5 +143,24 @@ namespace Tests.Transfer
             db.Close();
             Assert.Equal(new[] { "総務部", "営業部" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
         }
+        [Fact]
+        public async Task TransZipConvertsTheOldPostalCodeMasterWithThePrefectureShortName()
+        {
+            Directory.CreateDirectory(_dir + "old/Z03POSTNO.MDB");
+            File.WriteAllText(_dir + "old/Z03POSTNO.MDB/POSTNO.tsv", string.Join("\t", Enumerable.Range(0, 12).Select(i => $"F{i}:Text")) + "\nKEY1=F0\n");
+            File.WriteAllText(_dir + "old/Z03POSTNO.MDB/TODOUFUKEN.tsv", "TODOUCD:Text\tTODOURYAKU:Text\nKEY1=TODOUCD\n");
+            var dao = new AccessDBDaoHelper();
+            DAO.Database db = dao.DbOpen(_dir + "old/Z03POSTNO.MDB", "");
+            Add(dao, db, "TODOUFUKEN", ("TODOUCD", "13"), ("TODOURYAKU", "東京"));
+            Add(dao, db, "POSTNO", Enumerable.Range(0, 12).Select(i => ($"F{i}", new[] { "1000001", "13", "千代田区" }.ElementAtOrDefault(i) ?? "")).ToArray());
+            dao.DbClose(db);
+            var trans = new TalteNix.Transfer("C0001", _dir + "old/", _dir + "out/");
+
+            Assert.True(await trans.ExecuteExport(trans.UserList[0], new TransferTableModel { テーブル名 = "TransZip" }));
+
+            string[] lines = Rows(_dir + "out/TransZip.txt");
+            Assert.Equal("F0,F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11", lines[0]);
+            Assert.Equal("1000001,13,千代田区,,,,,,,,,,東京,0", lines[1]);
+        }
     }
 }

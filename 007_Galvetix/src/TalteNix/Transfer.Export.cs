@@ -1,3 +1,4 @@
+using Galvetix.ShUtility;
 using Ns.Common;
 
 namespace TalteNix
@@ -29,7 +30,7 @@ namespace TalteNix
         }
 
         /// <summary>
-        /// 郵便番号マスタ（旧システムの Z03POSTNO.MDB）を TransZip.txt に出力する
+        /// 郵便番号マスタ（旧システムの Z03POSTNO.MDB、都道府県略称を付けたもの）を TransZip.txt に出力する
         /// </summary>
         /// <param name="userModel">ユーザー情報</param>
         private async Task InsertTransZip(TransferUserModel userModel)
@@ -37,9 +38,11 @@ namespace TalteNix
             TransferTableModel table = new TransferTableModel();
             table.テーブル名 = "TransZip";
             table.テーブル論理名 = "TransZip";
+            if (_dao == null) _dao = new AccessDBDaoHelper();
             List<object> list = await ExportPostNoMst(userModel, table);
             if (!System.IO.Directory.Exists(userModel.出力先フォルダ)) System.IO.Directory.CreateDirectory(userModel.出力先フォルダ);
-            Galvetix.TransCommon.FileUtil.FileExportForModel(NsConvert.toString(userModel.出力先フォルダ) + "TransZip.txt", list, true, "\t", "\r\n", "shift-jis", true, null);
+            System.IO.File.WriteAllLines(NsConvert.toString(userModel.出力先フォルダ) + "TransZip.txt",
+                list.Select(row => string.Join(table.区切り文字, (string[])row)), System.Text.Encoding.GetEncoding(932));
         }
 
         #region ■■■ 旧DB読込処理への接続（テーブル名 → 読込処理） ■■■
