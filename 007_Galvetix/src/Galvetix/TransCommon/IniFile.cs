@@ -1,4 +1,4 @@
-using System.Runtime.InteropServices;
+using System.IO;
 using System.Text;
 
 using Ns.Common;
@@ -10,10 +10,47 @@ namespace Galvetix.TransCommon
     /// </summary>
     public class IniFile
     {
-        [DllImport("kernel32.dll")]
-        private static extern int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedstring, int nSize, string lpFileName);
-        [DllImport("kernel32.dll")]
-        private static extern int WritePrivateProfileString(string lpApplicationName, string lpKeyName, string lpstring, string lpFileName);
+        // kernel32's profile functions are not there under Mono: the same two, on the file in the ANSI code page (Shift-JIS).
+        private static readonly Encoding Ansi = Encoding.GetEncoding(932);
+
+        private static int GetPrivateProfileString(string lpApplicationName, string lpKeyName, string lpDefault, StringBuilder lpReturnedstring, int nSize, string lpFileName)
+        {
+            string value = lpDefault ?? "";
+            string section = null;
+            foreach (string raw in File.Exists(lpFileName) ? File.ReadAllLines(lpFileName, Ansi) : new string[0])
+            {
+                string line = raw.Trim();
+                int p = line.IndexOf('=');
+                if (line.StartsWith("[") && line.EndsWith("]")) section = line.Substring(1, line.Length - 2).Trim();
+                else if (p > 0 && string.Equals(section, lpApplicationName, StringComparison.OrdinalIgnoreCase) && string.Equals(line.Substring(0, p).Trim(), lpKeyName, StringComparison.OrdinalIgnoreCase))
+                {
+                    value = line.Substring(p + 1).Trim();
+                    break;
+                }
+            }
+            lpReturnedstring.Clear().Append(value.Length < nSize ? value : value.Substring(0, nSize - 1));
+            return lpReturnedstring.Length;
+        }
+
+        private static int WritePrivateProfileString(string lpApplicationName, string lpKeyName, string lpstring, string lpFileName)
+        {
+            List<string> lines = File.Exists(lpFileName) ? File.ReadAllLines(lpFileName, Ansi).ToList() : new List<string>();
+            int start = lines.FindIndex(l => l.Trim().Equals("[" + lpApplicationName + "]", StringComparison.OrdinalIgnoreCase));
+            if (start < 0)
+            {
+                lines.Add("[" + lpApplicationName + "]");
+                lines.Add(lpKeyName + "=" + lpstring);
+            }
+            else
+            {
+                int end = lines.FindIndex(start + 1, l => l.TrimStart().StartsWith("["));
+                if (end < 0) end = lines.Count;
+                int at = lines.FindIndex(start + 1, end - start - 1, l => l.IndexOf('=') > 0 && l.Substring(0, l.IndexOf('=')).Trim().Equals(lpKeyName, StringComparison.OrdinalIgnoreCase));
+                if (at >= 0) lines[at] = lpKeyName + "=" + lpstring; else lines.Insert(end, lpKeyName + "=" + lpstring);
+            }
+            File.WriteAllLines(lpFileName, lines, Ansi);
+            return 1;
+        }
 
         public string this[string section, string key]
         {
