@@ -85,6 +85,10 @@ CREATE OPERATOR <= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_le, COMM
 CREATE OPERATOR >  (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_gt, COMMUTATOR = <,  NEGATOR = <=);
 CREATE OPERATOR >= (LEFTARG = integer, RIGHTARG = text, FUNCTION = tsql_ge, COMMUTATOR = <=, NEGATOR = <);
 
+-- Column names as this file spells them (PostgreSQL keeps them in lower case); scripts/services.sh fills it from
+-- this file, and the stand-in gives result columns these spellings, as SQL Server gives a table's columns.
+CREATE TABLE tsql_spelling (spelled text PRIMARY KEY);
+
 ------------------------------------------------------------------------------------------------------------
 -- Customers, sign-in and administration (the "system" database on Azure; one database here)
 ------------------------------------------------------------------------------------------------------------
@@ -351,8 +355,8 @@ CREATE TABLE DirectoryUsers (
 );
 
 -- Masters of the office screens (010) and of the union / insurer screens (008): columns from each table's model
--- (types from its properties) and from the SQL that reads and writes it. 部門マスタ keeps SQL Server's widths,
--- which the department tree's recursive query repeats (CAST('' AS CHAR(6)), CAST('' AS VARCHAR(20))).
+-- (the generated base model; types from its properties) and from the SQL that reads and writes it. 部門マスタ keeps
+-- SQL Server's widths, which the department tree's recursive query repeats (CAST('' AS CHAR(6)), VARCHAR(20)).
 ------------------------------------------------------------------------------------------------------------
 
 -- 事務組合マスタ (JimuUnionMstModel)
@@ -478,10 +482,6 @@ CREATE TABLE 健保組合マスタ (
 
 -- 健保組合料率マスタ (KenpoUnionRateMstModel)
 CREATE TABLE 健保組合料率マスタ (
-  健保組合コード varchar,
-  健保組合名称 varchar,
-  健組介護保険料調整方法 varchar,
-  健組調整保険料調整方法 varchar,
   CustomerId varchar,
   健保組合SEQ integer,
   健保組合料率SEQ integer,
@@ -672,7 +672,6 @@ CREATE TABLE 事業場マスタ (
 
 -- 事業所労保マスタ (JgyRouhoMstModel)
 CREATE TABLE 事業所労保マスタ (
-  表示対象事業所SEQ integer,
   CustomerId varchar,
   事業所SEQ integer,
   事業所労保SEQ integer,
@@ -821,53 +820,6 @@ CREATE TABLE 事業所所定労働マスタ (
 
 -- 事業所社保情報 (JgySyahoMstModel)
 CREATE TABLE 事業所社保情報 (
-  保険者区分 varchar,
-  保険者名称 varchar,
-  社保料率パターンSEQ_従業員 integer,
-  パターン名称_従業員 varchar,
-  健保特定料率_従業員 numeric,
-  健保調整率_従業員 numeric,
-  健保料率_従業員 numeric,
-  介護料率_従業員 numeric,
-  保険者区分_従業員 varchar,
-  健保入力区分_従業員 varchar,
-  厚生年金設定区分_従業員 varchar,
-  子育拠出金手動_従業員 numeric,
-  基金料率手動_従業員 numeric,
-  社保料率パターンSEQ_事業主 integer,
-  パターン名称_事業主 varchar,
-  健保基本料率_事業主 numeric,
-  健保特定料率_事業主 numeric,
-  健保調整率_事業主 numeric,
-  健保料率_事業主 numeric,
-  介護料率_事業主 numeric,
-  保険者区分_事業主 varchar,
-  健保入力区分_事業主 varchar,
-  厚生年金設定区分_事業主 varchar,
-  厚年料率手動_事業主 numeric,
-  子育拠出金手動_事業主 numeric,
-  基金料率手動_事業主 numeric,
-  厚年料率_事業主 numeric,
-  子育拠出金_従業員 numeric,
-  子育拠出金_事業主 numeric,
-  基金団体名称 varchar,
-  厚年料率設定区分 varchar,
-  六五歳以上設定区分 varchar,
-  基金料率パターンSEQ integer,
-  基金厚年保険料率_従業員 numeric,
-  基金免除保険料率_従業員 numeric,
-  基金保険料率_従業員 numeric,
-  基金掛金率女_従業員 numeric,
-  基金掛金率65_従業員 numeric,
-  基金料率パターンSEQ_従業員 integer,
-  基金厚年保険料率_事業主 numeric,
-  基金免除保険料率_事業主 numeric,
-  基金保険料率_事業主 numeric,
-  基金掛金率男_事業主 numeric,
-  基金掛金率女_事業主 numeric,
-  基金掛金率65_事業主 numeric,
-  基金料率パターンSEQ_事業主 integer,
-  社保適用月 timestamp,
   CustomerId varchar,
   事業所SEQ integer,
   保険者SEQ integer,
@@ -930,7 +882,6 @@ CREATE TABLE 住居マスタ (
 
 -- 保険者マスタ (InsurerMstModel)
 CREATE TABLE 保険者マスタ (
-  RepCustomerId varchar,
   CustomerId varchar,
   保険者SEQ integer,
   保険者コード varchar,
@@ -1102,6 +1053,688 @@ CREATE TABLE 部門マスタ (
   EndID integer,
   StartNumber integer,
   EndNumber integer
+);
+
+------------------------------------------------------------------------------------------------------------
+-- Payroll (012 and the parts that share its tables): the tables with a model, columns as above.
+------------------------------------------------------------------------------------------------------------
+
+-- 不就労マスタ (UnemployedMstModel)
+CREATE TABLE 不就労マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  給与区分 varchar,
+  欠勤免除 integer,
+  欠勤上限 integer,
+  遅早免除 integer,
+  遅早上限 integer,
+  遅早変換 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 体系グループ (TaikeiGroupModel)
+CREATE TABLE 体系グループ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  体系グループコード varchar,
+  体系グループ名称 varchar,
+  締日 varchar,
+  支払日 varchar,
+  支払月区分 varchar,
+  支払休日区分 varchar,
+  月度表示 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 個人マスタ (KjnMasterModel)
+CREATE TABLE 個人マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  個人SEQ integer,
+  個人コード varchar,
+  姓 varchar,
+  名 varchar,
+  カナ姓 varchar,
+  カナ名 varchar,
+  ミドル名 varchar,
+  ミドルカナ名 varchar,
+  性別 varchar,
+  生年月日 timestamp,
+  体系グループSEQ integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer,
+  部門SEQ integer,
+  役職SEQ integer,
+  資格SEQ integer,
+  住居SEQ integer
+);
+
+-- 家族手当マスタ (FmAllowanceMstModel)
+CREATE TABLE 家族手当マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  家族手当配偶者 integer,
+  家族手当第1子 integer,
+  家族手当第2子以降 integer,
+  家族手当その他 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 精皆勤マスタ (PerfAttendanceMstModel)
+CREATE TABLE 精皆勤マスタ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  精皆勤SEQ integer,
+  出勤使用フラグ varchar,
+  有給フラグ varchar,
+  特休フラグ varchar,
+  欠勤日数フラグ varchar,
+  遅早時間フラグ varchar,
+  遅早回数フラグ varchar,
+  出勤日数 integer,
+  欠勤日数 integer,
+  遅早時間 integer,
+  遅早回数 integer,
+  掛率 numeric,
+  旧システム連番 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与データ (KyDataModel)
+CREATE TABLE 給与データ (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  個人コード varchar,
+  姓 varchar,
+  名 varchar,
+  給与計算状況 varchar,
+  給与計算方法 varchar,
+  給与設定SEQ integer,
+  支払日 timestamp,
+  開始日 timestamp,
+  締切日 timestamp,
+  支給額合計 bigint,
+  社保算定額合計 bigint,
+  社保算定除外 bigint,
+  労保算定額合計 bigint,
+  労保算定除外 bigint,
+  課税額合計 bigint,
+  非課税額合計 bigint,
+  固定的賃金合計 bigint,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 bigint,
+  社会保険料合計 bigint,
+  社保控除後計 bigint,
+  控除額合計 bigint,
+  差引支給額 bigint,
+  有給休暇日数 numeric,
+  有給休暇時間数 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与支払額1 bigint,
+  給与支払額2 bigint,
+  給与支払額3 bigint,
+  給与支払額4 bigint,
+  給与支払額5 bigint,
+  給与支払方法1 varchar,
+  給与支払方法2 varchar,
+  給与支払方法3 varchar,
+  給与支払方法4 varchar,
+  給与支払方法5 varchar,
+  賃金データ作成フラグ varchar,
+  賃金データ作成日時 timestamp,
+  賃金データ作成者ID varchar
+);
+
+-- 給与データ勤怠値 (KyDataKintaiValueModel)
+CREATE TABLE 給与データ勤怠値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ単価値 (KyDataTankaValueModel)
+CREATE TABLE 給与データ単価値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 numeric,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ控除値 (KyDataKoujyoValueModel)
+CREATE TABLE 給与データ控除値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  日割り計算有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ支給値 (KyDataShikyuValueModel)
+CREATE TABLE 給与データ支給値 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目値 numeric,
+  項目手入力有無 varchar,
+  固定的賃金変動区分 varchar,
+  固定的賃金変動差異 numeric,
+  日割り計算有無 varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  他項目加算区分 varchar,
+  他項目加算前項目値 numeric
+);
+
+-- 給与データ月度 (KyDataYmModel)
+CREATE TABLE 給与データ月度 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  体系グループSEQ integer,
+  完了フラグ varchar,
+  完了日時 timestamp,
+  完了者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与データ項目 (KyDataItemModel)
+CREATE TABLE 給与データ項目 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  支給月度 varchar,
+  体系グループSEQ integer,
+  給与設定SEQ integer,
+  項目SEQ integer,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  項目セット連番 integer,
+  属性変更可否 varchar,
+  入力区分 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  印字有無 varchar,
+  並び順 integer,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与体系固定 (KyTaikeiFixModel)
+CREATE TABLE 給与体系固定 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  給与体系固定値 numeric,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与個人固定 (KyKjnFixModel)
+CREATE TABLE 給与個人固定 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  個人SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  給与個人固定値 numeric,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与印刷設定同期 (KyPrintSetSyncModel)
+CREATE TABLE 給与印刷設定同期 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  リストID varchar,
+  リスト位置 varchar,
+  項目分類 varchar,
+  項目番号 integer,
+  項目名称印字 varchar,
+  項目表題印字 varchar,
+  項目内容印字 varchar,
+  項目内容印字方法 varchar,
+  台帳項目名 varchar,
+  台帳計算式 varchar,
+  台帳計算式２ varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目 (KyItemModel)
+CREATE TABLE 給与項目 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  項目セット連番 integer,
+  属性変更可否 varchar,
+  入力区分 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  印字有無 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  旧システム項目分類 varchar,
+  旧システム項目タイプ varchar,
+  旧システム項目番号 integer,
+  旧システム計算式数 integer,
+  旧システムデータ1 integer,
+  旧システムデータ2 integer,
+  旧システムデータ3 varchar,
+  旧システムデータ4 varchar,
+  並び順 integer,
+  入力順 integer,
+  有効フラグ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  StartID integer,
+  EndID integer,
+  StartNumber integer,
+  EndNumber integer
+);
+
+-- 給与項目セット (KyItemSetModel)
+CREATE TABLE 給与項目セット (
+  項目セットID varchar,
+  項目セット連番 integer,
+  項目セット名称 varchar,
+  項目分類 varchar,
+  項目選択可否 varchar,
+  項目固定有無 varchar,
+  デフォルト有無 varchar,
+  複数設定可否 varchar,
+  複数連番文字 varchar,
+  賃金管理データ移送先 varchar,
+  備考 varchar,
+  並び順 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  入力順 integer
+);
+
+-- 給与項目セット詳細 (KyItemSetDtlModel)
+CREATE TABLE 給与項目セット詳細 (
+  項目セットID varchar,
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目セット分類 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目基礎 (KyItemBasicModel)
+CREATE TABLE 給与項目基礎 (
+  項目分類 varchar,
+  項目タイプ varchar,
+  項目基礎名称 varchar,
+  項目名称1 varchar,
+  項目名称2 varchar,
+  項目名称3 varchar,
+  項目名称4 varchar,
+  項目セットID varchar,
+  属性変更可否 varchar,
+  標準入力区分 varchar,
+  入力単位 varchar,
+  整数部桁数 integer,
+  小数部桁数 integer,
+  まるめ方法 varchar,
+  割増率 integer,
+  加算区分 varchar,
+  時間外基礎 varchar,
+  不就労基礎 varchar,
+  割増基礎区分 varchar,
+  社保算定基礎 varchar,
+  労保算定基礎 varchar,
+  課税区分 varchar,
+  固定的賃金区分 varchar,
+  日割り計算有無 varchar,
+  有休加算区分 varchar,
+  有休加算対象区分 varchar,
+  欠勤控除単価区分 varchar,
+  介護保険料加算区分 varchar,
+  まるめ時期 varchar,
+  通勤手当減額区分 varchar,
+  基礎単価使用区分 varchar,
+  手当消費税区分 varchar,
+  小数非課税区分 varchar,
+  日付項目区分 varchar,
+  印字有無 varchar,
+  旧システム項目分類 varchar,
+  旧システム項目タイプ varchar,
+  並び順 integer,
+  自動計算種類 varchar,
+  自動計算再帰除外フラグ varchar,
+  計算順 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  入力順 integer
+);
+
+-- 給与項目基礎計算根拠 (KyItemCalcBasisModel)
+CREATE TABLE 給与項目基礎計算根拠 (
+  項目分類 varchar,
+  項目タイプ varchar,
+  計算根拠項目分類 varchar,
+  計算根拠項目タイプ varchar,
+  月給対象有無 varchar,
+  日給月給対象有無 varchar,
+  日給対象有無 varchar,
+  時給対象有無 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目計算式 (KyItemFormulaModel)
+CREATE TABLE 給与項目計算式 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  計算式SEQ integer,
+  条件式有無 varchar,
+  条件式 varchar,
+  計算式 varchar,
+  旧システム式番号 integer,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与項目 varchar
+);
+
+-- 給与項目計算式詳細 (KyItemFormulaDtlModel)
+CREATE TABLE 給与項目計算式詳細 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目SEQ integer,
+  計算式SEQ integer,
+  式区分 varchar,
+  計算式詳細SEQ integer,
+  行番号 integer,
+  式選択タイプ varchar,
+  式項目SEQ integer,
+  式基礎項目分類 varchar,
+  式基礎項目タイプ varchar,
+  式数値 numeric,
+  式まるめ区分 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar,
+  給与項目 varchar,
+  給与項目計算式 varchar
+);
+
+-- 非課税限度額テーブル (NonTaxLimitTableModel)
+CREATE TABLE 非課税限度額テーブル (
+  CustomerId varchar,
+  適用開始日 varchar,
+  非課税通勤01 integer,
+  非課税通勤02 integer,
+  非課税通勤03 integer,
+  非課税通勤04 integer,
+  非課税通勤05 integer,
+  非課税通勤06 integer,
+  非課税通勤07 integer,
+  非課税通勤08 integer,
+  非課税通勤09 integer,
+  非課税通勤10 integer,
+  非課税通勤11 integer,
+  非課税通勤12 integer,
+  非課税通勤13 integer,
+  非課税通勤14 integer,
+  非課税通勤15 integer,
+  非課税宿日直手当 integer,
+  非課税食事手当 integer,
+  非課税夜食手当 integer,
+  適用終了日 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与項目体系 (columns from the SQL only)
+CREATE TABLE 給与項目体系 (
+  CustomerId varchar,
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  項目セットID varchar,
+  項目セット連番 integer,
+  有効フラグ varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
+);
+
+-- 給与明細備考 (columns from the SQL only)
+CREATE TABLE 給与明細備考 (
+  CustomerId varchar,
+  給与明細備考SEQ integer,
+  給与明細備考コード varchar,
+  給与明細備考 varchar,
+  削除フラグ varchar DEFAULT '0',
+  削除日時 timestamp,
+  削除者ID varchar,
+  作成日時 timestamp,
+  作成者ID varchar,
+  更新日時 timestamp,
+  更新者ID varchar
 );
 
 -- 007 transfer: the tables the data transfer (014 VeldeNia on 007 TalteNix.Transfer) deletes, loads and fills;

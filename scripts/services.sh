@@ -13,6 +13,9 @@ pgbin() { ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1; }
 if [ -z "$(pgbin)" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+  # the package may start its own cluster on the port; the cluster below is the one used
+  pg_lsclusters -h 2>/dev/null | while read -r ver name _ status _; do
+    [ "$status" = online ] && pg_ctlcluster "$ver" "$name" stop; done || true
 fi
 PGBIN=$(pgbin)
 # As root the server runs as the postgres user.
@@ -40,6 +43,12 @@ loaded=$(psql_pg -d postgres -At -c "SELECT shobj_description(oid, 'pg_database'
 if [ "$loaded" != "$hash" ]; then
   psql_pg -d postgres -c "DROP DATABASE IF EXISTS $DBNAME WITH (FORCE)" -c "CREATE DATABASE $DBNAME ENCODING 'UTF8' TEMPLATE template0"
   psql_pg -d "$DBNAME" -f db/schema.sql -f db/seed.sql
+  # the column names as db/schema.sql spells them (lines "  name type …" of its CREATE TABLEs)
+  psql_pg -d "$DBNAME" -v schema="$(cat db/schema.sql)" <<'SQL'
+INSERT INTO tsql_spelling SELECT DISTINCT m[1] FROM regexp_matches(:'schema',
+  '\n  ([^\s(),]+) (?:varchar|char|integer|bigint|smallint|numeric|timestamp|boolean|serial|text)', 'g') AS m
+ON CONFLICT DO NOTHING;
+SQL
   psql_pg -d postgres -c "COMMENT ON DATABASE $DBNAME IS '$hash'"
 fi
 

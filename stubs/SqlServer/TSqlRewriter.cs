@@ -4,7 +4,6 @@
 // would refuse is rewritten here. Text inside string literals, quoted names and comments is never touched.
 // Each use of a parameter gets a name of its own, so that PostgreSQL reads its type from that one place, as it
 // does for a literal (one @CustomerId can stand beside a varchar column and in a select list).
-using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -42,8 +41,6 @@ internal static class TSqlRewriter
     /// to leave it as written</param>
     public static string Rewrite(string sql, Func<string, string?> useParameter)
     {
-        if (BulkInsert.Match(sql ?? string.Empty) is { Success: true } bulk)
-            return ToCopy(bulk);
         var literals = new List<string>();
         var code = Mask(sql ?? string.Empty, literals);
 
@@ -84,33 +81,22 @@ internal static class TSqlRewriter
         return Masked.Replace(code, m => literals[int.Parse(m.Groups[1].Value)]);
     }
 
-    // BULK INSERT t FROM 'file' WITH (FIRSTROW = n, FIELDTERMINATOR = '…', ROWTERMINATOR = '…', CODEPAGE = '…', …)
-    static readonly Regex BulkInsert = new Regex(@"^\s*BULK\s+INSERT\s+(\w+)\s+FROM\s+'((?:[^']|'')*)'\s*(?:WITH\s*\((.*)\))?\s*;?\s*$", Opt);
-    static readonly Regex BulkOption = new Regex(@"(\w+)\s*=\s*(?:'((?:[^']|'')*)'|(\w+))", Opt);
+    static readonly Regex BulkInsertStatement = new Regex(@"^\s*BULK\s+INSERT\s+(\S+)\s+FROM\s+'((?:[^']|'')*)'\s*(?:WITH\s*\((.*)\))?[\s;]*$", Opt);
+    static readonly Regex BulkOption = new Regex(@"(\w+)\s*=\s*(?:'((?:[^']|'')*)'|(\d+))", Opt);
 
     /// <summary>
-    /// BULK INSERT → COPY … FROM 'file' (read by the server, as SQL Server reads its own path): fields split by
-    /// FIELDTERMINATOR, an empty field is NULL, FIRSTROW = 2 skips the header line, whose names give the columns;
-    /// the file is in the server's code page (Shift-JIS) unless CODEPAGE names UTF-8. ERRORFILE is not kept.
+    /// BULK INSERT table FROM 'file' WITH (FIRSTROW = n, FIELDTERMINATOR = 'c', CODEPAGE = 'p' …): the table, the file
+    /// and the options by name; null for any other statement.
     /// </summary>
-    static string ToCopy(Match bulk)
+    public static (string Table, string File, Dictionary<string, string> Options)? BulkInsert(string sql)
     {
-        string table = bulk.Groups[1].Value, file = bulk.Groups[2].Value.Replace("''", "'");
-        var o = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        foreach (Match m in BulkOption.Matches(bulk.Groups[3].Value))
-            o[m.Groups[1].Value] = m.Groups[2].Success ? m.Groups[2].Value.Replace("''", "'") : m.Groups[3].Value;
-        string delimiter = o.TryGetValue("FIELDTERMINATOR", out var d) ? d.Replace("\\t", "\t") : "\t";
-        bool utf8 = o.TryGetValue("CODEPAGE", out var cp) && Regex.IsMatch(cp, "^(utf-?8|65001)$", Opt);
-        bool header = o.TryGetValue("FIRSTROW", out var first) && first.Trim() == "2";
-        string columns = "";
-        if (header)
-        {
-            var enc = utf8 ? Encoding.UTF8 : Encoding.GetEncoding(932);
-            using var reader = new StreamReader(file, enc);
-            columns = " (" + string.Join(", ", (reader.ReadLine() ?? "").Split(new[] { delimiter }, StringSplitOptions.None)) + ")";
-        }
-        return $"COPY {table}{columns} FROM '{file.Replace("'", "''")}' WITH (FORMAT csv, DELIMITER E'{delimiter.Replace("\t", "\\t").Replace("'", "''")}', "
-            + $"QUOTE E'\\x01', HEADER {(header ? "true" : "false")}, ENCODING '{(utf8 ? "UTF8" : "SJIS")}')";
+        var m = BulkInsertStatement.Match(sql ?? string.Empty);
+        if (!m.Success)
+            return null;
+        var options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (Match o in BulkOption.Matches(m.Groups[3].Value))
+            options[o.Groups[1].Value] = o.Groups[2].Success ? o.Groups[2].Value.Replace("''", "'") : o.Groups[3].Value;
+        return (m.Groups[1].Value, m.Groups[2].Value.Replace("''", "'"), options);
     }
 
     static readonly Regex Word = new Regex(@"(?<![\w@])[^\W\d]\w*", Opt);
@@ -139,8 +125,8 @@ internal static class TSqlRewriter
     static string AppendAtEnd(string code, string clause) => WithoutEnd(code) + "\n" + clause;
 
     /// <summary>
-    /// Moves string literals, quoted names and comments into <paramref name="literals"/> (leaving a marker), drops
-    /// the N of N'…', and turns the no-break and ideographic spaces that SQL Server takes as blanks into spaces.
+    /// Moves string literals, quoted names and comments into <paramref name="literals"/> (leaving a marker), writes
+    /// [name] as "name", drops the N of N'…', and turns the no-break and ideographic spaces that SQL Server takes as blanks into spaces.
     /// </summary>
     static string Mask(string sql, List<string> literals)
     {
@@ -176,6 +162,23 @@ internal static class TSqlRewriter
             {
                 end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
                 end = end < 0 ? sql.Length : end + 2;
+            }
+
+            else if (c == '[')
+            {
+                // [名前] (']]' stands for ']') → "名前"
+                var name = new StringBuilder();
+                end = i + 1;
+                while (end < sql.Length && !(sql[end] == ']' && (end + 1 >= sql.Length || sql[end + 1] != ']')))
+                {
+                    name.Append(sql[end]);
+                    end += sql[end] == ']' ? 2 : 1;
+                }
+                end = Math.Min(end + 1, sql.Length);
+                code.Append('\u0001').Append(literals.Count).Append('\u0001');
+                literals.Add("\"" + name.Replace("\"", "\"\"") + "\"");
+                i = end;
+                continue;
             }
 
             if (end >= 0)
