@@ -62,12 +62,16 @@ public sealed class SqlCommand : IDisposable
         int firstRow = options.TryGetValue("FIRSTROW", out var first) ? int.Parse(first) : 1;
         var encoding = codePage == "65001" || string.Equals(codePage?.Replace("-", ""), "utf8", StringComparison.OrdinalIgnoreCase)
             ? new UTF8Encoding(false) : Encoding.GetEncoding(932);
-        var copy = $"COPY {table} FROM STDIN WITH (FORMAT csv, DELIMITER {Literal(string.IsNullOrEmpty(delimiter) ? "\t" : delimiter!)}, QUOTE {Literal("\u0001")})";
         int rows = 0;
         using var reader = new StreamReader(file, encoding);
+        // The skipped first line, when it is the header the transfer writes, names the columns: this schema's tables
+        // are put together from several parts' models, so their column order need not be the file's.
+        string? header = firstRow == 2 ? reader.ReadLine() : null;
+        string columns = header == null ? "" : " (" + string.Join(", ", header.Split(new[] { string.IsNullOrEmpty(delimiter) ? "\t" : delimiter! }, StringSplitOptions.None)) + ")";
+        var copy = $"COPY {table}{columns} FROM STDIN WITH (FORMAT csv, DELIMITER {Literal(string.IsNullOrEmpty(delimiter) ? "\t" : delimiter!)}, QUOTE {Literal("\u0001")})";
         using (var writer = _connection.Inner.BeginTextImport(copy))
         {
-            for (int row = 1; row < firstRow && reader.ReadLine() != null; row++) { }
+            for (int row = header == null ? 1 : 2; row < firstRow && reader.ReadLine() != null; row++) { }
             string? line;
             while ((line = reader.ReadLine()) != null)
             {
