@@ -1831,3 +1831,32 @@ SELECT count(transfer_table(t, c)) AS transfer_tables FROM (VALUES
   ('保険者マスタ_固定', '保険者SEQ integer, 保険者コード varchar, 保険者名称 varchar, 保険者区分 varchar, 保険者番号 varchar, 都道府県コード varchar, 郵便番号 varchar, 住所1 varchar, 住所2 varchar, 住所3 varchar, 電話番号 varchar, FAX番号 varchar, 社保料率パターンSEQ integer, 健組介護保険料調整方法 varchar, 健組調整保険料調整方法 varchar, メモ varchar, 削除フラグ varchar, 削除者ID varchar, 削除日時 timestamp, 作成者ID varchar, 作成日時 timestamp, 更新者ID varchar, 更新日時 timestamp'),
   ('社保料率パターン固定', '社保料率パターンSEQ integer, 負担区分 varchar, 適用開始日 varchar, 適用終了日 varchar, 保険者区分 varchar, パターン名称 varchar, 都道府県コード varchar, 健保入力区分 varchar, 健保_給与_基本 numeric(18,6), 健保_給与_特定 numeric(18,6), 健保_給与_調整 numeric(18,6), 健保_給与_合計 numeric(18,6), 健保_賞与 numeric(18,6), 健保_介護_給与 numeric(18,6), 健保_介護_賞与 numeric(18,6), 厚年_給与_一般 numeric(18,6), 厚年_賞与_一般 numeric(18,6), 子ども子育て拠出金 numeric(18,6), 基金_給与 numeric(18,6), 基金_賞与 numeric(18,6), 厚生年金設定区分 varchar, 作成者ID varchar, 作成日時 timestamp, 更新者ID varchar, 更新日時 timestamp')
 ) AS v(t, c);
+
+------------------------------------------------------------------------------------------------------------
+-- Galvetix.Controls (branch controls)
+------------------------------------------------------------------------------------------------------------
+
+-- メッセージ表示設定: メッセージマスタのコードのアイコン・ボタン（NsMessageBoxIcon / NsMessageButtons の名前）。
+-- 行が無ければアイコンはコードの種別（_E エラー、_W 警告、_Q 質問、それ以外はお知らせ）、ボタンは OK。
+CREATE TABLE メッセージ表示設定 (
+  メッセージコード varchar(30) PRIMARY KEY,
+  アイコン         varchar(20),
+  ボタン           varchar(20)
+);
+
+-- 郵便番号マスタ: 郵便番号から住所を引く（ucPostNo、郵便番号検索）
+CREATE TABLE 郵便番号マスタ (
+  郵便番号SEQ    serial PRIMARY KEY,
+  郵便番号       varchar(7),
+  都道府県コード varchar(2),
+  都道府県名     varchar(10),
+  都道府県カナ名 varchar(20),
+  住所1          varchar(100),
+  住所2          varchar(100),
+  住所カナ1      varchar(200),
+  住所カナ2      varchar(200),
+  団体コード     varchar(6),
+  適用開始日     varchar(8) DEFAULT '19000101',
+  適用終了日     varchar(8) DEFAULT '99991231',
+  削除フラグ     varchar(1) DEFAULT '0'
+);
