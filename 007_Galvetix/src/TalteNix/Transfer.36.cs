@@ -1,13 +1,8 @@
-using CommonCtrl;
 using DAO;
 using Ns.Common;
 using Galvetix.ShUtility;
 using Galvetix.TransCommon;
-using TalteNix.Common;
-using TalteNix.Common.Const;
-using TalteNix.Common.Util.Sqlite;
 using Galvetix.TransModel;
-using NsSqlite;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,7 +25,7 @@ namespace TalteNix
         /// 事績簿EPMDB連携データ_賃金計算_算出根拠転送
         /// </summary>
         /// <returns></returns>
-        public async Task<List<object>> KyDataCalcBasis()
+        public async Task<List<object>> KyDataCalcBasis(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> resultList = new List<object>();
 

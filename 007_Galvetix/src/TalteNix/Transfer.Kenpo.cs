@@ -1,17 +1,7 @@
 using DAO;
-using DAO.Utility;
 using Newtonsoft.Json;
 using Ns.Common;
-using Ns.CrudBase;
-using Ns.Model;
-using Ns.Model.Entity;
-using Ns.Model.Entity.Shinkei;
-using Ns.SModel.Common;
 using Galvetix.TransModel;
-using NS.Utility;
-using NS.Utility.Aws.AwsS3;
-using NS.Utility.Aws.AwsS3.Entity;
-using NS.Utility.Aws.AwsS3.Impl;
 using Galvetix.Utility;
 using System.Diagnostics;
 
@@ -24,7 +14,7 @@ namespace TalteNix
         /// contribution-rate records go into KenpoUnionRateList instead of the result, which is
         /// replaced with a new list on each call.
         /// </summary>
-        async Task<List<object>> FNJ90GetMstData()
+        async Task<List<object>> FNJ90GetMstData(TransferUserModel userModel, TransferTableModel tableModel)
         {
             var rst = new List<object>();
 
@@ -88,7 +78,7 @@ namespace TalteNix
                     // The address is cut by byte length into a first part of at most 50 bytes and
                     // a second of at most 40, split at a space; anything past 90 bytes does not
                     // reach the record.
-                    AddrWk = NsStringUtil.ByteLenSplit(RemoveSpChar(RsA.Fields["住所"].Value), [50, 40], " ");
+                    AddrWk = NsStringUtil.ByteLenSplit(RemoveSpChar(RsA.Fields["住所"].Value), new[] { 50, 40 }, " ");
                     kenpoUnion.住所1 = AddrWk[0];
                     kenpoUnion.住所2 = AddrWk[1];
                     kenpoUnion.住所3 = "";
@@ -117,7 +107,7 @@ namespace TalteNix
                     Keyword = RemoveSpChar(RsA.Fields["健組予備１"].Value);
                     if (Keyword != "")
                     {
-                        AddrWk = Keyword.Split(",");
+                        AddrWk = Keyword.Split(',');
                         for (int i = 0; i < AddrWk.Length; i++)
                         {
                             if (i > 3)
@@ -147,7 +137,7 @@ namespace TalteNix
                     Keyword = RemoveSpChar(RsA.Fields["健組予備２"].Value);
                     if (Keyword != "")
                     {
-                        AddrWk = Keyword.Split(",");
+                        AddrWk = Keyword.Split(',');
                         for (int i2 = 0; i2 < AddrWk.Length; i2++)
                         {
                             if (i2 > 1)
