@@ -14,10 +14,7 @@ using NLog.Targets;
 using Ns.Common;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
-using Ns.WebApi;
-using Ns.Logger;
 using Newtonsoft.Json;
-using Ns.EmptyPlugin;
 
 namespace TalteNix
 {
@@ -29,7 +26,7 @@ namespace TalteNix
         /// per employee that resolves to both an office ID and a personal ID. Returns an empty list
         /// when the DAO object or database handle is null.
         /// </summary>
-        public async Task<List<object>> Get雇用保険Async()
+        public async Task<List<object>> Get雇用保険Async(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> dt = new List<object>();
             KjnKohoInfoModel newModel = new KjnKohoInfoModel();

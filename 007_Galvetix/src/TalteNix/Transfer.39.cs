@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.FileIO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
@@ -12,10 +11,7 @@ using Galvetix.ShUtility;
 using Ns.Common;
 using DAO;
 using Galvetix.TransModel;
-using Ns.Models;
 using System.Linq;
-using SHMSTR13;
-using Ns.Service.InTi;
 using System.Linq.Expressions;
 using Microsoft.CodeAnalysis;
 
@@ -28,7 +24,7 @@ namespace TalteNix
         /// then the recurring allowances and deductions. Rows that cannot be matched are skipped
         /// and counted on tableModel, so the list holds only fully resolved records.
         /// </summary>
-        private async Task<List< object>> MasSaKyKjnFixDao()
+        private async Task<List< object>> MasSaKyKjnFixDao(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> list = new List<object>();
             Recordset rsKojin = null;
