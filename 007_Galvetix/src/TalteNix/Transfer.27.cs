@@ -1,25 +1,14 @@
 using NLog;
-using Ns.CachedCustomerModel;
 using Ns.Common;
-using Ns.CrudSqlModel.Common;
-using Ns.CrudSqlModel.Factory;
-using Ns.Types;
-using Ns.UserModel;
 using Galvetix.Utility;
 using System.Diagnostics;
 using System.IO.Compression;
-using Ns.Types.TypeEnum;
-using System.Net.Http.Json;
 using Galvetix.TransModel;
 using File = System.IO.File;
 using System.Data.Common;
 using System.Dynamic;
 using System;
-using Ns.CrudModel.Models;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.FileIO;
-using Ns.CrudModel;
-using Ns.SharedFuncModel.Models;
 using System.Linq.Expressions;
 using System.Net.Http.Headers;
 using System.Net.Http;
@@ -34,7 +23,7 @@ public partial class Transfer
     /// whose 事業所コード has no JG01 numbering are skipped and counted in tableModel.事業所未存在件数. Returns
     /// an empty list when the DAO or either database is not open.
     /// </summary>
-    public async Task<List<object>> GetDataKJN01()
+    public async Task<List<object>> GetDataKJN01(TransferUserModel userModel, TransferTableModel tableModel)
     {
         var retLst=new List<object>();
         DAO.Recordset table02Rst = null;

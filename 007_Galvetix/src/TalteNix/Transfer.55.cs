@@ -1,20 +1,12 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Db;
 using DAO;
 
-using Ns.SysModel;
-using Ns.SysModel.Service;
 using Ns.Common;
-using Ns.Aud;
-using Ns.Aud.Unit;
-using Ns.Cdu;
-using Ns.Db.Unit;
-using Ns.Err;
-using Ns.Err.Unit;
 using Galvetix.Utility;
 
 

@@ -1,5 +1,4 @@
 using Ns.Common;
-using Galvetix.ShUtility.NoticeUtility;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 using System;
@@ -15,7 +14,7 @@ namespace TalteNix
         /// earlier period, then always one current period. Returns an empty list when _dao or
         /// _SHMSTR02DB is null.
         /// </summary>
-        private async Task<List<object>> KjnKonenInfoModel()
+        private async Task<List<object>> KjnKonenInfoModel(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> rslt = new List<object>();
 

@@ -7,7 +7,6 @@ using System.Data.Common;
 
 using Ns.Common;
 using Galvetix.Utility;
-using Galvetix.Utility.Models;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 
@@ -312,6 +311,10 @@ namespace TalteNix
         /// 指定フォルダ下にcustomeridディレクトリを作成してそこを起点とする
         /// </summary>
         public string 出力先フォルダ { get; set; }
+
+        public string Error { get; set; }
+
+        public bool エラー { get; set; }
     }
 
     /// <summary>
@@ -394,5 +397,9 @@ namespace TalteNix
         /// その他未存在件数
         /// </summary>
         public int その他未存在件数 { get; set; }
+
+        public string Error { get; set; }
+
+        public bool エラー { get; set; }
     }
 }
