@@ -2558,31 +2558,7 @@ CREATE TABLE 個人名称パターン (
   CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
   削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
 );
-CREATE TABLE 個人家族情報 (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
-CREATE TABLE 個人家族社保情報 (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
-CREATE TABLE 在留資格情報 (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
-CREATE TABLE ローマ字氏名情報 (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
-CREATE TABLE 扶養家族所得税申告情報 (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
 CREATE TABLE 個人通勤経路テーブル (
-  CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
-  削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
-);
-CREATE TABLE 個人自由項目 (
   CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
   削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
 );
