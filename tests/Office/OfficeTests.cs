@@ -73,24 +73,29 @@ public class OfficeTests
         return seq;
     }
 
-    /// <summary>Closes any dialog the screen opens and keeps its text, so a failure shows instead of hanging.</summary>
+    /// <summary>Closes any dialog the screen opens (from whatever thread shows it) and keeps its text.</summary>
     private static List<string> CloseDialogs()
     {
         var seen = new List<string>();
-        var timer = new System.Windows.Forms.Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
+        var timer = new System.Threading.Timer(_ =>
         {
-            foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+            foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
             {
-                seen.Add(f.Text + ":" + string.Join("/", f.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text)));
-                f.Close();
+                if (!f.Modal || !f.IsHandleCreated) continue;
+                f.BeginInvoke(new Action(() =>
+                {
+                    lock (seen) seen.Add(f.Text + ":" + string.Join("/", f.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text)));
+                    f.Close();
+                }));
             }
-        };
-        timer.Start();
+        }, null, 100, 100);
+        timers.Add(timer);
         return seen;
     }
 
-    [Fact(Skip = "hangs under the test runner (no answer from the screen yet); run by hand")]
+    private static readonly List<System.Threading.Timer> timers = new();
+
+    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
     public async Task EntrySavesTheOfficeWithItsSettingsAndRejectsAMissingNameOrATakenCode()
     {
         var dialogs = CloseDialogs();
@@ -152,11 +157,12 @@ public class OfficeTests
         Assert.Equal(1, Convert.ToInt32(count.Rows[0]["事業所総件数"]));
     }
 
-    [Fact(Skip = "hangs under the test runner (no answer from the screen yet); run by hand")]
+    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
     public async Task CodeChangeUpdatesTheCodeAndWritesTheHistory()
     {
         int seq = await NewOffice(30, "C支店");
         await NewOffice(31, "D支店");
+        var dialogs = CloseDialogs();
         var change = new ucJgyCodeChange { paramJgyCode = 30, paramJgyName = "C支店" };
         F<ucNumber>(change, "unumJgyCodeBefore").InputValue = 30;
         F<ucNumber>(change, "unumJgyCodeAfter").InputValue = 31;
