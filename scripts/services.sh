@@ -44,7 +44,8 @@ if [ "$loaded" != "$hash" ]; then
   psql_pg -d postgres -c "DROP DATABASE IF EXISTS $DBNAME WITH (FORCE)" -c "CREATE DATABASE $DBNAME ENCODING 'UTF8' TEMPLATE template0"
   psql_pg -d "$DBNAME" -f db/schema.sql -f db/seed.sql
   # the column names as db/schema.sql spells them (lines "  name type …" of its CREATE TABLEs)
-  psql_pg -d "$DBNAME" -v schema="$(cat db/schema.sql)" <<'SQL'
+  psql_pg -d "$DBNAME" <<'SQL'
+\set schema `cat db/schema.sql`
 INSERT INTO tsql_spelling SELECT DISTINCT m[1] FROM regexp_matches(:'schema',
   '\n  ([^\s(),]+) (?:varchar|char|integer|bigint|smallint|numeric|timestamp|boolean|serial|text)', 'g') AS m
 ON CONFLICT DO NOTHING;
