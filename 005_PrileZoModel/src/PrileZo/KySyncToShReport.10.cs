@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
-using static Galvetix.Common.NsDatConsts;
 namespace PrileZo
 {
     public partial class KySyncToShReport

@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Galvetix.ShUtility;
 using Galvetix.Utility.Common;
-using Galvetix.Utility.KyTool;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.ShDb;
 using PrileZoModel;
 
 namespace PrileZo

@@ -32,7 +32,7 @@ namespace PrileZo
             }
             try 
             {
-                Rs = dao.RsOpen(SHMSTR03DB, "給与明細書用紙",key:"KEY1");
+                Rs = dao.RsOpen(SHMSTR03DB, "給与明細書用紙",strIxName:"KEY1");
                 dao.Index(Rs, "KEY1");
                 // Seeking ">=" on an empty string puts the cursor on the first row in KEY1 order,
                 // so the loop walks the whole table.

@@ -1,9 +1,4 @@
 using Ns.Common;
-using Galvetix.KyCommon.IF;
-using Ns.KyDataInOutModel;
-using Ns.KyKintaiCheck.IO;
-using Ns.KyKintaiCheck.Model;
-using Ns.KyPayCreate.Model;
 using PrileZoCommon;
 using PrileZoModel;
 using Galvetix.ShUtility;

@@ -1,4 +1,3 @@
-using Common;
 using PrileZoCommon;
 using PrileZoController;
 using PrileZoModel;
@@ -304,7 +303,7 @@ namespace PrileZo
         /// <param name="taikei"></param>
         /// <param name="dbCon"></param>
         /// <returns></returns>
-        private async Task UpdateKyItem(TaikeiGroupModel taikei, Utility.Provider.Common.DBCommon dbCon)
+        private async Task UpdateKyItem(TaikeiGroupModel taikei, Galvetix.Utility.Provider.Common.DBCommon dbCon)
         {
             KyItemController con = new KyItemController();
 

@@ -1,11 +1,7 @@
-using AccControl;
 using Ns.Common;
 using PrileZoController;
 using PrileZoModel;
 using Galvetix.ShUtility;
-using Galvetix.Utility.Logger;
-using Galvetix.Utility.Provider.Access.Common;
-using Galvetix.Utility.Provider.MySql.Common;
 using Dao = DAO;
 using ns = PrileZoController;
 using System.Windows.Forms;

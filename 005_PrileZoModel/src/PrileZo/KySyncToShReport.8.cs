@@ -7,7 +7,6 @@ using Galvetix.Utility;
 
 using PrileZoModel;
 using PrileZoCommon;
-using DAO = Microsoft.Office.Interop.Access.Dao;
 
 namespace PrileZo
 {

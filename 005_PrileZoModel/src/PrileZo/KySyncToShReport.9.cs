@@ -1,8 +1,6 @@
 using Ns.Common;
 using PrileZoCommon;
 using PrileZoModel;
-using PrileZoModel.Models.ToSh;
-using PrileZoModel.Models.ToSh.Consts.ToSh;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
 

@@ -1,7 +1,5 @@
 using Ns.Common;
 using PrileZoModel;
-using PrileZoModel.Paid;
-using Ns.ShModel;
 using Galvetix.ShUtility;
 using Galvetix.Utility;
 
@@ -17,6 +15,7 @@ namespace PrileZo
         /// for the life of this instance rather than for one call. Each starts as null, so using
         /// one before it is assigned throws.
         /// </summary>
+        private AccessDBDaoHelper dao;
         private DAO.Database SHMSTR01DB;
         private DAO.Database SHMSTR02DB;
         private DAO.Database SHMSTR03DB;

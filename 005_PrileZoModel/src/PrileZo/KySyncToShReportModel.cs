@@ -36,5 +36,9 @@ namespace PrileZo
         /// 検索月度
         /// </summary>
         public string? 検索月度 { get; set; }
+        /// <summary>
+        /// 指定対象日（支払日。未設定は基準日）
+        /// </summary>
+        public DateTime? 指定対象日 { get; set; }
     }
 }

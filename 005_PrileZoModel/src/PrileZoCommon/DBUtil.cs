@@ -8,14 +8,13 @@ using PrileZoCommon;
 using PrileZoController;
 using PrileZoModel;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.Provider.SqlServer;
 using Common=Ns.Common.NsConvert;
 namespace PrileZoCommon{
 	/// <summary>
 	/// Static helpers that create a new controller for each call and map the key arguments onto a
 	/// model used as the search condition.
 	/// </summary>
-	public class DBUtil{
+	public partial class DBUtil{
 		//=======================================================================================================================
 		//
 		//=======================================================================================================================

@@ -12,5 +12,13 @@ public class TaikeiGroupModel : TaikeiGroupBaseModel {
 	/// <summary>
 	/// Starts empty so the item list is never null on a fresh instance.
 	/// </summary>
+	/// <summary>
+	/// Z項目扱い（旧システムでZ項目として扱う体系グループは "1"）
+	/// </summary>
+	public string Z項目扱い { get; set; }
+	/// <summary>
+	/// 更新者ID（同期での更新者）
+	/// </summary>
+	public string UpdId { get; set; }
 	public List<KyItemModel> ItemList { get; set; } = new List<KyItemModel>();
 }
