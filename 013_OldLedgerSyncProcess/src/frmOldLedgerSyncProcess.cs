@@ -1,13 +1,11 @@
 using Ns.Common;
+using Function = Ns.Common.Function;
 using Galvetix.Controls;
-using Galvetix.Controls.sSelect;
-using Ns.KyItemModel;
 using PrileZo;
 using PrileZoModel;
 using Ns.Model;
 using Galvetix.Utility;
 using System.Windows.Forms;
-using Galvetix.Controls.DB;
 using OldLedgerSyncProcess;
 using OldLedgerSyncProcess.Common;
 using OldLedgerSyncProcess.KyItemDispSetting;
@@ -86,7 +84,7 @@ namespace OldLedgerSyncProcess
                 //インスタンス化 PrileZo.KySyncToShReport クラスの初期化
                 KySyncToShReport sync = new KySyncToShReport();
                 // Must finish before IsPrintSet, IsPayDataCreate or TaikeiGroup are read below.
-                await sync.KySyncToShiReportInitializeProcess(param);
+                await sync.KySyncToShReportMain(param);
 
                 // 帳票印刷対象（給与データ作成をONでも予備で設定OFFの場合帳票印刷を行うため、ここではIsPrintSetをみて判定する）
                 if (sync.IsPrintSet())
@@ -167,6 +165,8 @@ namespace OldLedgerSyncProcess
                                 this.Dispose();
                                 return;
                             }
+                            // 画面で設定した印刷設定を旧システムと同期テーブルに保存
+                            await sync.UpdateKyPrintSet(shKyPrintSetData);
                         }
 
                         //帳票リンク項目更新処理
@@ -240,6 +240,8 @@ namespace OldLedgerSyncProcess
                 }
 
                 // Blocks until the legacy program exits, and only then closes this form.
+                // 旧システムのプログラムのフォルダは旧システムの設定（ShInfo の PgrmPath）
+                Function.ExeLauncher.ShalfSystemFolder = new Galvetix.ShUtility.ShInfo().PgrmPath;
                 Function.ExeLauncher.LaunchShalfSystemFeatureWaitForExit(param.旧プログラムID,
                    $"NSNEXT=ON,PRC=,JGY={sync.JgyMaster.事業所コード},NSKYYM={prm[2]}");
 

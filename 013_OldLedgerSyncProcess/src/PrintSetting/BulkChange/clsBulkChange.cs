@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
 using Galvetix.Utility;
-using Galvetix.Controls.DB;
 using Galvetix.Controls;
 using System.Windows.Forms;
 using Ns.Common;
-using GrapeCity.Win.PlusPak;
-using GrapeCity.Win.PlusPak.Base;
-using OldLedgerSyncProcess.PrintSetting.BulkChange.GETSET;
 
 namespace OldLedgerSyncProcess.PrintSetting.BulkChange
 {

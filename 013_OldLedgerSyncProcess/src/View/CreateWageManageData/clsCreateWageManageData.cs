@@ -1,6 +1,4 @@
-using Ns.Common.Logging;
 using Galvetix.Controls;
-using Galvetix.Controls.DB;
 using Galvetix.Utility;
 using System;
 using System.Windows.Forms;
@@ -12,7 +10,7 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
 	/// 給与台帳再作成
 	/// 共通クラス
 	/// </summary>
-	public class clsCreateWageManageData  {
+	public partial class clsCreateWageManageData  {
 		#region 定数
 
 

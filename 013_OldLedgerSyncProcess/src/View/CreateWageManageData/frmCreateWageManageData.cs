@@ -8,7 +8,6 @@ using Galvetix.Controls;
 using PrileZo;
 using Galvetix.Utility;
 using OldLedgerSyncProcess.Common;
-using OldLedgerSyncProcess.Model;
 
 namespace OldLedgerSyncProcess.View.CreateWageManageData {
   public partial class frmCreateWageManageData : Form {

@@ -1,8 +1,6 @@
 using GrapeCity.Win.Buttons;
 using GrapeCity.Win.Editors;
 using Galvetix.Controls;
-using Galvetix.Controls.Utility;
-using Galvetix.KyCommon;
 using PrileZo;
 using PrileZoModel;
 using Galvetix.Utility;

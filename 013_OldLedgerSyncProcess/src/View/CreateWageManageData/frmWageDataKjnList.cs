@@ -2,7 +2,6 @@ using FarPoint.Win.Spread;
 using GrapeCity.Win.Buttons;
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.DB;
 using PrileZo;
 using Galvetix.Utility;
 using OldLedgerSyncProcess.Common;

@@ -1,7 +1,6 @@
 using PrileZo;
 
 
-using TEntity = PrileZo.DB.PrintAdjust;
 
 
 
