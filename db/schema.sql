@@ -1747,3 +1747,44 @@ CREATE TABLE 部門マスタ (
   部門SEQ integer,
   削除フラグ varchar(200)
 );
+
+-- 005/013 ledger
+-- 旧台帳同期（PrileZo）: 体系グループの Z項目扱い、給与印刷設定同期、旧システムの支払ヘッダ・支払データ
+ALTER TABLE 体系グループ ADD COLUMN Z項目扱い varchar(200);
+CREATE TABLE 給与印刷設定同期 (
+  CustomerId varchar(200),
+  事業所SEQ integer,
+  体系グループSEQ integer,
+  リストID varchar(200),
+  リスト位置 varchar(200),
+  項目分類 varchar(200),
+  項目番号 integer,
+  項目名称印字 varchar(200),
+  項目表題印字 varchar(200),
+  項目内容印字 varchar(200),
+  項目内容印字方法 varchar(200),
+  台帳項目名 varchar(200),
+  台帳計算式 varchar(200),
+  台帳計算式２ varchar(200),
+  作成日時 timestamp,
+  作成者ID varchar(200),
+  更新日時 timestamp,
+  更新者ID varchar(200),
+  PRIMARY KEY (CustomerId, 事業所SEQ, 体系グループSEQ, リストID, リスト位置)
+);
+CREATE TABLE T0480_SH_PAYHDR (
+  CustomerId varchar(200),
+  事業所SEQ integer,
+  支払日 timestamp,
+  支給月度 varchar(6),
+  SHPAYNO varchar(2),
+  PAYMONTH varchar(2),
+  PRIMARY KEY (CustomerId, 事業所SEQ, 支払日, 支給月度)
+);
+CREATE TABLE T0481_SH_PAYCRT (
+  SHPAYNO varchar(2),
+  支給月度 varchar(6),
+  個人SEQ integer,
+  支給額合計 numeric(18,0),
+  PRIMARY KEY (SHPAYNO, 支給月度, 個人SEQ)
+);

@@ -36,11 +36,12 @@ namespace PrileZo
                 }
 
                 // 作業用データベースにコピー
-                if (!File.Exists(info.HelpPath + "PRILEZO.db"))
+                if (!File.Exists(info.HelpPath + "PRILEZO.db") && !Directory.Exists(info.HelpPath + "PRILEZO.db"))
                 {
                     // The template is copied only when no working copy exists, so an existing
                     // working database is kept between runs.
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "PRILEZO.db"), info.HelpPath + "PRILEZO.db", true);
+                    // DAO のデータベースはフォルダ（stubs/Dao）なのでフォルダごとコピー
+                    new Microsoft.VisualBasic.Devices.Computer().FileSystem.CopyDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "PRILEZO.db"), info.HelpPath + "PRILEZO.db", true);
                 }
 
                 // データベース接続
