@@ -79,7 +79,7 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
       // 前回作成処理時選択年月度を選択
       sheet = this.spWageList.ActiveSheet;
       for (int row = 0; row <= sheet.Rows.Count - 1; row++) {
-        if (NsConvert.toDateTime(sheet.Cells[row, 0].Value, "D") == NsConvert.toDateTime(this.prmKySync.ThisParam.支給月度, "D")) {
+        if (NsConvert.toDateTime(sheet.Cells[row, 0].Tag, "D") == NsConvert.toDateTime(this.prmKySync.ThisParam.支給月度, "D")) {
           sheet.SetActiveCell(row, 0);
           sheet.AddSelection(row, 0, 1, 1);
           this.spWageList.ShowActiveCell(FarPoint.Win.Spread.VerticalPosition.Center, FarPoint.Win.Spread.HorizontalPosition.Center);
@@ -136,6 +136,8 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
         //行追加
         sheet.RowCount = cnt + 1;
         sheet.Cells[cnt, (int)clsCreateWageManageData.CreatedLabor.支給月].Value = clsCreateWageManageData.ToWarekiMonth(item.支給月度);
+        // 和暦の表示文字は日付に戻せないので、支給月度は Tag に持つ
+        sheet.Cells[cnt, (int)clsCreateWageManageData.CreatedLabor.支給月].Tag = item.支給月度;
         // Zero counts and amounts are left blank rather than shown as 0.
         if (NsConvert.toInt(item.社労法務_給与件数) != 0) { sheet.Cells[cnt, (int)clsCreateWageManageData.CreatedLabor.社労法務_給与件数].Value = NsConvert.toString(item.社労法務_給与件数) + "件"; }
         if (NsConvert.toInt(item.社労法務_給与合計) != 0) { sheet.Cells[cnt, (int)clsCreateWageManageData.CreatedLabor.社労法務_給与合計].Value = clsCreateWageManageData.ToDispAmount(item.社労法務_給与合計); }
@@ -264,7 +266,7 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
       }
 
       // 選択年月度を取得
-      this.selectYM = NsConvert.toDateTime(sheet.Cells[sheet.ActiveRowIndex, (int)clsCreateWageManageData.CreatedLabor.支給月].Value, "D");
+      this.selectYM = NsConvert.toDateTime(sheet.Cells[sheet.ActiveRowIndex, (int)clsCreateWageManageData.CreatedLabor.支給月].Tag, "D");
 
       // 選択された情報
       if (this.optEarly.Checked) { this.selectOverTime = "1"; }           // 早出残業→ 1
@@ -317,7 +319,7 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
 
       // ダブルクリックされたセルの年月度を取得
       DateTime selectYmd;
-      selectYmd = NsConvert.toDateTime(this.spWageList.ActiveSheet.Cells[e.Row, (int)clsCreateWageManageData.CreatedLabor.支給月].Value, "D");
+      selectYmd = NsConvert.toDateTime(this.spWageList.ActiveSheet.Cells[e.Row, (int)clsCreateWageManageData.CreatedLabor.支給月].Tag, "D");
 
       wageDataKjnList.Owner = this;
       wageDataKjnList.StartPosition = FormStartPosition.CenterParent;
@@ -330,8 +332,8 @@ namespace OldLedgerSyncProcess.View.CreateWageManageData {
     #endregion
 
     private async void btnSearch_Click(object sender, EventArgs e) {
-      // 検索結果を作成
-      await this.prmKySync.SetPayCreateSumInfo(NsConvert.toDateTime(this.datStart.Value, "D"), NsConvert.toDateTime(this.datEnd.Value, "D"));
+      // 検索結果を作成（期間の月ごとの給与・賃金の照合。一覧は PaySumList を表示する）
+      await this.prmKySync.給与データ照合確認表_賃金集計Async(NsConvert.toDateTime(this.datStart.Value, "D"), NsConvert.toDateTime(this.datEnd.Value, "D"));
 
       // 表示
       this.SetWageInfo();
