@@ -38,8 +38,8 @@ namespace OldLedgerSyncProcess
                 // Run starts from Shown, so the form has a handle before any dialog uses it as
                 // owner.
                 Common.Util.ShowLoadingDisplay(this, Run);
-                // Run の Close/Dispose はロード表示（モーダル）の中で呼ばれ Mono では効かないので、終わったらここで閉じる
-                if (!this.IsDisposed) this.Close();
+                // Run の Close/Dispose はロード表示（モーダル）の中で呼ばれ Mono ではプログラムが終わらないので、終わったらここで終える
+                Application.ExitThread();
             };
         }
 
