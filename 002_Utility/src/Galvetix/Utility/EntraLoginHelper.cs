@@ -42,8 +42,8 @@ public class EntraLoginHelper
         }
     }
 
-    /// <summary>前回のサインインが続いていれば true</summary>
-    public static Task<bool> TryRestoreSessionAsync() => Task.FromResult(_signedIn && UserInfo.IsValid);
+    /// <summary>前回のサインインが続いていれば true（トークンキャッシュに当たる設定のローカル利用者を黙って戻す）</summary>
+    public static Task<bool> TryRestoreSessionAsync() => Task.FromResult((_signedIn && UserInfo.IsValid) || SignIn());
 
     /// <summary>サインインし直す。成功で true</summary>
     public static async Task<bool> RetryLoginAsync(LoginExecutionContext context)
