@@ -2502,6 +2502,7 @@ SELECT count(transfer_table(t, c)) AS transfer_tables FROM (VALUES
 -- 005/013 ledger
 -- 旧台帳同期（PrileZo）: 体系グループの Z項目扱い、給与印刷設定同期、旧システムの支払ヘッダ・支払データ
 ALTER TABLE 体系グループ ADD COLUMN IF NOT EXISTS Z項目扱い varchar(200);
+ALTER TABLE 給与項目基礎 ADD PRIMARY KEY (項目分類, 項目タイプ);
 ALTER TABLE 給与印刷設定同期 ADD PRIMARY KEY (CustomerId, 事業所SEQ, 体系グループSEQ, リストID, リスト位置);
 CREATE TABLE T0480_SH_PAYHDR (
   CustomerId varchar(200),
