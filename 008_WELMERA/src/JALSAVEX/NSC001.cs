@@ -78,7 +78,7 @@ namespace JALSAVEX
                 // During construction the control has no parent, so TopLevelControl is null and
                 // the dialog has no owner form. The error is logged and the control is still
                 // created.
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 _ = NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004");
             }
         }
@@ -790,7 +790,7 @@ namespace JALSAVEX
                 var promptResult = NsMessageBox.ShowCustomDialog(TopLevelControl as Form, message, "確認", NsMessageBoxIcon.Question, NsMessageButtons.YesNoCancel);
                 // Cancel and None open the inquiry dialog for a new rate. Yes edits the current
                 // rate in place. No only disables the start month.
-                switch (promptResult)
+                switch ((NsDialogResult)promptResult)
                 {
                     case NsDialogResult.Cancel:
                     case NsDialogResult.None:
@@ -809,7 +809,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }
@@ -826,7 +826,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }
@@ -840,7 +840,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }

@@ -240,7 +240,7 @@ namespace JALSAVEX
                     return;
 
                 //1日を取得
-                ConstParams._StartMonth = SELRABEX.KenpoUnionService.GetDay1(NsConvert.toDateTime(datEffective.Value, "D"));
+                ConstParams._StartMonth = SELRABEX.Service.KenpoUnionService.GetDay1(NsConvert.toDateTime(datEffective.Value, "D"));
 
                 //他の健保組合の料率をコピーする場合
                 if (chkCoppy.Checked)
@@ -253,11 +253,11 @@ namespace JALSAVEX
                             ConstParams._RateSeq = NsConvert.toInt(cmbSyahoRatePtn.SelectValue);
                             // In both copy branches the entered start month is replaced by the
                             // first day of the current month.
-                            ConstParams._StartMonth = SELRABEX.KenpoUnionService.GetDay1(DateTime.Now);
+                            ConstParams._StartMonth = SELRABEX.Service.KenpoUnionService.GetDay1(DateTime.Now);
                             break;
                         case "2"://保険者を選択した場合
                             ConstParams._RateSeq = NsConvert.toInt(cmbSyahoRatePtn.SelectValue);
-                            ConstParams._StartMonth = SELRABEX.KenpoUnionService.GetDay1(DateTime.Now);
+                            ConstParams._StartMonth = SELRABEX.Service.KenpoUnionService.GetDay1(DateTime.Now);
                             break;
                         default:
                             break;

@@ -4,7 +4,7 @@ using Galvetix.Controls;
 using Galvetix.Controls.DB.UI.Search.PostNoSearch;
 using Galvetix.Controls.Interface;
 using Galvetix.Utility;
-using Galvetix.Utility.OperationLog;
+using static Galvetix.Utility.OperationLog;
 using Galvetix.Utility.Provider.Common;
 using NSC003.Controller;
 using NSC003.Model;

@@ -19,7 +19,6 @@ using System.Windows.Forms;
 using static JALSAVEX.NSC003.ConstParams;
 using static JALSAVEX.NSC003.Model.CellsInfoModel;
 using static JALSAVEX.NSC003.Service.KikinOrgService;
-using static JALSAVEX.NSC003.Service.SheetFileService;
 using NsConvert = Ns.Common.NsConvert;
 
 namespace NSC003
@@ -134,7 +133,7 @@ namespace NSC003
             {
                 // If setup fails, the control still constructs, with sheet, sheetBonus and
                 // cellsInfo left null.
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004");
             }
         }
@@ -795,7 +794,7 @@ namespace NSC003
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, Ns.Common.NSMsgCode.SYSCOMMON_E000001);
             }
         }
@@ -816,7 +815,7 @@ namespace NSC003
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, NSMsgCode.SYSCOMMON_E000001);
             }
         }
@@ -833,7 +832,7 @@ namespace NSC003
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy));
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC003", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, NSMsgCode.SYSCOMMON_E000001);
             }
         }

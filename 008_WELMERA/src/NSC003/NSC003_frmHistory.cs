@@ -70,15 +70,15 @@ namespace NSC003
             catch (Exception ex)
             {
                 NsLog.ErrorLog(ex, "JALSAVEX：NSC003_frmHistory",
-                    customerId: UserInfo.CustomerId,
-                    loginId: UserInfo.UserId,
-                    selectedKenCd: NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
-                    kinenbi: "",
-                    kyotenCd: "",
-                    nenKaisu: "",
-                    nikkeiSeq: "",
-                    nyruSeq: "",
-                    version: "");
+                    UserInfo.CustomerId,
+                    UserInfo.UserId,
+                    NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
+                    "",
+                    "",
+                    "",
+                    "",
+                    "",
+                    "");
                 // If initialization fails, the error is logged and shown, and the form is still
                 // created.
                 NsMessageBox.ShowCustomDialog(TopLevelControl, "SYSCOMMON_E000004");
@@ -229,15 +229,15 @@ namespace NSC003
             catch (Exception ex)
             {
                 NsLog.ErrorLog(ex, "JALSAVEX：NSC003_frmHistory",
-                    customerId: UserInfo.CustomerId,
-                    loginId: UserInfo.UserId,
-                    selectedKenCd: NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
-                    kinenbi: "",
-                    kyotenCd: "",
-                    nenKaisu: "",
-                    nikkeiSeq: "",
-                    nyruSeq: "",
-                    version: "");
+                    UserInfo.CustomerId,
+                    UserInfo.UserId,
+                    NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
+                    "",
+                    "",
+                    "",
+                    "",
+                    "",
+                    "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl, "SYSCOMMON_E000004");
                 return;
             }
@@ -257,15 +257,15 @@ namespace NSC003
             catch (Exception ex)
             {
                 NsLog.ErrorLog(ex, "JALSAVEX：NSC003_frmHistory",
-                    customerId: UserInfo.CustomerId,
-                    loginId: UserInfo.UserId,
-                    selectedKenCd: NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
-                    kinenbi: "",
-                    kyotenCd: "",
-                    nenKaisu: "",
-                    nikkeiSeq: "",
-                    nyruSeq: "",
-                    version: "");
+                    UserInfo.CustomerId,
+                    UserInfo.UserId,
+                    NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
+                    "",
+                    "",
+                    "",
+                    "",
+                    "",
+                    "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl, "SYSCOMMON_E000004");
                 return;
             }
@@ -296,15 +296,15 @@ namespace NSC003
             catch (Exception ex)
             {
                 NsLog.ErrorLog(ex, "JALSAVEX：NSC003_frmHistory",
-                    customerId: UserInfo.CustomerId,
-                    loginId: UserInfo.UserId,
-                    selectedKenCd: NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
-                    kinenbi: "",
-                    kyotenCd: "",
-                    nenKaisu: "",
-                    nikkeiSeq: "",
-                    nyruSeq: "",
-                    version: "");
+                    UserInfo.CustomerId,
+                    UserInfo.UserId,
+                    NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
+                    "",
+                    "",
+                    "",
+                    "",
+                    "",
+                    "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl, "SYSCOMMON_E000004");
                 return;
             }

@@ -1,7 +1,6 @@
 using Ns.Common;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.EventArguments;
 using Galvetix.Controls.Interface;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;

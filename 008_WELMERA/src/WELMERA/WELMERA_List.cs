@@ -16,7 +16,6 @@ using Galvetix.Utility;
 using Galvetix.Utility.Provider;
 using WELMERA.Controller;
 using WELMERA.model;
-using JALSAVEX.EntryViews.WELMERA;
 using JALSAVEX.Utils.Common;
 using System.Data;
 using System.Drawing;

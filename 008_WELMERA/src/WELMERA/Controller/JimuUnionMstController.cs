@@ -332,7 +332,7 @@ namespace WELMERA.Controller
                         }
                         else
                         {
-                            string[] part = telno.Split("-");
+                            string[] part = telno.Split('-');
                             if (!int.TryParse(part[0], out int a) || !int.TryParse(part[1], out int b) || !int.TryParse(part[2], out int c))
                             {
                                 message += ((i + 1).ToString("") + "行目：電話番号は数値で入力してください。\n");
@@ -367,7 +367,7 @@ namespace WELMERA.Controller
                         }
                         else
                         {
-                            string[] part = faxno.Split("-");
+                            string[] part = faxno.Split('-');
                             if (!int.TryParse(part[0], out int a) || !int.TryParse(part[1], out int b) || !int.TryParse(part[2], out int c))
                             {
                                 message += ((i + 1).ToString("") + "行目：FAX番号は数値で入力してください。\n");

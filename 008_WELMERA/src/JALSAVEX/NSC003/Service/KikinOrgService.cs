@@ -1,21 +1,19 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
+using Ns.Spread;
 using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Controls.DB;
 using Galvetix.Utility;
-using Galvetix.Utility.MDL;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 using JALSAVEX.NSC003.Model;
 using System.Data;
 using static JALSAVEX.Utils.Common.ConstCommon;
-using Text = Galvetix.Controls.NsText;
 using NSC003.Model;
 using NSC003.Controller;
 using JALSAVEX.Utils.Common;
-using NSC003.Entity;
 
 namespace JALSAVEX.NSC003.Service; // Version 0.120
 

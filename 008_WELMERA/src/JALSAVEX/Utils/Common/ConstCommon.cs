@@ -241,7 +241,12 @@ namespace JALSAVEX.Utils.Common
             Edit,
 
             /// <summary>参照</summary>
-            View
+            View,
+
+            /// <summary>新規登録（画面により Add・Entry・Insert と呼ぶ）</summary>
+            Add = New,
+            Entry = New,
+            Insert = New
         }
 
     }

@@ -99,7 +99,7 @@ namespace JALSAVEX.WELMERA.Controller
             {
                 flgNull = true;
                 dbCon = new DBCommon();
-                await dbCon.BeginTransaction(isRollBackOnly: false);
+                await dbCon.BeginTransaction(false);
             }
 
             try
@@ -176,7 +176,7 @@ namespace JALSAVEX.WELMERA.Controller
             {
                 flgNull = true;
                 dbCon = new DBCommon();
-                await dbCon.Open(isUseCache: false);
+                await dbCon.Open(false);
             }
 
             try

@@ -8,12 +8,9 @@ using Galvetix.Controls;
 using Ns.Common.User;
 using Galvetix.Utility;
 using Ns.Common;
-using Galvetix.Controls.ucGrid;
 using GrapeCity.Win.Editors;
 using JALSAVEX.Utils.Common;
 using JALSAVEX.Utils;
-using JALSAVEX.WELMERA.BL;
-using WELMERA.BL;
 
 namespace JALSAVEX.WELMERA.View
 {

@@ -10,7 +10,6 @@ using GrapeCity.Win.Editors;
 
 using Galvetix.Utility.Provider.Common;
 using SELRABEX.Model;
-using Ns.Properties;
 
 namespace SELRABEX.Controller.@base
 {

@@ -5,9 +5,6 @@ using System.Text;
 using System.Threading.Tasks;
 using Ns.Common;
 using Galvetix.Utility.Provider.Common;
-using WELMERA.common;
-using WELMERA.common.code;
-using WELMERA.collections;
 using WELMERA.model;
 
 namespace WELMERA.Controller.@base

@@ -1,7 +1,6 @@
 using Ns.Common;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.ProviderExtensions;
 using WELMERA.model;
 using System;
 using System.Collections.Generic;

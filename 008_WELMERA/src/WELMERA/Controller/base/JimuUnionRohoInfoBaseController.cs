@@ -103,7 +103,8 @@ namespace WELMERA.Controller.@base
                 .AppendLine("更新者ID = @更新者ID ")
                 .AppendLine("WHERE CustomerId = @CustomerId")
                 .AppendLine("AND   事務組合SEQ = @事務組合SEQ")
-                .AppendLine("AND   事務組合労働保険末尾区分 = @事務組合労働保険末尾区分");
+                .AppendLine("AND   事務組合労働保険末尾区分 = @事務組合労働保険末尾区分")
+                .AppendLine("AND   事務組合労働保険設定区分 = @事務組合労働保険設定区分");
 
             //パラメータ設定
             Dictionary<string, object> parameters = new Dictionary<string, object>(){

@@ -1,6 +1,5 @@
 using Microsoft.Data.SqlClient;
 using Ns.Common;
-using Ns.Common.Extension;
 using Galvetix.Utility;
 using System;
 using System.Threading.Tasks;
