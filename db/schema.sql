@@ -2367,3 +2367,35 @@ CREATE TABLE 郵便番号マスタ (
 );
 
 
+
+------------------------------------------------------------------------------------------------------------
+-- 008 welmera: 基金団体・料率の列（NSC003 の基底Model と KikinOrgService から）、社会保険料率テーブルの料率列
+------------------------------------------------------------------------------------------------------------
+ALTER TABLE 基金団体マスタ ADD COLUMN IF NOT EXISTS 共済区分 varchar;
+-- 適用開始日は日付で比べる（GetKikinOrgRateList の「適用開始日 <= @適用開始日」）
+ALTER TABLE 基金団体料率マスタ ALTER COLUMN 適用開始日 TYPE timestamp USING NULLIF(適用開始日, '')::timestamp,
+  ADD COLUMN IF NOT EXISTS 六五歳以上設定区分 varchar,
+  ADD COLUMN IF NOT EXISTS 賞与設定区分 varchar,
+  ADD COLUMN IF NOT EXISTS 厚年保険料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_免除_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_高齢者_掛金率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_高齢者_掛金率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_料率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_掛金率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_高齢者_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_料率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_掛金率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_高齢者_個人 numeric;
+-- 社保料率（％、NSC003 の厚年保険料率）。012 の個人・事業主（‰）の列も、無ければここで作る
+ALTER TABLE 社会保険料率テーブル ADD COLUMN IF NOT EXISTS 社保料率 numeric,
+  ADD COLUMN IF NOT EXISTS 社保料率_個人 numeric(18,6),
+  ADD COLUMN IF NOT EXISTS 社保料率_事業主 numeric(18,6);

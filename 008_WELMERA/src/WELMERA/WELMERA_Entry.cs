@@ -578,7 +578,7 @@ namespace WELMERA
             GlModelMst.更新日時 = DateTime.Now;
             GlModelMst.更新者ID = NsConvert.toString(UserInfo.UserId);
 
-            await jimuUnionMstController.Delete(GlModelMst, dbCon);
+            await jimuUnionMstController.Update(GlModelMst, dbCon);
         }
 
         //*** ↓↓↓↓共通（変更しないでください）↓↓↓↓ ***//

@@ -91,6 +91,8 @@ namespace WELMERA.Controller
                             )
                         {
                             exists = true;
+                            // 既存の行（SEQ・作成日時など）を更新する
+                            modelJimu = con.GetModelList(dtNowJimuUnion)[j + 1];
                             break;
                         }
                     }
@@ -118,15 +120,15 @@ namespace WELMERA.Controller
                         //事務組合名称
                         modelJimu.事務組合名称 = NsConvert.toString(dt.Rows[i]["事務組合名称"]);
                         //郵便番号
-                        modelJimu.郵便番号 = NsConvert.toString(dt.Rows[i]["郵便番号"]).PadLeft(7, '0');
+                        modelJimu.郵便番号 = NsConvert.toString(dt.Rows[i]["郵便番号"]) is { Length: > 0 } post ? post.PadLeft(7, '0') : "";
                         //都道府県コード
-                        modelJimu.都道府県コード = NsConvert.toString(dt.Rows[i]["都道府県"]).PadLeft(2, '0');
+                        modelJimu.都道府県コード = NsConvert.toString(dt.Rows[i]["都道府県"]) is { Length: > 0 } pref ? pref.PadLeft(2, '0') : "";
                         //住所１
-                        modelJimu.住所1 = NsConvert.toString(dt.Rows[i]["市区町村"]);
+                        modelJimu.住所1 = NsConvert.toString(dt.Rows[i]["住所1"]);
                         //住所２
-                        modelJimu.住所2 = NsConvert.toString(dt.Rows[i]["番地"]);
+                        modelJimu.住所2 = NsConvert.toString(dt.Rows[i]["住所2"]);
                         //住所３
-                        modelJimu.住所3 = NsConvert.toString(dt.Rows[i]["建物名・部屋"]);
+                        modelJimu.住所3 = NsConvert.toString(dt.Rows[i]["住所3"]);
                         //電話番号
                         modelJimu.電話番号 = NsConvert.toString(dt.Rows[i]["電話番号"]);
                         //FAX番号
@@ -196,10 +198,10 @@ namespace WELMERA.Controller
                     code = NsConvert.toString(dt.Rows[i]["事務組合コード"]);
                     name = NsConvert.toString(dt.Rows[i]["事務組合名称"]);
                     postcode = NsConvert.toString(dt.Rows[i]["郵便番号"]);
-                    dataPrefCode = NsConvert.toString(dt.Rows[i]["都道府県コード"]);
-                    cityname = NsConvert.toString(dt.Rows[i]["市区町村"]);
-                    housename = NsConvert.toString(dt.Rows[i]["番地"]);
-                    roomname = NsConvert.toString(dt.Rows[i]["建物名・部屋"]);
+                    dataPrefCode = NsConvert.toString(dt.Rows[i]["都道府県"]);
+                    cityname = NsConvert.toString(dt.Rows[i]["住所1"]);
+                    housename = NsConvert.toString(dt.Rows[i]["住所2"]);
+                    roomname = NsConvert.toString(dt.Rows[i]["住所3"]);
                     telno = NsConvert.toString(dt.Rows[i]["電話番号"]);
                     faxno = NsConvert.toString(dt.Rows[i]["FAX番号"]);
 
