@@ -119,8 +119,6 @@ namespace NSC003.Controller
             sb.AppendLine("削除フラグ = @削除フラグ,");
             sb.AppendLine("削除日時 = @削除日時,");
             sb.AppendLine("削除者ID = @削除者ID,");
-            sb.AppendLine("作成日時 = @作成日時,");
-            sb.AppendLine("作成者ID = @作成者ID,");
             sb.AppendLine("更新日時 = @更新日時,");
             sb.AppendLine("更新者ID = @更新者ID");
             sb.AppendLine("WHERE CustomerId = @CustomerId");

@@ -66,8 +66,6 @@ namespace SELRABEX.Controller
                                       削除フラグ = @削除フラグ,
                                       削除日時 = @削除日時,
                                       削除者ID = @削除者ID,
-                                      作成日時 = @作成日時,
-                                      作成者ID = @作成者ID,
                                       更新日時 = @更新日時,
                                       更新者ID = @更新者ID
                                       WHERE CustomerId = @CustomerId

@@ -83,7 +83,6 @@ namespace SELRABEX.Controller.@base
             sb.AppendLine("郵便番号 = @郵便番号, ");
             sb.AppendLine("住所1 = @住所1, ");
             sb.AppendLine("住所2 = @住所2, ");
-            sb.AppendLine("住所3 = @住所3, ");
             sb.AppendLine("電話番号 = @電話番号, ");
             sb.AppendLine("FAX番号 = @FAX番号, ");
             sb.AppendLine("健組介護保険料調整方法 = @健組介護保険料調整方法, ");
@@ -94,16 +93,10 @@ namespace SELRABEX.Controller.@base
             sb.AppendLine("健組固有項目04 = @健組固有項目04, ");
             sb.AppendLine("健組固有項目05 = @健組固有項目05, ");
             sb.AppendLine("健組固有項目06 = @健組固有項目06, ");
-            sb.AppendLine("健組固有項目07 = @健組固有項目07, ");
-            sb.AppendLine("健組固有項目08 = @健組固有項目08, ");
-            sb.AppendLine("健組固有項目09 = @健組固有項目09, ");
-            sb.AppendLine("健組固有項目10 = @健組固有項目10, ");
             sb.AppendLine("メモ = @メモ, ");
             sb.AppendLine("削除フラグ = @削除フラグ, ");
             sb.AppendLine("削除者ID = @削除者ID, ");
             sb.AppendLine("削除日時 = @削除日時, ");
-            sb.AppendLine("作成者ID = @作成者ID, ");
-            sb.AppendLine("作成日時 = @作成日時, ");
             sb.AppendLine("更新者ID = @更新者ID, ");
             sb.AppendLine("更新日時 = @更新日時 ");
             // Only the key columns select the row, and deleted rows are not excluded. The SET list

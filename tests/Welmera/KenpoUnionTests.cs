@@ -1,0 +1,71 @@
+using System.Data;
+using FarPoint.Win.Spread;
+using Galvetix.Controls;
+using JALSAVEX.Utils.Common;
+using SELRABEX;
+using SELRABEX.Controller;
+using SELRABEX.Model;
+using Tests.Ky;
+using Xunit;
+using static Tests.Welmera.JimuUnionTests;
+
+namespace Tests.Welmera
+{
+    /// <summary>
+    /// 健保組合（SELRABEX_Entry with its NSC001 rate panel）: new unions are numbered CM08 and saved with their
+    /// first rate (CM09) in one transaction, a taken code is rejected, an edit keeps the creation stamp, and delete
+    /// is logical for the union and its rates.
+    /// </summary>
+    public class KenpoUnionTests
+    {
+        static async Task<SELRABEX_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
+        {
+            var entry = new SELRABEX_Entry();
+            SynchronizationContext.SetSynchronizationContext(null);
+            await entry.ShowDetail(type, new KenpoUnionMstModel { CustomerId = db.CustomerId, 健保組合SEQ = seq });
+            return entry;
+        }
+
+        static Task<bool> Invoke(object o, string name, params object[] args) =>
+            (Task<bool>)o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, args);
+
+        [Fact]
+        public async Task EntrySavesUnionsWithTheirRateAndDeletesLogically()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            foreach (var code in new[] { 1, 2 })
+            {
+                var entry = await Open(db, ConstCommon.DisplayType.Add);
+                Field<ucNumber>(entry, "unumInsurerCode").InputValue = code;
+                Field<ucTextBox>(entry, "utxtInsurerName").InputText = "健保" + code;
+                Assert.True(await Invoke(entry, "DataCheck"));
+                var rates = Field<JALSAVEX.NSC001>(entry, "UnionRateInfo");
+                Field<ucDate>(rates, "datStart").Value = new DateTime(2025, 4, 10);   // saved as the 1st of the month
+                Field<Cell>(rates, "ownKenpoRate").Value = 4.5m + code;
+                await Invoke(entry, "SaveProcess", CancellationToken.None);
+            }
+            var dup = await Open(db, ConstCommon.DisplayType.Add);
+            Field<ucNumber>(dup, "unumInsurerCode").InputValue = 2;
+            Field<ucTextBox>(dup, "utxtInsurerName").InputText = "重複";
+            Assert.False(await Invoke(dup, "DataCheck"));
+
+            var unions = await db.Select("SELECT 健保組合SEQ, 健保組合コード, 作成日時 FROM 健保組合マスタ WHERE CustomerId = @CustomerId ORDER BY 健保組合SEQ");
+            Assert.Equal(new[] { "1:01", "2:02" }, unions.Rows.Cast<DataRow>().Select(r => $"{r[0]}:{r[1]}"));
+            var rate = await JALSAVEX.SELRABEX.Service.KenpoUnionService.GetRecentDateRate(2);
+            Assert.Equal((6.5m, new DateTime(2025, 4, 1)), (rate.健保組合_健保料率_事業主, rate.適用開始日));
+
+            var edit = await Open(db, ConstCommon.DisplayType.Edit, 1);
+            Field<ucTextBox>(edit, "utxtInsurerName").InputText = "健保一";
+            await Invoke(edit, "SaveProcess", CancellationToken.None);
+            await Invoke(await Open(db, ConstCommon.DisplayType.Edit, 2), "DeleteProcess");
+
+            var after = await db.Select("SELECT 健保組合名称, 作成日時, 削除フラグ FROM 健保組合マスタ WHERE CustomerId = @CustomerId ORDER BY 健保組合SEQ");
+            Assert.Equal("健保一", after.Rows[0][0]);
+            Assert.Equal(unions.Rows[0][2], after.Rows[0][1]);
+            Assert.Equal("1", after.Rows[1][2]);
+            Assert.Equal(0, (await new KenpoUnionRateMstController().GetKenpoUnionRateMstList(new KenpoUnionRateMstModel { CustomerId = db.CustomerId, 健保組合SEQ = 2 })).Rows.Count);
+            Assert.Equal(1, (await db.Select("SELECT 1 FROM 健保組合料率マスタ WHERE CustomerId = @CustomerId AND 健保組合SEQ = 2 AND 削除フラグ = '1'")).Rows.Count);
+        }
+    }
+}
