@@ -436,11 +436,11 @@ namespace NSC003
                     var searchResult = await controller.SearchForCode(searchModel);
                     if (searchResult != null && searchResult.Rows.Count > 0)
                         {
-                        numKikinNo.SetMessage("同じ基金団体コードが存在します。", true);
+                        numKikinCode.SetMessage("同じ基金団体コードが存在します。", true);
                         ////最初にエラーが起こったコントロールを保持
                         if (result)
                             {
-                            errorCtrl = numKikinNo;
+                            errorCtrl = numKikinCode;
                             }
                         result = false;
                         }
