@@ -1,8 +1,8 @@
+using TransModel = Galvetix.TransModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using System.Net.Http.Json;
 using System.Threading.Tasks;
 using System.Text;
 using System.Text.Json;
@@ -22,7 +22,7 @@ namespace TalteNix
         /// 事業所基本
         /// </summary>
         /// <returns></returns>
-        public async Task<List<object>> JgySyahoMst()
+        public async Task<List<object>> JgySyahoMst(TransferUserModel userModel, TransferTableModel tableModel)
         {
             var response = new List<object>();
 

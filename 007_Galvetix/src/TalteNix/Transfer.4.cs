@@ -1,11 +1,10 @@
 using Ns.Common;
-using Ns.Constant;
+using TransCommon = Galvetix.TransCommon;
 using Galvetix.ShUtility;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Transactions;
 using System;
-using static Galvetix.ShUtility.ShConstants;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 
@@ -21,7 +20,7 @@ namespace TalteNix
         /// </summary>
         /// <param name="userModel">ユーザ情報</param>
         /// <param name="tableModel">テーブル情報</param>
-        public async Task<bool> Exec(UserModel userModel, TableModel tableModel)
+        public async Task<bool> Exec(TransferUserModel userModel, TransferTableModel tableModel)
         {
             // Starts empty so that tables whose case only runs a setter, or does nothing, still
             // report zero records and export a header-only file rather than failing on a null
@@ -31,7 +30,7 @@ namespace TalteNix
             // stays empty if the failure happens before the name is read.
             string テーブル名 = "";
             // Passed as null to the file export.
-            IFile MyIFile = null;
+            string[] MyIFile = null;
             try
             {
                 // ユーザ情報から会社コードを取得

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DAO;
-using Ns.Batch;
 using Ns.Common;
-using Ns.DaoModel;
-using Ns.ExcelModel;
-using Ns.ExcelUtil;
-using Ns.Shunit;
 using Galvetix.TransModel;
 using Galvetix.Utility;
 
@@ -15,7 +10,7 @@ namespace TalteNix
 {
     public partial class Transfer
     {
-        private async Task<List<object>> Create給与支払方法Async()
+        private async Task<List<object>> Create給与支払方法Async(TransferUserModel userModel, TransferTableModel tableModel)
         {
             List<object> result = new List<object>();
 
