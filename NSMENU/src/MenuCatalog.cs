@@ -47,8 +47,10 @@ namespace NSMENU
             new MenuEntry(104, "役職登録", "TALROTIA.FacJobPostMstDetail, TALROTIA"),
             // 008 WELMERA
             new MenuEntry(201, "事務組合", "WELMERA.WELMERA_List, WELMERA"),
-            new MenuEntry(202, "健保組合", "SELRABEX.SELRABEX_Entry, WELMERA"),
-            new MenuEntry(203, "基金団体", "NSC003.NSC003_Entry, WELMERA"),
+            new MenuEntry(202, "健保組合", "SELRABEX.SELRABEX_Entry, WELMERA",
+                c => ((SELRABEX.SELRABEX_Entry)c).ShowDetail(JALSAVEX.Utils.Common.ConstCommon.DisplayType.Add, new SELRABEX.Model.KenpoUnionMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId })),
+            new MenuEntry(203, "基金団体", "NSC003.NSC003_Entry, WELMERA",
+                c => ((NSC003.NSC003_Entry)c).ShowDetail(JALSAVEX.Utils.Common.ConstCommon.DisplayType.Entry, new NSC003.Model.KikinOrgMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId })),
             // 012 Galvetix.Ky（ELDARO）
             new MenuEntry(301, "給与項目設定", "ELDARO.ucPayrollItemSettings, Galvetix.Ky"),
             new MenuEntry(302, "給与処理月", "ELDARO.ucSalaryMonthSelection, Galvetix.Ky"),

@@ -14,8 +14,12 @@ namespace Tests.Welmera
     /// 事務組合（WELMERA）: the list's import and search, and the entry's save of 事務組合マスタ with its
     /// 労働保険情報 in one transaction, then its (logical) delete.
     /// </summary>
-    public class JimuUnionTests
+    public class JimuUnionTests : IDisposable
     {
+        // the entries listen to UserSetting.SelectedJgyChanging until they are disposed
+        readonly List<Control> opened = new();
+        public void Dispose() => opened.ForEach(c => c.Dispose());
+
         internal static void SignIn(KyDb db) => UserInfo.SetUserInfo(new List<string> { "tester", "テスト", db.CustomerId, "t@example.invalid" });
 
         static DataTable ImportRows(params string[][] rows)
@@ -54,9 +58,10 @@ namespace Tests.Welmera
         internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
         internal static Task Call(object o, string name) => (Task)o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, null);
 
-        static async Task<WELMERA_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
+        async Task<WELMERA_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
         {
             var entry = new WELMERA_Entry();
+            opened.Add(entry);
             SynchronizationContext.SetSynchronizationContext(null);   // no message loop runs here: continue on the pool
             await entry.ShowDetail(type, new JimuUnionMstModel { CustomerId = db.CustomerId, 事務組合SEQ = seq });
             return entry;

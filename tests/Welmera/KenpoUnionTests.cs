@@ -16,11 +16,16 @@ namespace Tests.Welmera
     /// first rate (CM09) in one transaction, a taken code is rejected, an edit keeps the creation stamp, and delete
     /// is logical for the union and its rates.
     /// </summary>
-    public class KenpoUnionTests
+    public class KenpoUnionTests : IDisposable
     {
-        static async Task<SELRABEX_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
+        // the entries listen to UserSetting.SelectedJgyChanging until they are disposed
+        readonly List<Control> opened = new();
+        public void Dispose() => opened.ForEach(c => c.Dispose());
+
+        async Task<SELRABEX_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
         {
             var entry = new SELRABEX_Entry();
+            opened.Add(entry);
             SynchronizationContext.SetSynchronizationContext(null);
             await entry.ShowDetail(type, new KenpoUnionMstModel { CustomerId = db.CustomerId, 健保組合SEQ = seq });
             return entry;

@@ -15,11 +15,16 @@ namespace Tests.Welmera
     /// saved with their first rate (CM03), the 厚年 rate comes from 社会保険料率テーブル, a taken code is rejected, and
     /// delete is logical for the fund and its rates.
     /// </summary>
-    public class KikinOrgTests
+    public class KikinOrgTests : IDisposable
     {
-        static async Task<NSC003_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
+        // the entries listen to UserSetting.SelectedJgyChanging until they are disposed
+        readonly List<Control> opened = new();
+        public void Dispose() => opened.ForEach(c => c.Dispose());
+
+        async Task<NSC003_Entry> Open(KyDb db, ConstCommon.DisplayType type, int seq = 0)
         {
             var entry = new NSC003_Entry();
+            opened.Add(entry);
             SynchronizationContext.SetSynchronizationContext(null);
             await entry.ShowDetail(type, new KikinOrgMstModel { CustomerId = db.CustomerId, 基金団体SEQ = seq });
             return entry;
