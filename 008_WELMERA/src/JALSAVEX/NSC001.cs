@@ -324,27 +324,27 @@ namespace JALSAVEX
                         {
                             break;
                         }
-                        empKenpoRate.Value = NsConvert.toInt(model.健保組合_健保料率_個人);
-                        empAdjustRate.Value = NsConvert.toInt(model.健保組合_調整料率_個人);
-                        empSubTotal.Value = NsConvert.toInt(model.健保組合_小計料率_個人);
+                        empKenpoRate.Value = NsConvert.toDecimal(model.健保組合_健保料率_個人);
+                        empAdjustRate.Value = NsConvert.toDecimal(model.健保組合_調整料率_個人);
+                        empSubTotal.Value = NsConvert.toDecimal(model.健保組合_小計料率_個人);
 
-                        ownKenpoRate.Value = NsConvert.toInt(model.健保組合_健保料率_事業主);
-                        ownAdjustRate.Value = NsConvert.toInt(model.健保組合_調整料率_事業主);
-                        ownSubTotal.Value = NsConvert.toInt(model.健保組合_小計料率_事業主);
+                        ownKenpoRate.Value = NsConvert.toDecimal(model.健保組合_健保料率_事業主);
+                        ownAdjustRate.Value = NsConvert.toDecimal(model.健保組合_調整料率_事業主);
+                        ownSubTotal.Value = NsConvert.toDecimal(model.健保組合_小計料率_事業主);
 
-                        empKaigoRate.Value = NsConvert.toInt(model.健保組合_介護料率_個人);
-                        empTotal.Value = NsConvert.toInt(model.健保組合_合計料率_個人);
+                        empKaigoRate.Value = NsConvert.toDecimal(model.健保組合_介護料率_個人);
+                        empTotal.Value = NsConvert.toDecimal(model.健保組合_合計料率_個人);
 
-                        ownKaigoRate.Value = NsConvert.toInt(model.健保組合_介護料率_事業主);
-                        ownTotal.Value = NsConvert.toInt(model.健保組合_合計料率_事業主);
+                        ownKaigoRate.Value = NsConvert.toDecimal(model.健保組合_介護料率_事業主);
+                        ownTotal.Value = NsConvert.toDecimal(model.健保組合_合計料率_事業主);
 
-                        empSpeficRate.Value = NsConvert.toInt(model.健保組合_特定料率_個人);
+                        empSpeficRate.Value = NsConvert.toDecimal(model.健保組合_特定料率_個人);
 
-                        empBonusHokenRate.Value = NsConvert.toInt(model.健保組合_賞与料率_個人);
-                        empBonusKaigoRate.Value = NsConvert.toInt(model.健保組合_賞与介護料率_個人);
+                        empBonusHokenRate.Value = NsConvert.toDecimal(model.健保組合_賞与料率_個人);
+                        empBonusKaigoRate.Value = NsConvert.toDecimal(model.健保組合_賞与介護料率_個人);
 
-                        ownBonusHokenRate.Value = NsConvert.toInt(model.健保組合_賞与料率_事業主);
-                        ownBonusKaigoRate.Value = NsConvert.toInt(model.健保組合_賞与介護料率_事業主);
+                        ownBonusHokenRate.Value = NsConvert.toDecimal(model.健保組合_賞与料率_事業主);
+                        ownBonusKaigoRate.Value = NsConvert.toDecimal(model.健保組合_賞与介護料率_事業主);
 
                         flg = true;
                     }

@@ -166,7 +166,7 @@ namespace JALSAVEX
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnSelect_Click(object sender, EventArgs e)
+        private async void btnSelect_Click(object sender, EventArgs e)
         {
                 //スプレッド制御用
                 SheetView shSheetList = new SheetView();
@@ -182,7 +182,10 @@ namespace JALSAVEX
                     return;
                 }
 
-                ConstParams._StartMonth = NsConvert.toDateTime(shSheetList.Cells[selIdx, 0].Tag,"D");
+                // 列 0 の Tag は料率SEQ（ダブルクリックと同じく SEQ から適用開始日を引く）
+                ConstParams._RateSeq = NsConvert.toInt(shSheetList.Cells[selIdx, 0].Tag);
+                ConstParams._StartMonth = await GetStartDateFromRateSEQ();
+                ConstParams._SelectHistoryDate = true;
 
                 ThisClose();
             }
