@@ -319,6 +319,7 @@ namespace NSC003
                     {
                         厚年保険料率 = konenRate,
                     };
+                    SetCellValues(cellsInfo, kikinOrgRateMstModel);
                     list.Add(kikinOrgRateMstModel);
                     return;
                 }

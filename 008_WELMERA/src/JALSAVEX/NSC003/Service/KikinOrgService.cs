@@ -433,6 +433,11 @@ public class KikinOrgService {
         // The 免除, total and 個人女_料率 cells are not written here. They keep whatever value they
         // already had.
         ci.numKonenRate.Value = model.厚年保険料率.toDecimal();              //厚年保険料
+        ci.numMenjoRate.Value = model.厚年基金_免除_料率.toDecimal();
+        ci.numNenKikin_Total.Value = model.厚年基金_合計.toDecimal();
+        ci.numKjnM_Total.Value = model.厚年基金_個人男_合計.toDecimal();
+        ci.numKjnFm_KonenRate.Value = model.厚年基金_個人女_料率.toDecimal();
+        ci.numKjnFm_Total.Value = model.厚年基金_個人女_合計.toDecimal();
         ci.numNenKikin_KonenRate.Value = model.厚年基金_料率.toDecimal();        //厚年基金料率
         ci.numNenKikin_KakekinRate.Value = model.厚年基金_掛金率.toDecimal();      //厚年基金掛金率
         ci.numKjnM_KonenRate.Value = model.厚年基金_個人男_料率.toDecimal();      //厚年基金_個人男_料率
