@@ -4,7 +4,7 @@ using Galvetix.Controls;
 using Galvetix.Controls.DB.UI.Search.PostNoSearch;
 using Galvetix.Controls.Interface;
 using Galvetix.Utility;
-using Galvetix.Utility.OperationLog;
+using static Galvetix.Utility.OperationLog;
 using Galvetix.Utility.Provider.Common;
 using NSC003.Controller;
 using NSC003.Model;
@@ -436,11 +436,11 @@ namespace NSC003
                     var searchResult = await controller.SearchForCode(searchModel);
                     if (searchResult != null && searchResult.Rows.Count > 0)
                         {
-                        numKikinNo.SetMessage("同じ基金団体コードが存在します。", true);
+                        numKikinCode.SetMessage("同じ基金団体コードが存在します。", true);
                         ////最初にエラーが起こったコントロールを保持
                         if (result)
                             {
-                            errorCtrl = numKikinNo;
+                            errorCtrl = numKikinCode;
                             }
                         result = false;
                         }

@@ -16,7 +16,6 @@ using Galvetix.Utility;
 using Galvetix.Utility.Provider;
 using WELMERA.Controller;
 using WELMERA.model;
-using JALSAVEX.EntryViews.WELMERA;
 using JALSAVEX.Utils.Common;
 using System.Data;
 using System.Drawing;
@@ -424,6 +423,7 @@ namespace WELMERA
                 ("都道府県", "0", "", ""),
                 ("住所1", "0", "", ""),
                 ("住所2", "0", "", ""),
+                ("住所3", "0", "", ""),
                 ("電話番号", "0", "", ""),
                 ("FAX番号", "0", "", ""),
                 ("代表者職名", "0", "", ""),

@@ -1,21 +1,19 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
+using Ns.Spread;
 using Ns.Common;
 using Galvetix.Controls;
 using Galvetix.Controls.DB;
 using Galvetix.Utility;
-using Galvetix.Utility.MDL;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 using JALSAVEX.NSC003.Model;
 using System.Data;
 using static JALSAVEX.Utils.Common.ConstCommon;
-using Text = Galvetix.Controls.NsText;
 using NSC003.Model;
 using NSC003.Controller;
 using JALSAVEX.Utils.Common;
-using NSC003.Entity;
 
 namespace JALSAVEX.NSC003.Service; // Version 0.120
 
@@ -435,6 +433,11 @@ public class KikinOrgService {
         // The 免除, total and 個人女_料率 cells are not written here. They keep whatever value they
         // already had.
         ci.numKonenRate.Value = model.厚年保険料率.toDecimal();              //厚年保険料
+        ci.numMenjoRate.Value = model.厚年基金_免除_料率.toDecimal();
+        ci.numNenKikin_Total.Value = model.厚年基金_合計.toDecimal();
+        ci.numKjnM_Total.Value = model.厚年基金_個人男_合計.toDecimal();
+        ci.numKjnFm_KonenRate.Value = model.厚年基金_個人女_料率.toDecimal();
+        ci.numKjnFm_Total.Value = model.厚年基金_個人女_合計.toDecimal();
         ci.numNenKikin_KonenRate.Value = model.厚年基金_料率.toDecimal();        //厚年基金料率
         ci.numNenKikin_KakekinRate.Value = model.厚年基金_掛金率.toDecimal();      //厚年基金掛金率
         ci.numKjnM_KonenRate.Value = model.厚年基金_個人男_料率.toDecimal();      //厚年基金_個人男_料率
