@@ -2499,6 +2499,59 @@ SELECT count(transfer_table(t, c)) AS transfer_tables FROM (VALUES
   ('保険者マスタ_固定', '保険者SEQ integer, 保険者コード varchar, 保険者名称 varchar, 保険者区分 varchar, 保険者番号 varchar, 都道府県コード varchar, 郵便番号 varchar, 住所1 varchar, 住所2 varchar, 住所3 varchar, 電話番号 varchar, FAX番号 varchar, 社保料率パターンSEQ integer, 健組介護保険料調整方法 varchar, 健組調整保険料調整方法 varchar, メモ varchar, 削除フラグ varchar, 削除者ID varchar, 削除日時 timestamp, 作成者ID varchar, 作成日時 timestamp, 更新者ID varchar, 更新日時 timestamp'),
   ('社保料率パターン固定', '社保料率パターンSEQ integer, 負担区分 varchar, 適用開始日 varchar, 適用終了日 varchar, 保険者区分 varchar, パターン名称 varchar, 都道府県コード varchar, 健保入力区分 varchar, 健保_給与_基本 numeric(18,6), 健保_給与_特定 numeric(18,6), 健保_給与_調整 numeric(18,6), 健保_給与_合計 numeric(18,6), 健保_賞与 numeric(18,6), 健保_介護_給与 numeric(18,6), 健保_介護_賞与 numeric(18,6), 厚年_給与_一般 numeric(18,6), 厚年_賞与_一般 numeric(18,6), 子ども子育て拠出金 numeric(18,6), 基金_給与 numeric(18,6), 基金_賞与 numeric(18,6), 厚生年金設定区分 varchar, 作成者ID varchar, 作成日時 timestamp, 更新者ID varchar, 更新日時 timestamp')
 ) AS v(t, c);
+-- 005/013 ledger
+-- 旧台帳同期（PrileZo）: 体系グループの Z項目扱い、給与印刷設定同期、旧システムの支払ヘッダ・支払データ
+ALTER TABLE 体系グループ ADD COLUMN IF NOT EXISTS Z項目扱い varchar(200);
+ALTER TABLE 給与項目基礎 ADD PRIMARY KEY (項目分類, 項目タイプ);
+ALTER TABLE 給与印刷設定同期 ADD PRIMARY KEY (CustomerId, 事業所SEQ, 体系グループSEQ, リストID, リスト位置);
+CREATE TABLE T0480_SH_PAYHDR (
+  CustomerId varchar(200),
+  事業所SEQ integer,
+  支払日 timestamp,
+  支給月度 varchar(6),
+  SHPAYNO varchar(2),
+  PAYMONTH varchar(2),
+  PRIMARY KEY (CustomerId, 事業所SEQ, 支払日, 支給月度)
+);
+CREATE TABLE T0481_SH_PAYCRT (
+  SHPAYNO varchar(2),
+  支給月度 varchar(6),
+  個人SEQ integer,
+  支給額合計 numeric(18,0),
+  PRIMARY KEY (SHPAYNO, 支給月度, 個人SEQ)
+);
+
+------------------------------------------------------------------------------------------------------------
+-- 008 welmera: 基金団体・料率の列（NSC003 の基底Model と KikinOrgService から）、社会保険料率テーブルの料率列
+------------------------------------------------------------------------------------------------------------
+ALTER TABLE 基金団体マスタ ADD COLUMN IF NOT EXISTS 共済区分 varchar;
+-- 適用開始日は日付で比べる（GetKikinOrgRateList の「適用開始日 <= @適用開始日」）
+ALTER TABLE 基金団体料率マスタ ALTER COLUMN 適用開始日 TYPE timestamp USING NULLIF(適用開始日, '')::timestamp,
+  ADD COLUMN IF NOT EXISTS 六五歳以上設定区分 varchar,
+  ADD COLUMN IF NOT EXISTS 賞与設定区分 varchar,
+  ADD COLUMN IF NOT EXISTS 厚年保険料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_免除_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人男_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_料率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_掛金率 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_個人女_合計 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_高齢者_掛金率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_高齢者_掛金率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_料率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_掛金率_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_高齢者_事業主 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_料率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_掛金率_個人 numeric,
+  ADD COLUMN IF NOT EXISTS 厚年基金_賞与_高齢者_個人 numeric;
+-- 社保料率（％、NSC003 の厚年保険料率）。012 の個人・事業主（‰）の列も、無ければここで作る
+ALTER TABLE 社会保険料率テーブル ADD COLUMN IF NOT EXISTS 社保料率 numeric,
+  ADD COLUMN IF NOT EXISTS 社保料率_個人 numeric(18,6),
+  ADD COLUMN IF NOT EXISTS 社保料率_事業主 numeric(18,6);
 
 ------------------------------------------------------------------------------------------------------------
 -- 004/010 office: 事業所マスタ画面（一覧・登録・コード変更・コピー・取込・労保）と検索画面が読むテーブル

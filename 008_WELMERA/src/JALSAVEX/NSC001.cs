@@ -78,7 +78,7 @@ namespace JALSAVEX
                 // During construction the control has no parent, so TopLevelControl is null and
                 // the dialog has no owner form. The error is logged and the control is still
                 // created.
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 _ = NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004");
             }
         }
@@ -324,27 +324,27 @@ namespace JALSAVEX
                         {
                             break;
                         }
-                        empKenpoRate.Value = NsConvert.toInt(model.健保組合_健保料率_個人);
-                        empAdjustRate.Value = NsConvert.toInt(model.健保組合_調整料率_個人);
-                        empSubTotal.Value = NsConvert.toInt(model.健保組合_小計料率_個人);
+                        empKenpoRate.Value = NsConvert.toDecimal(model.健保組合_健保料率_個人);
+                        empAdjustRate.Value = NsConvert.toDecimal(model.健保組合_調整料率_個人);
+                        empSubTotal.Value = NsConvert.toDecimal(model.健保組合_小計料率_個人);
 
-                        ownKenpoRate.Value = NsConvert.toInt(model.健保組合_健保料率_事業主);
-                        ownAdjustRate.Value = NsConvert.toInt(model.健保組合_調整料率_事業主);
-                        ownSubTotal.Value = NsConvert.toInt(model.健保組合_小計料率_事業主);
+                        ownKenpoRate.Value = NsConvert.toDecimal(model.健保組合_健保料率_事業主);
+                        ownAdjustRate.Value = NsConvert.toDecimal(model.健保組合_調整料率_事業主);
+                        ownSubTotal.Value = NsConvert.toDecimal(model.健保組合_小計料率_事業主);
 
-                        empKaigoRate.Value = NsConvert.toInt(model.健保組合_介護料率_個人);
-                        empTotal.Value = NsConvert.toInt(model.健保組合_合計料率_個人);
+                        empKaigoRate.Value = NsConvert.toDecimal(model.健保組合_介護料率_個人);
+                        empTotal.Value = NsConvert.toDecimal(model.健保組合_合計料率_個人);
 
-                        ownKaigoRate.Value = NsConvert.toInt(model.健保組合_介護料率_事業主);
-                        ownTotal.Value = NsConvert.toInt(model.健保組合_合計料率_事業主);
+                        ownKaigoRate.Value = NsConvert.toDecimal(model.健保組合_介護料率_事業主);
+                        ownTotal.Value = NsConvert.toDecimal(model.健保組合_合計料率_事業主);
 
-                        empSpeficRate.Value = NsConvert.toInt(model.健保組合_特定料率_個人);
+                        empSpeficRate.Value = NsConvert.toDecimal(model.健保組合_特定料率_個人);
 
-                        empBonusHokenRate.Value = NsConvert.toInt(model.健保組合_賞与料率_個人);
-                        empBonusKaigoRate.Value = NsConvert.toInt(model.健保組合_賞与介護料率_個人);
+                        empBonusHokenRate.Value = NsConvert.toDecimal(model.健保組合_賞与料率_個人);
+                        empBonusKaigoRate.Value = NsConvert.toDecimal(model.健保組合_賞与介護料率_個人);
 
-                        ownBonusHokenRate.Value = NsConvert.toInt(model.健保組合_賞与料率_事業主);
-                        ownBonusKaigoRate.Value = NsConvert.toInt(model.健保組合_賞与介護料率_事業主);
+                        ownBonusHokenRate.Value = NsConvert.toDecimal(model.健保組合_賞与料率_事業主);
+                        ownBonusKaigoRate.Value = NsConvert.toDecimal(model.健保組合_賞与介護料率_事業主);
 
                         flg = true;
                     }
@@ -790,7 +790,7 @@ namespace JALSAVEX
                 var promptResult = NsMessageBox.ShowCustomDialog(TopLevelControl as Form, message, "確認", NsMessageBoxIcon.Question, NsMessageButtons.YesNoCancel);
                 // Cancel and None open the inquiry dialog for a new rate. Yes edits the current
                 // rate in place. No only disables the start month.
-                switch (promptResult)
+                switch ((NsDialogResult)promptResult)
                 {
                     case NsDialogResult.Cancel:
                     case NsDialogResult.None:
@@ -809,7 +809,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }
@@ -826,7 +826,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }
@@ -840,7 +840,7 @@ namespace JALSAVEX
             }
             catch (Exception ex)
             {
-                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy), "", "", "", "", "", "");
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC001", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", "", "", "", "", "");
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000001");
             }
         }

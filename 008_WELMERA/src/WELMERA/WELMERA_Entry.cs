@@ -1,7 +1,6 @@
 using Ns.Common;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.EventArguments;
 using Galvetix.Controls.Interface;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
@@ -579,7 +578,7 @@ namespace WELMERA
             GlModelMst.更新日時 = DateTime.Now;
             GlModelMst.更新者ID = NsConvert.toString(UserInfo.UserId);
 
-            await jimuUnionMstController.Delete(GlModelMst, dbCon);
+            await jimuUnionMstController.Update(GlModelMst, dbCon);
         }
 
         //*** ↓↓↓↓共通（変更しないでください）↓↓↓↓ ***//
