@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ns.Common;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.Helper;
 using Ns.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;

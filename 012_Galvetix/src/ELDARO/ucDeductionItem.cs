@@ -1,5 +1,6 @@
 using CALVERIA.Model;
 using Ns.Common;
+using User = Ns.Common.User;
 using Ns.Common.UiExecution;
 using Ns.Common.User;
 using Galvetix.Controls;

@@ -25,7 +25,7 @@ namespace ELDARO
         /// Visible flags to decide the selection type (A1 to A5), so exactly one panel must be
         /// visible when an item is picked.
         /// </summary>
-        private void SwitchPayrollItemTab(CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.PayrollItemTab target)
+        private void SwitchPayrollItemTab(global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.PayrollItemTab target)
         {
             // Stored before the panels change so displayTab always names the tab whose panel ends
             // up visible.
@@ -68,7 +68,7 @@ namespace ELDARO
         /// work when the mode is unchanged; pass first = true on initial display so the panels are
         /// set up even if displayMode already holds the target value.
         /// </summary>
-        private void SwitchFormulaDisplay(CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType target, bool first = false)
+        private void SwitchFormulaDisplay(global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType target, bool first = false)
         {
             if (!first && this.displayMode == target)
             {
@@ -84,14 +84,14 @@ namespace ELDARO
 
             switch (target)
             {
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType.ModeSelect:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType.ModeSelect:
                     this.txtTerms.Enabled = true;
                     this.txtFormula.Enabled = true;
                     this.pnSelectArea.Visible = true;
                     this.txtFormula.Focus();
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType.ModeDetailEdit:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaDisplayType.ModeDetailEdit:
                     this.pnDetailEditArea.Visible = true;
                     // The text boxes are disabled in grid mode so the token lists and the grid
                     // rows cannot be edited from both places at once.
@@ -113,25 +113,25 @@ namespace ELDARO
         /// added together, so the three stay aligned by position; nothing is added when inputText
         /// ends empty.
         /// </summary>
-        private void SetFormula(CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType type, string itemSeq, string itemName)
+        private void SetFormula(global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType type, string itemSeq, string itemName)
         {
             var inputText = "";
             ucTextBox ucTarget;
             List<string> ltTarget;
-            List<CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType> ltTypeTarget;
+            List<global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType> ltTypeTarget;
             var targetType = "";
             var model = new KyItemFormulaDtlModel();// 新規モデル作成
 
             switch (this.focusType)
             {
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
                     ucTarget = this.txtTerms;
                     ltTarget = this.termsList;
                     ltTypeTarget = this.termsItemTypeList;
                     targetType = "1";
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
                     ucTarget = this.txtFormula;
                     ltTarget = this.formulaList;
                     ltTypeTarget = this.formulaItemTypeList;
@@ -152,7 +152,7 @@ namespace ELDARO
 
             switch (type)
             {
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem:
                     inputText = itemName;
 
                     // The type follows whichever item panel is visible. These checks are
@@ -196,7 +196,7 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ArithmeticOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ArithmeticOperators:
                     inputText = itemName;
 
                     // Operator buttons pass their control Name as itemSeq, so renaming a button
@@ -224,7 +224,7 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ComparisonOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ComparisonOperators:
                     inputText = itemName;
 
                     if (itemSeq == btnOperationEqual.Name)
@@ -263,7 +263,7 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.LogicalOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.LogicalOperators:
                     inputText = itemName;
 
                     if (itemSeq == btnOperationAnd.Name)
@@ -279,20 +279,20 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
                     inputText = itemName;
                     model.式選択タイプ = "G1";
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
                     // A closing parenthesis placed right after "(" or a rounding function would
                     // give an empty group, so in that case inputText stays empty and nothing is
                     // added. This indexes the last element, so the list must already hold at least
                     // one entry; the button state set by SwitchOperationEnable(None) keeps ")"
                     // disabled while the list is empty.
-                    if (ltTypeTarget[ltTypeTarget.Count - 1] != CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart
-                        && ltTypeTarget[ltTypeTarget.Count - 1] != CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding)
+                    if (ltTypeTarget[ltTypeTarget.Count - 1] != global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart
+                        && ltTypeTarget[ltTypeTarget.Count - 1] != global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding)
                     {
                         // 前が丸め関数または(でないならば
                         if (!GetGroupingParentStarCountGreaterThanEnd(ltTypeTarget))
@@ -309,7 +309,7 @@ namespace ELDARO
                         switch (GetLastGroupingParentTrigger(ltTypeTarget))
                         {
                             // (より前が丸め関数ならば
-                            case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
+                            case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
                                 var ucFormulaRoundingDigit = new ucFormulaRoundingDigit();
 
                                 // This handler runs when the digit dialog closes. inputText is
@@ -345,19 +345,19 @@ namespace ELDARO
                                 break;
 
                             // (より前が)もしくは、(の場合
-                            case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
-                            case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
+                            case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
+                            case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
                                 inputText = itemName;
                                 break;
 
                             // (より前がNONEの場合
-                            case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
+                            case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
                                 // None means no opening entry was found, so nothing is added.
                                 return;
                         }
                     }
                     break;
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
                     // The rounding entry also opens the group, so a single ")" step both closes it
                     // and supplies the digit.
                     inputText = itemName + " (";
@@ -381,7 +381,7 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Number:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Number:
                     // As with rounding, the value is set inside the close handler. On cancel
                     // inputText stays empty and no entry is added.
                     var ucFormulaInputNumber = new ucFormulaInputNumber();
@@ -401,7 +401,7 @@ namespace ELDARO
 
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
                     break;
             }
 
@@ -431,12 +431,12 @@ namespace ELDARO
         /// rounding function or an empty list only operands, "(" and rounding are allowed. This
         /// keeps operands and operators alternating.
         /// </summary>
-        private void SwitchOperationEnable(CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType type)
+        private void SwitchOperationEnable(global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType type)
         {
             switch (type)
             {
                 // 入力項目か、入力数値の場合は演算子を活性にし、それ以外は非活性
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem:
                     this.PayrollItemEnableProcess(false);
                     this.NumberEnableProcess(false);
                     this.RoundingEnableProcess(false);
@@ -449,7 +449,7 @@ namespace ELDARO
                     break;
 
                 // 演算子の場合は
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ArithmeticOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ArithmeticOperators:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -461,7 +461,7 @@ namespace ELDARO
                     this.GroupingParentStartEnableProcess(true);
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ComparisonOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.ComparisonOperators:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -473,7 +473,7 @@ namespace ELDARO
                     this.GroupingParentStartEnableProcess(true);
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.LogicalOperators:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.LogicalOperators:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -486,7 +486,7 @@ namespace ELDARO
                     break;
 
                 // (の場合
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentStart:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -499,7 +499,7 @@ namespace ELDARO
                     break;
 
                 // )の場合
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.GroupingParentEnd:
                     this.PayrollItemEnableProcess(false);
                     this.NumberEnableProcess(false);
                     this.RoundingEnableProcess(false);
@@ -512,7 +512,7 @@ namespace ELDARO
                     break;
 
                 // 丸め関数の場合
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Rounding:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -524,7 +524,7 @@ namespace ELDARO
                     this.GroupingParentStartEnableProcess(true);
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Number:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.Number:
                     this.PayrollItemEnableProcess(false);
                     this.NumberEnableProcess(false);
                     this.RoundingEnableProcess(false);
@@ -537,7 +537,7 @@ namespace ELDARO
                     break;
 
                 // 未入力の場合
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None:
                     this.ArithmeticOperatorsEnableProcess(false);
                     this.ComparisonOperatorsEnableProcess(false);
                     this.LogicalOperatorsEnableProcess(false);
@@ -560,8 +560,8 @@ namespace ELDARO
         private void BackSpeaceProcess()
         {
             List<string> ltTarget = new List<string>();
-            List<CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType> ltTypeTarget = new List<CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType>();
-            var endTarget = CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem;
+            List<global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType> ltTypeTarget = new List<global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType>();
+            var endTarget = global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.PayrollItem;
             var ucTarget = new ucTextBox();
             var targetType = "";
 
@@ -571,14 +571,14 @@ namespace ELDARO
 
             switch (this.focusType)
             {
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
                     ltTarget = this.termsList;
                     ltTypeTarget = this.termsItemTypeList;
                     targetType = "1";
                     ucTarget = this.txtTerms;
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
                     ltTarget = this.formulaList;
                     ltTypeTarget = this.formulaItemTypeList;
                     targetType = "2";
@@ -602,7 +602,7 @@ namespace ELDARO
                 this.FormulaDtlModelList = DeleteModelListAtLastNotDeleteItem(targetType, FormulaDtlModelList);
 
                 // 削除した後の末尾のタイプを確認
-                endTarget = (ltTarget.Count >= 1) ? ltTypeTarget[ltTypeTarget.Count - 1] : CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None;
+                endTarget = (ltTarget.Count >= 1) ? ltTypeTarget[ltTypeTarget.Count - 1] : global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None;
                 this.SwitchOperationEnable(endTarget);
 
                 ucTarget.InputText = Regex.Replace(string.Join(" ", ltTarget), @"\[(\d+):(.*?)\]", "$2");
@@ -620,20 +620,20 @@ namespace ELDARO
         private void ClearProcess()
         {
             var ltTarget = new List<string>();
-            var ltTypeTarget = new List<CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType>();
+            var ltTypeTarget = new List<global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType>();
             var ucTarget = new ucTextBox();
             string targetType = "";
 
             switch (this.focusType)
             {
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Terms:
                     ltTarget = this.termsList;
                     ltTypeTarget = this.termsItemTypeList;
                     targetType = "1";
                     ucTarget = this.txtTerms;
                     break;
 
-                case CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
+                case global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FocusSelectType.Formula:
                     ltTarget = this.formulaList;
                     ltTypeTarget = this.formulaItemTypeList;
                     targetType = "2";
@@ -650,7 +650,7 @@ namespace ELDARO
             this.FormulaDtlModelList = DeleteModelListAtAll(targetType, FormulaDtlModelList);    // モデルを全削除
 
             // 未入力状態のボタン活性に戻す
-            this.SwitchOperationEnable(CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None);
+            this.SwitchOperationEnable(global::CALVERIA.View.DetailFormulaSettings.clsDetailFormulasetting.FormulaItemType.None);
 
             ucTarget.InputText = "";
             ucTarget.Tag = "";

@@ -2,6 +2,7 @@ using CALVERIA.Model;
 using CALVERIA.View.DetailFormulaSettings;
 using FarPoint.Win.Spread;
 using Ns.Common;
+using User = Ns.Common.User;
 using Galvetix.Controls;
 using Galvetix.Utility;
 using System;

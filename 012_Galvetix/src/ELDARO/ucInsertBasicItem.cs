@@ -13,7 +13,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 
-using static Galvetix.Controls.Override.Action;
 using static CALVERIA.View.InsertBasicItem.clsInsertBasicItem;
 
 using Ns.Common;

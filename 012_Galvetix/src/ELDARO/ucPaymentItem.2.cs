@@ -25,8 +25,8 @@ namespace ELDARO
         /// </summary>
         public async Task<bool> DeleteProcess(DBCommon dbcon = null)
         {
-            var itemCon = new CALVERIA.Controller.KyItemController();
-            var model = new CALVERIA.Model.KyItemModel();
+            var itemCon = new global::CALVERIA.Controller.KyItemController();
+            var model = new global::CALVERIA.Model.KyItemModel();
 
             try
             {
@@ -103,8 +103,8 @@ namespace ELDARO
             var formulaDtlCon = new KyItemFormulaDtlController();
             var formulaDtlModel = new KyItemFormulaDtlModel();
 
-            List<CALVERIA.Model.KyItemFormulaDtlModel> formulaDtlModelList = new List<CALVERIA.Model.KyItemFormulaDtlModel>();
-            List<CALVERIA.Model.KyItemFormulaModel> formulaModelList = new List<CALVERIA.Model.KyItemFormulaModel>();
+            List<global::CALVERIA.Model.KyItemFormulaDtlModel> formulaDtlModelList = new List<global::CALVERIA.Model.KyItemFormulaDtlModel>();
+            List<global::CALVERIA.Model.KyItemFormulaModel> formulaModelList = new List<global::CALVERIA.Model.KyItemFormulaModel>();
 
             SheetView sheet = new SheetView();
 
@@ -278,8 +278,8 @@ namespace ELDARO
         /// <param name="dbcon">データベース接続情報（デフォルト=null）</param>
         public async Task<bool> FormulaSaveProcess(int itemSeq, DBCommon dbcon = null)
         {
-            var formulaCon = new CALVERIA.Controller.KyItemFormulaController();
-            var formulaDtlCon = new CALVERIA.Controller.KyItemFormulaDtlController();
+            var formulaCon = new global::CALVERIA.Controller.KyItemFormulaController();
+            var formulaDtlCon = new global::CALVERIA.Controller.KyItemFormulaDtlController();
 
             bool exists = false;
             // Both branches below overwrite this before the details use it, so the starting value
@@ -369,7 +369,7 @@ namespace ELDARO
 
                 this.dicFormulaDtlModel[i] = clsPaymentItem.ModelListPutInOrderRowNum(this.dicFormulaDtlModel[i]);
 
-                foreach (CALVERIA.Model.KyItemFormulaDtlModel model in this.dicFormulaDtlModel[i])
+                foreach (global::CALVERIA.Model.KyItemFormulaDtlModel model in this.dicFormulaDtlModel[i])
                 {
                     model.式項目SEQ = GetReplaceItemSeq(model.式項目SEQ);
 
@@ -418,8 +418,8 @@ namespace ELDARO
         /// <returns>成功(true)/失敗(false)</returns>
         private async Task<bool> FormulaDeleteProcess(DBCommon dbcon)
         {
-            var formulaCon = new CALVERIA.Controller.KyItemFormulaController();
-            var formulaDtlCon = new CALVERIA.Controller.KyItemFormulaDtlController();
+            var formulaCon = new global::CALVERIA.Controller.KyItemFormulaController();
+            var formulaDtlCon = new global::CALVERIA.Controller.KyItemFormulaDtlController();
 
             if (this.dicFormulaModel.Count <= 0)
             {
@@ -437,7 +437,7 @@ namespace ELDARO
 
                 await formulaCon.UpdateKyItemFormula(this.dicFormulaModel[i], dbcon);
 
-                foreach (CALVERIA.Model.KyItemFormulaDtlModel model in this.dicFormulaDtlModel[i])
+                foreach (global::CALVERIA.Model.KyItemFormulaDtlModel model in this.dicFormulaDtlModel[i])
                 {
                     model.削除フラグ = "1";                                                     // 削除フラグ
                     model.削除日時 = DateTime.Now;                                              // 削除日時を現在時刻に変更

@@ -7,6 +7,7 @@ using CALVERIA.Model;
 using CALVERIA.View.PayrollItemSettingDetails;
 using ELDARO.CALVERIA.VariousItemSetting;
 using Ns.Common;
+using User = Ns.Common.User;
 using Ns.Common.UiExecution;
 using Galvetix.Controls;
 using Ns.Spread;

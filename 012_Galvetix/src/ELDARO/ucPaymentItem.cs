@@ -8,7 +8,7 @@ namespace ELDARO
     using Galvetix.Utility.Provider.Common;
     using global::CALVERIA.Controller;
     using global::CALVERIA.Model;
-    using global::CALVERIA.View;
+    using PayrollItemSettingDetails = global::CALVERIA.View.PayrollItemSettingDetails;
     using global::CALVERIA.View.PayrollItemSettingDetails;
     using ELDARO.CALVERIA.VariousItemSetting;
     using System;

@@ -14,7 +14,7 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Ns.Common.User;
+using Ns.Common.User;
 using static CALVERIA.Common.ConstCommon;
 
 namespace ELDARO

@@ -609,9 +609,9 @@ namespace ELDARO
 
             KyItemFormulaDtlController dtlCon = new KyItemFormulaDtlController();
             KyItemFormulaDtlModel dtlParam = new KyItemFormulaDtlModel();
-            List<CALVERIA.Model.KyItemFormulaDtlModel> formulaDtlModelList = new List<KyItemFormulaDtlModel>();
+            List<global::CALVERIA.Model.KyItemFormulaDtlModel> formulaDtlModelList = new List<KyItemFormulaDtlModel>();
 
-            List<CALVERIA.Model.KyItemFormulaModel> formulaModelList = new List<KyItemFormulaModel>();
+            List<global::CALVERIA.Model.KyItemFormulaModel> formulaModelList = new List<KyItemFormulaModel>();
             SheetView sheet = new SheetView();
 
             int cnt = 1;
@@ -851,7 +851,7 @@ namespace ELDARO
                 }
 
                 //計算式詳細登録
-                this.dicFormulaDtlModel[i] = CALVERIA.View.PayrollItemSettingDetails.clsUnitCostItem.ModelListPutInOrderRowNum(this.dicFormulaDtlModel[i]);
+                this.dicFormulaDtlModel[i] = global::CALVERIA.View.PayrollItemSettingDetails.clsUnitCostItem.ModelListPutInOrderRowNum(this.dicFormulaDtlModel[i]);
                 foreach (var item in this.dicFormulaDtlModel[i])
                 {
                     // Detail item SEQs that equal another item's 項目分類 are swapped for that item's

@@ -36,6 +36,9 @@ namespace Galvetix.Controls
         /// <summary>表示中の文字列</summary>
         public string InputText => number.Text;
 
+        /// <summary>中の入力欄（キー操作を拾う画面向け）</summary>
+        public GcNumber InputNumberControl => number;
+
         /// <summary>整数部の最大桁数（MaxLength と同じ）</summary>
         public int MaxLength { get => number.PositiveLength; set => number.PositiveLength = value; }
 

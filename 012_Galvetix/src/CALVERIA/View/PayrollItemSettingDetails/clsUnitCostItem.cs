@@ -60,6 +60,16 @@ namespace CALVERIA.View.PayrollItemSettingDetails
         public const int colFormula = 2;
 
         /// <summary>
+        /// 計算式スプレッドの列（ucUnitCostItem が名前で引く）
+        /// </summary>
+        public enum clsClm_CalculationFormula
+        {
+            No = colNum,
+            Condition = colTerms,
+            Formula = colFormula,
+        }
+
+        /// <summary>
         /// 単価：欠勤控除単価
         /// </summary>
         public const string tanka_Kekkinkoujyotanka = "DY20";
