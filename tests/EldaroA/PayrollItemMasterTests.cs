@@ -1,0 +1,56 @@
+using CALVERIA.Common;
+using ELDARO.CALVERIA.VariousItemSetting;
+using Galvetix.Controls;
+using Galvetix.Utility;
+using Ns.Common.User;
+using Tests.Ky;
+using Xunit;
+
+namespace Tests.EldaroA
+{
+    /// <summary>
+    /// Payroll item master screens (ELDARO group A) on the local PostgreSQL.
+    /// </summary>
+    public class PayrollItemMasterTests
+    {
+        static IEnumerable<ucTextBox> Boxes(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => x is ucTextBox t ? new[] { t } : Boxes(x));
+
+        [Fact]
+        public async Task VariousAllowanceNamesAreRenamedThroughTheScreen()
+        {
+            using var db = new KyDb();
+            string set = "T" + db.CustomerId.Substring(2, 3);   // a set of this test only (給与項目セット詳細 has no CustomerId)
+            UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
+            UserSetting.SelectedJgy = 1;
+            try
+            {
+                foreach (var (seq, type, input, name) in new[] { (11, set + "01", "5", "住宅手当"), (12, set + "02", "0", "") })
+                {
+                    await db.Execute("INSERT INTO 給与項目セット詳細 (項目セットID, 項目分類, 項目タイプ, 項目セット分類, 削除フラグ) VALUES (@s, '3', @t, '3', '0')",
+                        new() { ["@s"] = set, ["@t"] = type });
+                    await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = seq, ["項目分類"] = "3", ["項目タイプ"] = type,
+                        ["項目セットID"] = set, ["項目セット連番"] = 1, ["入力区分"] = input, ["項目名称"] = name, ["項目名称1"] = name, ["有効フラグ"] = "1" });
+                }
+                var screen = new ucVariousItemSetting();
+                var items = await screen.GetKyVariousItemModel(1, set);
+                screen.ShowVariousItemSettings(ConstCommon.VariousItemType.Type_Teate, items);
+                var boxes = Boxes(screen).ToDictionary(b => (string)b.Tag);
+                Assert.Equal("住宅手当", boxes["01"].InputText);
+                boxes["02"].InputText = "単身赴任手当（遠隔地）";   // 11 characters: short names keep 6, 5, 4
+
+                screen.ReflectionProcess();
+                Assert.True(await screen.SaveProcess(screen.kyItemModels));
+
+                var row = (await db.Select("SELECT 入力区分, 項目名称, 項目名称2, 項目名称3, 項目名称4 FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目SEQ = 12")).Rows[0];
+                Assert.Equal(new object[] { "5", "単身赴任手当（遠隔地）", "単身赴任手当", "単身赴任手", "単身赴任" }, row.ItemArray);
+                var untouched = await db.Select("SELECT 項目名称 FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目SEQ = 11");
+                Assert.Equal("住宅手当", untouched.Rows[0][0]);
+            }
+            finally
+            {
+                await db.Execute("DELETE FROM 給与項目セット詳細 WHERE 項目セットID = @s", new() { ["@s"] = set });
+            }
+        }
+    }
+}
