@@ -16,13 +16,35 @@ namespace Tests.EldaroA
         static IEnumerable<ucTextBox> Boxes(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => x is ucTextBox t ? new[] { t } : Boxes(x));
 
+        /// <summary>Closes any message dialog the screen opens (its texts are kept) so the test fails instead of waiting.</summary>
+        static List<string> CloseDialogs()
+        {
+            var seen = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "NsMessageDialog").ToList())
+                {
+                    seen.Add(string.Join(" ", f.Controls.Cast<Control>().SelectMany(All).Select(c => c.Text)));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return seen;
+        }
+
+        static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+
         [Fact]
         public async Task VariousAllowanceNamesAreRenamedThroughTheScreen()
         {
+            // a control made here would install the WinForms context, whose queue no one pumps between the awaits
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             using var db = new KyDb();
             string set = "T" + db.CustomerId.Substring(2, 3);   // a set of this test only (給与項目セット詳細 has no CustomerId)
             UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
             UserSetting.SelectedJgy = 1;
+            var dialogs = CloseDialogs();
             try
             {
                 foreach (var (seq, type, input, name) in new[] { (11, set + "01", "5", "住宅手当"), (12, set + "02", "0", "") })
@@ -33,8 +55,10 @@ namespace Tests.EldaroA
                         ["項目セットID"] = set, ["項目セット連番"] = 1, ["入力区分"] = input, ["項目名称"] = name, ["項目名称1"] = name, ["有効フラグ"] = "1" });
                 }
                 var screen = new ucVariousItemSetting();
+                Assert.Empty(dialogs);
                 var items = await screen.GetKyVariousItemModel(1, set);
                 screen.ShowVariousItemSettings(ConstCommon.VariousItemType.Type_Teate, items);
+                Assert.Empty(dialogs);
                 var boxes = Boxes(screen).ToDictionary(b => (string)b.Tag);
                 Assert.Equal("住宅手当", boxes["01"].InputText);
                 boxes["02"].InputText = "単身赴任手当（遠隔地）";   // 11 characters: short names keep 6, 5, 4
