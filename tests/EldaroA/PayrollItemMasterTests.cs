@@ -76,5 +76,27 @@ namespace Tests.EldaroA
                 await db.Execute("DELETE FROM 給与項目セット詳細 WHERE 項目セットID = @s", new() { ["@s"] = set });
             }
         }
+
+        [Fact]
+        public async Task TheItemMasterOpensOnThePayGroupsItems()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            using var db = new KyDb();
+            UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
+            UserSetting.SelectedJgy = 1;
+            await MonthSetUpTests.Masters(db);
+            await MonthSetUpTests.Item(db, 11, "BA30", "3", "2", "基本給");
+            await MonthSetUpTests.Item(db, 12, "NB40", "4", "2", "所得税");
+            var dialogs = CloseDialogs();
+
+            var screen = new ELDARO.ucPayrollItemSettings();
+            await screen.Initialize();
+
+            Assert.Empty(dialogs);
+            var buttons = All(screen).OfType<ucButton>().Where(b => b.Name == "11" || b.Name == "12").ToList();
+            Assert.Equal(new[] { "pnFlowShikyu", "pnFlowKoujyo" }, buttons.OrderBy(b => b.Name).Select(b => b.Parent.Name));
+            var list = All(screen).OfType<FarPoint.Win.Spread.FpSpread>().Single(g => g.Parent is ELDARO.ucPayrollItemSettingsList);
+            Assert.Equal(2, list.ActiveSheet.RowCount);
+        }
     }
 }

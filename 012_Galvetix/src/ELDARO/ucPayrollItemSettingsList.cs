@@ -56,6 +56,7 @@ namespace ELDARO
             pnHeader.Height = 40;
             pnHeader.Dock = DockStyle.Top;
             pnHeader.Controls.AddRange(new Control[] { btnMore, btnDisplay, cmbKyTaikeiCode });
+            spList.Sheets.Add(new SheetView());
             spList.Dock = DockStyle.Fill;
             Controls.Add(spList);
             Controls.Add(pnHeader);
