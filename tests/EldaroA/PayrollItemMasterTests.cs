@@ -16,21 +16,26 @@ namespace Tests.EldaroA
         static IEnumerable<ucTextBox> Boxes(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => x is ucTextBox t ? new[] { t } : Boxes(x));
 
-        /// <summary>Closes any message dialog the screen opens (its texts are kept) so the test fails instead of waiting.</summary>
-        static List<string> CloseDialogs()
+        /// <summary>While alive, closes any message dialog the screen opens (its texts are kept in Seen) so the test fails instead of waiting.</summary>
+        sealed class DialogCloser : IDisposable
         {
-            var seen = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            public readonly List<string> Seen = new List<string>();
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public DialogCloser()
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "NsMessageDialog").ToList())
+                timer.Tick += (s, e) =>
                 {
-                    seen.Add(string.Join(" ", f.Controls.Cast<Control>().SelectMany(All).Select(c => c.Text)));
-                    f.Close();
-                }
-            };
-            timer.Start();
-            return seen;
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "NsMessageDialog").ToList())
+                    {
+                        Seen.Add(string.Join(" ", All(f).Select(c => c.Text)));
+                        f.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
         }
 
         static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
@@ -44,7 +49,7 @@ namespace Tests.EldaroA
             string set = "T" + db.CustomerId.Substring(2, 3);   // a set of this test only (給与項目セット詳細 has no CustomerId)
             UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
             UserSetting.SelectedJgy = 1;
-            var dialogs = CloseDialogs();
+            using var dialogs = new DialogCloser();
             try
             {
                 foreach (var (seq, type, input, name) in new[] { (11, set + "01", "5", "住宅手当"), (12, set + "02", "0", "") })
@@ -55,10 +60,10 @@ namespace Tests.EldaroA
                         ["項目セットID"] = set, ["項目セット連番"] = 1, ["入力区分"] = input, ["項目名称"] = name, ["項目名称1"] = name, ["有効フラグ"] = "1" });
                 }
                 var screen = new ucVariousItemSetting();
-                Assert.Empty(dialogs);
+                Assert.Empty(dialogs.Seen);
                 var items = await screen.GetKyVariousItemModel(1, set);
                 screen.ShowVariousItemSettings(ConstCommon.VariousItemType.Type_Teate, items);
-                Assert.Empty(dialogs);
+                Assert.Empty(dialogs.Seen);
                 var boxes = Boxes(screen).ToDictionary(b => (string)b.Tag);
                 Assert.Equal("住宅手当", boxes["01"].InputText);
                 boxes["02"].InputText = "単身赴任手当（遠隔地）";   // 11 characters: short names keep 6, 5, 4
@@ -87,12 +92,12 @@ namespace Tests.EldaroA
             await MonthSetUpTests.Masters(db);
             await MonthSetUpTests.Item(db, 11, "BA30", "3", "2", "基本給");
             await MonthSetUpTests.Item(db, 12, "NB40", "4", "2", "所得税");
-            var dialogs = CloseDialogs();
+            using var dialogs = new DialogCloser();
 
             var screen = new ELDARO.ucPayrollItemSettings();
             await screen.Initialize();
 
-            Assert.Empty(dialogs);
+            Assert.Empty(dialogs.Seen);
             var buttons = All(screen).OfType<ucButton>().Where(b => b.Name == "11" || b.Name == "12").ToList();
             Assert.Equal(new[] { "pnFlowShikyu", "pnFlowKoujyo" }, buttons.OrderBy(b => b.Name).Select(b => b.Parent.Name));
             var list = All(screen).OfType<FarPoint.Win.Spread.FpSpread>().Single(g => g.Parent is ELDARO.ucPayrollItemSettingsList);

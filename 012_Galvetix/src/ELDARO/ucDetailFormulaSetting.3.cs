@@ -668,9 +668,8 @@ namespace ELDARO
             FormulaModel.条件式 = NsConvert.toString(txtTerms.Tag);
             FormulaModel.計算式 = NsConvert.toString(txtFormula.Tag);
             FormulaModel.削除フラグ = "1";
-            // The returned list is discarded; these calls keep FormulaDtlModelList unchanged.
-            DeleteModelListAtAll("1", FormulaDtlModelList);
-            DeleteModelListAtAll("2", FormulaDtlModelList);
+            FormulaDtlModelList = DeleteModelListAtAll("1", FormulaDtlModelList);
+            FormulaDtlModelList = DeleteModelListAtAll("2", FormulaDtlModelList);
         }
         #endregion
 
