@@ -2,6 +2,7 @@ using CALVERIA.Model;
 using CALVERIA.View.DetailFormulaSettings;
 using FarPoint.Win.Spread;
 using Ns.Common;
+using User = Ns.Common.User;
 using Galvetix.Controls;
 using Galvetix.Utility;
 using System;
@@ -667,9 +668,8 @@ namespace ELDARO
             FormulaModel.条件式 = NsConvert.toString(txtTerms.Tag);
             FormulaModel.計算式 = NsConvert.toString(txtFormula.Tag);
             FormulaModel.削除フラグ = "1";
-            // The returned list is discarded; these calls keep FormulaDtlModelList unchanged.
-            DeleteModelListAtAll("1", FormulaDtlModelList);
-            DeleteModelListAtAll("2", FormulaDtlModelList);
+            FormulaDtlModelList = DeleteModelListAtAll("1", FormulaDtlModelList);
+            FormulaDtlModelList = DeleteModelListAtAll("2", FormulaDtlModelList);
         }
         #endregion
 
