@@ -1,5 +1,4 @@
 using GrapeCity.Win.Buttons;
-using GrapeCity.Win.PlusPak;
 using OBVOBEX.Common;
 using OBVOBEX.model;
 using OBVOBEX.View.MonthlyDataEntry.MonthlyDataEntryDetail;
@@ -12,6 +11,7 @@ using Galvetix.Controls.Interface;
 using Galvetix.KyUtility;
 using Galvetix.Utility;
 using ELDARO.ELDAROCommon;
+using Ns.Spread;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Data;

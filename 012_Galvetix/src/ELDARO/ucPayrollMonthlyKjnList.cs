@@ -21,7 +21,7 @@ using Ns.Common.Function;
 using Ns.Common.User;
 using Ns.Common.UiExecution;
 using Galvetix.Controls;
-using Galvetix.Controls.DB.Model;
+using NSA004;
 using Galvetix.Controls.DB.UI;
 using Galvetix.Controls.UI;
 using Galvetix.Controls.Util;
@@ -35,6 +35,15 @@ using FarPoint.Excel;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
 using KyDataModel = OBVOBEX.model.KyDataModel;
+using KyItemModel = OBVOBEX.model.KyItemModel;
+using KjnMasterModel = OBVOBEX.model.KjnMasterModel;
+using KyDataKintaiValueModel = OBVOBEX.model.KyDataKintaiValueModel;
+using KyDataTankaValueModel = OBVOBEX.model.KyDataTankaValueModel;
+using KyDataShikyuValueModel = OBVOBEX.model.KyDataShikyuValueModel;
+using KyDataKoujyoValueModel = OBVOBEX.model.KyDataKoujyoValueModel;
+using DepartmentMstModel = OBVOBEX.model.DepartmentMstModel;
+using KyDataYmModel = OBVOBEX.model.KyDataYmModel;
+using KyItemTaikeiModel = OBVOBEX.model.KyItemTaikeiModel;
 using KyDataSetModel = Galvetix.KyModel.KyDataSetModel;
 using UserInfo = Galvetix.Utility.UserInfo;
 using clsPayrollMonthlyKjnList = OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList.clsPayrollMonthlyKjnList;
@@ -397,7 +406,7 @@ namespace ELDARO
                 kyDataParam.体系グループSEQ = this.monthlySettingModel.体系グループSEQ;
                 // An empty string means all departments. Otherwise the selected values are
                 // comma-joined; selections 3 and 7 give "3,7".
-                kyDataParam.検索部門SEQ = NsConvert.toString(accordionBody.ResultType) == "全て" || NsConvert.toString(accordionBody.ResultType) == "選択無し" || NsConvert.toString(accordionBody.ResultType) == "" ? "": string.Join(',',accordionBody.Result);
+                kyDataParam.検索部門SEQ = NsConvert.toString(accordionBody.ResultType) == "全て" || NsConvert.toString(accordionBody.ResultType) == "選択無し" || NsConvert.toString(accordionBody.ResultType) == "" ? "": string.Join(",",accordionBody.ResultInt);
                 kyDataParam.検索個人コード = NsConvert.toInt(txtKjnCode.InputText);
 
                 kyDataParam.検索給与計算状況 = NsConvert.toString(ddlKyCalcSts.SelectValue);
@@ -924,7 +933,7 @@ namespace ELDARO
                 string exeName;
                 string exeFullName;
 
-                exePath = clsPayrollMonthlyKjnList.GetSyncExePath(isRelease:true);
+                exePath = clsPayrollMonthlyKjnList.GetSyncExePath(isForm:true);
                 exeName = "PrileZo";
                 exeFullName = exePath + exeName + ".exe";
 
@@ -1529,8 +1538,8 @@ namespace ELDARO
                 workSpread.Sheets.Add(workSheet);
 
                 // エクセル出力
-                if (clsPayrollMonthlyKjnList.ShowSavePathDialog(getFile: "すべてのファイル (*.*)|*.*|CSVファイル (*.csv)|*.csv|Excel 97-2003 ブック(*.xls)|*.xls|Excelブック(*.xlsx)|*.xlsx"
-                    , title: "保存先を指定", defaultExt : "xlsx", initialFileName : "月例入力項目一覧表.xlsx", folderPath: ref filePath) == DialogResult.OK)
+                if (clsPayrollMonthlyKjnList.ShowSavePathDialog(filter: "すべてのファイル (*.*)|*.*|CSVファイル (*.csv)|*.csv|Excel 97-2003 ブック(*.xls)|*.xls|Excelブック(*.xlsx)|*.xlsx"
+                    , title: "保存先を指定", defaultExt : "xlsx", fileName : "月例入力項目一覧表.xlsx", path: ref filePath) == DialogResult.OK)
                 {
                     // The extension is lower-cased, so "List.XLSX" matches ".xlsx". No extension,
                     // or any other one (possible with the "all files" filter), gets the

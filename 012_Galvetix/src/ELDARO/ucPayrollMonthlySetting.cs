@@ -12,6 +12,8 @@ using Galvetix.Utility;
 using OBVOBEX.controller;
 using OBVOBEX.View.MonthlyDataEntry;
 using ELDARO.ELDAROCommon;
+using KyItemTaikeiController = OBVOBEX.controller.KyItemTaikeiController;
+using User = Ns.Common.User;
 using System;
 using System.Collections.Generic;
 using System.Threading;

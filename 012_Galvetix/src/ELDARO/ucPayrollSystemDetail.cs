@@ -889,7 +889,7 @@ namespace ELDARO
 		{
 			// 削除確認メッセージを表示します。
 			// Ns.Controls.NsMessageBox.ShowDialogControlBy で打ったらエラーになるので、メッセージボックスを直接表示
-			if (NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "削除します。" + System.Environment.NewLine + "よろしいですか？", "確認", NsMessageBoxIcon.Confirmation, Ns.Common.Enums.NsMessageButtons.OKCancel) == Ns.Common.Enums.DialogResultNs.OK)
+			if (NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "削除します。" + System.Environment.NewLine + "よろしいですか？", "確認", NsMessageBoxIcon.Confirmation, Ns.Common.Enums.NsMessageButtons.OKCancel) == (int)Ns.Common.Enums.DialogResultNs.OK)
 			{
 				// 削除
 				await DeleteProcess();

@@ -30,6 +30,25 @@ namespace Ns.Spread
             }
         }
 
+        /// <summary>
+        /// 入力用一覧の設定。EnableTabStop: Tab でフォーカス移動、AllowDragDrop: ドラッグ＆ドロップ、RetainSelectionBlock: 範囲選択を残す、
+        /// ReadOnly: 全列編集不可、ImeMode: IME を有効にする。KeyCellReadonly / CheckView / IsSelectionState はこの一覧では見た目を変えない。
+        /// </summary>
+        public static void SetSpreadStyle(System.Windows.Forms.Control control, bool EnableTabStop, bool AllowDragDrop, bool RetainSelectionBlock, bool ReadOnly,
+            bool ImeMode, bool KeyCellReadonly, bool CheckView, bool IsSelectionState)
+        {
+            // 引数名で呼ぶ形（上の同じ並びの bool 版と区別するため、受け取りは Control）
+            var spread = (FpSpread)control;
+            spread.TabStop = EnableTabStop;
+            spread.AllowDrop = AllowDragDrop;
+            spread.RetainSelectionBlock = RetainSelectionBlock;
+            spread.ImeMode = ImeMode ? System.Windows.Forms.ImeMode.On : System.Windows.Forms.ImeMode.Disable;
+            foreach (SheetView sheet in spread.Sheets)
+            {
+                SetSheetStyle(sheet, false, ReadOnly, false);
+            }
+        }
+
         /// <summary>シート単位の設定（並べ替え・全列編集不可・範囲選択を残す・行単位の選択）</summary>
         public static void SetSpreadStyle(this SheetView sheet, bool autoSort, bool lockAllColumns, bool selectInvolved, bool rowSelect)
         {

@@ -5,7 +5,7 @@ using Galvetix.Utility.Provider.Common;
 using OBVOBEX.controller;
 using OBVOBEX.model;
 using KyItemModel = OBVOBEX.model.KyItemModel;
-using KyDataSetModel = OBVOBEX.model.KyDataSetModel;
+using KyDataSetModel = Galvetix.KyModel.KyDataSetModel;
 using KyDataKintaiValueModel = OBVOBEX.model.KyDataKintaiValueModel;
 using KyDataTankaValueModel = OBVOBEX.model.KyDataTankaValueModel;
 using KyDataShikyuValueModel = OBVOBEX.model.KyDataShikyuValueModel;
