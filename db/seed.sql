@@ -39,6 +39,15 @@ INSERT INTO コードマスタ (コードキー, コード区分, コード区�
   ('item_class', '3', '支給', 3),
   ('item_class', '4', '控除', 4);
 
+-- コードマスタ: 体系グループの締日・支払日（99 は末日）、支払月区分・土日支払日・月度表示（KyUtil が読む区分）
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順)
+  SELECT k, lpad(d::text, 2, '0'), d || '日', d FROM (VALUES ('close_day'), ('pay_date')) v(k), generate_series(1, 31) d
+  UNION ALL SELECT k, '99', '末日', 99 FROM (VALUES ('close_day'), ('pay_date')) v(k);
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順) VALUES
+  ('pay_month_id', '1', '当月', 1), ('pay_month_id', '2', '翌月', 2), ('pay_month_id', '3', '翌々月', 3), ('pay_month_id', '4', '前月', 4),
+  ('pay_holiday_id', '0', 'そのまま', 0), ('pay_holiday_id', '1', '前の平日', 1), ('pay_holiday_id', '2', '後の平日', 2),
+  ('pay_mm_disp_id', '1', '当月締め', 1), ('pay_mm_disp_id', '2', '翌月締め', 2), ('pay_mm_disp_id', '4', '翌々月締め', 4);
+
 INSERT INTO 都道府県マスタ (都道府県コード, 都道府県名, 都道府県カナ名) VALUES
   ('01', '北海道', 'ホッカイドウ'), ('02', '青森県', 'アオモリケン'), ('03', '岩手県', 'イワテケン'),
   ('04', '宮城県', 'ミヤギケン'), ('05', '秋田県', 'アキタケン'), ('06', '山形県', 'ヤマガタケン'),
