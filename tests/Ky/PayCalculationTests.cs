@@ -15,7 +15,7 @@ namespace Tests.Ky
         // test, the WinForms context that creation would install could never run the awaits' continuations.
         public PayCalculationTests() => System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
 
-        static async Task Employee(KyDb db)
+        internal static async Task Employee(KyDb db)
         {
             const string from = "20000101", to = "99991231";
             await db.Insert("個人マスタ", new() { ["事業所SEQ"] = 1, ["個人SEQ"] = 1, ["個人コード"] = "0001", ["姓"] = "給与", ["名"] = "太郎",
@@ -38,7 +38,7 @@ namespace Tests.Ky
             await db.Insert("個人住民税詳細", new() { ["事業所SEQ"] = 1, ["個人SEQ"] = 1, ["年度"] = 2024, ["対象年月"] = 202406, ["月割額"] = 12300 });
         }
 
-        static async Task Items(KyDb db)
+        internal static async Task Items(KyDb db)
         {
             await MonthSetUpTests.Item(db, 1, "AA10", "1", "2", "出勤日数");
             await MonthSetUpTests.Item(db, 2, "BA20", "2", "1", "基本給単価", add: "9");
