@@ -6,6 +6,12 @@
 INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日)
 VALUES ('C0001', 'ローカル検証株式会社', 'STD', 'STD', '20000101', '99991231');
 
+-- 通常契約で使えるメニュー（NSMENU の MenuCatalog: 101-104 事業所・所定労働・役職、201-203 事務組合・健保組合・基金団体、
+-- 301-306 給与の画面）
+INSERT INTO UsageTypeMenu (UsageTypeId, MenuId) VALUES
+  ('STD', 101), ('STD', 102), ('STD', 103), ('STD', 104), ('STD', 201), ('STD', 202), ('STD', 203),
+  ('STD', 301), ('STD', 302), ('STD', 303), ('STD', 304), ('STD', 305), ('STD', 306);
+
 -- 利用者のユーザー（管理ツールの管理者）
 INSERT INTO AdminList (CustomerId, UserId, 削除フラグ, 作成者ID, 作成日時, 更新者ID, 更新日時)
 VALUES ('C0001', 'local-user', '0', 'local-user', getdate(), 'local-user', getdate());
@@ -189,3 +195,22 @@ INSERT INTO 給与項目セット詳細 (項目セットID, 項目分類, 項目
 INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
   ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
   ('second-user', 'C0001', '二番 ユーザー', 'second@localhost');
+-- 005/013 ledger
+-- 旧台帳同期の例：C0001 事業所1 の体系グループ 1（月給者）、給与項目 基本給（支給・旧1）と 所得税（控除・旧1）、
+-- 支給月度 202404 の二人（個人SEQ 1, 2）の給与データと支給値・控除値
+INSERT INTO 体系グループ (CustomerId, 事業所SEQ, 体系グループSEQ, 体系グループコード, 体系グループ名称, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
+VALUES ('C0001', 1, 1, '1', '月給者', '0', getdate(), 'local-user', getdate(), 'local-user');
+INSERT INTO 給与項目基礎 (項目分類, 項目タイプ, 項目基礎名称) VALUES ('3', '001', '基本給'), ('4', '001', '所得税')
+  ON CONFLICT DO NOTHING;
+INSERT INTO 給与項目 (CustomerId, 事業所SEQ, 体系グループSEQ, 項目SEQ, 項目分類, 項目タイプ, 項目名称, 項目名称1,
+  旧システム項目分類, 旧システム項目番号, 並び順, 入力順, 有効フラグ, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
+VALUES ('C0001', 1, 1, 1, '3', '001', '基本給', '基本給', '3', 1, 1, 1, '1', '0', getdate(), 'local-user', getdate(), 'local-user'),
+       ('C0001', 1, 1, 2, '4', '001', '所得税', '所得税', '4', 1, 2, 2, '1', '0', getdate(), 'local-user', getdate(), 'local-user');
+INSERT INTO 給与データ (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 個人コード, 姓, 名, 給与設定SEQ, 支払日, 開始日, 締切日,
+  支給額合計, 控除額合計, 差引支給額, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
+VALUES ('C0001', 1, '202404', 1, 1, '1', '山田', '太郎', 1, '2024-04-25', '2024-03-21', '2024-04-20', 300000, 12000, 288000, '0', getdate(), 'local-user', getdate(), 'local-user'),
+       ('C0001', 1, '202404', 2, 1, '2', '鈴木', '花子', 1, '2024-04-25', '2024-03-21', '2024-04-20', 250000, 9000, 241000, '0', getdate(), 'local-user', getdate(), 'local-user');
+INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES
+  ('C0001', 1, '202404', 1, 1, 1, 300000), ('C0001', 1, '202404', 2, 1, 1, 250000);
+INSERT INTO 給与データ控除値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES
+  ('C0001', 1, '202404', 1, 1, 2, 12000), ('C0001', 1, '202404', 2, 1, 2, 9000);
