@@ -54,7 +54,8 @@ namespace NSMENU
             new MenuEntry(302, "給与処理月", "ELDARO.ucSalaryMonthSelection, Galvetix.Ky"),
             new MenuEntry(303, "給与データ検索", "ELDARO.ucPayrollDataSearch, Galvetix.Ky"),
             new MenuEntry(304, "給与明細備考", "ELDARO.ucKyMeisaiComment, Galvetix.Ky"),
-            new MenuEntry(305, "体系グループ", "ELDARO.ucPayrollSystemDetail, Galvetix.Ky"),
+            new MenuEntry(305, "体系グループ", "ELDARO.ucPayrollSystemDetail, Galvetix.Ky", c => ((ELDARO.ucPayrollSystemDetail)c).ShowPayrollSystemDetail(
+                NSA001.View.DisplayType.New, new NSA001.Model.CloseTaikeiModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId, 事業所SEQ = UserSetting.SelectedJgy })),
             new MenuEntry(306, "不就労控除", "ELDARO.ucUnemployedMstDetail, Galvetix.Ky"),
         };
 
