@@ -82,12 +82,12 @@ namespace ELDARO.OBVOBEX.ReCalcList
             }
 
             //エラーチェック
-            msg = Util.GetAgeMessage(
+            string ageMsg = Util.GetAgeMessage(
                     Ns.Common.NsConvert.toString(reCalc.KyCalcThis.KyData.個人コード), Ns.Common.NsConvert.toString(reCalc.KyCalcThis.KyData.姓) + " " + Ns.Common.NsConvert.toString(reCalc.KyCalcThis.KyData.名),
                     Ns.Common.NsConvert.toInt(reCalc.KyCalcThis.KyCalcBasis.年齢), Ns.Common.NsConvert.toString(reCalc.KyCalcThis.KyCalcBasis.厚年控除有無), Ns.Common.NsConvert.toString(reCalc.KyCalcThis.KyCalcBasis.健保控除有無), true);
             // An empty string from GetAgeMessage means no age-related pension or health insurance
             // warning, so the result is saved without asking.
-            if (msg != "")
+            if (ageMsg != "")
             {
                 btnOK.Title = "はい";
                 btnOK.ApplyStyle = ucButton.ButtonStyle.青ハイライト;
@@ -96,7 +96,7 @@ namespace ELDARO.OBVOBEX.ReCalcList
                 btnCancel.Title = "キャンセル";
                 btnCancel.ApplyStyle = ucButton.ButtonStyle.標準;
                 //Dialog
-                switch (Galvetix.Controls.NsMessageBox.ShowDialog(msg, "警告", Ns.Common.Enums.NsMessageBoxIcon.Question, new List<ucButton>() { btnCancel, btnSkip, btnOK }, 0))
+                switch (Galvetix.Controls.NsMessageBox.ShowDialog(ageMsg, "警告", Ns.Common.Enums.NsMessageBoxIcon.Question, new List<ucButton>() { btnCancel, btnSkip, btnOK }, 0))
                 {
                     case 2:  //OK
                         break;
