@@ -12,7 +12,7 @@ namespace Tests.EldaroB
     /// Monthly entry on the local PostgreSQL: ucPayrollMonthlySetting sets up 2024/05 of a pay group (Next),
     /// ucSalaryMonthSelection lists the month and closes it from its row (完了する, answered はい); an employee's
     /// 出勤日数 typed into ucMonthlyDataEntryDetail is saved (Next), and the bulk recalculation (clsReCalcList) turns
-    /// it into the 皆勤手当 formula's value.
+    /// it into the 皆勤手当 formula's value; ucPayrollMonthlyKjnList then lists the employee.
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -79,6 +79,14 @@ namespace Tests.EldaroB
             var recalc = await clsReCalcList.CreateReCalc(month);
             Assert.True(await clsReCalcList.ReCalcProcess(recalc, 1, "0001"));
             Assert.Equal(20000m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ = 4")).Rows[0][0]));
+
+            // The employee × value grid lists the group's employee.
+            await db.Execute("UPDATE 個人マスタ SET 体系グループSEQ = 1 WHERE CustomerId = @CustomerId");   // the grid lists the group's employees
+            using var list = new ucPayrollMonthlyKjnList();
+            list.SetKeyInfo(month);
+            await list.ShowMonthlyKjnList(CancellationToken.None);
+            var grid = Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList").ActiveSheet;
+            Assert.Equal(1, grid.RowCount);
         }
     }
 }
