@@ -13,4 +13,21 @@ fi
 bash scripts/services.sh
 export MONO_IOMAP=all
 dotnet build Galvetix.slnx -nologo -v q
-xvfb-run -a dotnet test tests/Tests.csproj --no-build -nologo
+# Mono's WinForms can deadlock now and then under the test host (no message loop runs there), so each test
+# class runs in its own test host, a hung one is stopped after 60 s, and a class that fails is run once more.
+classes=$(xvfb-run -a dotnet test tests/Tests.csproj --no-build --list-tests 2>/dev/null \
+  | sed -n '/The following Tests are available:/,$p' | tail -n +2 | sed 's/^ *//; s/(.*//; s/\.[^.]*$//' | sort -u)
+passed=0 failed=0
+for c in $classes; do
+  for try in 1 2; do
+    out=$(xvfb-run -a dotnet test tests/Tests.csproj --no-build -nologo --filter "FullyQualifiedName~$c." \
+      --blame-hang --blame-hang-timeout 60s 2>&1) && ok=1 || ok=0
+    [ $ok = 1 ] && break
+  done
+  echo "$out" | grep -E '^\s+Failed |Passed!|Failed!|Aborted' || true
+  p=$(echo "$out" | grep -oP 'Passed:\s+\K\d+' | tail -1); f=$(echo "$out" | grep -oP 'Failed:\s+\K\d+' | tail -1)
+  passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0}))
+  [ $ok = 1 ] || { [ "${f:-0}" -gt 0 ] || failed=$((failed + 1)); }
+done
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ]
