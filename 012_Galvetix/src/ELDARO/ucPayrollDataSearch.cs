@@ -8,15 +8,11 @@ using GrapeCity.Win.Buttons;
 
 using Ns.Common;
 using Ns.Common.Function;
-using Ns.Common.Import;
 using Ns.Common.Interface;
-using Ns.Common.Parameter;
 using Ns.Common.UiExecution;
 using Ns.Common.User;
 using Galvetix.Controls;
-using Galvetix.Controls.Calendar;
 using Galvetix.Controls.DB;
-using Galvetix.Controls.Import;
 using Galvetix.Controls.Interface;
 using Galvetix.Controls.UI;
 using Galvetix.Controls.Util;
@@ -24,26 +20,17 @@ using Ns.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
-using Galvetix.Utility.Provider.Interface;
 
-using NsCommon;
-using NsMaster;
 
 using NSA004;
 using NSA004.controller;
 using NSA004.model;
 using NSA004.View.PayrollMonthlyKjnList;
 
-using ELDARO.Consts;
 using ELDARO.ELDAROCommon;
-using ELDARO.ELDAROCommon.Consts;
 
-using ActiveReport;
-using ActiveReport.NSA004;
-using Galvetix.Controls.DB.ForeignSearch;
 using static Galvetix.Utility.OperationLog;
 using GrapeCity.Win.Editors;
-using FarPoint.Win.Chart;
 
 namespace ELDARO;
 

@@ -1,11 +1,4 @@
-using ELDARO.Global;
-using ELDARO.Spread.Column;
-using Galvetix.Controls.Component.Cells;
 using Galvetix.Controls.DB;
-using Ns.Core;
-using Ns.Core.Builder.Helper;
-using Ns.Extend;
-using Ns.Spread.Cell;
 using System.Windows.Forms;
 
 namespace ELDARO

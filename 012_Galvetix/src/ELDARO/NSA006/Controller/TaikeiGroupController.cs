@@ -5,12 +5,10 @@ using System.Text;
 using System.Threading.Tasks;
 using Ns.Common;
 using Galvetix.Controls;
-using Galvetix.Controls.App;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider.Common;
 using Galvetix.Utility.Provider.Sql;
 
-using NLogTools = Ns.Common.Logging.NLogTools;
 
 using ELDARO.NSA006.Model;
 

@@ -15,6 +15,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using GrapeCity.ActiveReports;
 using NSA004.controller;
+using DRALALIN.controller;
 using NSA004.model;
 using static ELDARO.DRALALIN.View.PayrollDataSearch.clsReportCommon;
 

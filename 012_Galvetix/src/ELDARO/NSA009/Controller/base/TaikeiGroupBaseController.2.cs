@@ -4,7 +4,7 @@ namespace ELDARO.NSA009.Controller.@base
     /// 体系グループ関連処理基底コントローラークラス
     /// </summary>
 
-    public class TaikeiGroupBaseController
+    public partial class TaikeiGroupBaseController
     {
 
         /// <summary>

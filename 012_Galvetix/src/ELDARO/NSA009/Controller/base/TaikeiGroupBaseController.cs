@@ -3,7 +3,7 @@ namespace ELDARO.NSA009.Controller.@base
     /// <summary>
     /// 体系グループの基本コントローラです。
     /// </summary>
-    public class TaikeiGroupBaseController
+    public partial class TaikeiGroupBaseController
     {
     }
 }
