@@ -20,6 +20,7 @@ using Ns.Spread;
 using Galvetix.Utility;
 using Galvetix.Utility.Provider;
 using Galvetix.Utility.Provider.Common;
+using DRALALIN.controller;
 
 
 using NSA004;
@@ -441,9 +442,9 @@ public partial class ucPayrollDataSearch : UserControl, ISubContent, IEventHandl
             // the selected SEQs joined with commas, for example 3 and 7 become "3,7". SetScreen
             // later tests this value for a comma to decide whether exactly one group is selected.
             kyDataParam.検索体系グループSEQ = (acTaikeiBody.ResultType == "全て" || acTaikeiBody.ResultType == "選択無し") ? "" :
-                                               string.Join(',', this.acTaikeiBody.ResultInt);
+                                               string.Join(",", this.acTaikeiBody.ResultInt);
             kyDataParam.検索部門コード = (acDeptCodeBody.ResultType == "全て" || acDeptCodeBody.ResultType == "選択無し") ? "" :
-                                         string.Join(',', this.acDeptCodeBody.ResultString);
+                                         string.Join(",", this.acDeptCodeBody.ResultString);
 
             kyDataParam.個人コード = NsConvert.toString(this.txtKjnCode.InputText);
 
@@ -459,7 +460,7 @@ public partial class ucPayrollDataSearch : UserControl, ISubContent, IEventHandl
             if (this.chkHourly.Checked) { chkFlgList.Add("'4'"); }
             // When no pay type is checked, an empty string is sent rather than an empty quoted
             // list.
-            kyDataParam.検索給与区分 = chkFlgList.Count >= 1 ? string.Join(',', chkFlgList) : "";
+            kyDataParam.検索給与区分 = chkFlgList.Count >= 1 ? string.Join(",", chkFlgList) : "";
 
             // Each deduction combo value is converted with toBool before it is sent as a search
             // condition.
