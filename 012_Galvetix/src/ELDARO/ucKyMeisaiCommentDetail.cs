@@ -33,8 +33,8 @@ namespace ELDARO
         /// <summary>詳細画面を閉じる</summary>
         public event EventHandler KyMeisaiCommentDetail_Close;
 
-        private readonly ucTextBox txtCode = new ucTextBox { Mandatory = true, MaxLength = 2, Width = 120 };
-        private readonly ucTextBox txtComment = new ucTextBox { Mandatory = true, Width = 480 };
+        private readonly ucTextBox txtCode = new ucTextBox { Name = "txtCode", Mandatory = true, MaxLength = 2, Width = 120 };
+        private readonly ucTextBox txtComment = new ucTextBox { Name = "txtComment", Mandatory = true, Width = 480 };
         private readonly ucButton btnSave = new ucButton { Title = "保存", ApplyStyle = ucButton.ButtonStyle.Primary, Size = new Size(100, 30) };
         private readonly ucButton btnDelete = new ucButton { Title = "削除", Size = new Size(100, 30) };
         private readonly ucButton btnReturn = new ucButton { Title = "戻る", Size = new Size(100, 30) };

@@ -1,4 +1,4 @@
-using ActiveReportsSample.Views;
+﻿using ActiveReportsSample.Views;
 using FarPoint.Win.Spread;
 using GrapeCity.ActiveReports;
 using Ns;
@@ -139,7 +139,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                     int jTaisyouMax = 1, jShikyuMax = 1, jKozyoMax = 1;
                     // Keeps adding slips for this employee while any of the three cursors has rows
                     // left to read. Each cursor moves on its own through the same detail rows.
-                    while ((jTaisyou < dataTable.Rows.Count - 1) || (jShikyu < dataTable.Rows.Count - 1) || (jKozyo < dataTable.Rows.Count - 1))
+                    while ((jTaisyou < dataTable.Rows.Count) || (jShikyu < dataTable.Rows.Count) || (jKozyo < dataTable.Rows.Count))
                     {
                         // The first slip reuses the swRows value already advanced for this
                         // employee. Each later slip advances it again, which moves that slip to
@@ -195,7 +195,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                                 NsConvert.toString(dataTable.Rows[jj][sNyuryokuTani]),
                                 NsConvert.toInt(dataTable.Rows[jj][sSeisu]),
                                 NsConvert.toInt(dataTable.Rows[jj][sSyosu]),
-                                NsConvert.toString(dataTable.Rows[jj][sTaisyou]));
+                                NsConvert.toString(dataTable.Rows[jj][NsConvert.toString(dataTable.Rows[jj][sKomokuBunrui]) == "2" ? sTanka : sTaisyou]));
                             // The attendance values are summed into iSikyuTotal, but that total is
                             // not written to the row.
                             iSikyuTotal = iSikyuTotal + NsConvert.toDecimal(dataTable.Rows[jj][sTaisyou]);
@@ -264,9 +264,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             {
                                 row["振込方法1"] = NsConvert.toString(target.Rows[i][sHouhou1]);
                                 row["振込支給額1"] = NsConvert.toDecimal(target.Rows[i][sKingaku1]);
-                                // The transfer total adds 差引支給額 once for each transfer slot, not
-                                // the slot's own amount.
-                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
+                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sKingaku1]);
                             }
                             else
                             {
@@ -276,7 +274,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             {
                                 row["振込方法2"] = NsConvert.toString(target.Rows[i][sHouhou2]);
                                 row["振込支給額2"] = NsConvert.toDecimal(target.Rows[i][sKingaku2]);
-                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
+                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sKingaku2]);
                             }
                             else
                             {
@@ -286,7 +284,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             {
                                 row["振込方法3"] = NsConvert.toString(target.Rows[i][sHouhou3]);
                                 row["振込支給額3"] = NsConvert.toDecimal(target.Rows[i][sKingaku3]);
-                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
+                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sKingaku3]);
                             }
                             else
                             {
@@ -296,7 +294,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             {
                                 row["振込方法4"] = NsConvert.toString(target.Rows[i][sHouhou4]);
                                 row["振込支給額4"] = NsConvert.toDecimal(target.Rows[i][sKingaku4]);
-                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
+                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sKingaku4]);
                             }
                             else
                             {
@@ -306,7 +304,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             {
                                 row["振込方法5"] = NsConvert.toString(target.Rows[i][sHouhou5]);
                                 row["振込支給額5"] = NsConvert.toDecimal(target.Rows[i][sKingaku5]);
-                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
+                                iHuridasi = iHuridasi + NsConvert.toDecimal(target.Rows[i][sKingaku5]);
                             }
                             else
                             {
@@ -873,8 +871,8 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
 
         /// <summary>
         /// Turns a stored item value into the shown number. Digits before the point are cut to the
-        /// last intLen digits, and the fraction is padded or cut to intLen digits. Example: "123.4"
-        /// with intLen 2 gives "23.40", which is 23.40.
+        /// last intLen digits, and the fraction is padded or cut to decLen digits. Example: "123.4"
+        /// with intLen 2 and decLen 2 gives "23.40", which is 23.40.
         /// </summary>
         public static decimal GetInputValueBasedUnit(string unit, int intLen, int decLen, string value)
         {
@@ -905,10 +903,10 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                         tmps = "0";
                     else
                         tmps = parts[0].Length >= intLen ? parts[0].Substring(parts[0].Length - intLen) : parts[0];
-                    if (intLen != 0)
+                    if (decLen != 0)
                     {
                         tmps += delim;
-                        tmps += parts[1].PadRight(intLen, '0').Substring(0, intLen);
+                        tmps += parts[1].PadRight(decLen, '0').Substring(0, decLen);
                     }
                 }
                 else if (parts.Length == 1)
@@ -918,10 +916,10 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                         tmps = "0";
                     else
                         tmps = parts[0].Length >= intLen ? parts[0].Substring(parts[0].Length - intLen) : parts[0];
-                    if (intLen != 0)
+                    if (decLen != 0)
                     {
                         tmps += delim;
-                        tmps.PadRight(intLen, '0');
+                        tmps += "".PadRight(decLen, '0');
                     }
                 }
                 rtn = NsConvert.toDecimal(tmps);

@@ -1,0 +1,129 @@
+using ELDARO;
+using ELDARO.DRALALIN.View.PayrollDataSearch;
+using ELDARO.NSA009.Controller;
+using ELDARO.NSA009.Model;
+using Galvetix.ActiveReports;
+using Galvetix.Controls;
+using Galvetix.Utility;
+using NSA004.controller;
+using NSA004.model;
+using NSA004.View.PayrollMonthlyKjnList;
+using NSA012.Controller;
+using NSA012.Model;
+using NSA012.View;
+using Ns.Common.User;
+using Tests.Ky;
+using Xunit;
+
+namespace Tests.EldaroC
+{
+    /// <summary>
+    /// ELDARO group C on the local PostgreSQL: the payroll data search and its pay slips (ucPayrollDataSearch's
+    /// controller and report classes), payslip remarks edited in ucKyMeisaiCommentDetail, and the 不就労控除 master
+    /// saved from ucUnemployedMstDetail.
+    /// </summary>
+    public class EldaroCTests
+    {
+        static void SignIn(KyDb db)
+        {
+            UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
+            UserSetting.SelectedJgy = 1;
+        }
+
+        static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true)[0];
+
+        [Fact]
+        public async Task SearchListsTheMonthsEmployeesAndTheirPaySlipsHoldTheAmounts()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["体系グループコード"] = "1", ["体系グループ名称"] = "正社員" });
+            await db.Insert("事業所マスタ", new() { ["事業所SEQ"] = 1, ["事業所名称"] = "本社", ["電話番号"] = "03-0000-0000" });
+            await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = 1, ["項目分類"] = "3", ["項目名称1"] = "基本給",
+                ["入力単位"] = "01", ["整数部桁数"] = 7, ["小数部桁数"] = 0, ["有効フラグ"] = "1", ["印字有無"] = "1", ["並び順"] = 1 });
+            foreach (var (seq, code, sei, pay) in new[] { (1, "0001", "山田", 305123L), (2, "0002", "佐藤", 280456L) })
+            {
+                // one more employee in another month must not be listed
+                foreach (var month in new[] { "202604", "202603" })
+                {
+                    await db.Insert("給与データ", new() { ["事業所SEQ"] = 1, ["支給月度"] = month, ["個人SEQ"] = seq, ["体系グループSEQ"] = 1, ["個人コード"] = code,
+                        ["姓"] = sei, ["名"] = "太郎", ["支払日"] = new DateTime(2026, 4, 25), ["支給額合計"] = pay, ["控除額合計"] = 0L, ["差引支給額"] = pay,
+                        ["給与支払額1"] = pay, ["給与支払方法1"] = "1" });
+                    await db.Execute("INSERT INTO 給与データ計算根拠 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 部門名称, 健保標準報酬月額, 厚年標準報酬月額, 税法上扶養人数) VALUES (@CustomerId, 1, @m, @s, 1, '総務', 300000, 300000, 0)",
+                        new() { ["@m"] = month, ["@s"] = seq });
+                    if (month == "202603" && seq == 2) break;
+                }
+                await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
+                    new() { ["@s"] = seq, ["@v"] = pay });
+            }
+            var con = new KyDataController();
+            var param = new KyDataModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202604" };
+
+            var list = await con.GetKyDataListGroupKjn(param);
+            Assert.Equal(new[] { "山田太郎", "佐藤太郎" }, list.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["氏名"]));
+
+            // the pay slip of the checked employees, as ReportProcess builds it, exported by the viewer's CSV export
+            param.検索個人SEQ = "1,2";
+            param.検索体系グループSEQ = "1";
+            clsReportCommon.REPORT_PATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report");
+            var report = clsPayrollMonthlyKjnList.setDisplayData(await con.GetKyDataReportList(param), await con.GetKyDataReportDetailList(param), clsReportCommon.KY_MEISAI_VERTICAL_DOUBLE);
+            string dir = Path.Combine(Path.GetTempPath(), db.CustomerId);
+            Assert.True(ActiveReportsCommon.CreateCSVFromPageReport(report, dir, "slip"));
+            string csv = File.ReadAllText(Path.Combine(dir, "slip.csv"));
+            foreach (var s in new[] { "山田 太郎", "305123", "佐藤 太郎", "280456", "基本給" })
+                Assert.Contains(s, csv);
+        }
+
+        [Fact]
+        public async Task RemarkIsSavedInTheDetailAndFoundAndADuplicateCodeIsRejected()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            var detail = new ucKyMeisaiCommentDetail();
+            detail.SetKeyInfo(DisplayType.New, new KyMeisaiCommentModel { CustomerId = db.CustomerId });
+            Assert.True(await detail.ShowKyMeisaiCommentDetail(CancellationToken.None));
+            Find<ucTextBox>(detail, "txtCode").InputText = "12";
+            Find<ucTextBox>(detail, "txtComment").InputText = "賞与は7月";
+            Assert.True(await detail.SaveData());
+
+            var found = await new KyMeisaiCommentController().GetKyMeisaiCommentList(new KyMeisaiCommentModel { CustomerId = db.CustomerId });
+            Assert.Equal(("0012", "賞与は7月"), ((string)found.Rows[0]["給与明細備考コード"], (string)found.Rows[0]["給与明細備考"]));
+
+            // a second remark with the same code, and one with a three-letter code, are not saved
+            foreach (var code in new[] { "12", "123" })
+            {
+                var other = new ucKyMeisaiCommentDetail();
+                other.SetKeyInfo(DisplayType.New, new KyMeisaiCommentModel { CustomerId = db.CustomerId });
+                Find<ucTextBox>(other, "txtCode").InputText = code;
+                Find<ucTextBox>(other, "txtComment").InputText = "別の備考";
+                Assert.False(await other.SaveData());
+            }
+            Assert.Single((await new KyMeisaiCommentController().GetKyMeisaiCommentList(new KyMeisaiCommentModel { CustomerId = db.CustomerId })).Rows);
+        }
+
+        [Fact]
+        public async Task UnemployedMasterRowsAreSavedPerPayTypeAndAnOutOfRangeValueIsRejected()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 3, ["体系グループコード"] = "3", ["体系グループ名称"] = "パート" });
+            var screen = new ucUnemployedMstDetail();
+            await screen.ShowUnemployedMstDetail(CancellationToken.None);
+            Find<ucNumber>(screen, "numAfwEx1").InputValue = 2;
+            Find<ucNumber>(screen, "numAfwLim1").InputValue = 5;
+            Find<ucNumber>(screen, "numBeaExHour1").InputValue = 1;
+            Find<ucNumber>(screen, "numBeaExMin1").InputValue = 30;
+            Assert.True(await screen.SaveData());
+
+            var dt = await new UnemployedMstController().searchDetail(new UnemployedMstModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 3 });
+            Assert.Equal("パート", dt.Rows[0]["体系グループ名称"]);
+            Assert.Equal((2, 5, 90), (Convert.ToInt32(dt.Rows[0]["月給者_欠勤免除"]), Convert.ToInt32(dt.Rows[0]["月給者_欠勤上限"]), Convert.ToInt32(dt.Rows[0]["月給者_遅早免除"])));
+
+            // out of the Designer's range (0-99): nothing is written
+            Find<ucNumber>(screen, "numAfwEx1").InputValue = 150;
+            Assert.False(await screen.SaveData());
+            dt = await new UnemployedMstController().searchDetail(new UnemployedMstModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 3 });
+            Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["月給者_欠勤免除"]));
+        }
+    }
+}
