@@ -7,7 +7,7 @@ namespace NSMENU
 {
     /// <summary>
     /// 内容パネルに画面を一つ開く。画面を作ってパネルに置き、Initialize() を待ち、ApplyLayout() を呼ぶ。
-    /// 画面が TidyUp を出したら、受け取った ControlTidyUp に倍率（UserSetting.LayoutScaleFactor）を適用させる。
+    /// 画面が閉じるイベントを出したら閉じる。画面が TidyUp を出したら、受け取った ControlTidyUp に倍率（UserSetting.LayoutScaleFactor）を適用させる。
     /// </summary>
     internal sealed class ScreenHost
     {
@@ -49,6 +49,10 @@ namespace NSMENU
             }
 
             if (screen is IEventHandlerTidyUp tidy) tidy.TidyUp += Screen_TidyUp;
+            // 画面が自分を閉じるイベント（○○_Close・FormClose_Eve など）を出したら閉じる
+            foreach (var ev in screen.GetType().GetEvents().Where(ev => ev.EventHandlerType == typeof(EventHandler)
+                && (ev.Name.EndsWith("Close", StringComparison.OrdinalIgnoreCase) || ev.Name.EndsWith("Close_Eve"))))
+                ev.AddEventHandler(screen, new EventHandler((s, e) => { if (s == Current) Close(); }));
             screen.Dock = DockStyle.Fill;
             _panel.Controls.Add(screen);
             Current = screen;
@@ -66,6 +70,8 @@ namespace NSMENU
             _ctu = null;
             if (Current == null) return;
             if (Current is IEventHandlerTidyUp tidy) tidy.TidyUp -= Screen_TidyUp;
+            // 先に隠す（入力中の項目が外したときの検証表示を、パネルから外れた画面に出さない）
+            Current.Visible = false;
             _panel.Controls.Remove(Current);
             Current.Dispose();
             Current = null;

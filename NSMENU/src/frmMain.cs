@@ -16,10 +16,10 @@ namespace NSMENU
         private readonly Label lblUser = new Label { AutoSize = true, Location = new Point(12, 12) };
         private readonly Label lblJgy = new Label { Text = "事業所", AutoSize = true, Location = new Point(320, 12) };
         private readonly ComboBox cmbJgy = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(380, 8), Width = 260 };
-        private readonly ListBox lstMenu = new ListBox { Dock = DockStyle.Left, Width = 220, IntegralHeight = false };
+        internal readonly ListBox lstMenu = new ListBox { Dock = DockStyle.Left, Width = 220, IntegralHeight = false };
         private readonly Panel pnlContent = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
-        private readonly Label lblStatus = new Label { Dock = DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleLeft };
-        private readonly ScreenHost host;
+        internal readonly Label lblStatus = new Label { Dock = DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleLeft };
+        internal readonly ScreenHost host;
         private readonly CancellationTokenSource appCancellation = new CancellationTokenSource();
         private int shownJgyIndex = -1;
 
@@ -106,7 +106,7 @@ namespace NSMENU
             Text = $"NSMENU - {UserSetting.SelectedJgyName}";
         }
 
-        private async Task OpenSelectedAsync()
+        internal async Task OpenSelectedAsync()
         {
             if (lstMenu.SelectedItem is not MenuEntry entry) return;
             if (!entry.IsAvailable)

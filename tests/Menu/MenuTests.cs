@@ -148,4 +148,67 @@ public class MenuTests
         }
         Assert.False(new MenuEntry(998, "未作成", "Nowhere.Screen, Nowhere").IsAvailable);
     }
+
+    /// <summary>
+    /// Resumes awaits on the form's thread. (Mono's WindowsFormsSynchronizationContext posts through one control made on
+    /// the first thread that touched the class — here the test thread, where no message loop runs.)
+    /// </summary>
+    private sealed class FormContext : SynchronizationContext
+    {
+        private readonly Control form;
+        public FormContext(Control form) => this.form = form;
+        public override void Post(SendOrPostCallback d, object? state) => form.BeginInvoke(d, state);
+    }
+
+    [Fact]
+    public void TheMenuOpensEveryBuiltEntryAndAScreensCloseEventClosesIt()
+    {
+        var opened = new List<string>();
+        var dialogs = new List<string>();
+        Exception? failure = null;
+        // the menu on its own UI thread with a message loop, as NSMENU runs; each message box is closed (×) and its text kept
+        var thread = new Thread(() =>
+        {
+            var form = Program.CreateMainForm();
+            SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var d in Application.OpenForms.OfType<NsMessageDialog>().Where(d => d.Visible).ToList())
+                {
+                    dialogs.Add(d.MessageLabel.Text);
+                    d.Close();
+                }
+            };
+            closer.Start();
+            form.Shown += async (s, e) =>
+            {
+                try
+                {
+                    while (form.lstMenu.Items.Count == 0) await Task.Delay(100);  // signed in, menu listed
+                    foreach (var entry in form.lstMenu.Items.Cast<MenuEntry>().Where(m => m.IsAvailable).ToList())
+                    {
+                        form.lstMenu.SelectedItem = entry;
+                        await form.OpenSelectedAsync();
+                        opened.Add($"{entry.Title}:{form.lblStatus.Text}:{form.host.Current?.GetType().Name}:{string.Join("|", dialogs)}");
+                        dialogs.Clear();
+                    }
+                    // 不就労控除 (opened last): its 戻る button raises UnemployedMstDetail_Close, and the host closes it
+                    var screen = form.host.Current!;
+                    ((ucButton)screen.Controls.Find("btnReturn", true).Single()).PerformClick();
+                    opened.Add($"closed:{form.host.Current == null && screen.IsDisposed}");
+                }
+                catch (Exception ex) { failure = ex; }
+                finally { form.Close(); }
+            };
+            Application.Run(form);
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "hung after " + string.Join(", ", opened));
+        Assert.Null(failure);
+        var expected = MenuCatalog.Entries.Where(m => m.IsAvailable).Select(m => $"{m.Title}:{m.Title}:{m.ScreenType!.Name}:").ToList();
+        Assert.Equal("不就労控除", expected.Last().Split(':')[0]);
+        Assert.Equal(expected.Append("closed:True"), opened);
+    }
 }
