@@ -42,7 +42,7 @@ namespace NSMENU
         {
             // 010 TALROTIA
             new MenuEntry(101, "事業所", "TALROTIA.ucJgyDataSearch, TALROTIA"),
-            new MenuEntry(102, "所定労働", "TALROTIA.NSJ002.ucSyoteiMstDetailPanel, TALROTIA"),
+            new MenuEntry(102, "所定労働", "TALROTIA.NSJ002.ucSyoteiMstDetail, TALROTIA"),
             new MenuEntry(103, "役職一覧", "TALROTIA.FacJobPostMstList, TALROTIA"),
             new MenuEntry(104, "役職登録", "TALROTIA.FacJobPostMstDetail, TALROTIA"),
             // 008 WELMERA

@@ -1,4 +1,4 @@
-using Galvetix.Controls;
+﻿using Galvetix.Controls;
 using Galvetix.Utility;
 using TALROTIA.NSJ002.Controller;
 using TALROTIA.Utils;
@@ -762,7 +762,7 @@ namespace TALROTIA.NSJ002
             if (mdl.所定労働SEQ == 0)
             {
                 // コードの重複確認
-                AppEnums.DbResult codeCheckRes = await JgySyoteiMstController.CodeCheckAsync(mdl);
+                AppEnums.DbResult codeCheckRes = (AppEnums.DbResult)await JgySyoteiMstController.CodeCheckAsync(mdl);
                 // Success from the code check means the code already exists. Throwing here stops
                 // the save before UpdateAsync runs, so nothing is written.
                 if (codeCheckRes == AppEnums.DbResult.Success) // 重複していた
@@ -770,6 +770,8 @@ namespace TALROTIA.NSJ002
                     throw new Exception("所定労働コードが重複しています：所定労働コード=["
                                 + mdl.所定労働コード + "]");
                 }
+                // 新規の所定労働SEQを採番（JG03）
+                mdl.所定労働SEQ = _syoteiSeq = await Numbering.ExecuteAsync(_customerId, "JG03", 1);
             }
 
             // 年間所定労働名称
