@@ -16,6 +16,7 @@ public class OfficeTests
 
     public OfficeTests()
     {
+        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
         DatabaseHelper.LoadSettingFiles();
         UserInfo.SetUserInfo(new List<string> { "office-user", "事業所", cust, "office@example.invalid" });
         Sql("INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日) VALUES (@c, 'テスト', 'STD', 'STD', '20000101', '99991231')");
@@ -95,7 +96,7 @@ public class OfficeTests
 
     private static readonly List<System.Threading.Timer> timers = new();
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    [Fact]
     public async Task EntrySavesTheOfficeWithItsSettingsAndRejectsAMissingNameOrATakenCode()
     {
         var dialogs = CloseDialogs();
@@ -123,9 +124,10 @@ public class OfficeTests
         Assert.False(await second.dataCheck());
         Assert.True(F<ucNumber>(second, "unumJgyCode").errorState);
 
-        // opened for edit, the screen shows what was saved; a logical delete hides the office
+        // opened for edit (setInit, then viewProcess as ucJgyMstDetail does), the screen shows what was saved; a logical delete hides the office
         var edit = new ucJgyMstEntry();
         await Init(edit, cust, seq, "Edit");
+        await edit.viewProcess();
         Assert.Equal("大阪支店", F<ucTextBox>(edit, "utxtJgyName").InputText);
         await edit.deleteProcess();
         Assert.Equal(0, (await new JgyMasterController().GetJgyMstList(new JgyMasterModel { CustomerId = cust })).Rows.Count);
@@ -157,7 +159,7 @@ public class OfficeTests
         Assert.Equal(1, Convert.ToInt32(count.Rows[0]["事業所総件数"]));
     }
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    [Fact]
     public async Task CodeChangeUpdatesTheCodeAndWritesTheHistory()
     {
         int seq = await NewOffice(30, "C支店");

@@ -7,7 +7,7 @@ using Galvetix.Utility.Provider.Common;
 namespace TALROTIA.BELMEMEX.Common
 {
     /// <summary>
-    /// 事業所画面のマスタ読込み（コンボ・一覧の名称引き）。1列目がコード、2列目が名称。
+    /// 事業所画面のマスタ読込み（コンボ・一覧の名称引き）。1列目がコード（CODE）、2列目が名称（NAME）。
     /// </summary>
     public static partial class SqlBasic
     {
@@ -20,7 +20,7 @@ namespace TALROTIA.BELMEMEX.Common
 
         /// <summary>都道府県（code 指定でその県だけ）</summary>
         public static Task<DataTable> ReadCityMST(string code)
-            => nowData("都道府県マスタ", "都道府県コード, 都道府県名", "都道府県コード", code, "CAST(都道府県コード AS INT)");
+            => nowData("都道府県マスタ", "都道府県コード AS CODE, 都道府県名 AS NAME", "都道府県コード", code, "CAST(都道府県コード AS INT)");
 
         /// <summary>税務署（都道府県・税務署コードの指定で絞る）</summary>
         public static async Task<DataTable> ReadZeimusyoMST(string prefCode, string code)
@@ -29,12 +29,12 @@ namespace TALROTIA.BELMEMEX.Common
             string where = "";
             if (!string.IsNullOrEmpty(prefCode)) { where += " AND 都道府県コード = @都道府県コード"; p.Add("@都道府県コード", prefCode); }
             if (!string.IsNullOrEmpty(code)) { where += " AND 税務署コード = @税務署コード"; p.Add("@税務署コード", code); }
-            return await get("SELECT 税務署コード, 税務署名称 FROM 税務署マスタ WHERE 適用開始日 <= @今日 AND 適用終了日 >= @今日 AND (削除フラグ IS NULL OR 削除フラグ != '1')" + where + " ORDER BY 税務署コード", p);
+            return await get("SELECT 税務署コード AS CODE, 税務署名称 AS NAME FROM 税務署マスタ WHERE 適用開始日 <= @今日 AND 適用終了日 >= @今日 AND (削除フラグ IS NULL OR 削除フラグ != '1')" + where + " ORDER BY 税務署コード", p);
         }
 
         /// <summary>年金事務所</summary>
         public static Task<DataTable> ReadNenkinOfficeMST(string code)
-            => nowData("年金事務所マスタ", "年金事務所コード, 年金事務所名称", "年金事務所コード", code, "年金事務所コード");
+            => nowData("年金事務所マスタ", "年金事務所コード AS CODE, 年金事務所名称 AS NAME", "年金事務所コード", code, "年金事務所コード");
 
         /// <summary>1月～12月</summary>
         public static DataTable ReadMonth()
@@ -64,7 +64,7 @@ namespace TALROTIA.BELMEMEX.Common
             switch (type)
             {
                 case MstType.RosaiGyoshu:
-                    return await get("SELECT 事業種類コード, 事業種類名称 FROM 労災事業種類マスタ WHERE (削除フラグ IS NULL OR 削除フラグ != '1') ORDER BY 事業種類コード", null);
+                    return await get("SELECT 事業種類コード AS CODE, 事業種類名称 AS NAME FROM 労災事業種類マスタ WHERE (削除フラグ IS NULL OR 削除フラグ != '1') ORDER BY 事業種類コード", null);
                 default:
                     return new DataTable();
             }
