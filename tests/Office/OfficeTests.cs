@@ -176,4 +176,40 @@ public class OfficeTests
         var hist = Sql("SELECT 変更前事業所コード, 変更後事業所コード, 履歴タイプ FROM JgyCodeRepHist WHERE CustomerId = @c");
         Assert.Equal(new object[] { "30", "35", "1" }, hist.Rows[0].ItemArray);
     }
+    [Fact]
+    public async Task JobPostDetailSavesChecksTheCodeAndTheListShowsWhatIsLeft()
+    {
+        Ns.Common.User.UserSetting.SelectedJgy = 1;
+        var fac = new TALROTIA.FacJobPostMstDetail();
+        var added = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(added, "utxtJobPostCode").InputText = "01";
+        F<ucTextBox>(added, "utxtJobPostName").InputText = "部長";
+        F<ucNumber>(added, "unumJobPostAllowance").InputValue = 30000;
+        Assert.True(await added.dataCheck());
+        await added.saveProcess();
+
+        var taken = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(taken, "utxtJobPostCode").InputText = "01";
+        Assert.False(await taken.dataCheck());
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostCode").errorState);
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostName").errorState);
+
+        var list = new TALROTIA.ucJobPostMstList();
+        await list.Initialize();
+        var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        Assert.Equal(1, sheet.RowCount);
+        Assert.Equal("部長", sheet.Cells[0, 1].Text);
+
+        // opened by its 役職SEQ, it keeps its own code and saves a new name; deleted, it leaves the list
+        int seq = Convert.ToInt32(Sql("SELECT 役職SEQ FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        var edit = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(seq);
+        Assert.Equal("01", F<ucTextBox>(edit, "utxtJobPostCode").InputText);
+        F<ucTextBox>(edit, "utxtJobPostName").InputText = "本部長";
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("本部長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        await edit.deleteProcess();
+        await list.Initialize();
+        Assert.Equal(0, sheet.RowCount);
+    }
 }
