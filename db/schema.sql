@@ -2615,3 +2615,12 @@ CREATE TABLE 個人通勤経路テーブル (
   CustomerId varchar(20), 事業所SEQ integer, 個人SEQ integer, 削除フラグ varchar(1) DEFAULT '0',
   削除日時 timestamp, 削除者ID varchar(100), 作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
 );
+
+-- 事業所コピーが写す給与印刷設定（列は BELMEMEX.Model.KyPrintSetBaseModel）と、個人給与設定マスタの配偶者控除区分
+CREATE TABLE 給与印刷設定 (
+  CustomerId varchar(20), 事業所SEQ integer, 体系グループSEQ integer, リストID varchar(10), 項目SEQ integer,
+  項目分類 varchar(2), 印字区分 varchar(1), 印字位置 varchar(10), 印字項目名称区分 varchar(1), 印字項目名称 varchar(100),
+  印字ゼロ表題有無 varchar(1), 印字ゼロ値有無 varchar(1), 印字項目値編集方法 varchar(1), 印字合算項目SEQ integer, 印刷順 integer,
+  作成日時 timestamp, 作成者ID varchar(100), 更新日時 timestamp, 更新者ID varchar(100)
+);
+ALTER TABLE 個人給与設定マスタ ADD COLUMN IF NOT EXISTS 配偶者控除区分 varchar(1);

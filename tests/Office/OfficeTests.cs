@@ -212,4 +212,27 @@ public class OfficeTests
         await list.Initialize();
         Assert.Equal(0, sheet.RowCount);
     }
+    [Fact]
+    public async Task CopyMakesANewOfficeWithTheSourceRowsUnderItsNewSeqAndNeedsAName()
+    {
+        var dialogs = CloseDialogs();
+        int src = await NewOffice(40, "E支店");
+        await NewOffice(42, "F支店");
+        Sql("INSERT INTO 役職マスタ (CustomerId, 事業所SEQ, 役職SEQ, 役職コード, 役職名称, 役職手当, 削除フラグ) VALUES (@c, @s, 1, '01', '課長', 10000, '0')", new() { { "@s", src } });
+        var copy = new ucJgyCopySet { paramJgyCodeOrigin = 40, paramJgyCodeDest = 41 };
+        Assert.False((bool)copy.GetType().GetMethod("dataCheck", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, null)!);
+        Assert.True(F<ucTextBox>(copy, "utxtJgyName").errorState);
+
+        F<ucTextBox>(copy, "utxtJgyName").InputText = "E支店（写）";
+        F<ucTextBox>(copy, "utxtJgyNameKana").InputText = "イーシテン";
+        F<System.Windows.Forms.RadioButton>(copy, "rbCopyId2").Checked = true; // with all payroll data
+        await (Task)copy.GetType().GetMethod("CopyProcess", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, new object[] { src })!;
+        Assert.Empty(dialogs);
+        var dest = Sql("SELECT 事業所SEQ, 事業所名称 FROM 事業所マスタ WHERE CustomerId = @c AND 事業所コード = '41'");
+        Assert.Equal("E支店（写）", dest.Rows[0]["事業所名称"]);
+        int seq = Convert.ToInt32(dest.Rows[0]["事業所SEQ"]);
+        Assert.NotEqual(src, seq);
+        Assert.Equal("課長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
+        Assert.Equal(3, Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows.Count);
+    }
 }
