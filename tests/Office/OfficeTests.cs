@@ -235,4 +235,43 @@ public class OfficeTests
         Assert.Equal("課長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
         Assert.Equal(3, Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows.Count);
     }
+    /// <summary>Links a CSV to the list screen's import items, as the import dialog does, and runs the screen's import step.</summary>
+    private static async Task Import(TALROTIA.ucJgyDataSearch list, TALROTIA.ucJgyDataSearch.ImpExpTargetType type, string csv, string step)
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+        File.WriteAllText(path, csv);
+        var link = new Ns.Spread.ucImportLinkToItem();
+        typeof(TALROTIA.ucJgyDataSearch).GetField("importLinkToItem", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(list, link);
+        Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.POPUP, TALROTIA.ucJgyDataSearch.createDataBaseData(type), path));
+        link.GetType().GetMethod("Import", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(link, null);
+        Assert.True(link.LinkResult);
+        await Call(list, step);
+    }
+
+    [Fact]
+    public async Task ImportWritesTheOfficesOfAFileAndRefusesAFileWithAMissingName()
+    {
+        var dialogs = CloseDialogs();
+        var list = new TALROTIA.ucJgyDataSearch();
+        const string head = "事業所コード,事業所名称,事業所カナ名,郵便番号,都道府県,住所1,電話番号,代表者氏名\n";
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,,ナシ,1000001,13,千代田区,03-1111-2222,代表 一郎\n", "doImportJgyInfo");
+        Assert.Empty(Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows);
+        Assert.Contains(dialogs, d => d.Contains("事業所名称"));
+
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,札幌支店,サッポロ,060-0001,01,札幌市,011-111-2222,代表 一郎\n52,仙台支店,センダイ,9800001,04,仙台市,022-111-2222,代表 二郎\n", "doImportJgyInfo");
+        var rows = Sql("SELECT 事業所コード, 事業所名称, 郵便番号, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @c ORDER BY 事業所コード");
+        Assert.Equal(new object[] { "51", "札幌支店", "0600001" }, rows.Rows[0].ItemArray.Take(3).ToArray());
+        Assert.Equal("仙台支店", rows.Rows[1]["事業所名称"]);
+        foreach (var table in new[] { "事業所基本設定マスタ", "事業所社保情報", "事業所労保設定マスタ" })
+        {
+            Assert.Equal(2, Sql($"SELECT * FROM {table} WHERE CustomerId = @c").Rows.Count);
+        }
+
+        // a 労保 record of 札幌支店 from a second file (numbering JG02)
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_ROUHO_LIST,
+            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,労働保険番号,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目\n51,1,札幌労保,1,01-1-01-123456,2,94,01\n", "doImportJgyRouhoInfo");
+        var rouho = Sql("SELECT 事業所SEQ, 労保番号1, 労保番号4, 事業種類コード FROM 事業所労保マスタ WHERE CustomerId = @c");
+        Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
+        Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);
+    }
 }

@@ -195,10 +195,31 @@ namespace TALROTIA
                 }
                 r.事業所労保コード = code;
                 r.労働保険名称 = NsConvert.toString(dt.Rows[IndexNo]["労働保険名称"]);
-                r.労保番号1 = narrow(dt, IndexNo, "労保番号1");
-                r.労保番号2 = narrow(dt, IndexNo, "労保番号2");
-                r.労保番号3 = narrow(dt, IndexNo, "労保番号3");
-                r.労保番号4 = narrow(dt, IndexNo, "労保番号4");
+                // 労保番号：事務組合の末尾区分から引いた番号（成立区分 2、チェックが入れる）、無ければ「労働保険番号」を '-' で分けたもの
+                string[] no = narrow(dt, IndexNo, "労働保険番号").Split('-');
+                string[] koho = narrow(dt, IndexNo, "（雇保）雇用保険 事務所番号").Split('-');
+                string part(string[] a, int i) => i < a.Length ? a[i] : "";
+                r.労保番号1 = narrow(dt, IndexNo, "労保番号1") != "" ? narrow(dt, IndexNo, "労保番号1") : part(no, 0);
+                r.労保番号2 = narrow(dt, IndexNo, "労保番号2") != "" ? narrow(dt, IndexNo, "労保番号2") : part(no, 1);
+                r.労保番号3 = narrow(dt, IndexNo, "労保番号3") != "" ? narrow(dt, IndexNo, "労保番号3") : part(no, 2);
+                r.労保番号4 = narrow(dt, IndexNo, "労保番号4") != "" ? narrow(dt, IndexNo, "労保番号4") : part(no, 3);
+                r.雇保事業所番号1 = part(koho, 0);
+                r.雇保事業所番号2 = part(koho, 1);
+                r.雇保事業所番号3 = part(koho, 2);
+                // チェックが特定した事務組合・口座・事業場
+                r.事務組合SEQ = NsConvert.toInt(dt.Rows[IndexNo]["事務組合SEQ"]);
+                r.取引銀行SEQ = NsConvert.toInt(dt.Rows[IndexNo]["取引銀行SEQ"]);
+                r.事務組合銀行SEQ = NsConvert.toInt(dt.Rows[IndexNo]["事務組合銀行SEQ"]);
+                r.事業場SEQ = NsConvert.toInt(dt.Rows[IndexNo]["事業場SEQ"]);
+                r.労保関係計算区分 = narrow(dt, IndexNo, "保険料計算区分");
+                r.労保関係成立年月日 = NsConvert.toDateTime(narrow(dt, IndexNo, "保険関係成立年月日"), "D");
+                r.労保関係消滅年月日 = NsConvert.toDateTime(narrow(dt, IndexNo, "保険関係消滅年月日"), "D");
+                r.監督署コード = narrow(dt, IndexNo, "（労保）管轄監督署");
+                r.事業概要 = NsConvert.toString(dt.Rows[IndexNo]["（労保）事業の概要"]);
+                r.事業種類コード = narrow(dt, IndexNo, "（労保）労災適用業種_種類");
+                r.事業種類細目コード = narrow(dt, IndexNo, "（労保）労災適用業種_細目");
+                r.雇保区分 = narrow(dt, IndexNo, "（雇保）雇用保険区分");
+                r.安定所コード = narrow(dt, IndexNo, "（雇保）管轄安定所");
                 r.労保枝番号 = narrow(dt, IndexNo, "労働保険 枝番");
                 r.労保末尾番号 = narrow(dt, IndexNo, "労働保険 末尾区分");
                 r.労保関係成立区分 = narrow(dt, IndexNo, "保険関係成立区分");
