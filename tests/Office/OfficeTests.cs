@@ -16,6 +16,7 @@ public class OfficeTests
 
     public OfficeTests()
     {
+        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
         DatabaseHelper.LoadSettingFiles();
         UserInfo.SetUserInfo(new List<string> { "office-user", "事業所", cust, "office@example.invalid" });
         Sql("INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日) VALUES (@c, 'テスト', 'STD', 'STD', '20000101', '99991231')");
@@ -95,7 +96,7 @@ public class OfficeTests
 
     private static readonly List<System.Threading.Timer> timers = new();
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    [Fact]
     public async Task EntrySavesTheOfficeWithItsSettingsAndRejectsAMissingNameOrATakenCode()
     {
         var dialogs = CloseDialogs();
@@ -123,9 +124,10 @@ public class OfficeTests
         Assert.False(await second.dataCheck());
         Assert.True(F<ucNumber>(second, "unumJgyCode").errorState);
 
-        // opened for edit, the screen shows what was saved; a logical delete hides the office
+        // opened for edit (setInit, then viewProcess as ucJgyMstDetail does), the screen shows what was saved; a logical delete hides the office
         var edit = new ucJgyMstEntry();
         await Init(edit, cust, seq, "Edit");
+        await edit.viewProcess();
         Assert.Equal("大阪支店", F<ucTextBox>(edit, "utxtJgyName").InputText);
         await edit.deleteProcess();
         Assert.Equal(0, (await new JgyMasterController().GetJgyMstList(new JgyMasterModel { CustomerId = cust })).Rows.Count);
@@ -157,7 +159,7 @@ public class OfficeTests
         Assert.Equal(1, Convert.ToInt32(count.Rows[0]["事業所総件数"]));
     }
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    [Fact]
     public async Task CodeChangeUpdatesTheCodeAndWritesTheHistory()
     {
         int seq = await NewOffice(30, "C支店");
@@ -173,5 +175,103 @@ public class OfficeTests
         Assert.Equal("35", Sql("SELECT 事業所コード FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
         var hist = Sql("SELECT 変更前事業所コード, 変更後事業所コード, 履歴タイプ FROM JgyCodeRepHist WHERE CustomerId = @c");
         Assert.Equal(new object[] { "30", "35", "1" }, hist.Rows[0].ItemArray);
+    }
+    [Fact]
+    public async Task JobPostDetailSavesChecksTheCodeAndTheListShowsWhatIsLeft()
+    {
+        Ns.Common.User.UserSetting.SelectedJgy = 1;
+        var fac = new TALROTIA.FacJobPostMstDetail();
+        var added = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(added, "utxtJobPostCode").InputText = "01";
+        F<ucTextBox>(added, "utxtJobPostName").InputText = "部長";
+        F<ucNumber>(added, "unumJobPostAllowance").InputValue = 30000;
+        Assert.True(await added.dataCheck());
+        await added.saveProcess();
+
+        var taken = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(taken, "utxtJobPostCode").InputText = "01";
+        Assert.False(await taken.dataCheck());
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostCode").errorState);
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostName").errorState);
+
+        var list = new TALROTIA.ucJobPostMstList();
+        await list.Initialize();
+        var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        Assert.Equal(1, sheet.RowCount);
+        Assert.Equal("部長", sheet.Cells[0, 1].Text);
+
+        // opened by its 役職SEQ, it keeps its own code and saves a new name; deleted, it leaves the list
+        int seq = Convert.ToInt32(Sql("SELECT 役職SEQ FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        var edit = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(seq);
+        Assert.Equal("01", F<ucTextBox>(edit, "utxtJobPostCode").InputText);
+        F<ucTextBox>(edit, "utxtJobPostName").InputText = "本部長";
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("本部長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        await edit.deleteProcess();
+        await list.Initialize();
+        Assert.Equal(0, sheet.RowCount);
+    }
+    [Fact]
+    public async Task CopyMakesANewOfficeWithTheSourceRowsUnderItsNewSeqAndNeedsAName()
+    {
+        var dialogs = CloseDialogs();
+        int src = await NewOffice(40, "E支店");
+        await NewOffice(42, "F支店");
+        Sql("INSERT INTO 役職マスタ (CustomerId, 事業所SEQ, 役職SEQ, 役職コード, 役職名称, 役職手当, 削除フラグ) VALUES (@c, @s, 1, '01', '課長', 10000, '0')", new() { { "@s", src } });
+        var copy = new ucJgyCopySet { paramJgyCodeOrigin = 40, paramJgyCodeDest = 41 };
+        Assert.False((bool)copy.GetType().GetMethod("dataCheck", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, null)!);
+        Assert.True(F<ucTextBox>(copy, "utxtJgyName").errorState);
+
+        F<ucTextBox>(copy, "utxtJgyName").InputText = "E支店（写）";
+        F<ucTextBox>(copy, "utxtJgyNameKana").InputText = "イーシテン";
+        F<System.Windows.Forms.RadioButton>(copy, "rbCopyId2").Checked = true; // with all payroll data
+        await (Task)copy.GetType().GetMethod("CopyProcess", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, new object[] { src })!;
+        Assert.Empty(dialogs);
+        var dest = Sql("SELECT 事業所SEQ, 事業所名称 FROM 事業所マスタ WHERE CustomerId = @c AND 事業所コード = '41'");
+        Assert.Equal("E支店（写）", dest.Rows[0]["事業所名称"]);
+        int seq = Convert.ToInt32(dest.Rows[0]["事業所SEQ"]);
+        Assert.NotEqual(src, seq);
+        Assert.Equal("課長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
+        Assert.Equal(3, Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows.Count);
+    }
+    /// <summary>Links a CSV to the list screen's import items, as the import dialog does, and runs the screen's import step.</summary>
+    private static async Task Import(TALROTIA.ucJgyDataSearch list, TALROTIA.ucJgyDataSearch.ImpExpTargetType type, string csv, string step)
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+        File.WriteAllText(path, csv);
+        var link = new Ns.Spread.ucImportLinkToItem();
+        typeof(TALROTIA.ucJgyDataSearch).GetField("importLinkToItem", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(list, link);
+        Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.POPUP, TALROTIA.ucJgyDataSearch.createDataBaseData(type), path));
+        link.GetType().GetMethod("Import", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(link, null);
+        Assert.True(link.LinkResult);
+        await Call(list, step);
+    }
+
+    [Fact]
+    public async Task ImportWritesTheOfficesOfAFileAndRefusesAFileWithAMissingName()
+    {
+        var dialogs = CloseDialogs();
+        var list = new TALROTIA.ucJgyDataSearch();
+        const string head = "事業所コード,事業所名称,事業所カナ名,郵便番号,都道府県,住所1,電話番号,代表者氏名\n";
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,,ナシ,1000001,13,千代田区,03-1111-2222,代表 一郎\n", "doImportJgyInfo");
+        Assert.Empty(Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows);
+        Assert.Contains(dialogs, d => d.Contains("事業所名称"));
+
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,札幌支店,サッポロ,060-0001,01,札幌市,011-111-2222,代表 一郎\n52,仙台支店,センダイ,9800001,04,仙台市,022-111-2222,代表 二郎\n", "doImportJgyInfo");
+        var rows = Sql("SELECT 事業所コード, 事業所名称, 郵便番号, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @c ORDER BY 事業所コード");
+        Assert.Equal(new object[] { "51", "札幌支店", "0600001" }, rows.Rows[0].ItemArray.Take(3).ToArray());
+        Assert.Equal("仙台支店", rows.Rows[1]["事業所名称"]);
+        foreach (var table in new[] { "事業所基本設定マスタ", "事業所社保情報", "事業所労保設定マスタ" })
+        {
+            Assert.Equal(2, Sql($"SELECT * FROM {table} WHERE CustomerId = @c").Rows.Count);
+        }
+
+        // a 労保 record of 札幌支店 from a second file (numbering JG02)
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_ROUHO_LIST,
+            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,労働保険番号,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目\n51,1,札幌労保,1,01-1-01-123456,2,94,01\n", "doImportJgyRouhoInfo");
+        var rouho = Sql("SELECT 事業所SEQ, 労保番号1, 労保番号4, 事業種類コード FROM 事業所労保マスタ WHERE CustomerId = @c");
+        Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
+        Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);
     }
 }
