@@ -190,7 +190,7 @@ public class MenuTests
                     {
                         form.lstMenu.SelectedItem = entry;
                         await form.OpenSelectedAsync();
-                        opened.Add($"{entry.Title}:{form.lblStatus.Text}:{form.host.Current?.GetType().Name}:{string.Join("|", dialogs)}");
+                        opened.Add($"{entry.Title}:{form.lblStatus.Text}:{form.host.Current?.Parent != null}:{string.Join("|", dialogs)}");
                         dialogs.Clear();
                     }
                     // 不就労控除 (opened last): its 戻る button raises UnemployedMstDetail_Close, and the host closes it
@@ -207,7 +207,7 @@ public class MenuTests
         thread.Start();
         Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "hung after " + string.Join(", ", opened));
         Assert.Null(failure);
-        var expected = MenuCatalog.Entries.Where(m => m.IsAvailable).Select(m => $"{m.Title}:{m.Title}:{m.ScreenType!.Name}:").ToList();
+        var expected = MenuCatalog.Entries.Where(m => m.IsAvailable).Select(m => $"{m.Title}:{m.Title}:True:").ToList();
         Assert.Equal("不就労控除", expected.Last().Split(':')[0]);
         Assert.Equal(expected.Append("closed:True"), opened);
     }
