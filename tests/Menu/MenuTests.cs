@@ -16,9 +16,9 @@ public class MenuTests
 {
     public MenuTests() => Startup.LoadSettings();
 
-    private static async Task Sql(string sql)
+    private static async Task Sql(string sql, bool system = false)
     {
-        using var db = new DatabaseHelper();
+        using var db = new DatabaseHelper(isSystem: system);
         await db.OpenConnectionAsync();
         await db.ExecuteAsync(sql, new Dictionary<string, object> { { "@c", "C0001" }, { "@u", "local-user" } });
     }
@@ -39,7 +39,7 @@ public class MenuTests
     public async Task AnUnregisteredMachineIsRegisteredAndAnotherUsersPcRefused()
     {
         await Startup.SignInAsync(null);
-        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u");
+        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u", system: true);
 
         Assert.Null(await Startup.BindMachineAsync());
         using (var db = new DatabaseHelper(isSystem: true))
@@ -50,9 +50,9 @@ public class MenuTests
         }
 
         // the user is bound to another PC: this one is refused, nothing is registered over it
-        await Sql("UPDATE LinkUserToMachine SET MacAddress = 'AA-BB-CC-DD-EE-FF' WHERE CustomerId = @c AND UserId = @u");
+        await Sql("UPDATE LinkUserToMachine SET MacAddress = 'AA-BB-CC-DD-EE-FF' WHERE CustomerId = @c AND UserId = @u", system: true);
         Assert.Equal("この PC は登録されていません。", await Startup.BindMachineAsync());
-        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u");
+        await Sql("DELETE FROM LinkUserToMachine WHERE CustomerId = @c AND UserId = @u", system: true);
     }
 
     /// <summary>Reads the mailed code from the stand-in's mail log, tries a wrong one first.</summary>
