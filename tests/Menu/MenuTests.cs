@@ -151,7 +151,7 @@ public class MenuTests
 
     /// <summary>
     /// Resumes awaits on the form's thread. (Mono's WindowsFormsSynchronizationContext posts through one control made on
-    /// the first thread that touched the class — here the test thread, where no message loop runs.)
+    /// the first thread that touched the class, e.g. the test thread of TheMenuOpensAScreen…, where no message loop runs.)
     /// </summary>
     private sealed class FormContext : SynchronizationContext
     {
@@ -207,7 +207,7 @@ public class MenuTests
         thread.Start();
         Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "hung after " + string.Join(", ", opened));
         Assert.Null(failure);
-        var expected = MenuCatalog.Entries.Where(m => m.IsAvailable).Select(m => $"{m.Title}:{m.Title}:True:").ToList();
+        var expected = MenuCatalog.Entries.Select(m => $"{m.Title}:{m.Title}:True:").ToList();  // every entry is built
         Assert.Equal("不就労控除", expected.Last().Split(':')[0]);
         Assert.Equal(expected.Append("closed:True"), opened);
     }
