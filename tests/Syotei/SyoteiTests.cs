@@ -125,5 +125,13 @@ namespace Tests.Syotei
             Assert.Contains("SYSCOMMON_E000004", Assert.Single(dialogs.Seen));
             Assert.Single((await db.Select("SELECT * FROM 事業所所定労働マスタ WHERE CustomerId = @CustomerId")).Rows);
         });
+
+        [Fact]
+        public void YearAveragesAreRoundedUpToNearestOrDownAtTheChosenDecimals()
+        {
+            // 年平均端数処理区分 1 切上げ, 2 四捨五入 (half away from zero), 3 切捨て; another id gives 0
+            Assert.Equal(new[] { 2.35m, 2.35m, 2.34m, 0m }, new[] { "1", "2", "3", "9" }.Select(id => ucSyoteiMstDetailPanel.Rounding(2.345m, id, 2)));
+            Assert.Equal(new[] { 21m, 20m, 20m }, new[] { "1", "2", "3" }.Select(id => ucSyoteiMstDetailPanel.Rounding(20.1m, id, 0)));
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace TALROTIA.NSJ002
         {
             _customerId = UserInfo.CustomerId;
             _officeSeq = UserSetting.SelectedJgy;
-            spList.SetSpreadStyle(true, false, false, false, false, true, true, false);
+            spList.SetSpreadStyle(true, true, false, false, false, true, true, false);
             NsSpread.SetSpreadColumnSetting(ref spList);
             await ListProcess();
             await ShowDetailAsync(_list.Rows.Count > 0 ? NsConvert.toInt(_list.Rows[0]["所定労働SEQ"]) : 0);
