@@ -370,7 +370,8 @@ namespace TALROTIA.NSJ002
         {
             var hist = new ucSyoteiMstDetailHist(_customerId, _officeSeq, _syoteiSeq);
             hist.SetControlNSJ002_Entry(this);
-            NsModalManager.Instance.PopupDialogWindow(hist, "履歴");
+            // 履歴はダブルクリックで自分のフォームを Dispose して閉じる（FormClosed は出ない）ので、親を無効にしない詳細画面として開く
+            NsModalManager.Instance.CreateForm(TopLevelControl as Form, hist, "履歴").Show();
             await hist.viewProcess();
         }
 
