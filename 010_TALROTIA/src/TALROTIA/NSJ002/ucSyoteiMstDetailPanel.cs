@@ -1,4 +1,4 @@
-﻿using Galvetix.Controls;
+using Galvetix.Controls;
 using Galvetix.Utility;
 using TALROTIA.NSJ002.Controller;
 using TALROTIA.Utils;
