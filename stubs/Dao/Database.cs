@@ -1,7 +1,5 @@
 // Stand-in for DAO's Database (Access DAO through COM interop): a folder whose "<table>.tsv" files are its
-// tables (format in JetTable.cs). OpenRecordset takes a table name, or the two SELECT forms the callers use.
-using System.Text.RegularExpressions;
-
+// tables (format in JetTable.cs). OpenRecordset takes a table name, or a SELECT (JetSql.cs).
 namespace DAO
 {
     public enum RecordsetTypeEnum
@@ -37,14 +35,8 @@ namespace DAO
         /// </summary>
         public Recordset OpenRecordset(string Name, object Type, object Options, object LockEdit)
         {
-            Match m = Regex.Match(Name, @"^\s*SELECT\s+(?<cols>.+?)\s+FROM\s+\[?(?<t>[^\s\]]+)\]?(\s+WHERE\s+\[?(?<wc>[^\s=\]]+)\]?\s*=\s*(?<wv>'(?:[^']|'')*'|[-+]?[\d.]+))?\s*;?\s*$",
-                RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            if (!m.Success)
+            if (!Name.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
             {
-                if (Name.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
-                {
-                    throw Jet.Error(3131, $"この SQL 文は使えません。: {Name}");
-                }
                 if (Type is RecordsetTypeEnum t && t != RecordsetTypeEnum.dbOpenTable)
                 {
                     throw Jet.Error(3001, "引数が無効です。");
@@ -55,22 +47,7 @@ namespace DAO
             {
                 throw Jet.Error(3219, "テーブル型のレコードセットはクエリからは開けません。");
             }
-            JetTable src = Table(m.Groups["t"].Value);
-            int[] cols = m.Groups["cols"].Value.Trim() == "*"
-                ? Enumerable.Range(0, src.Columns.Count).ToArray()
-                : m.Groups["cols"].Value.Split(',').Select(c => src.Ordinal(c.Trim().Trim('[', ']'))).ToArray();
-            IEnumerable<object[]> rows = src.Rows;
-            if (m.Groups["wc"].Success)
-            {
-                int wc = src.Ordinal(m.Groups["wc"].Value);
-                string wv = m.Groups["wv"].Value;
-                object key = src.ToColumnType(wc, wv.StartsWith("'") ? wv.Substring(1, wv.Length - 2).Replace("''", "'") : wv);
-                rows = rows.Where(r => !(r[wc] is DBNull) && JetTable.CompareValues(r[wc], key) == 0);
-            }
-            var result = new JetTable(Name, null, null);
-            result.Columns.AddRange(cols.Select(c => src.Columns[c]));
-            result.Rows = rows.Select(r => cols.Select(c => r[c]).ToArray()).ToList();
-            return new Recordset(result, false, Name);
+            return new Recordset(JetSql.Select(Name, Table), false, Name);
         }
 
         /// <summary>Action queries: none of the callers' statements reach this stand-in.</summary>

@@ -7,7 +7,10 @@ namespace DAO
     /// <summary>The database engine; Workspaces[0] is its default workspace.</summary>
     public class DBEngine
     {
-        public Workspaces Workspaces { get; } = new Workspaces();
+        // DAO has one engine per process: every DBEngine shares its default workspace.
+        private static readonly Workspaces _workspaces = new Workspaces();
+
+        public Workspaces Workspaces => _workspaces;
     }
 
     public class Workspaces
@@ -25,6 +28,9 @@ namespace DAO
         private readonly List<Dictionary<JetTable, List<(object[] Row, object[] Values)>>> _levels = new();
 
         internal bool InTransaction => _levels.Count > 0;
+
+        /// <summary>The databases open in the workspace.</summary>
+        public IReadOnlyList<Database> Databases => _databases;
 
         /// <summary>Opens the database at Name (a folder); Connect ";pwd=…" is taken but not checked.</summary>
         public Database OpenDatabase(string Name, object Options, object ReadOnly, object Connect)

@@ -94,6 +94,45 @@ namespace Tests.Transfer
         }
 
         [Fact]
+        public async Task TablesOfTransfer2ExportThroughTransSqlAndImport()
+        {
+            // the full sample: its 事業所情報 / KJN_MASTER / 本体収支項目* tables are read by Transfer.2.cs's SQL (【】 names)
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../scripts/transfer-sample.py"));
+            using (Process p = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" \"{_dir}old\"") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+            }
+            var trans = new TalteNix.Transfer("TEST-TRANSFER2", _dir + "old/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            string[] five = { "個人給与設定マスタ", "個人雇保保険料情報", "個人社保保険料情報", "個人通勤手当テーブル", "給与項目" };
+            foreach (string name in new[] { "都道府県マスタ", "事業所マスタ", "体系グループ", "個人マスタ" }.Concat(five))
+            {
+                Assert.True(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == name)), user.Error);
+            }
+            trans.CloseForExport();
+            foreach (string name in five)
+            {
+                Assert.True(await trans.ExecuteImport(user, trans.TableList.First(t => t.テーブル名 == name)), name);
+            }
+
+            var db = new DBCommon();
+            await db.Open(false);
+            var counts = new List<long>();
+            foreach (string name in five)
+            {
+                var dt = await db.GetDataAsync($"SELECT COUNT(*) FROM {name} WHERE CustomerId = @CustomerId",
+                    new Dictionary<string, object> { ["@CustomerId"] = "TEST-TRANSFER2" });
+                counts.Add(Convert.ToInt64(dt.Rows[0][0]));
+            }
+            var items = await db.GetDataAsync("SELECT 項目名称 FROM 給与項目 WHERE CustomerId = @CustomerId AND 事業所SEQ = (SELECT MIN(事業所SEQ) FROM 給与項目 WHERE CustomerId = @CustomerId) ORDER BY 項目SEQ",
+                new Dictionary<string, object> { ["@CustomerId"] = "TEST-TRANSFER2" });
+            db.Close();
+            // 5 employees; 社保 rows for 健保 and 厚年; 通勤手当 for 3; 2 pay items for each of the 2 offices' 体系
+            Assert.Equal(new long[] { 5, 5, 10, 3, 4 }, counts);
+            Assert.Equal(new[] { "役職手当", "親睦会費" }, items.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+        }
+
+        [Fact]
         public async Task ExportOfAMissingDatabaseFolderFailsWithTheTableNamed()
         {
             var trans = new TalteNix.Transfer("C0001", _dir + "nothing/", _dir + "out/");

@@ -5,6 +5,8 @@ using System.Text;
 
 using Galvetix.ShUtility;
 using Galvetix.TransModel;
+using Galvetix.TransSql;
+using Galvetix.ResultModel;
 using Galvetix.Common;    //NsConvert用
 using Galvetix.Utility;   //ログ用
 using NLog;
@@ -1275,7 +1277,7 @@ namespace TalteNix
                     // Only set事業所情報 and Set明細コメント are assigned on this data set.
                     // KyMeisaiCommentToList receives nothing else from here.
                     var info = new Info_事業所単位_DataSet();
-                    info.set事業所情報 = info0;
+                    info.set事業所情報 = info0.DataSet;
                     info.Set明細コメント=info1;
                     return KyMeisaiCommentToList(userModel, info);
                 }
@@ -1307,7 +1309,7 @@ namespace TalteNix
                     // Built the same way as in ExportKyMeisaiComment. The two exports differ only
                     // in the list builder called.
                     var info = new Info_事業所単位_DataSet();
-                    info.set事業所情報 = info0;
+                    info.set事業所情報 = info0.DataSet;
                     info.Set明細コメント = info1;
                     return KyMeisaiCommentKjnToList(userModel, info);
                 }

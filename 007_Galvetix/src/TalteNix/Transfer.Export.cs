@@ -1,4 +1,7 @@
+using System.Data;
 using Galvetix.ShUtility;
+using Galvetix.ResultModel;
+using Galvetix.TransModel;
 using Ns.Common;
 
 namespace TalteNix
@@ -58,46 +61,81 @@ namespace TalteNix
         private Task<List<object>> ExportJgyLocalGovOrgMst(TransferUserModel userModel, TransferTableModel tableModel) => GetJgyLocalGovOrgMstListAsync(tableModel, userModel);
         private Task<List<object>> ExportJgyLocationMst(TransferUserModel userModel, TransferTableModel tableModel) => InsertJgyLocationData(userModel, tableModel);
         private Task<List<object>> ExportJgyRouhoMst(TransferUserModel userModel, TransferTableModel tableModel) => JgyRouhoMstTransfer(userModel, tableModel);
-        private Task<List<object>> ExportJgySyoteiMst(TransferUserModel userModel, TransferTableModel tableModel) => MakeJgySyoteiMstModel(tableModel, userModel);
-        private Task<List<object>> ExportSyoteiWorkTable(TransferUserModel userModel, TransferTableModel tableModel) => Work_03_Jg09(userModel, tableModel);
-        private async Task<List<object>> ExportSyoteiWorkMonthTable(TransferUserModel userModel, TransferTableModel tableModel) => await CreateSyoteiWorkMonthAsync(tableModel, userModel) ?? new List<object>();
-        private Task<List<object>> ExportTransBankMst(TransferUserModel userModel, TransferTableModel tableModel) => INSERT_SD09B(userModel, tableModel);
-        private Task<List<object>> ExportJobPostMst(TransferUserModel userModel, TransferTableModel tableModel) => GetTblPostInfo(tableModel, userModel);
-        private Task<List<object>> ExportQcaMst(TransferUserModel userModel, TransferTableModel tableModel) => TransQcaMst(userModel, tableModel);
-        private Task<List<object>> ExportHousingMst(TransferUserModel userModel, TransferTableModel tableModel) => CreateHousingListAsync(tableModel, userModel);
-        private Task<List<object>> ExportDepartmentMst(TransferUserModel userModel, TransferTableModel tableModel) => DepartmentTransfer(tableModel, userModel);
-        private Task<List<object>> ExportTaikeiGroup(TransferUserModel userModel, TransferTableModel tableModel) => Tran288_体系グループ群情報作成(tableModel, userModel);
-        private Task<List<object>> ExportKjnMaster(TransferUserModel userModel, TransferTableModel tableModel) => GetDataKJN01(userModel, tableModel);
-        private Task<List<object>> ExportKjnEntHist(TransferUserModel userModel, TransferTableModel tableModel) => 個人入社履歴(tableModel, userModel);
-        private Task<List<object>> ExportKjnRouhoInfo(TransferUserModel userModel, TransferTableModel tableModel) => Get社労夢KjnRouhoInfoList(userModel, tableModel);
-        private Task<List<object>> ExportKjnKohoInfo(TransferUserModel userModel, TransferTableModel tableModel) => Get雇用保険Async(userModel, tableModel);
-        private Task<List<object>> ExportKjnSyahoInfo(TransferUserModel userModel, TransferTableModel tableModel) => mstKjnSyahoInfoMake(userModel, tableModel);
-        private Task<List<object>> ExportKjnKenpoInfo(TransferUserModel userModel, TransferTableModel tableModel) => TransKenpoIn("", userModel, tableModel);
-        private Task<List<object>> ExportKjnKonenInfo(TransferUserModel userModel, TransferTableModel tableModel) => KjnKonenInfoModel(userModel, tableModel);
-        private Task<List<object>> ExportKjnKonenOldInfo(TransferUserModel userModel, TransferTableModel tableModel) => GetData(tableModel, userModel);
-        private Task<List<object>> ExportKjnFamilyInfo(TransferUserModel userModel, TransferTableModel tableModel) => KjnFamilyAsync(userModel, tableModel);
-        private Task<List<object>> ExportKjnReEmplHist(TransferUserModel userModel, TransferTableModel tableModel) => CreateTable_WF010(userModel, tableModel);
-        private Task<List<object>> ExportKjnPaidLeaveCtrl(TransferUserModel userModel, TransferTableModel tableModel) => KjnPaidLeaveCtrlTrans(userModel, tableModel);
-        private Task<List<object>> ExportKjnResidenceInfo(TransferUserModel userModel, TransferTableModel tableModel) => _forrein_code(tableModel, userModel);
-        private Task<List<object>> ExportKjnRomajiInfo(TransferUserModel userModel, TransferTableModel tableModel) => GetKojinJushaInfo(userModel, tableModel);
-        private Task<List<object>> ExportKjnInTaxInfo(TransferUserModel userModel, TransferTableModel tableModel) => Get年調情報from国税DBListAsync(userModel, tableModel);
-        private Task<List<object>> ExportKjnFamilyInTaxInfo(TransferUserModel userModel, TransferTableModel tableModel) => KG360KjnFamilyInTaxInfoCreate(userModel, tableModel);
-        private Task<List<object>> ExportKjnResTaxInfo(TransferUserModel userModel, TransferTableModel tableModel) => GetMigrateKjnResTaxInfo(tableModel, userModel);
-        private Task<List<object>> ExportKjnResTaxDtl(TransferUserModel userModel, TransferTableModel tableModel) => getKjnResTaxDtlProc(userModel, tableModel);
-        private Task<List<object>> ExportKjnFreeField(TransferUserModel userModel, TransferTableModel tableModel) => MakeKjnFieldList(tableModel, userModel);
-        private Task<List<object>> ExportFmAllowanceMst(TransferUserModel userModel, TransferTableModel tableModel) => CreateFamilyAllowanceListAsync(tableModel, userModel);
-        private Task<List<object>> ExportUnemployedMst(TransferUserModel userModel, TransferTableModel tableModel) => GetUnemployedMstRegistDataAsync(tableModel, userModel);
-        private Task<List<object>> ExportPerfAttendanceMst(TransferUserModel userModel, TransferTableModel tableModel) => GetTransData3(new Galvetix.TransModel.PerfAttendanceMstModel(), userModel, tableModel);
-        private Task<List<object>> ExportKyPayMethod(TransferUserModel userModel, TransferTableModel tableModel) => Create給与支払方法Async(userModel, tableModel);
-        private async Task<List<object>> ExportKyMeisaiComment(TransferUserModel userModel, TransferTableModel tableModel) => new List<object>(await MakeKyMeisaiComment(userModel));
-        private Task<List<object>> ExportKyMeisaiCommentKjn(TransferUserModel userModel, TransferTableModel tableModel) => ReadKyMeisaiCommentKjnRecordAsync(tableModel, userModel);
+        #endregion
 
-        // 旧DBの読込処理がリポジトリにないテーブル：行なし（ヘッダーのみのファイル）
-        private Task<List<object>> ExportKjnKySetMst(TransferUserModel userModel, TransferTableModel tableModel) => Task.FromResult(new List<object>());
-        private Task<List<object>> ExportKjnKohoInsInfo(TransferUserModel userModel, TransferTableModel tableModel) => Task.FromResult(new List<object>());
-        private Task<List<object>> ExportKjnSyahoInsInfo(TransferUserModel userModel, TransferTableModel tableModel) => Task.FromResult(new List<object>());
-        private Task<List<object>> ExportKjnTsukinAllow(TransferUserModel userModel, TransferTableModel tableModel) => Task.FromResult(new List<object>());
-        private Task<List<object>> ExportKyItem(TransferUserModel userModel, TransferTableModel tableModel) => Task.FromResult(new List<object>());
+        #region ■■■ Transfer.2.cs の一覧作成（旧DB読込処理への接続） ■■■
+        // Transfer.2.cs の Export* が事業所情報を読んだあとに呼ぶ一覧作成。旧DBの読込処理は tableModel の
+        // 未存在件数を数えるが、Exec がその件数を 0 に戻すので、ここでは読込処理に空の tableModel を渡す。
+        private static List<object> Wait(Func<Task<List<object>>> read) => Task.Run(read).GetAwaiter().GetResult() ?? new List<object>();
+
+        private List<object> JgySyoteiToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => MakeJgySyoteiMstModel(new TransferTableModel(), userModel));
+        private SyoteiWorkTableMstModel SyoteiWorkTableToModel(TransferUserModel userModel, Info_事業所単位_DataSet info, int 起算月, int 締月) =>
+            new SyoteiWorkTableMstModel { 起算月 = 起算月, 締月 = 締月, List = Wait(() => Work_03_Jg09(userModel, new TransferTableModel())) };
+        private List<object> SyoteiWorkTableToList(SyoteiWorkTableMstModel model) => model.List;
+        private async Task<SyoteiWorkMonTableMstModel> SyoteiWorkMonTableToModelAsync(TransferUserModel userModel, Info_事業所単位_DataSet info) =>
+            new SyoteiWorkMonTableMstModel { List = await CreateSyoteiWorkMonthAsync(new TransferTableModel(), userModel) ?? new List<object>() };
+        private List<object> SyoteiWorkMonTableToList(SyoteiWorkMonTableMstModel model) => model.List;
+        private Task<List<object>> TransBankToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => INSERT_SD09B(userModel, new TransferTableModel());
+        private List<object> JobPostToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetTblPostInfo(new TransferTableModel(), userModel));
+        private Task<List<object>> QcaToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => TransQcaMst(userModel, new TransferTableModel());
+        private List<object> HousingToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => CreateHousingListAsync(new TransferTableModel(), userModel));
+        private List<object> DepartmentToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => DepartmentTransfer(new TransferTableModel(), userModel));
+        private List<object> TaikeiGroupToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Tran288_体系グループ群情報作成(new TransferTableModel(), userModel));
+        private List<object> KjnMasterToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetDataKJN01(userModel, new TransferTableModel()));
+        private List<object> KjnEntHistToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => 個人入社履歴(new TransferTableModel(), userModel));
+        private List<object> KjnRouhoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Get社労夢KjnRouhoInfoList(userModel, new TransferTableModel()));
+        private List<object> KjnKohoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Get雇用保険Async(userModel, new TransferTableModel()));
+        private List<object> KjnSyahoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => mstKjnSyahoInfoMake(userModel, new TransferTableModel()));
+        private List<object> KjnKenpoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => TransKenpoIn("", userModel, new TransferTableModel()));
+        private List<object> KjnKonenInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnKonenInfoModel(userModel, new TransferTableModel()));
+        private List<object> KjnKonenOldInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetData(new TransferTableModel(), userModel));
+        private List<object> KjnFamilyInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnFamilyAsync(userModel, new TransferTableModel()));
+        private List<object> KjnReEmplHistToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => CreateTable_WF010(userModel, new TransferTableModel()));
+        private List<object> KjnPaidLeaveCtrlToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnPaidLeaveCtrlTrans(userModel, new TransferTableModel()));
+        private List<object> KjnResidenceInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => _forrein_code(new TransferTableModel(), userModel));
+        private List<object> KjnRomajiInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetKojinJushaInfo(userModel, new TransferTableModel()));
+        private List<object> KjnInTaxInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Get年調情報from国税DBListAsync(userModel, new TransferTableModel()));
+        private List<object> KjnFamilyInTaxInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KG360KjnFamilyInTaxInfoCreate(userModel, new TransferTableModel()));
+        private List<object> KjnResTaxInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetMigrateKjnResTaxInfo(new TransferTableModel(), userModel));
+        private List<object> KjnResTaxDtlToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => getKjnResTaxDtlProc(userModel, new TransferTableModel()));
+        private List<object> KjnFreeFieldToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => MakeKjnFieldList(new TransferTableModel(), userModel));
+        private List<object> FmAllowanceMstToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => CreateFamilyAllowanceListAsync(new TransferTableModel(), userModel));
+        private Task<List<object>> UnemployedMstToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => GetUnemployedMstRegistDataAsync(new TransferTableModel(), userModel);
+        private List<object> PerfAttendanceMstToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetTransData3(new Galvetix.TransModel.PerfAttendanceMstModel(), userModel, new TransferTableModel()));
+        private List<object> KyPayMethodToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Create給与支払方法Async(userModel, new TransferTableModel()));
+        private List<object> KyMeisaiCommentToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(async () => new List<object>(await MakeKyMeisaiComment(userModel)));
+        private List<object> KyMeisaiCommentKjnToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => ReadKyMeisaiCommentKjnRecordAsync(new TransferTableModel(), userModel));
+
+        /// <summary>
+        /// 失業認定の実施月・初回実施月・締め日（事業所情報の先頭行）
+        /// </summary>
+        private UnemBaseModel UnemploymentBase(Info_事業所単位_DataSet info)
+        {
+            DataRow row = info.set事業所情報.Tables[0].Rows[0];
+            var model = new UnemBaseModel();
+            model.start_month = NsConvert.toInt(row["実施月"]);
+            model.first_month = NsConvert.toInt(row["初回実施月"]);
+            model.shimeDate = NsConvert.toInt(row["締め日"]);
+            // 初回実施月から実施月までの月数（年をまたぐときは 12 を足す）
+            model.monthCount = (model.start_month - model.first_month + 12) % 12;
+            return model;
+        }
+
+        // 失業認定の蓄積データ（FMU…）の行：移行先に同じテーブルがないので、行のまま持つ
+        private List<object> UnempBasicInfoToList(DataTable dt) => dt.Rows.Cast<DataRow>().Select(r => (object)r).ToList();
+        private List<object> UnempCashTotalInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info, DataTable dt) => UnempBasicInfoToList(dt);
+        private List<object> UnempHigaitodokeInfoToList(DataTable dt, Info_事業所単位_DataSet info) => UnempBasicInfoToList(dt);
+        private List<object> UnempHigaiInfoToList(DataTable dt, Info_事業所単位_DataSet info) => UnempBasicInfoToList(dt);
+        private List<object> UnempKihonInfoToList(DataTable dt, TransferUserModel userModel, Info_事業所単位_DataSet info) => UnempBasicInfoToList(dt);
+        private Task<List<UnempNinteiInfoModel>> unemployedNinteiToModelAsync(Info_事業所単位_DataSet info, DataTable dt, TransferUserModel userModel) =>
+            Task.FromResult(dt.Rows.Cast<DataRow>().Select(r => new UnempNinteiInfoModel
+            {
+                CustomerId = RemoveSpChar(userModel.CustomerId),
+                蓄積データ内部名称 = NsConvert.toString(r["蓄積データ内部名称"]),
+                年 = NsConvert.toInt(r["年"]),
+                月 = NsConvert.toInt(r["月"]),
+                締日 = NsConvert.toInt(r["締日"]),
+            }).ToList());
         #endregion
     }
 }

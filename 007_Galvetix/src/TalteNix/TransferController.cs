@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -315,6 +315,10 @@ namespace TalteNix
         public string Error { get; set; }
 
         public bool エラー { get; set; }
+        /// <summary>
+        /// 移行対象の事業所ID（1 行 1 件、事業所情報の読込時に設定）
+        /// </summary>
+        public System.Text.StringBuilder TransOfficeId { get; set; } = new System.Text.StringBuilder();
     }
 
     /// <summary>
@@ -401,5 +405,13 @@ namespace TalteNix
         public string Error { get; set; }
 
         public bool エラー { get; set; }
+        /// <summary>
+        /// 旧DBの参照テーブル（事業所情報・KJN_MASTER・本体収支項目分類・本体収支項目基本種類要素区分マスタ）
+        /// </summary>
+        public Galvetix.ResultModel.TransTableDataSet table { get; set; } = new Galvetix.ResultModel.TransTableDataSet();
+        /// <summary>
+        /// 旧DBの蓄積データヘッダテーブル
+        /// </summary>
+        public Galvetix.ResultModel.ResultDataSet 蓄積データヘッダ { get; set; } = new Galvetix.ResultModel.ResultDataSet("蓄積データヘッダ");
     }
 }

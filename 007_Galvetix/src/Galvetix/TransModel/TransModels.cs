@@ -1350,12 +1350,12 @@ namespace Galvetix.TransModel
 
     public class UnemployedMstModel : UnemployedMstBaseModel
     {
-        public string UNEMP_BASIC_INFO { get; set; }
-        public string UNEMP_CASH_TOTAL_INFO { get; set; }
-        public string UNEMP_HIGAITODOKE_INFO { get; set; }
-        public string UNEMP_HIGAI_INFO { get; set; }
-        public string UNEMP_KIHON_INFO { get; set; }
-        public string UNEMP_NINTEI_INFO { get; set; }
+        public List<object> UNEMP_BASIC_INFO { get; set; } = new List<object>();
+        public List<object> UNEMP_CASH_TOTAL_INFO { get; set; } = new List<object>();
+        public List<object> UNEMP_HIGAITODOKE_INFO { get; set; } = new List<object>();
+        public List<object> UNEMP_HIGAI_INFO { get; set; } = new List<object>();
+        public List<object> UNEMP_KIHON_INFO { get; set; } = new List<object>();
+        public List<object> UNEMP_NINTEI_INFO { get; set; } = new List<object>();
     }
 
     public class KyDataItemFormulaDtlModel
@@ -1404,10 +1404,10 @@ namespace Galvetix.TransModel
 
     public class UnemBaseModel
     {
-        public string first_month { get; set; }
-        public string monthCount { get; set; }
-        public string shimeDate { get; set; }
-        public string start_month { get; set; }
+        public int first_month { get; set; }
+        public int monthCount { get; set; }
+        public int shimeDate { get; set; }
+        public int start_month { get; set; }
     }
 
     public class SyahoRatePtnModel : SyahoRatePtnBaseModel
