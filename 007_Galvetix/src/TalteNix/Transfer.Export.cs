@@ -69,8 +69,9 @@ namespace TalteNix
         private static List<object> Wait(Func<Task<List<object>>> read) => Task.Run(read).GetAwaiter().GetResult() ?? new List<object>();
 
         private List<object> JgySyoteiToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => MakeJgySyoteiMstModel(new TransferTableModel(), userModel));
+        // 旧システムの所定労働は 4 月起算の年度ごとなので、その行は起算月 4 の期間に入れる（ほかの期間は行なし）
         private SyoteiWorkTableMstModel SyoteiWorkTableToModel(TransferUserModel userModel, Info_事業所単位_DataSet info, int 起算月, int 締月) =>
-            new SyoteiWorkTableMstModel { 起算月 = 起算月, 締月 = 締月, List = Wait(() => Work_03_Jg09(userModel, new TransferTableModel())) };
+            new SyoteiWorkTableMstModel { 起算月 = 起算月, 締月 = 締月, List = 起算月 == 4 ? Wait(() => Work_03_Jg09(userModel, new TransferTableModel())) : new List<object>() };
         private List<object> SyoteiWorkTableToList(SyoteiWorkTableMstModel model) => model.List;
         private async Task<SyoteiWorkMonTableMstModel> SyoteiWorkMonTableToModelAsync(TransferUserModel userModel, Info_事業所単位_DataSet info) =>
             new SyoteiWorkMonTableMstModel { List = await CreateSyoteiWorkMonthAsync(new TransferTableModel(), userModel) ?? new List<object>() };
