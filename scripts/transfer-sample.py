@@ -22,9 +22,13 @@ for f in glob.glob(os.path.join(here, '../007_Galvetix/src/TalteNix/*.cs')):
             args = [a for a in re.split(r',(?![^(]*\))', sm.group(1)) if 'Type.Missing' not in a]
             t['keys'] = max(t['keys'], len(args))
 
-# fields the readers name through a variable (Transfer.ToList.cs), and the tables Transfer.2.cs reads by SQL
+# fields Transfer.ToList.cs reads (its recordsets are not in variables), and the tables Transfer.2.cs reads by SQL
 # (TransSql; their names are the 【】 names of its SQL, see Galvetix/ResultModel), each with its columns
+readers = {('SHMSTR02', '個人社会保険'), ('SHMSTR02', '個人雇用保険'), ('SHMSTR03', '個人諸手当諸控除')}
 for (db, name), fields in {('SHMSTR02', '個人社会保険'): ['健保標準報酬月額', '健保等級', '厚年標準報酬月額', '厚年等級'],
+                           ('SHMSTR02', '個人雇用保険'): ['雇保保険料区分', '雇保保険料指定額'],
+                           ('SHMSTR03', '個人諸手当諸控除'): ['通勤手当区分', '通勤手当支給額', '通勤手当支給月数', '通勤手当支給開始月',
+                                                      '通勤手当課税区分', '通勤手当非課税限度額'],
                            ('SHMSTR01', '事業所情報'): ['事業所ID', '所定計算有無', '所定計算開始月', '今年度', '実施月', '初回実施月', '締め日'],
                            ('SHMSTR01', 'KJN_MASTER'): ['事業所ID', '個人ID', '体系コード'],
                            ('SHMSTR03', '本体収支項目基本種類要素区分マスタ'): ['項目タイプ', '項目グループ名', '項目グループID順序グループ対象順序'],
@@ -33,7 +37,7 @@ for (db, name), fields in {('SHMSTR02', '個人社会保険'): ['健保標準報
                                                         '月・賞与合計計算対象項目3', '月・賞与合計計算対象項目4', '計算対象調整項目SEQ',
                                                         '計算対象調整項目計算式', '項目略称'] + ['課税チェック別欄名称%d' % i for i in range(1, 26)],
                            ('SHMSTR04', '蓄積データヘッダ'): ['蓄積データ内部名称', '年', '月', '締日']}.items():
-    t = tables.setdefault((db, name), {'fields': [], 'keys': 1, 'ix': {'KEY1'}, 'sql': name != '個人社会保険'})
+    t = tables.setdefault((db, name), {'fields': [], 'keys': 1, 'ix': {'KEY1'}, 'sql': (db, name) not in readers})
     t['fields'] += [c for c in fields if c not in t['fields']]
 
 # rows: (db, table) -> list of {column: value}

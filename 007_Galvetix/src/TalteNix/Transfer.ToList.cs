@@ -54,6 +54,28 @@ namespace TalteNix
         }
 
         /// <summary>
+        /// EachKojin の各個人について、table（事業所コード・個人コードの KEY1）の行があれば make を呼ぶ
+        /// </summary>
+        private void EachKojinRow(Recordset rs, Info_事業所単位_DataSet info, Action<Recordset, int, int> make)
+        {
+            try
+            {
+                _dao.Index(rs, "KEY1");
+                EachKojin(info, (rsKjn, EDB_CD, KJN_CD, EDB_ID, KJN_ID) =>
+                {
+                    rs.Seek("=", EDB_CD, KJN_CD,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    if (!rs.NoMatch) make(rs, EDB_ID, KJN_ID);
+                });
+            }
+            finally
+            {
+                _dao.RsClose(rs);
+            }
+        }
+
+        /// <summary>
         /// 個人給与設定マスタ（個人基本の給与区分・基本給）
         /// </summary>
         private List<object> KjnKySetMasterToList(TransferUserModel userModel, Info_事業所単位_DataSet info)
@@ -99,32 +121,19 @@ namespace TalteNix
         private List<object> KjnKohoInsInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info)
         {
             var list = new List<object>();
-            Recordset rsErh = _dao.RsOpen(_SHMSTR02DB, "個人雇用保険", null, "KEY1");
-            try
+            EachKojinRow(_dao.RsOpen(_SHMSTR02DB, "個人雇用保険", null, "KEY1"), info, (rsErh, EDB_ID, KJN_ID) =>
             {
-                _dao.Index(rsErh, "KEY1");
-                EachKojin(info, (rsKjn, EDB_CD, KJN_CD, EDB_ID, KJN_ID) =>
-                {
-                    rsErh.Seek("=", EDB_CD, KJN_CD,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    if (rsErh.NoMatch) return;
-                    var model = new KjnKohoInsInfoModel();
-                    model.CustomerId = RemoveSpChar(userModel.CustomerId);
-                    model.事業所SEQ = EDB_ID;
-                    model.個人SEQ = KJN_ID;
-                    model.適用開始日 = "18000101";
-                    model.適用終了日 = "99999999";
-                    model.雇保保険料区分 = RemoveSpChar(rsErh.Fields["雇保保険料区分"].Value);
-                    model.雇保保険料指定額 = NsConvert.toDecimal(rsErh.Fields["雇保保険料指定額"].Value);
-                    model.削除フラグ = "0";
-                    list.Add(model);
-                });
-            }
-            finally
-            {
-                _dao.RsClose(rsErh);
-            }
+                var model = new KjnKohoInsInfoModel();
+                model.CustomerId = RemoveSpChar(userModel.CustomerId);
+                model.事業所SEQ = EDB_ID;
+                model.個人SEQ = KJN_ID;
+                model.適用開始日 = "18000101";
+                model.適用終了日 = "99999999";
+                model.雇保保険料区分 = RemoveSpChar(rsErh.Fields["雇保保険料区分"].Value);
+                model.雇保保険料指定額 = NsConvert.toDecimal(rsErh.Fields["雇保保険料指定額"].Value);
+                model.削除フラグ = "0";
+                list.Add(model);
+            });
             return list;
         }
 
@@ -134,38 +143,25 @@ namespace TalteNix
         private List<object> KjnSyahoInsInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info)
         {
             var list = new List<object>();
-            Recordset rsSya = _dao.RsOpen(_SHMSTR02DB, "個人社会保険", null, "KEY1");
-            try
+            EachKojinRow(_dao.RsOpen(_SHMSTR02DB, "個人社会保険", null, "KEY1"), info, (rsSya, EDB_ID, KJN_ID) =>
             {
-                _dao.Index(rsSya, "KEY1");
-                EachKojin(info, (rsKjn, EDB_CD, KJN_CD, EDB_ID, KJN_ID) =>
+                foreach (var (区分, 月額, 等級) in new[] { ("1", "健保標準報酬月額", "健保等級"), ("2", "厚年標準報酬月額", "厚年等級") })
                 {
-                    rsSya.Seek("=", EDB_CD, KJN_CD,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    if (rsSya.NoMatch) return;
-                    foreach (var (区分, 月額, 等級) in new[] { ("1", "健保標準報酬月額", "健保等級"), ("2", "厚年標準報酬月額", "厚年等級") })
-                    {
-                        // 標準報酬月額のない保険は出力しない
-                        if (NsConvert.toDecimal(rsSya.Fields[月額].Value) == 0) continue;
-                        var model = new KjnSyahoInsInfoModel();
-                        model.CustomerId = RemoveSpChar(userModel.CustomerId);
-                        model.事業所SEQ = EDB_ID;
-                        model.個人SEQ = KJN_ID;
-                        model.適用開始日 = "18000101";
-                        model.適用終了日 = "99999999";
-                        model.社保区分 = 区分;
-                        model.標準報酬月額 = NsConvert.toDecimal(rsSya.Fields[月額].Value);
-                        model.等級 = NsConvert.toInt(rsSya.Fields[等級].Value);
-                        model.削除フラグ = "0";
-                        list.Add(model);
-                    }
-                });
-            }
-            finally
-            {
-                _dao.RsClose(rsSya);
-            }
+                    // 標準報酬月額のない保険は出力しない
+                    if (NsConvert.toDecimal(rsSya.Fields[月額].Value) == 0) continue;
+                    var model = new KjnSyahoInsInfoModel();
+                    model.CustomerId = RemoveSpChar(userModel.CustomerId);
+                    model.事業所SEQ = EDB_ID;
+                    model.個人SEQ = KJN_ID;
+                    model.適用開始日 = "18000101";
+                    model.適用終了日 = "99999999";
+                    model.社保区分 = 区分;
+                    model.標準報酬月額 = NsConvert.toDecimal(rsSya.Fields[月額].Value);
+                    model.等級 = NsConvert.toInt(rsSya.Fields[等級].Value);
+                    model.削除フラグ = "0";
+                    list.Add(model);
+                }
+            });
             return list;
         }
 
@@ -175,44 +171,32 @@ namespace TalteNix
         private List<object> KjnTsukinAllowToList(TransferUserModel userModel, Info_事業所単位_DataSet info)
         {
             var list = new List<object>();
-            Recordset rsTeate = _dao.RsOpen(_SHMSTR03DB, "個人諸手当諸控除", null, "KEY1");
-            try
+            EachKojinRow(_dao.RsOpen(_SHMSTR03DB, "個人諸手当諸控除", null, "KEY1"), info, (rsTeate, EDB_ID, KJN_ID) =>
             {
-                _dao.Index(rsTeate, "KEY1");
-                EachKojin(info, (rsKjn, EDB_CD, KJN_CD, EDB_ID, KJN_ID) =>
-                {
-                    rsTeate.Seek("=", EDB_CD, KJN_CD,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    if (rsTeate.NoMatch || NsConvert.toInt(rsTeate.Fields["通勤手当支給額"].Value) == 0) return;
-                    var model = new KjnTsukinAllowModel();
-                    model.CustomerId = RemoveSpChar(userModel.CustomerId);
-                    model.事業所SEQ = EDB_ID;
-                    model.個人SEQ = KJN_ID;
-                    model.通勤手当SEQ = 1;
-                    model.適用開始日 = "18000101";
-                    model.適用終了日 = "99999999";
-                    model.通勤手当区分 = RemoveSpChar(rsTeate.Fields["通勤手当区分"].Value);
-                    model.通勤手当支給額 = NsConvert.toInt(rsTeate.Fields["通勤手当支給額"].Value);
-                    model.通勤手当支給月数 = Math.Max(1, NsConvert.toInt(rsTeate.Fields["通勤手当支給月数"].Value));
-                    model.通勤手当支給開始月 = NsConvert.toInt(rsTeate.Fields["通勤手当支給開始月"].Value);
-                    model.通勤手当月額 = model.通勤手当支給額 / model.通勤手当支給月数;
-                    model.通勤手当課税区分 = RemoveSpChar(rsTeate.Fields["通勤手当課税区分"].Value);
-                    model.通勤手当非課税限度額 = NsConvert.toInt(rsTeate.Fields["通勤手当非課税限度額"].Value);
-                    model.削除フラグ = "0";
-                    model.削除日時 = DateTime.MinValue;
-                    model.削除者ID = "";
-                    model.作成日時 = UpdateDt;
-                    model.作成者ID = UserId;
-                    model.更新日時 = UpdateDt;
-                    model.更新者ID = UserId;
-                    list.Add(model);
-                });
-            }
-            finally
-            {
-                _dao.RsClose(rsTeate);
-            }
+                if (NsConvert.toInt(rsTeate.Fields["通勤手当支給額"].Value) == 0) return;
+                var model = new KjnTsukinAllowModel();
+                model.CustomerId = RemoveSpChar(userModel.CustomerId);
+                model.事業所SEQ = EDB_ID;
+                model.個人SEQ = KJN_ID;
+                model.通勤手当SEQ = 1;
+                model.適用開始日 = "18000101";
+                model.適用終了日 = "99999999";
+                model.通勤手当区分 = RemoveSpChar(rsTeate.Fields["通勤手当区分"].Value);
+                model.通勤手当支給額 = NsConvert.toInt(rsTeate.Fields["通勤手当支給額"].Value);
+                model.通勤手当支給月数 = Math.Max(1, NsConvert.toInt(rsTeate.Fields["通勤手当支給月数"].Value));
+                model.通勤手当支給開始月 = NsConvert.toInt(rsTeate.Fields["通勤手当支給開始月"].Value);
+                model.通勤手当月額 = model.通勤手当支給額 / model.通勤手当支給月数;
+                model.通勤手当課税区分 = RemoveSpChar(rsTeate.Fields["通勤手当課税区分"].Value);
+                model.通勤手当非課税限度額 = NsConvert.toInt(rsTeate.Fields["通勤手当非課税限度額"].Value);
+                model.削除フラグ = "0";
+                model.削除日時 = DateTime.MinValue;
+                model.削除者ID = "";
+                model.作成日時 = UpdateDt;
+                model.作成者ID = UserId;
+                model.更新日時 = UpdateDt;
+                model.更新者ID = UserId;
+                list.Add(model);
+            });
             return list;
         }
 
