@@ -126,8 +126,12 @@ namespace Galvetix.Controls
                 owner.Enabled = false;
             }
             modalForms.Add(frm);
-            frm.FormClosed += (s, e) =>
+            // 内容側が Dispose() で閉じる画面もある（FormClosed は来ない）ので Disposed でもオーナーを戻す
+            bool released = false;
+            EventHandler release = (s, e) =>
             {
+                if (released) return;
+                released = true;
                 modalForms.Remove(frm);
                 if (owner != null && !owner.IsDisposed && !modalForms.Any(f => f.Owner == owner))
                 {
@@ -135,6 +139,8 @@ namespace Galvetix.Controls
                     owner.Activate();
                 }
             };
+            frm.FormClosed += (s, e) => release(s, e);
+            frm.Disposed += release;
             if (closed != null) frm.FormClosed += closed;
             frm.Show();
         }
