@@ -10,7 +10,7 @@ using Xunit;
 
 // 010 office master jobs against the local PostgreSQL (scripts/services.sh), each under its own customer.
 [Collection("NsMessageBox")]
-public class OfficeTests
+public class OfficeTests : IDisposable
 {
     private readonly string cust = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
@@ -75,7 +75,7 @@ public class OfficeTests
     }
 
     /// <summary>Closes any dialog the screen opens (from whatever thread shows it) and keeps its text.</summary>
-    private static List<string> CloseDialogs()
+    private List<string> CloseDialogs()
     {
         var seen = new List<string>();
         var timer = new System.Threading.Timer(_ =>
@@ -90,11 +90,13 @@ public class OfficeTests
                 }));
             }
         }, null, 100, 100);
-        timers.Add(timer);
+        closer = timer;
         return seen;
     }
 
-    private static readonly List<System.Threading.Timer> timers = new();
+    private System.Threading.Timer? closer;
+
+    public void Dispose() => closer?.Dispose();
 
     [Fact]
     public async Task EntrySavesTheOfficeWithItsSettingsAndRejectsAMissingNameOrATakenCode()
@@ -273,5 +275,35 @@ public class OfficeTests
         var rouho = Sql("SELECT 事業所SEQ, 労保番号1, 労保番号4, 事業種類コード FROM 事業所労保マスタ WHERE CustomerId = @c");
         Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
         Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);
+    }
+    [Fact]
+    public async Task ExportWritesTheShownListAndTheOldProgramStartsOnTheSelectedOffice()
+    {
+        var dialogs = CloseDialogs();
+        int a = await NewOffice(60, "G支店");
+        await NewOffice(61, "H支店");
+        var list = new TALROTIA.ucJgyDataSearch();
+        await list.ShowJgyDataSearch();
+        string csv = Path.Combine(Path.GetTempPath(), cust + ".csv");
+        await (Task)list.GetType().GetMethod("ExportEveryInputItem", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(list, new object[] { TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_LIST, csv })!;
+        var lines = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("Shift_JIS"));
+        Assert.Equal(3, lines.Length);
+        Assert.Contains("G支店", lines[1]);
+        Assert.Contains("H支店", lines[2]);
+
+        // 旧プログラム: a stand-in script in the old-program folder records its arguments; a missing one is reported
+        string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), cust)).FullName;
+        File.WriteAllText(Path.Combine(dir, "SHAB01.exe"), "#!/bin/sh\necho \"$*\" > \"$(dirname \"$0\")/args.txt\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "SHAB01.exe"))!.WaitForExit();
+        Ns.Common.Function.ExeLauncher.ShalfSystemFolder = dir;
+        Ns.Common.User.UserSetting.SelectedJgy = a;
+        var run = list.GetType().GetMethod("RunExeFile", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAB01 })!;
+        string args = Path.Combine(dir, "args.txt");
+        for (int i = 0; i < 50 && !File.Exists(args); i++) await Task.Delay(100);
+        Assert.Equal("PRC=,JGY=60,NSYS=OFF", File.ReadAllText(args).Trim());
+        await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAA02 })!;
+        Assert.True(dialogs.Any(d => d.Contains("SHAA02 が見つかりません。")), string.Join("|", dialogs));
     }
 }

@@ -106,17 +106,20 @@ namespace TALROTIA
         }
 
         /// <summary>
-        /// 旧プログラム（プログラムと同じ場所の exeName.exe）を選択中の事業所で起動する
+        /// 旧プログラム（ExeLauncher.ShalfSystemFolder の exeName.exe）を選択中の事業所（PRC=,JGY=事業所コード,NSYS=OFF）で起動する
         /// </summary>
         private async Task RunExeFile(string exeName)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName + ".exe");
-            if (!File.Exists(exe))
+            try
+            {
+                var jgy = dtJgyList.AsEnumerable().FirstOrDefault(r => NsConvert.toInt(r["事業所SEQ"]) == Ns.Common.User.UserSetting.SelectedJgy);
+                await OperationLog.Insert(OperationLog.CreateTemplateOperationLog("BELMEMEX", OperationLog.OperationLogType.ExternalProgram, exeName, Ns.Common.User.UserSetting.SelectedJgy));
+                Ns.Common.Function.ExeLauncher.LaunchShalfSystemFeature(exeName, $"PRC=,JGY={(jgy == null ? 0 : NsConvert.toInt(jgy["事業所コード"]))},NSYS=OFF");
+            }
+            catch (FileNotFoundException)
             {
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, $"{exeName} が見つかりません。", "エラー", Ns.Common.Enums.NsMessageBoxIcon.Error);
-                return;
             }
-            await Task.Run(() => System.Diagnostics.Process.Start(exe, $"{UserInfo.CustomerId} {Ns.Common.User.UserSetting.SelectedJgy}"));
         }
         #endregion
 

@@ -23,7 +23,7 @@ namespace TALROTIA.BELMEMEX.Controller
         {
             var parameters = new Dictionary<string, object> { { "@CustomerId", NsConvert.ToDBString(model.CustomerId) } };
             var sb = new StringBuilder();
-            sb.AppendLine("SELECT B.*, C.*, D.*, A.*");
+            sb.AppendLine("SELECT A.*, B.*, C.*, D.*"); // 同名の列（事業所SEQ …）は先に出た事業所マスタの値になる
             sb.AppendLine("FROM 事業所マスタ A");
             sb.AppendLine("LEFT JOIN 事業所基本設定マスタ B ON B.CustomerId = A.CustomerId AND B.事業所SEQ = A.事業所SEQ AND (B.削除フラグ IS NULL OR B.削除フラグ != '1')");
             sb.AppendLine("LEFT JOIN 事業所社保情報 C ON C.CustomerId = A.CustomerId AND C.事業所SEQ = A.事業所SEQ AND (C.削除フラグ IS NULL OR C.削除フラグ != '1')");
