@@ -306,4 +306,67 @@ public class OfficeTests : IDisposable
         await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAA02 })!;
         Assert.True(dialogs.Any(d => d.Contains("SHAA02 が見つかりません。")), string.Join("|", dialogs));
     }
+    /// <summary>A 労保 entry in its frame, as the 労保 list opens it, filled with a 労災-only record on 事業場.</summary>
+    private async Task<WELROREX.WELROREX_Entry> RouhoEntry(int jgySeq, int rouhoSeq, string displayType, int code, string name)
+    {
+        var type = typeof(ucJgyMstEntry).Assembly.GetType("TALROTIA.Common.ConstCommon+DisplayType")!;
+        var frame = new WELROREX.WELROREX_EntryFrame();
+        await frame.ShowWELROREX_Entry(new WELROREX.Model.JgyRouhoMstModel { CustomerId = cust, 事業所SEQ = jgySeq, 事業所労保SEQ = rouhoSeq },
+            (dynamic)Enum.Parse(type, displayType), (dynamic)Enum.Parse(type, "Edit"));
+        var entry = F<WELROREX.WELROREX_Entry>(frame, "entry");
+        if (displayType == "New")
+        {
+            F<ucComboBox>(entry, "ucmbRohoSeiritsuKbn").SelectValue = "1";
+            F<ucComboBox>(entry, "ucmbRohoTekiyoKbn").SelectValue = "2";
+            F<ucComboBox>(entry, "ucmbRosaiTekiyo").SelectValue = "94";
+            F<ucNumber>(entry, "unumRosaiDtlCode").InputValue = 1;
+            F<ucComboBox>(entry, "ucmbRohoCalcKbn").SelectValue = "1";
+            // 002's ucComboBox selects the first row on loading a list: the 消滅理由 clear button empties it again
+            entry.GetType().GetMethod("ubtnSyometsuReaClear_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(entry, new object?[] { null, EventArgs.Empty });
+            foreach (var (box, no) in new[] { ("utxtRohoNo1", "13"), ("utxtRohoNo2", "1"), ("utxtRohoNo3", "01"), ("utxtRohoNo4", "123456") })
+                F<ucTextBox>(entry, box).InputText = no;
+        }
+        F<ucNumber>(entry, "unumRohoCode").InputValue = code;
+        F<ucTextBox>(entry, "utxtRohoName").InputText = name;
+        return entry;
+    }
+
+    [Fact]
+    public async Task RouhoEntryAddsUpdatesAndDeletesTheOfficesRecordsAndRefusesATakenCode()
+    {
+        var dialogs = CloseDialogs();
+        int a = await NewOffice(70, "I支店");
+        await NewOffice(71, "J支店");
+        Ns.Common.User.UserSetting.SelectedJgy = a;
+        var entry = await RouhoEntry(a, 0, "New", 1, "本社労保");
+        Assert.True(await entry.dataCheck());
+        await entry.saveProcess();
+        var taken = await RouhoEntry(a, 0, "New", 1, "支店労保");
+        Assert.False(await taken.dataCheck());
+        Assert.True(F<ucNumber>(taken, "unumRohoCode").errorState);
+
+        var list = new WELROREX.WELROREX_List();
+        list.SetParam(a, (dynamic)Enum.Parse(typeof(ucJgyMstEntry).Assembly.GetType("TALROTIA.Common.ConstCommon+DisplayType")!, "Edit"));
+        await list.viewProcess();
+        var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        Assert.Equal(1, sheet.RowCount);
+
+        int seq = Convert.ToInt32(Sql("SELECT 事業所労保SEQ FROM 事業所労保マスタ WHERE CustomerId = @c").Rows[0][0]);
+        var edit = await RouhoEntry(a, seq, "Edit", 1, "本社労保（改）");
+        Assert.Equal("123456", F<ucTextBox>(edit, "utxtRohoNo4").InputText);
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("本社労保（改）", Sql("SELECT 労働保険名称 FROM 事業所労保マスタ WHERE CustomerId = @c").Rows[0][0]);
+        await edit.deleteProcess();
+        await list.viewProcess();
+        Assert.Equal(0, sheet.RowCount);
+
+        // the 安定所 search lists the prefecture's offices; the postal search finds the address
+        var job = new Galvetix.Controls.DB.UI.NsJobCenterSearch();
+        await job.setScreen("13");
+        Assert.Equal(2, F<FarPoint.Win.Spread.FpSpread>(job, "spList").ActiveSheet.RowCount);
+        var post = new Galvetix.Controls.DB.UI.NsSearchPostNo();
+        await post.searchProcess("100", "0001");
+        Assert.Equal(1, F<FarPoint.Win.Spread.FpSpread>(post, "spList").ActiveSheet.RowCount);
+    }
 }
