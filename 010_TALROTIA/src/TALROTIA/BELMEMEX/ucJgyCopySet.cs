@@ -27,6 +27,9 @@ using KyDataItemFormulaDtlBaseModel = Galvetix.KyModel.KyDataItemFormulaDtlBaseM
 using KyDataCommentBaseModel = PrileZoModel.KyDataCommentBaseModel;
 using TransBankMstBaseModel = TransBankMst.BaseModel.TransBankMstBaseModel;
 using JobPostMstBaseModel = JobPostMst.BaseModel.JobPostMstBaseModel;
+using TaikeiGroupBaseModel = ELDARO.NSA006.Model.@base.TaikeiGroupBaseModel;
+using KyItemBaseModel = ELDARO.NSA006.Model.@base.KyItemBaseModel;
+using KyDataYmBaseModel = OBVOBEX.model.KyDataYmBaseModel;
 using TALROTIA.JgyDataSearch;
 using TALROTIA.BELMEMEX.Controller;
 using System;

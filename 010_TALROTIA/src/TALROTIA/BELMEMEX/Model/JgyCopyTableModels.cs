@@ -3,31 +3,6 @@ using System;
 namespace BELMEMEX.Model
 {
     // 事業所コピー（MethodCount.CopyExecutioner）が列を読むテーブルのモデル：列は db/schema.sql の各テーブルのとおり
-    /// <summary>体系グループ</summary>
-    public class TaikeiGroupBaseModel
-    {
-        public string CustomerId { get; set; }
-        public int 事業所SEQ { get; set; }
-        public int 体系グループSEQ { get; set; }
-        public string 体系グループコード { get; set; }
-        public string 体系グループ名称 { get; set; }
-        public string 締日 { get; set; }
-        public string 支払日 { get; set; }
-        public string 支払月区分 { get; set; }
-        public string 支払休日区分 { get; set; }
-        public string 月度表示 { get; set; }
-        public string 削除フラグ { get; set; }
-        public DateTime? 削除日時 { get; set; }
-        public string 削除者ID { get; set; }
-        public DateTime? 作成日時 { get; set; }
-        public string 作成者ID { get; set; }
-        public DateTime? 更新日時 { get; set; }
-        public string 更新者ID { get; set; }
-        public int StartID { get; set; }
-        public int EndID { get; set; }
-        public int StartNumber { get; set; }
-        public int EndNumber { get; set; }
-    }
     /// <summary>個人入退社履歴</summary>
     public class KjnEntHistBaseModel
     {
@@ -310,87 +285,6 @@ namespace BELMEMEX.Model
         public string 削除フラグ { get; set; }
         public DateTime? 削除日時 { get; set; }
         public string 削除者ID { get; set; }
-        public DateTime? 作成日時 { get; set; }
-        public string 作成者ID { get; set; }
-        public DateTime? 更新日時 { get; set; }
-        public string 更新者ID { get; set; }
-    }
-    /// <summary>給与項目</summary>
-    public class KyItemBaseModel
-    {
-        public string CustomerId { get; set; }
-        public int 事業所SEQ { get; set; }
-        public int 体系グループSEQ { get; set; }
-        public int 項目SEQ { get; set; }
-        public string 項目分類 { get; set; }
-        public string 項目タイプ { get; set; }
-        public string 項目名称 { get; set; }
-        public string 項目名称1 { get; set; }
-        public string 項目名称2 { get; set; }
-        public string 項目名称3 { get; set; }
-        public string 項目名称4 { get; set; }
-        public string 項目セットID { get; set; }
-        public int 項目セット連番 { get; set; }
-        public string 属性変更可否 { get; set; }
-        public string 入力区分 { get; set; }
-        public string 標準入力区分 { get; set; }
-        public string 入力単位 { get; set; }
-        public int 整数部桁数 { get; set; }
-        public int 小数部桁数 { get; set; }
-        public string まるめ方法 { get; set; }
-        public int 割増率 { get; set; }
-        public string 加算区分 { get; set; }
-        public string 時間外基礎 { get; set; }
-        public string 不就労基礎 { get; set; }
-        public string 割増基礎区分 { get; set; }
-        public string 社保算定基礎 { get; set; }
-        public string 労保算定基礎 { get; set; }
-        public string 課税区分 { get; set; }
-        public string 固定的賃金区分 { get; set; }
-        public string 印字有無 { get; set; }
-        public string 日割り計算有無 { get; set; }
-        public string 有休加算区分 { get; set; }
-        public string 有休加算対象区分 { get; set; }
-        public string 欠勤控除単価区分 { get; set; }
-        public string 介護保険料加算区分 { get; set; }
-        public string まるめ時期 { get; set; }
-        public string 通勤手当減額区分 { get; set; }
-        public string 基礎単価使用区分 { get; set; }
-        public string 手当消費税区分 { get; set; }
-        public string 小数非課税区分 { get; set; }
-        public string 旧システム項目分類 { get; set; }
-        public string 旧システム項目タイプ { get; set; }
-        public int 旧システム項目番号 { get; set; }
-        public int 旧システム計算式数 { get; set; }
-        public int 旧システムデータ1 { get; set; }
-        public int 旧システムデータ2 { get; set; }
-        public string 旧システムデータ3 { get; set; }
-        public string 旧システムデータ4 { get; set; }
-        public int 並び順 { get; set; }
-        public int 入力順 { get; set; }
-        public string 有効フラグ { get; set; }
-        public string 削除フラグ { get; set; }
-        public DateTime? 削除日時 { get; set; }
-        public string 削除者ID { get; set; }
-        public DateTime? 作成日時 { get; set; }
-        public string 作成者ID { get; set; }
-        public DateTime? 更新日時 { get; set; }
-        public string 更新者ID { get; set; }
-        public int StartID { get; set; }
-        public int EndID { get; set; }
-        public int StartNumber { get; set; }
-        public int EndNumber { get; set; }
-    }
-    /// <summary>給与データ月度</summary>
-    public class KyDataYmBaseModel
-    {
-        public string CustomerId { get; set; }
-        public int 事業所SEQ { get; set; }
-        public string 支給月度 { get; set; }
-        public int 体系グループSEQ { get; set; }
-        public string 完了フラグ { get; set; }
-        public DateTime? 完了日時 { get; set; }
-        public string 完了者ID { get; set; }
         public DateTime? 作成日時 { get; set; }
         public string 作成者ID { get; set; }
         public DateTime? 更新日時 { get; set; }
