@@ -196,7 +196,9 @@ public class OfficeTests : IDisposable
         Assert.True(F<ucTextBox>(taken, "utxtJobPostCode").errorState);
         Assert.True(F<ucTextBox>(taken, "utxtJobPostName").errorState);
 
-        var list = new TALROTIA.ucJobPostMstList();
+        // menu 104 names the detail factory; menu 103 opens the list through its factory in the menu's content panel
+        Assert.Equal(typeof(TALROTIA.FacJobPostMstDetail), NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 104).ScreenType);
+        var list = (TALROTIA.ucJobPostMstList)await new NSMENU.ScreenHost(new System.Windows.Forms.Panel()).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 103));
         await list.Initialize();
         var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
         Assert.Equal(1, sheet.RowCount);
