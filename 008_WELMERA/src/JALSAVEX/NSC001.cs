@@ -788,19 +788,18 @@ namespace JALSAVEX
                 }
                 var message = "新しい適用開始月で作成しますか？";
                 var promptResult = NsMessageBox.ShowCustomDialog(TopLevelControl as Form, message, "確認", NsMessageBoxIcon.Question, NsMessageButtons.YesNoCancel);
-                // Cancel and None open the inquiry dialog for a new rate. Yes edits the current
-                // rate in place. No only disables the start month.
+                // Yes opens the inquiry dialog for a new rate (as NSC003_Rate does). No edits the
+                // current rate in place. Cancel and None only disable the start month.
                 switch ((NsDialogResult)promptResult)
                 {
-                    case NsDialogResult.Cancel:
-                    case NsDialogResult.None:
+                    case NsDialogResult.Yes:
                         await SetNewUnionRateSettingDisp(sender, e);
                         break;
-                    case NsDialogResult.Yes:
-                        //「はい」の場合
+                    case NsDialogResult.No:
                         SetEditUnionRateDisp(sender, e);
                         break;
-                    case NsDialogResult.No:
+                    case NsDialogResult.Cancel:
+                    case NsDialogResult.None:
                         datStart.Enabled = false;
                         break;
                     default:
