@@ -1,4 +1,4 @@
-using NSC003.Model.@base;
+using Galvetix.KyModel;
 
 namespace NSC003.Model
 {

@@ -1,6 +1,7 @@
 using NSC003.Controller.@base;
 using NSC003.Model;
 using NSC003.Model.@base;
+using SyahoRateTableBaseModel = Galvetix.KyModel.SyahoRateTableBaseModel;
 
 namespace NSC003.Controller
 {

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// 基金団体関連の基底Model（列は呼び出し側と SQL から）
+/// 基金団体関連の基底Model（列は呼び出し側と SQL から）。社会保険料率テーブルは 012 の Galvetix.KyModel.SyahoRateTableBaseModel を使う
 /// </summary>
 namespace NSC003.Model.@base
 {
@@ -70,17 +70,5 @@ namespace NSC003.Model.@base
         public string 作成者ID { get; set; }
         public DateTime 更新日時 { get; set; }
         public string 更新者ID { get; set; }
-    }
-
-    /// <summary>
-    /// 社会保険料率テーブルの基底Model
-    /// </summary>
-    public class SyahoRateTableBaseModel
-    {
-        public string 社保料率区分 { get; set; }
-        public string 都道府県コード { get; set; }
-        public string 適用開始日 { get; set; }
-        public string 適用終了日 { get; set; }
-        public decimal 社保料率 { get; set; }
     }
 }
