@@ -5,8 +5,8 @@ namespace Tests.Welmera
 {
     /// <summary>
     /// Hosts a screen as the menu does: Run creates the host form on a thread of its own that runs the message loop
-    /// (Application.Run), and the screen's awaits resume on that thread (FormContext), so NsMessageBox's Invoke onto
-    /// its owner is served. (The list test hung before: its owner form lived on the test thread, which runs no
+    /// (Application.Run), and the screen's awaits resume on that thread (FormContext), as in the menu; NsMessageBox's
+    /// Invoke onto its owner is served. (The list test hung before: its owner form lived on the test thread, which runs no
     /// message loop. Mono's WindowsFormsSynchronizationContext posts to a control made on the thread that first
     /// touched the class, here the test thread, so it is not used.) The work a handler hands to UiExecution.Context can be awaited (Done), its errors are kept, and
     /// a window that opens (message box, dialog) is answered by the step given for its type.
@@ -110,8 +110,16 @@ namespace Tests.Welmera
     {
         readonly Control control;
         public FormContext(Control control) => this.control = control;
-        public override void Post(SendOrPostCallback d, object? state) => control.BeginInvoke(d, state);
-        public override void Send(SendOrPostCallback d, object? state) => control.Invoke(d, state);
+        // Mono runs an invoked delegate in the poster's execution context, whose synchronization context may be
+        // none (a pool thread): set this one again, so the next await comes back here too.
+        public override void Post(SendOrPostCallback d, object? state) => control.BeginInvoke(new Action(() => Run(d, state)));
+        public override void Send(SendOrPostCallback d, object? state) => control.Invoke(new Action(() => Run(d, state)));
+
+        void Run(SendOrPostCallback d, object? state)
+        {
+            SetSynchronizationContext(this);
+            d(state);
+        }
         public override SynchronizationContext CreateCopy() => this;
     }
 }
