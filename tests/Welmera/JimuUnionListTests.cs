@@ -111,13 +111,16 @@ namespace Tests.Welmera
             Assert.Contains("\"南事務組合\"", lines[2]);
 
             // new, and a double-click on the second row, open the entry in a detail window
-            await (Task)typeof(WELMERA_List).GetMethod("ShowNewEntry", Any)!.Invoke(list, new object[] { CancellationToken.None })!;
+            Click(list, "BtnNew_Click");
+            await host.Done();
             await Task.Delay(300);   // the screen shows the window with BeginInvoke
             var opened = NsModalManager.Instance.DetailForms.Last();
-            Assert.Equal(DisplayType.New, ((WELMERA_Entry)opened.Content).DispType);
+            var created = (WELMERA_Entry)opened.Content;
+            Assert.Equal((DisplayType.New, 3), (created.DispType, created.GlModelMst.事務組合SEQ));   // CM05 goes on after the import
             opened.CloseForm(true);
             Click(list, "SpJimuUnionMst_CellDoubleClick", new CellClickEventArgs(sheet, 1, 2, 0, 0, MouseButtons.Left, false, false));
             await host.Done();
+            await Task.Delay(300);
             var entry = (WELMERA_Entry)NsModalManager.Instance.DetailForms.Last().Content;
             Assert.Equal((DisplayType.Edit, 2, "南事務組合"), (entry.DispType, entry.GlModelMst.事務組合SEQ, entry.GlModelMst.事務組合名称));
             NsModalManager.Instance.DetailForms.Last().CloseForm(true);
