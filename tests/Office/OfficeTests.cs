@@ -16,6 +16,7 @@ public class OfficeTests : IDisposable
 
     public OfficeTests()
     {
+        // no message loop runs on the test thread: a WinForms context installed by the screens would keep their awaits from resuming
         System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
         DatabaseHelper.LoadSettingFiles();
         UserInfo.SetUserInfo(new List<string> { "office-user", "事業所", cust, "office@example.invalid" });
@@ -144,6 +145,8 @@ public class OfficeTests : IDisposable
         var all = new JgyMasterModel { CustomerId = cust };
         var list = await con.GetJgyMstList(all);
         Assert.Equal(new[] { "10", "20" }, list.AsEnumerable().Select(r => r["事業所コード"].ToString()).ToArray());
+        // each row carries its office's own 事業所SEQ (what a double-click opens), also without settings rows
+        Assert.Equal(new object[] { a, b }, list.AsEnumerable().Select(r => r["事業所SEQ"]).ToArray());
         Assert.Equal(list.Rows.Count, (await con.SearchJgyRouhoInfo(all)).Rows.Count);
 
         var permitted = await con.GetJgyMstList(new JgyMasterModel { CustomerId = cust, 権限許可事業所SEQ = new List<int> { b } });
