@@ -258,6 +258,18 @@ INSERT INTO コードマスタ (コードキー, コード区分, コード区�
   ('koho_id', '1', '一般', 1), ('koho_id', '2', '高年齢', 2),
   ('rouho_end_reason', '1', '廃止', 1), ('rouho_end_reason', '2', '統合', 2);
 
+-- 事業所登録の社保・労保の端数処理と適用（区分は 012 の計算 KyUtil / KyUtilDataSet が読むとおり：法令区分 1 は法令どおり、
+-- 0 は指定の端数処理区分 1 切捨て・2 切上額以上切上げ・3 切上げ・4 四捨五入、雇保は 2 が法令どおり）、厚年の適用（2 は基金）、雇用保険の事業の種類
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順)
+SELECT k, c, n, o FROM (VALUES ('kenpo_round_leagal_id'), ('konen_round_leagal_id')) v(k),
+  (VALUES ('1', '法令どおり', 1), ('0', '指定する', 2)) w(c, n, o)
+UNION ALL SELECT k, c, n, o FROM (VALUES ('kenpo_round_id'), ('konen_round_id')) v(k),
+  (VALUES ('1', '切捨て', 1), ('2', '切上額以上を切上げ', 2), ('3', '切上げ', 3), ('4', '四捨五入', 4)) w(c, n, o);
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順) VALUES
+  ('rouho_round_id', '1', '切捨て', 1), ('rouho_round_id', '2', '法令どおり（50銭以下切捨て）', 2), ('rouho_round_id', '3', '切上げ', 3), ('rouho_round_id', '4', '四捨五入', 4),
+  ('jgy_konen_id', '1', '厚生年金', 1), ('jgy_konen_id', '2', '厚生年金基金', 2),
+  ('main_koho_biz_kind', '1', '一般の事業', 1), ('main_koho_biz_kind', '2', '農林水産・清酒製造の事業', 2), ('main_koho_biz_kind', '3', '建設の事業', 3);
+
 ------------------------------------------------------------------------------------------------------------
 -- 010 所定労働（NSJ002 ucSyoteiMstDetailPanel）: 起算月度、休日の曜日、最終設定区分、年平均の端数処理（1 切上げ・
 -- 2 四捨五入・3 切捨て、ucSyoteiMstDetailPanel.Rounding の区分）。所定労働SEQ は採番 JG03（行が無ければ 1 から）。
