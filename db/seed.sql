@@ -268,7 +268,12 @@ UNION ALL SELECT k, c, n, o FROM (VALUES ('kenpo_round_id'), ('konen_round_id'))
 INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順) VALUES
   ('rouho_round_id', '1', '切捨て', 1), ('rouho_round_id', '2', '法令どおり（50銭以下切捨て）', 2), ('rouho_round_id', '3', '切上げ', 3), ('rouho_round_id', '4', '四捨五入', 4),
   ('jgy_konen_id', '1', '厚生年金', 1), ('jgy_konen_id', '2', '厚生年金基金', 2),
-  ('main_koho_biz_kind', '1', '一般の事業', 1), ('main_koho_biz_kind', '2', '農林水産・清酒製造の事業', 2), ('main_koho_biz_kind', '3', '建設の事業', 3);
+  ('main_koho_biz_kind', '1', '一般の事業', 1), ('main_koho_biz_kind', '2', '農林水産・清酒製造の事業', 2), ('main_koho_biz_kind', '3', '建設の事業', 3),
+  -- 事業形態（2 は法人、法人番号あり）、日付入力（2 は和暦）、社保の控除月（2 は前月分：KyUtil.GetSyahoDeductionDate）、健保の保険者（1・4 は協会の料率、2 は組合）
+  ('business_type_id', '1', '個人', 1), ('business_type_id', '2', '法人', 2),
+  ('date_fmt_inp', '1', '西暦', 1), ('date_fmt_inp', '2', '和暦', 2),
+  ('syaho_deduction_mm_id', '1', '当月徴収', 1), ('syaho_deduction_mm_id', '2', '翌月徴収', 2),
+  ('jgy_kenpo_insurer_id', '1', '協会けんぽ', 1), ('jgy_kenpo_insurer_id', '2', '健康保険組合', 2), ('jgy_kenpo_insurer_id', '4', '地方厚生局', 4);
 
 ------------------------------------------------------------------------------------------------------------
 -- 010 所定労働（NSJ002 ucSyoteiMstDetailPanel）: 起算月度、休日の曜日、最終設定区分、年平均の端数処理（1 切上げ・
