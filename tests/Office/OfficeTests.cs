@@ -149,6 +149,10 @@ public class OfficeTests : IDisposable
         Assert.Equal(new object[] { a, b }, list.AsEnumerable().Select(r => r["事業所SEQ"]).ToArray());
         Assert.Equal(list.Rows.Count, (await con.SearchJgyRouhoInfo(all)).Rows.Count);
 
+        // menu 101 opens the list screen with both offices
+        var screen = await new NSMENU.ScreenHost(new System.Windows.Forms.Panel()).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 101));
+        Assert.Equal(2, F<FarPoint.Win.Spread.FpSpread>(screen, "spJgyList").ActiveSheet.RowCount);
+
         var permitted = await con.GetJgyMstList(new JgyMasterModel { CustomerId = cust, 権限許可事業所SEQ = new List<int> { b } });
         Assert.Equal("B支店", Assert.Single(permitted.Rows.Cast<DataRow>())["事業所名称"]);
         Assert.Empty((await con.GetJgyMstList(new JgyMasterModel { CustomerId = cust, 権限許可事業所SEQ = new List<int>() })).Rows);
