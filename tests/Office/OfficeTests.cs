@@ -10,12 +10,14 @@ using Xunit;
 
 // 010 office master jobs against the local PostgreSQL (scripts/services.sh), each under its own customer.
 [Collection("NsMessageBox")]
-public class OfficeTests
+public class OfficeTests : IDisposable
 {
     private readonly string cust = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     public OfficeTests()
     {
+        // no message loop runs on the test thread: a WinForms context installed by the screens would keep their awaits from resuming
+        System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
         DatabaseHelper.LoadSettingFiles();
         UserInfo.SetUserInfo(new List<string> { "office-user", "事業所", cust, "office@example.invalid" });
         Sql("INSERT INTO Customers (CustomerId, 会社名, ServiceKind, UsageTypeId, 適用開始日, 適用終了日) VALUES (@c, 'テスト', 'STD', 'STD', '20000101', '99991231')");
@@ -74,7 +76,7 @@ public class OfficeTests
     }
 
     /// <summary>Closes any dialog the screen opens (from whatever thread shows it) and keeps its text.</summary>
-    private static List<string> CloseDialogs()
+    private List<string> CloseDialogs()
     {
         var seen = new List<string>();
         var timer = new System.Threading.Timer(_ =>
@@ -89,13 +91,15 @@ public class OfficeTests
                 }));
             }
         }, null, 100, 100);
-        timers.Add(timer);
+        closer = timer;
         return seen;
     }
 
-    private static readonly List<System.Threading.Timer> timers = new();
+    private System.Threading.Timer? closer;
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    public void Dispose() => closer?.Dispose();
+
+    [Fact]
     public async Task EntrySavesTheOfficeWithItsSettingsAndRejectsAMissingNameOrATakenCode()
     {
         var dialogs = CloseDialogs();
@@ -123,9 +127,10 @@ public class OfficeTests
         Assert.False(await second.dataCheck());
         Assert.True(F<ucNumber>(second, "unumJgyCode").errorState);
 
-        // opened for edit, the screen shows what was saved; a logical delete hides the office
+        // opened for edit (setInit, then viewProcess as ucJgyMstDetail does), the screen shows what was saved; a logical delete hides the office
         var edit = new ucJgyMstEntry();
         await Init(edit, cust, seq, "Edit");
+        await edit.viewProcess();
         Assert.Equal("大阪支店", F<ucTextBox>(edit, "utxtJgyName").InputText);
         await edit.deleteProcess();
         Assert.Equal(0, (await new JgyMasterController().GetJgyMstList(new JgyMasterModel { CustomerId = cust })).Rows.Count);
@@ -140,7 +145,13 @@ public class OfficeTests
         var all = new JgyMasterModel { CustomerId = cust };
         var list = await con.GetJgyMstList(all);
         Assert.Equal(new[] { "10", "20" }, list.AsEnumerable().Select(r => r["事業所コード"].ToString()).ToArray());
+        // each row carries its office's own 事業所SEQ (what a double-click opens), also without settings rows
+        Assert.Equal(new object[] { a, b }, list.AsEnumerable().Select(r => r["事業所SEQ"]).ToArray());
         Assert.Equal(list.Rows.Count, (await con.SearchJgyRouhoInfo(all)).Rows.Count);
+
+        // menu 101 opens the list screen with both offices
+        var screen = await new NSMENU.ScreenHost(new System.Windows.Forms.Panel()).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 101));
+        Assert.Equal(2, F<FarPoint.Win.Spread.FpSpread>(screen, "spJgyList").ActiveSheet.RowCount);
 
         var permitted = await con.GetJgyMstList(new JgyMasterModel { CustomerId = cust, 権限許可事業所SEQ = new List<int> { b } });
         Assert.Equal("B支店", Assert.Single(permitted.Rows.Cast<DataRow>())["事業所名称"]);
@@ -157,7 +168,7 @@ public class OfficeTests
         Assert.Equal(1, Convert.ToInt32(count.Rows[0]["事業所総件数"]));
     }
 
-    [Fact(Skip = "hangs under the test runner: the screen waits on something not yet found (a dialog closer does not reach it)")]
+    [Fact]
     public async Task CodeChangeUpdatesTheCodeAndWritesTheHistory()
     {
         int seq = await NewOffice(30, "C支店");
@@ -173,5 +184,198 @@ public class OfficeTests
         Assert.Equal("35", Sql("SELECT 事業所コード FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
         var hist = Sql("SELECT 変更前事業所コード, 変更後事業所コード, 履歴タイプ FROM JgyCodeRepHist WHERE CustomerId = @c");
         Assert.Equal(new object[] { "30", "35", "1" }, hist.Rows[0].ItemArray);
+    }
+    [Fact]
+    public async Task JobPostDetailSavesChecksTheCodeAndTheListShowsWhatIsLeft()
+    {
+        Ns.Common.User.UserSetting.SelectedJgy = 1;
+        var fac = new TALROTIA.FacJobPostMstDetail();
+        var added = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(added, "utxtJobPostCode").InputText = "01";
+        F<ucTextBox>(added, "utxtJobPostName").InputText = "部長";
+        F<ucNumber>(added, "unumJobPostAllowance").InputValue = 30000;
+        Assert.True(await added.dataCheck());
+        await added.saveProcess();
+
+        var taken = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(null!);
+        F<ucTextBox>(taken, "utxtJobPostCode").InputText = "01";
+        Assert.False(await taken.dataCheck());
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostCode").errorState);
+        Assert.True(F<ucTextBox>(taken, "utxtJobPostName").errorState);
+
+        // menu 104 names the detail factory; menu 103 opens the list through its factory in the menu's content panel
+        Assert.Equal(typeof(TALROTIA.FacJobPostMstDetail), NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 104).ScreenType);
+        var list = (TALROTIA.ucJobPostMstList)await new NSMENU.ScreenHost(new System.Windows.Forms.Panel()).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 103));
+        await list.Initialize();
+        var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        Assert.Equal(1, sheet.RowCount);
+        Assert.Equal("部長", sheet.Cells[0, 1].Text);
+
+        // opened by its 役職SEQ, it keeps its own code and saves a new name; deleted, it leaves the list
+        int seq = Convert.ToInt32(Sql("SELECT 役職SEQ FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        var edit = (TALROTIA.ucJobPostMstDetail)await fac.CreateAsync(seq);
+        Assert.Equal("01", F<ucTextBox>(edit, "utxtJobPostCode").InputText);
+        F<ucTextBox>(edit, "utxtJobPostName").InputText = "本部長";
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("本部長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
+        await edit.deleteProcess();
+        await list.Initialize();
+        Assert.Equal(0, sheet.RowCount);
+    }
+    [Fact]
+    public async Task CopyMakesANewOfficeWithTheSourceRowsUnderItsNewSeqAndNeedsAName()
+    {
+        var dialogs = CloseDialogs();
+        int src = await NewOffice(40, "E支店");
+        await NewOffice(42, "F支店");
+        Sql("INSERT INTO 役職マスタ (CustomerId, 事業所SEQ, 役職SEQ, 役職コード, 役職名称, 役職手当, 削除フラグ) VALUES (@c, @s, 1, '01', '課長', 10000, '0')", new() { { "@s", src } });
+        var copy = new ucJgyCopySet { paramJgyCodeOrigin = 40, paramJgyCodeDest = 41 };
+        Assert.False((bool)copy.GetType().GetMethod("dataCheck", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, null)!);
+        Assert.True(F<ucTextBox>(copy, "utxtJgyName").errorState);
+
+        F<ucTextBox>(copy, "utxtJgyName").InputText = "E支店（写）";
+        F<ucTextBox>(copy, "utxtJgyNameKana").InputText = "イーシテン";
+        F<System.Windows.Forms.RadioButton>(copy, "rbCopyId2").Checked = true; // with all payroll data
+        await (Task)copy.GetType().GetMethod("CopyProcess", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, new object[] { src })!;
+        Assert.Empty(dialogs);
+        var dest = Sql("SELECT 事業所SEQ, 事業所名称 FROM 事業所マスタ WHERE CustomerId = @c AND 事業所コード = '41'");
+        Assert.Equal("E支店（写）", dest.Rows[0]["事業所名称"]);
+        int seq = Convert.ToInt32(dest.Rows[0]["事業所SEQ"]);
+        Assert.NotEqual(src, seq);
+        Assert.Equal("課長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
+        Assert.Equal(3, Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows.Count);
+    }
+    /// <summary>Links a CSV to the list screen's import items, as the import dialog does, and runs the screen's import step.</summary>
+    private static async Task Import(TALROTIA.ucJgyDataSearch list, TALROTIA.ucJgyDataSearch.ImpExpTargetType type, string csv, string step)
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+        File.WriteAllText(path, csv);
+        var link = new Ns.Spread.ucImportLinkToItem();
+        typeof(TALROTIA.ucJgyDataSearch).GetField("importLinkToItem", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(list, link);
+        Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.POPUP, TALROTIA.ucJgyDataSearch.createDataBaseData(type), path));
+        link.GetType().GetMethod("Import", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(link, null);
+        Assert.True(link.LinkResult);
+        await Call(list, step);
+    }
+
+    [Fact]
+    public async Task ImportWritesTheOfficesOfAFileAndRefusesAFileWithAMissingName()
+    {
+        var dialogs = CloseDialogs();
+        var list = new TALROTIA.ucJgyDataSearch();
+        const string head = "事業所コード,事業所名称,事業所カナ名,郵便番号,都道府県,住所1,電話番号,代表者氏名\n";
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,,ナシ,1000001,13,千代田区,03-1111-2222,代表 一郎\n", "doImportJgyInfo");
+        Assert.Empty(Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows);
+        Assert.Contains(dialogs, d => d.Contains("事業所名称"));
+
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,札幌支店,サッポロ,060-0001,01,札幌市,011-111-2222,代表 一郎\n52,仙台支店,センダイ,9800001,04,仙台市,022-111-2222,代表 二郎\n", "doImportJgyInfo");
+        var rows = Sql("SELECT 事業所コード, 事業所名称, 郵便番号, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @c ORDER BY 事業所コード");
+        Assert.Equal(new object[] { "51", "札幌支店", "0600001" }, rows.Rows[0].ItemArray.Take(3).ToArray());
+        Assert.Equal("仙台支店", rows.Rows[1]["事業所名称"]);
+        foreach (var table in new[] { "事業所基本設定マスタ", "事業所社保情報", "事業所労保設定マスタ" })
+        {
+            Assert.Equal(2, Sql($"SELECT * FROM {table} WHERE CustomerId = @c").Rows.Count);
+        }
+
+        // a 労保 record of 札幌支店 from a second file (numbering JG02)
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_ROUHO_LIST,
+            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,労働保険番号,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目\n51,1,札幌労保,1,01-1-01-123456,2,94,01\n", "doImportJgyRouhoInfo");
+        var rouho = Sql("SELECT 事業所SEQ, 労保番号1, 労保番号4, 事業種類コード FROM 事業所労保マスタ WHERE CustomerId = @c");
+        Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
+        Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);
+    }
+    [Fact]
+    public async Task ExportWritesTheShownListAndTheOldProgramStartsOnTheSelectedOffice()
+    {
+        var dialogs = CloseDialogs();
+        int a = await NewOffice(60, "G支店");
+        await NewOffice(61, "H支店");
+        var list = new TALROTIA.ucJgyDataSearch();
+        await list.ShowJgyDataSearch();
+        string csv = Path.Combine(Path.GetTempPath(), cust + ".csv");
+        await (Task)list.GetType().GetMethod("ExportEveryInputItem", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(list, new object[] { TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_LIST, csv })!;
+        var lines = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("Shift_JIS"));
+        Assert.Equal(3, lines.Length);
+        Assert.Contains("G支店", lines[1]);
+        Assert.Contains("H支店", lines[2]);
+
+        // 旧プログラム: a stand-in script in the old-program folder records its arguments; a missing one is reported
+        string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), cust)).FullName;
+        File.WriteAllText(Path.Combine(dir, "SHAB01.exe"), "#!/bin/sh\necho \"$*\" > \"$(dirname \"$0\")/args.txt\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "SHAB01.exe"))!.WaitForExit();
+        Ns.Common.Function.ExeLauncher.ShalfSystemFolder = dir;
+        Ns.Common.User.UserSetting.SelectedJgy = a;
+        var run = list.GetType().GetMethod("RunExeFile", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAB01 })!;
+        string args = Path.Combine(dir, "args.txt");
+        for (int i = 0; i < 50 && !File.Exists(args); i++) await Task.Delay(100);
+        Assert.Equal("PRC=,JGY=60,NSYS=OFF", File.ReadAllText(args).Trim());
+        await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAA02 })!;
+        Assert.True(dialogs.Any(d => d.Contains("SHAA02 が見つかりません。")), string.Join("|", dialogs));
+    }
+    /// <summary>A 労保 entry in its frame, as the 労保 list opens it, filled with a 労災-only record on 事業場.</summary>
+    private async Task<WELROREX.WELROREX_Entry> RouhoEntry(int jgySeq, int rouhoSeq, string displayType, int code, string name)
+    {
+        var type = typeof(ucJgyMstEntry).Assembly.GetType("TALROTIA.Common.ConstCommon+DisplayType")!;
+        var frame = new WELROREX.WELROREX_EntryFrame();
+        await frame.ShowWELROREX_Entry(new WELROREX.Model.JgyRouhoMstModel { CustomerId = cust, 事業所SEQ = jgySeq, 事業所労保SEQ = rouhoSeq },
+            (dynamic)Enum.Parse(type, displayType), (dynamic)Enum.Parse(type, "Edit"));
+        var entry = F<WELROREX.WELROREX_Entry>(frame, "entry");
+        if (displayType == "New")
+        {
+            F<ucComboBox>(entry, "ucmbRohoSeiritsuKbn").SelectValue = "1";
+            F<ucComboBox>(entry, "ucmbRohoTekiyoKbn").SelectValue = "2";
+            F<ucComboBox>(entry, "ucmbRosaiTekiyo").SelectValue = "94";
+            F<ucNumber>(entry, "unumRosaiDtlCode").InputValue = 1;
+            F<ucComboBox>(entry, "ucmbRohoCalcKbn").SelectValue = "1";
+            // 002's ucComboBox selects the first row on loading a list: the 消滅理由 clear button empties it again
+            entry.GetType().GetMethod("ubtnSyometsuReaClear_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(entry, new object?[] { null, EventArgs.Empty });
+            foreach (var (box, no) in new[] { ("utxtRohoNo1", "13"), ("utxtRohoNo2", "1"), ("utxtRohoNo3", "01"), ("utxtRohoNo4", "123456") })
+                F<ucTextBox>(entry, box).InputText = no;
+        }
+        F<ucNumber>(entry, "unumRohoCode").InputValue = code;
+        F<ucTextBox>(entry, "utxtRohoName").InputText = name;
+        return entry;
+    }
+
+    [Fact]
+    public async Task RouhoEntryAddsUpdatesAndDeletesTheOfficesRecordsAndRefusesATakenCode()
+    {
+        var dialogs = CloseDialogs();
+        int a = await NewOffice(70, "I支店");
+        await NewOffice(71, "J支店");
+        Ns.Common.User.UserSetting.SelectedJgy = a;
+        var entry = await RouhoEntry(a, 0, "New", 1, "本社労保");
+        Assert.True(await entry.dataCheck());
+        await entry.saveProcess();
+        var taken = await RouhoEntry(a, 0, "New", 1, "支店労保");
+        Assert.False(await taken.dataCheck());
+        Assert.True(F<ucNumber>(taken, "unumRohoCode").errorState);
+
+        var list = new WELROREX.WELROREX_List();
+        list.SetParam(a, (dynamic)Enum.Parse(typeof(ucJgyMstEntry).Assembly.GetType("TALROTIA.Common.ConstCommon+DisplayType")!, "Edit"));
+        await list.viewProcess();
+        var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        Assert.Equal(1, sheet.RowCount);
+
+        int seq = Convert.ToInt32(Sql("SELECT 事業所労保SEQ FROM 事業所労保マスタ WHERE CustomerId = @c").Rows[0][0]);
+        var edit = await RouhoEntry(a, seq, "Edit", 1, "本社労保（改）");
+        Assert.Equal("123456", F<ucTextBox>(edit, "utxtRohoNo4").InputText);
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("本社労保（改）", Sql("SELECT 労働保険名称 FROM 事業所労保マスタ WHERE CustomerId = @c").Rows[0][0]);
+        await edit.deleteProcess();
+        await list.viewProcess();
+        Assert.Equal(0, sheet.RowCount);
+
+        // the 安定所 search lists the prefecture's offices; the postal search finds the address
+        var job = new Galvetix.Controls.DB.UI.NsJobCenterSearch();
+        await job.setScreen("13");
+        Assert.Equal(2, F<FarPoint.Win.Spread.FpSpread>(job, "spList").ActiveSheet.RowCount);
+        var post = new Galvetix.Controls.DB.UI.NsSearchPostNo();
+        await post.searchProcess("100", "0001");
+        Assert.Equal(1, F<FarPoint.Win.Spread.FpSpread>(post, "spList").ActiveSheet.RowCount);
     }
 }
