@@ -348,7 +348,7 @@ namespace SELRABEX
             // 登録確認メッセージ表示
             if (Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
                 , "SYSCOMMON_Q000001"
-                , null) != (int)NsDialogResult.Yes)
+                , null) != NsDialogResult.Yes)
             {
                 return;
             }
@@ -629,7 +629,7 @@ namespace SELRABEX
                 // 削除確認メッセージ表示
                 if (Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
                     , "SYSCOMMON_Q000003"
-                    , null) != (int)NsDialogResult.Yes)
+                    , null) != NsDialogResult.Yes)
                 {
                     return;
                 }
@@ -743,7 +743,7 @@ namespace SELRABEX
                 {
                     if (Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
                    , "SYSCOMMON_W000005"
-                   , null) == (int)NsDialogResult.Yes)
+                   , null) == NsDialogResult.Yes)
                     {
                         ThisClose();
                     }
@@ -780,7 +780,7 @@ namespace SELRABEX
                 if (IsEdit()) {
                     if (Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
                    , "SYSCOMMON_W000005"
-                   , null) == (int)NsDialogResult.Yes)
+                   , null) == NsDialogResult.Yes)
                     {
                         ThisClose();
                     }

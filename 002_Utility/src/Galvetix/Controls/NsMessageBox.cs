@@ -65,6 +65,13 @@ namespace Galvetix.Controls
             return index < 0 ? buttons.Count - 1 : index;
         }
 
+        /// <summary>メッセージコードで表示する（オーナーの Form を渡す形）。戻り値は押されたボタンの NsDialogResult。</summary>
+        public static NsDialogResult ShowCustomDialog(Form parent, string messageId, Dictionary<string, string> param)
+        {
+            var buttons = ButtonsOf(BuildMessage(messageId, param, null).Buttons);
+            return buttons[ShowCustomDialog((Control)parent, messageId, param, null)].Result;
+        }
+
         /// <summary>文言・タイトル・アイコン・ボタンを指定して表示する。戻り値は NsDialogResult の値。</summary>
         public static int ShowCustomDialog(Control parent, string message, string title, NsMessageBoxIcon icon, NsMessageButtons buttons = NsMessageButtons.OK, Dictionary<string, string> param = null)
         {
