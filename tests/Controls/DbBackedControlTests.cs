@@ -53,6 +53,10 @@ public class DbBackedControlTests
         pressed = NsMessageBox.ShowCustomDialog(null, "SYSCOMMON_W000015", new Dictionary<string, string> { { "0", "3" } }, "2行目：コードがありません。");
         Assert.Equal("3件は取り込めませんでした。" + Environment.NewLine + "2行目：コードがありません。", answer.Text);
         Assert.Equal(0, pressed);
+
+        // given the owner form, as SELRABEX_Entry's confirmations call it, the answer is the button's NsDialogResult
+        answer = new DialogAnswer(0);
+        Assert.Equal(Ns.Common.Enums.NsDialogResult.Yes, NsMessageBox.ShowCustomDialog((Form)null!, "SYSCOMMON_Q000003", null));
     }
 
     private static FpSpread Grid()
