@@ -26,6 +26,7 @@ namespace Tests.EldaroC
     {
         static void SignIn(KyDb db)
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
             UserSetting.SelectedJgy = 1;
         }
@@ -74,7 +75,7 @@ namespace Tests.EldaroC
                 Assert.Contains(s, csv);
         }
 
-        [Fact(Skip = "ends the Mono test host (cause not found yet, see README)")]
+        [Fact]
         public async Task RemarkIsSavedInTheDetailAndFoundAndADuplicateCodeIsRejected()
         {
             using var db = new KyDb();
@@ -101,7 +102,7 @@ namespace Tests.EldaroC
             Assert.Single((await new KyMeisaiCommentController().GetKyMeisaiCommentList(new KyMeisaiCommentModel { CustomerId = db.CustomerId })).Rows);
         }
 
-        [Fact(Skip = "not run yet: the remark test ends the Mono test host")]
+        [Fact]
         public async Task UnemployedMasterRowsAreSavedPerPayTypeAndAnOutOfRangeValueIsRejected()
         {
             using var db = new KyDb();

@@ -112,8 +112,10 @@ namespace ELDARO
             bool ok = clsKyMeisaiComment.ImportDataCheck(dt, ref msg, ref cnt);
             if (ok)
             {
-                int seq = await clsKyMeisaiComment.GetTargetKyMeisaiCommentSeqFromCode(new KyMeisaiCommentModel { CustomerId = keyModel.CustomerId, 給与明細備考コード = txtCode.InputText.PadLeft(4, '0') });
-                if (seq != 0 && seq != keyModel.給与明細備考SEQ)
+                // 取込と同じく、登録済みの行の中で4桁のコードを比べる
+                string code = txtCode.InputText.PadLeft(4, '0');
+                DataTable rows = await new KyMeisaiCommentController().GetKyMeisaiCommentList(new KyMeisaiCommentModel { CustomerId = keyModel.CustomerId });
+                if (rows.Rows.Cast<DataRow>().Any(r => NsConvert.toString(r["給与明細備考コード"]) == code && NsConvert.toInt(r["給与明細備考SEQ"]) != keyModel.給与明細備考SEQ))
                 {
                     msg = $"給与明細備考コード：{txtCode.InputText} は登録済みです。";
                     ok = false;

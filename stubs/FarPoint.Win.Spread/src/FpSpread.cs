@@ -163,7 +163,8 @@ namespace FarPoint.Win.Spread
         /// <summary>
         /// Designer form. <paramref name="layout"/> is the form's .resx entry: null, or a string of sheet
         /// definitions separated by "|", each a sheet name followed by optional ";Key=value" parts:
-        /// ColumnCount=n, RowCount=n, Labels=a,b,c (column header texts; sets the column count) and
+        /// ColumnCount=n, RowCount=n, Labels=a,b,c (column header texts; sets the column count),
+        /// DataFields=a,b,c (the data column each column shows, where it differs from its label) and
         /// CheckBoxes=i,j (columns whose cells and header cell are check boxes).
         /// </summary>
         public FpSpread(LegacyBehaviors legacyBehaviors, object layout) : this()
@@ -184,6 +185,9 @@ namespace FarPoint.Win.Spread
                         case "Labels":
                             sheet.ColumnCount = Math.Max(sheet.ColumnCount, items.Length);
                             for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].Label = items[i];
+                            break;
+                        case "DataFields":
+                            for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].DataField = items[i];
                             break;
                         case "CheckBoxes":
                             foreach (var i in items.Select(v => int.Parse(v, CultureInfo.InvariantCulture)))

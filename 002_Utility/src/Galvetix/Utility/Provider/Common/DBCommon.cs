@@ -111,15 +111,14 @@ public class DBCommon : IDisposable
     }
 
     /// <summary>
-    /// 一覧（DataTable を表示したシート）で、データ列名（DataField。無ければ見出し）が columnName の列の番号。無ければ -1。
+    /// 一覧（DataTable を表示したシート）で、データ列名（DataField）か見出しが columnName の列の番号。無ければ -1。
     /// </summary>
     public static int GetTargetIndexFromColumnName(SheetView sheet, string columnName)
     {
         for (int i = 0; i < sheet.ColumnCount; i++)
         {
             var column = sheet.Columns[i];
-            var name = string.IsNullOrEmpty(column.DataField) ? column.Label : column.DataField;
-            if (string.Equals(name, columnName, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(column.DataField, columnName, StringComparison.OrdinalIgnoreCase) || string.Equals(column.Label, columnName, StringComparison.OrdinalIgnoreCase))
                 return i;
         }
         return -1;
