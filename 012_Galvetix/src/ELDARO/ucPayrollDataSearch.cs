@@ -338,8 +338,9 @@ public partial class ucPayrollDataSearch : UserControl, ISubContent, IEventHandl
         //雇用形態
         ddlKohoType.ShowControl(codeCon.GetCodeList("koho_form", true, "全て"));
         ddlKohoType.SelectIndex = 0;
-        ddlKohoType.ShowControl(codeCon.GetCodeList("koho_form", true, "全て"));
-        ddlKohoType.SelectIndex = 0;
+        //在籍状況（クリアで未選択に戻す）
+        ddlEnrollState.ShowControl(codeCon.GetCodeList("enroll_state"));
+        ddlEnrollState.SelectIndex = -1;
 
         //健保控除有無
         ddlKenpoDeductionFlg.ShowControl(codeCon.GetCodeList("kenpo_deduction_flg", true, "全て"));

@@ -299,6 +299,9 @@ namespace ELDARO
             ddlDeptCode.Content = accordionBody;
             ddlDeptCode.BringToFront();
 
+            //在籍状況（クリアで未選択に戻す）
+            ddlEnrollState.ShowControl(codeCon.GetCodeList("enroll_state"));
+            ddlEnrollState.SelectIndex = -1;
             //④給与計算状況
             ddlKyCalcSts.ShowControl(codeCon.GetCodeList("ky_calc_sts", true, "全て"));
             ddlKyCalcSts.SelectIndex = 0;
