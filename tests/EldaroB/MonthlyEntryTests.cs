@@ -86,6 +86,14 @@ namespace Tests.EldaroB
             }
             Assert.Equal(20m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ勤怠値 WHERE CustomerId = @CustomerId AND 項目SEQ = 1")).Rows[0][0]));
 
+            // ucReCalcList lists the month's calculated employees, the one passed from the list checked.
+            using (var reCalcList = new ELDARO.OBVOBEX.View.ReCalcList.ucReCalcList())
+            {
+                await reCalcList.ShowReCalcList(1, "202405", 1, new List<OBVOBEX.model.KyDataModel> { new() { 個人SEQ = 1 } });
+                var s = Field<FarPoint.Win.Spread.FpSpread>(reCalcList, "spReCalcKjnList").ActiveSheet;
+                Assert.Equal((1, true, "0001"), (s.RowCount, s.Cells[0, 0].Value, s.Cells[0, 1].Value));
+            }
+
             // Bulk recalculation (clsReCalcList, as ucReCalcList runs it) of both employees of the group.
             await db.Execute("UPDATE 個人マスタ SET 体系グループSEQ = 1 WHERE CustomerId = @CustomerId");   // the grid lists the group's employees
             await SecondEmployee(db);
@@ -101,7 +109,7 @@ namespace Tests.EldaroB
             var grid = Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList").ActiveSheet;
             string Cell(int r, string col) => Ns.Common.NsConvert.toString(grid.Cells[r, Ns.Spread.FpSpreadExtention.GetColumnIndexFromColumnName(grid, col)].Value);
             Assert.Equal(2, grid.RowCount);
-            Assert.Equal(("0001", "計算済", "20", "0002", "275000"), (Cell(0, "個人コード"), Cell(0, "状態"), Cell(0, "出勤日数"), Cell(1, "個人コード"), Cell(1, "支給額合計")));
+            Assert.Equal(("0001", "計算済み", "20", "0002", "275000"), (Cell(0, "個人コード"), Cell(0, "状態"), Cell(0, "出勤日数"), Cell(1, "個人コード"), Cell(1, "支給額合計")));
 
             // Import of 出勤日数 from a file through ucImportLinkToItem: both employees are written and recalculated;
             // the row of a code that is not in the personal master is left out.

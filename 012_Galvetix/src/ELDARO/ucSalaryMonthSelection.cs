@@ -553,6 +553,8 @@ namespace ELDARO
             // with this control. The Disposed handler registered at startup covers it. When Parent
             // is null, the list is never placed on screen.
             this.Parent?.Controls.Add(payrollMonthlyKjnList);
+            // 追加した一覧は親の中で最背面になり、この画面の下に隠れるので前面に出す
+            payrollMonthlyKjnList.BringToFront();
             payrollMonthlyKjnList.Dock = DockStyle.Fill;
         }
 

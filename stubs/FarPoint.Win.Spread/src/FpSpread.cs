@@ -164,7 +164,7 @@ namespace FarPoint.Win.Spread
         /// Designer form. <paramref name="layout"/> is the form's .resx entry: null, or a string of sheet
         /// definitions separated by "|", each a sheet name followed by optional ";Key=value" parts:
         /// ColumnCount=n, RowCount=n, Labels=a,b,c (column header texts; sets the column count),
-        /// DataFields=a,b,c (the data column each column shows, where it differs from its label) and
+        /// DataFields=a,b,c (the data column each designed column shows; the sheet keeps these columns when bound) and
         /// CheckBoxes=i,j (columns whose cells and header cell are check boxes).
         /// </summary>
         public FpSpread(LegacyBehaviors legacyBehaviors, object layout) : this()
@@ -187,6 +187,7 @@ namespace FarPoint.Win.Spread
                             for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].Label = items[i];
                             break;
                         case "DataFields":
+                            sheet.AutoGenerateColumns = false;   // designed columns bound by name keep their places
                             for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].DataField = items[i];
                             break;
                         case "CheckBoxes":
