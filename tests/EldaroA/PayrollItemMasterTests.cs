@@ -83,6 +83,30 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task AnItemIsAddedToThePayGroupFromAnItemSet()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            using var form = new Form();
+            var screen = new ELDARO.ucInsertBasicItem();
+            form.Controls.Add(screen);
+            screen.SetKeyInfo(1);
+            await screen.ShowInsertBasicItem(CancellationToken.None);
+            var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(screen, "spPayrollItemList").ActiveSheet;
+            int row = Enumerable.Range(0, sheet.RowCount).Single(r => Convert.ToString(sheet.Cells[r, 2].Value) == "出勤日数");
+            Assert.Equal("勤怠", sheet.Cells[row, 1].Value);
+
+            // nothing checked: refused; the 出勤日数 set checked: the item is made under a KY01 number
+            Assert.False(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
+            sheet.Cells[row, 0].Value = true;
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
+            var item = (await db.Select("SELECT 項目セットID, 項目分類 FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(("AA10", "1"), ((string)item[0], (string)item[1]));
+        }
+
+        [Fact]
         public async Task TheItemMasterOpensOnThePayGroupsItems()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;

@@ -57,6 +57,15 @@ namespace Tests.EldaroC
                 await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
                     new() { ["@s"] = seq, ["@v"] = pay });
             }
+            // the screen's list of the month: its designed columns, the check box first
+            var screen = new ucPayrollDataSearch();
+            await screen.ShowPayrollDataSearch(CancellationToken.None);
+            Find<ucDate>(screen, "datPyYm").Value = new DateTime(2026, 4, 1);
+            await (Task)typeof(ucPayrollDataSearch).GetMethod("SetScreen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(screen, new object[] { CancellationToken.None })!;
+            var sheet = Find<FarPoint.Win.Spread.FpSpread>(screen, "spKjnList").ActiveSheet;
+            Assert.Equal(new[] { "null 0001 山田太郎 305123", "null 0002 佐藤太郎 280456" }, Enumerable.Range(0, sheet.RowCount)
+                .Select(r => string.Join(" ", new[] { 0, 1, 2, 4 }.Select(c => Convert.ToString(sheet.Cells[r, c].Value) is { Length: > 0 } v ? v : "null"))));
+
             var con = new KyDataController();
             var param = new KyDataModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202604" };
 
