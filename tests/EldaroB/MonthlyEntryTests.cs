@@ -126,6 +126,11 @@ namespace Tests.EldaroB
             Assert.Equal(new[] { 22000m, 18000m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[1])));
             await Call(list, "SetScreen", CancellationToken.None);
             Assert.Equal(("22", "18"), (Cell(0, "出勤日数"), Cell(1, "出勤日数")));
+
+            // the export (ExportProcess's call, given the file instead of asking for it)
+            string export = Path.Combine(Path.GetTempPath(), db.CustomerId + "-export.csv");
+            Assert.True(Ns.Spread.FpSpreadExtention.ExportSpreadDisplayItems(Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList"), "個人月例データ", export));
+            Assert.StartsWith("\"0002\",\"佐藤花子\",\"\",\"計算済み\",\"293000\"", File.ReadAllLines(export)[2]);
         }
     }
 }
