@@ -2,17 +2,14 @@ using ELDARO;
 using ELDARO.DRALALIN.View.PayrollDataSearch;
 using ELDARO.NSA009.Controller;
 using ELDARO.NSA009.Model;
-using Galvetix.ActiveReports;
 using Galvetix.Controls;
 using Galvetix.Utility;
-using NSA004.controller;
-using NSA004.model;
-using NSA004.View.PayrollMonthlyKjnList;
 using NSA012.Controller;
 using NSA012.Model;
 using NSA012.View;
 using Ns.Common.User;
 using Tests.Ky;
+using Tests.Welmera;
 using Xunit;
 
 namespace Tests.EldaroC
@@ -30,6 +27,8 @@ namespace Tests.EldaroC
             UserInfo.SetUserInfo(new List<string> { "ky-user", "給与 担当", db.CustomerId, "ky@example.invalid" });
             UserSetting.SelectedJgy = 1;
         }
+
+        const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
 
         static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true)[0];
 
@@ -57,31 +56,49 @@ namespace Tests.EldaroC
                 await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
                     new() { ["@s"] = seq, ["@v"] = pay });
             }
-            // the screen's list of the month: its designed columns, the check box first
-            var screen = new ucPayrollDataSearch();
-            await screen.ShowPayrollDataSearch(CancellationToken.None);
-            Find<ucDate>(screen, "datPyYm").Value = new DateTime(2026, 4, 1);
-            await (Task)typeof(ucPayrollDataSearch).GetMethod("SetScreen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(screen, new object[] { CancellationToken.None })!;
-            var sheet = Find<FarPoint.Win.Spread.FpSpread>(screen, "spKjnList").ActiveSheet;
-            Assert.Equal(new[] { "null 0001 山田太郎 305123", "null 0002 佐藤太郎 280456" }, Enumerable.Range(0, sheet.RowCount)
-                .Select(r => string.Join(" ", new[] { 0, 1, 2, 4 }.Select(c => Convert.ToString(sheet.Cells[r, c].Value) is { Length: > 0 } v ? v : "null"))));
-
-            var con = new KyDataController();
-            var param = new KyDataModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202604" };
-
-            var list = await con.GetKyDataListGroupKjn(param);
-            Assert.Equal(new[] { "山田太郎", "佐藤太郎" }, list.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["氏名"]));
-
-            // the pay slip of the checked employees, as ReportProcess builds it, exported by the viewer's CSV export
-            param.検索個人SEQ = "1,2";
-            param.検索体系グループSEQ = "1";
-            clsReportCommon.REPORT_PATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report");
-            var report = clsPayrollMonthlyKjnList.setDisplayData(await con.GetKyDataReportList(param), await con.GetKyDataReportDetailList(param), clsReportCommon.KY_MEISAI_VERTICAL_DOUBLE);
-            string dir = Path.Combine(Path.GetTempPath(), db.CustomerId);
-            Assert.True(ActiveReportsCommon.CreateCSVFromPageReport(report, dir, "slip"));
-            string csv = File.ReadAllText(Path.Combine(dir, "slip.csv"));
-            foreach (var s in new[] { "山田 太郎", "305123", "佐藤 太郎", "280456", "基本給" })
-                Assert.Contains(s, csv);
+            // the screen as the menu hosts it: the month's list, both employees checked, then 印刷 → each report; the viewer comes up
+            using var host = new ScreenHost();
+            clsReportCommon.REPORT_PATH = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report");   // the test host's StartupPath is dotnet's
+            var shown = new List<List<Dictionary<string, string>>>();   // per viewer: its lines (item name → text), all pages
+            host.Answer<ActiveReportsSample.Views.frmSampleMultiViewer>(v =>
+            {
+                var viewer = typeof(ActiveReportsSample.Views.frmSampleMultiViewer).GetField("multiViewer", Any)!.GetValue(v);
+                var doc = (GrapeCity.ActiveReports.Layout.RenderedDocument)viewer!.GetType().GetField("document", Any)!.GetValue(viewer)!;
+                lock (shown) shown.Add(doc.Pages.SelectMany(p => p.Lines()).Select(l => l.GroupBy(i => i.Name).ToDictionary(g => g.Key, g => g.First().Text)).ToList());
+                v.Close();
+            });
+            await ScreenHost.Run(async form =>
+            {
+                var screen = new ucPayrollDataSearch { Dock = DockStyle.Fill };
+                form.Controls.Add(screen);
+                await screen.Initialize();
+                Find<ucDate>(screen, "datPyYm").Value = new DateTime(2026, 4, 1);
+                Find<ucButton>(screen, "btnYM").PerformClick();
+                await host.Done();
+                var sheet = Find<FarPoint.Win.Spread.FpSpread>(screen, "spKjnList").ActiveSheet;
+                Assert.Equal(new[] { "null 0001 山田太郎 305123", "null 0002 佐藤太郎 280456" }, Enumerable.Range(0, sheet.RowCount)
+                    .Select(r => string.Join(" ", new[] { 0, 1, 2, 4 }.Select(c => Convert.ToString(sheet.Cells[r, c].Value) is { Length: > 0 } v ? v : "null"))));
+                for (int r = 0; r < sheet.RowCount; r++) sheet.Cells[r, 0].Value = true;
+                // 印刷 → 給与明細書, then 印刷 → 給与支給明細一覧表; each opens the viewer with its pages (closed by the answer above)
+                foreach (var title in new[] { "給与明細書", "給与支給明細一覧表" })
+                {
+                    int before = shown.Count;
+                    Find<ucButton>(screen, "btnPrint").ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == title).PerformClick();
+                    for (int i = 0; i < 300 && shown.Count == before; i++) await Task.Delay(100);
+                }
+            });
+            Assert.Empty(host.Errors);
+            Assert.Empty(host.Messages);
+            Assert.Equal(2, shown.Count);
+            // the pay slips, two to a page: name, 基本給, and the net pay (差引支給額)
+            var slip = shown[0].SelectMany(l => l).ToDictionary(i => i.Key, i => i.Value);
+            Assert.Equal(new[] { "山田 太郎", "基本給", "305123", "305123", "佐藤 太郎", "基本給", "280456", "280456" },
+                new[] { "1", "2" }.SelectMany(n => new[] { "氏名", "支給1", "支給_値1", "差引支給額" }.Select(f => slip[$"txt{n}_{f}"])));
+            // the payment list: per employee its items and totals, cash and transfer from the pay methods (1 = transfer)
+            var list = shown[1].Where(l => l.ContainsKey("txt値")).Select(l => $"{l["txt氏名"]} {l["txtデータ項目詳細"]} {l["txt値"]}").ToList();
+            foreach (var s in new[] { "山田 太郎 基本給 305123", "山田 太郎 差引支給額 305123", "山田 太郎 現金支給額 0", "山田 太郎 口座振込支給額合計 305123",
+                "佐藤 太郎 差引支給額 280456", "佐藤 太郎 口座振込支給額合計 280456", " 基本給 585579" })
+                Assert.Contains(s, list);
         }
 
         [Fact]

@@ -257,6 +257,7 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                         {
                             row["支給_総支給額"] = iSokyuTotal;
                             row["控除_総支給額"] = iKozyoTotal;
+                            row["差引支給額"] = NsConvert.toDecimal(target.Rows[i][sSasihiki]);
                             iHuridasi = 0;
                             // A payment method that is neither "2" nor empty counts as a transfer.
                             // "2" or an empty method adds that slot's amount to cash instead.
@@ -466,6 +467,8 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
             int sSasihiki = target.Columns.IndexOf("差引支給額");
             string[] varText = "支給額合計,控除額合計,差引支給額,現金支給額,口座振込支給額合計".Split(',');
 
+            decimal Paid(DataRow r, bool cash) => new[] { (sHouhou1, sKingaku1), (sHouhou2, sKingaku2), (sHouhou3, sKingaku3), (sHouhou4, sKingaku4), (sHouhou5, sKingaku5) }
+                .Where(p => (NsConvert.toString(r[p.Item1]) == "2" || NsConvert.toString(r[p.Item1]) == "") == cash).Sum(p => NsConvert.toDecimal(r[p.Item2]));
             decimal sum = 0;
             decimal deduction = 0;
             decimal netPayment = 0;
@@ -594,14 +597,13 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             netPayment = netPayment + NsConvert.toDecimal(target.Rows[i][sSasihiki]);
                             break;
                         case "現金支給額":
-                            // The cash and transfer total rows always get the fixed values 100 and
-                            // 200, not amounts from the data.
-                            row["値"] = 100;
-                            cashPayment = cashPayment + 100;
+                            // 支払方法が"2"か空の枠は現金、それ以外は口座振込（給与明細書と同じ）
+                            row["値"] = Paid(target.Rows[i], true);
+                            cashPayment = cashPayment + Paid(target.Rows[i], true);
                             break;
                         case "口座振込支給額合計":
-                            row["値"] = 200;
-                            accountPayment = accountPayment + 200;
+                            row["値"] = Paid(target.Rows[i], false);
+                            accountPayment = accountPayment + Paid(target.Rows[i], false);
                             break;
                     }
                     dt.Rows.Add(row);
@@ -633,9 +635,9 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                     row["データ項目"] = "口座振込内訳";
                     // The index is zero-based, so the names run from 口座振込0支給額 to 口座振込4支給額.
                     row["データ項目詳細"] = "口座振込" + j + "支給額";
-                    // A slot with method "1" shows 0. accountTotal still adds the amount of every
-                    // slot and is not written anywhere.
-                    row["値"] = (lists2[j] == "1" ? 0 : lists[j]);
+                    // A cash slot (method "2" or empty) shows 0. accountTotal still adds the amount
+                    // of every slot and is not written anywhere.
+                    row["値"] = (lists2[j] == "2" || lists2[j] == "" ? 0 : lists[j]);
                     accountTotal = accountTotal + lists[j];
                     dt.Rows.Add(row);
                     dictionary[NsConvert.toString(row["データ項目詳細"])] =
