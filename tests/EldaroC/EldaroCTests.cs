@@ -64,6 +64,7 @@ namespace Tests.EldaroC
             {
                 var viewer = typeof(ActiveReportsSample.Views.frmSampleMultiViewer).GetField("multiViewer", Any)!.GetValue(v);
                 var doc = (GrapeCity.ActiveReports.Layout.RenderedDocument)viewer!.GetType().GetField("document", Any)!.GetValue(viewer)!;
+                ((GrapeCity.ActiveReports.Viewer.Win.Viewer)viewer).Toolbar.ToolStrip.Items[2].PerformClick();   // 印刷 (no printer here: spooled as PDF)
                 lock (shown) shown.Add(doc.Pages.SelectMany(p => p.Lines()).Select(l => l.GroupBy(i => i.Name).ToDictionary(g => g.Key, g => g.First().Text)).ToList());
                 v.Close();
             });
@@ -88,7 +89,7 @@ namespace Tests.EldaroC
                 }
             });
             Assert.Empty(host.Errors);
-            Assert.Empty(host.Messages);
+            Assert.Equal(new[] { "印刷が完了しました。", "印刷が完了しました。" }, host.Messages.Select(m => m.Trim()));
             Assert.Equal(2, shown.Count);
             // the pay slips, two to a page: name, 基本給, and the net pay (差引支給額)
             var slip = shown[0].SelectMany(l => l).ToDictionary(i => i.Key, i => i.Value);
