@@ -15,8 +15,8 @@ using Xunit;
 namespace Tests.EldaroC
 {
     /// <summary>
-    /// ELDARO group C on the local PostgreSQL: the payroll data search and its pay slips (ucPayrollDataSearch's
-    /// controller and report classes), payslip remarks edited in ucKyMeisaiCommentDetail, and the 不就労控除 master
+    /// ELDARO group C on the local PostgreSQL: the payroll data search printing pay slips and the payment list
+    /// (ucPayrollDataSearch's 印刷 menu into 003's viewer), payslip remarks edited in ucKyMeisaiCommentDetail, and the 不就労控除 master
     /// saved from ucUnemployedMstDetail.
     /// </summary>
     public class EldaroCTests
