@@ -110,6 +110,9 @@ public sealed class SqlCommand : IDisposable
     {
         if (value is byte[] bytes)
             return new NpgsqlParameter(name, NpgsqlDbType.Bytea) { Value = bytes };
+        // SQL Server compares a text column with an int by the number ('0012' = 12): sent typed, the schema's text=integer operators do so
+        if (value is int or short)
+            return new NpgsqlParameter(name, NpgsqlDbType.Integer) { Value = Convert.ToInt32(value) };
         return new NpgsqlParameter(name, NpgsqlDbType.Unknown) { Value = ToText(value) };
     }
 
