@@ -116,6 +116,8 @@ namespace Tests.EldaroC
 
             var found = await new KyMeisaiCommentController().GetKyMeisaiCommentList(new KyMeisaiCommentModel { CustomerId = db.CustomerId });
             Assert.Equal(("0012", "賞与は7月"), ((string)found.Rows[0]["給与明細備考コード"], (string)found.Rows[0]["給与明細備考"]));
+            // the import updates a code it finds so: 12 against the stored 0012
+            Assert.Equal(Convert.ToInt32(found.Rows[0]["給与明細備考SEQ"]), await clsKyMeisaiComment.GetTargetKyMeisaiCommentSeqFromCode(new KyMeisaiCommentModel { CustomerId = db.CustomerId, 給与明細備考コード = "12" }));
 
             // a second remark with the same code, and one with a three-letter code, are not saved
             foreach (var code in new[] { "12", "123" })
