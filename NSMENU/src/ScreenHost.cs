@@ -52,7 +52,7 @@ namespace NSMENU
             // 画面が自分を閉じるイベント（○○_Close・FormClose_Eve など）を出したら閉じる
             foreach (var ev in screen.GetType().GetEvents().Where(ev => ev.EventHandlerType == typeof(EventHandler)
                 && (ev.Name.EndsWith("Close", StringComparison.OrdinalIgnoreCase) || ev.Name.EndsWith("Close_Eve"))))
-                ev.AddEventHandler(screen, new EventHandler((s, e) => { if (s == Current) Close(); }));
+                ev.AddEventHandler(screen, new EventHandler((s, e) => { if (Current == screen) Close(); }));
             screen.Dock = DockStyle.Fill;
             _panel.Controls.Add(screen);
             Current = screen;
