@@ -26,7 +26,7 @@ VALUES ('C0001', 1, '0001', '本社', 'ホンシャ', '本社', '100-0001', '13'
 INSERT INTO 採番管理 (CustomerId, 採番ID, 最終番号) VALUES
   ('C0001', 'JG01', 1),   -- 事業所SEQ
   ('C0001', 'JG02', 0),   -- 事業所労保SEQ
-  ('C0001', 'JG10', 0),   -- 体系グループSEQ・給与明細備考SEQ
+  ('C0001', 'JG10', 1),   -- 体系グループSEQ・給与明細備考SEQ（体系グループ 1 は下の旧台帳同期の例が使っている）
   ('C0001', 'KY01', 0),   -- 項目SEQ
   ('C0001', 'KY02', 0),   -- 計算式SEQ
   ('C0001', 'KY03', 0),   -- 計算式詳細SEQ
@@ -171,7 +171,20 @@ INSERT INTO 給与項目基礎 (項目分類, 項目タイプ, 項目基礎名�
   ('4', 'MZ40', '社会保険料計', 'MZ40', 55, '0'),
   ('4', 'NA40', '課税対象額', 'NA40', 56, '0'),
   ('4', 'ZC40', '控除額合計', 'ZC40', 70, '0'),
-  ('3', 'ZD30', '差引支給額', 'ZD30', 80, '0');
+  ('3', 'ZD30', '差引支給額', 'ZD30', 80, '0'),
+  ('4', 'JB40', '諸控除', 'JB40', 62, '0'),
+  ('2', 'AA20', 'ユーザー任意設定', 'AA90', 90, '0'),
+  ('3', 'AA30', 'ユーザー任意設定', 'AA90', 90, '0'),
+  ('4', 'AA40', 'ユーザー任意設定', 'AA90', 90, '0');
+-- 項目名称1〜4（8・6・5・4文字）と属性（9 は使用しない）：入力は AA10 が毎月入力、JA30 が計算式、ほかはシステム計算
+UPDATE 給与項目基礎 SET 項目名称1 = left(項目基礎名称, 8), 項目名称2 = left(項目基礎名称, 6), 項目名称3 = left(項目基礎名称, 5),
+  項目名称4 = left(項目基礎名称, 4), 属性変更可否 = '1', 標準入力区分 = CASE 項目タイプ WHEN 'AA10' THEN '2' WHEN 'JA30' THEN '4' ELSE '1' END,
+  入力単位 = CASE 項目分類 WHEN '1' THEN '01' ELSE '06' END, 整数部桁数 = CASE 項目分類 WHEN '1' THEN 3 ELSE 8 END, 小数部桁数 = 0,
+  まるめ方法 = '2', 加算区分 = CASE WHEN 項目分類 IN ('3', '4') AND 項目タイプ IN ('BA30', 'JA30', 'AA30', 'MA40', 'MB40', 'ME40', 'NB40', 'NC40', 'JB40', 'AA40') THEN '1' ELSE '9' END,
+  社保算定基礎 = CASE WHEN 項目タイプ IN ('BA30', 'JA30', 'AA30') THEN '1' ELSE '9' END, 労保算定基礎 = CASE WHEN 項目タイプ IN ('BA30', 'JA30', 'AA30') THEN '1' ELSE '9' END,
+  課税区分 = CASE WHEN 項目タイプ IN ('BA30', 'JA30', 'AA30') THEN '1' ELSE '9' END, 固定的賃金区分 = CASE WHEN 項目タイプ IN ('BA30', 'JA30') THEN '1' ELSE '9' END,
+  時間外基礎 = '9', 不就労基礎 = '9', 割増基礎区分 = '9', 日割り計算有無 = '9', 有休加算区分 = '9', 有休加算対象区分 = '9', 欠勤控除単価区分 = '9',
+  介護保険料加算区分 = '9', まるめ時期 = '9', 通勤手当減額区分 = '9', 基礎単価使用区分 = '9', 手当消費税区分 = '9', 小数非課税区分 = '9', 印字有無 = '1';
 INSERT INTO 給与項目セット (項目セットID, 項目セット連番, 項目セット名称, 項目分類, 項目選択可否, 項目固定有無, デフォルト有無, 複数設定可否, 削除フラグ) VALUES
   ('AA10', 1, '出勤日数', '1', '1', '0', '0', '0', '0'),
   ('BA20', 1, '基本給単価', '2', '1', '0', '0', '0', '0'),
@@ -188,9 +201,19 @@ INSERT INTO 給与項目セット (項目セットID, 項目セット連番, 項
   ('MZ40', 1, '社会保険料計', '4', '1', '0', '0', '0', '0'),
   ('NA40', 1, '課税対象額', '4', '1', '0', '0', '0', '0'),
   ('ZC40', 1, '控除額合計', '4', '1', '0', '0', '0', '0'),
-  ('ZD30', 1, '差引支給額', '3', '1', '0', '0', '0', '0');
+  ('ZD30', 1, '差引支給額', '3', '1', '0', '0', '0', '0'),
+  ('JB40', 1, '諸控除', '4', '1', '0', '0', '0', '0'),
+  ('AA90', 1, 'ユーザー任意設定', NULL, '0', '0', '0', '1', '0');   -- 新規作成 → ユーザー任意項目（選択一覧には出さない）
 INSERT INTO 給与項目セット詳細 (項目セットID, 項目分類, 項目タイプ, 項目セット分類, 削除フラグ)
-  SELECT 項目セットID, 項目分類, 項目タイプ, '1', '0' FROM 給与項目基礎;
+  SELECT 項目セットID, 項目分類, 項目タイプ, '1', '0' FROM 給与項目基礎
+  UNION ALL SELECT 'AA90', '1', 'AA10', '1', '0';   -- ユーザー任意の勤怠項目（項目タイプ AA10）
+-- 諸手当・諸控除の名称 01〜15（項目セット分類 3、ucVariousItemSetting の欄）：名前が付くまでは使用しない項目
+INSERT INTO 給与項目基礎 (項目分類, 項目タイプ, 項目基礎名称, 項目セットID, 計算順, 標準入力区分, 入力単位, 整数部桁数, 小数部桁数, まるめ方法,
+  加算区分, 社保算定基礎, 労保算定基礎, 課税区分, 固定的賃金区分, 印字有無, 削除フラグ)
+  SELECT c, k || lpad(n::text, 2, '0'), '', s, o, '5', '06', 8, 0, '2', '1', a, a, a, '9', '1', '0'
+  FROM (VALUES ('3', 'JA', 'JA30', 41, '1'), ('4', 'JB', 'JB40', 63, '9')) v(c, k, s, o, a), generate_series(1, 15) n;
+INSERT INTO 給与項目セット詳細 (項目セットID, 項目分類, 項目タイプ, 項目セット分類, 削除フラグ)
+  SELECT 項目セットID, 項目分類, 項目タイプ, '3', '0' FROM 給与項目基礎 WHERE 項目セットID IN ('JA30', 'JB40') AND 項目タイプ <> 項目セットID;
 -- 011 MIDATRO: 利用者 C0001 のユーザー 2 人（local-user は管理者、second-user は一般）
 INSERT INTO DirectoryUsers (UserId, CustomerId, UserName, Mail) VALUES
   ('local-user', 'C0001', 'ローカル ユーザー', 'user@localhost'),
@@ -202,10 +225,10 @@ INSERT INTO 体系グループ (CustomerId, 事業所SEQ, 体系グループSEQ,
 VALUES ('C0001', 1, 1, '1', '月給者', '0', getdate(), 'local-user', getdate(), 'local-user');
 INSERT INTO 給与項目基礎 (項目分類, 項目タイプ, 項目基礎名称) VALUES ('3', '001', '基本給'), ('4', '001', '所得税')
   ON CONFLICT DO NOTHING;
-INSERT INTO 給与項目 (CustomerId, 事業所SEQ, 体系グループSEQ, 項目SEQ, 項目分類, 項目タイプ, 項目名称, 項目名称1,
+INSERT INTO 給与項目 (CustomerId, 事業所SEQ, 体系グループSEQ, 項目SEQ, 項目分類, 項目タイプ, 項目名称, 項目名称1, 項目名称2, 項目名称3, 項目名称4, 印字有無,
   旧システム項目分類, 旧システム項目番号, 並び順, 入力順, 有効フラグ, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
-VALUES ('C0001', 1, 1, 1, '3', '001', '基本給', '基本給', '3', 1, 1, 1, '1', '0', getdate(), 'local-user', getdate(), 'local-user'),
-       ('C0001', 1, 1, 2, '4', '001', '所得税', '所得税', '4', 1, 2, 2, '1', '0', getdate(), 'local-user', getdate(), 'local-user');
+VALUES ('C0001', 1, 1, 1, '3', '001', '基本給', '基本給', '基本給', '基本給', '基本給', '1', '3', 1, 1, 1, '1', '0', getdate(), 'local-user', getdate(), 'local-user'),
+       ('C0001', 1, 1, 2, '4', '001', '所得税', '所得税', '所得税', '所得税', '所得税', '1', '4', 1, 2, 2, '1', '0', getdate(), 'local-user', getdate(), 'local-user');
 INSERT INTO 給与データ (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 個人コード, 姓, 名, 給与設定SEQ, 支払日, 開始日, 締切日,
   支給額合計, 控除額合計, 差引支給額, 削除フラグ, 作成日時, 作成者ID, 更新日時, 更新者ID)
 VALUES ('C0001', 1, '202404', 1, 1, '1', '山田', '太郎', 1, '2024-04-25', '2024-03-21', '2024-04-20', 300000, 12000, 288000, '0', getdate(), 'local-user', getdate(), 'local-user'),
@@ -295,3 +318,59 @@ INSERT INTO コードマスタ (コードキー, コード区分, コード区�
 INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, コード種別, 表示順) VALUES
   ('ky_calc_sts', '0', '未計算', '0', 1), ('ky_calc_sts', '1', '計算待ち', '1', 2), ('ky_calc_sts', '2', '計算済み', '2', 3),
   ('enroll_state', '1', '在籍', NULL, 1), ('enroll_state', '2', '退職', NULL, 2);
+-- 給与項目の詳細（ucAttendanceItem・ucUnitCostItem・ucPaymentItem・ucDeductionItem・ucBasicInfo）が選ぶ区分：KyUtil / KyUtilCalc
+-- が比べる値（入力区分は KyUtil の 0〜6、まるめは 1 切り上げ・2 四捨五入・3 切り捨て、J は画面が決める）。区分の 9 は使用しない（欄が出ない）
+INSERT INTO コードマスタ (コードキー, コード区分, コード区分名称, 表示順) VALUES
+  ('input_id', '0', '使用しない', 1), ('input_id', '1', 'システム固定', 2), ('input_id', '2', '毎月入力', 3), ('input_id', '3', '前月繰越後入力', 4),
+  ('input_id', '4', '計算式', 5), ('input_id', '5', '個別固定', 6), ('input_id', '6', '給与体系固定', 7),
+  ('input_unit', '01', '日', 1), ('input_unit', '02', '時間', 2), ('input_unit', '03', '分', 3), ('input_unit', '04', '時間（時：分）', 4),
+  ('input_unit', '05', '分（時：分）', 5), ('input_unit', '06', '通貨', 6), ('input_unit', '07', '回数・数量', 7),
+  ('round_id', '1', '切り上げ', 1), ('round_id', '2', '四捨五入', 2), ('round_id', '3', '切り捨て', 3),
+  ('round_timing', '0', '加算する金額ごと', 1), ('round_timing', '1', '加算した合計', 2),
+  ('add_id', '1', '加算する', 1), ('add_id', '2', '減算する', 2), ('add_id', '0', '加算しない', 3),
+  ('paid_leave_add_id', '0', '有休・特休を加算', 1), ('paid_leave_add_id', '1', '有休を加算', 2), ('paid_leave_add_id', '2', '特休を加算', 3),
+  ('paid_leave_target_id', '0', '日給者・時間給者', 1), ('paid_leave_target_id', '1', '日給者', 2), ('paid_leave_target_id', '2', '時間給者', 3),
+  ('out_hour_basic_id', '1', '加算する', 1), ('out_hour_basic_id', '0', '加算しない', 2),
+  ('unjob_basic_id', '1', '欠勤・遅刻早退', 1), ('unjob_basic_id', '2', '欠勤のみ', 2), ('unjob_basic_id', '3', '遅刻早退のみ', 3), ('unjob_basic_id', '0', '加算しない', 4),
+  ('extra_basic_id', '0', '給与区分による', 1), ('extra_basic_id', '1', '時間額', 2), ('extra_basic_id', '2', '月額', 3), ('extra_basic_id', '3', '日額', 4),
+  ('tsukin_deduction_id', '1', '減額する', 1), ('tsukin_deduction_id', '0', '減額しない', 2),
+  ('syaho_calc_basic_id', '1', '含める', 1), ('syaho_calc_basic_id', '0', '含めない', 2),
+  ('rouho_calc_basic_id', '1', '含める', 1), ('rouho_calc_basic_id', '0', '含めない', 2),
+  ('taxation_id', '1', '課税', 1), ('taxation_id', '2', '非課税（通勤手当）', 2), ('taxation_id', '3', '非課税（宿日直手当）', 3),
+  ('taxation_id', '4', '非課税（食事手当）', 4), ('taxation_id', '0', '非課税', 5),
+  ('allowance_tax_id', '0', '含まない', 1), ('allowance_tax_id', '1', '含む', 2),
+  ('fixed_pay_id', '1', '対象', 1), ('fixed_pay_id', '0', '対象外', 2),
+  ('daily_rate_flg', '1', '日割り計算する', 1), ('daily_rate_flg', '0', '日割り計算しない', 2),
+  ('print_flg', '1', '印字する', 1), ('print_flg', '0', '印字しない', 2),
+  ('kaigo_add_id', '0', '介護保険料を加算する', 1), ('kaigo_add_id', '1', '介護保険料を加算しない', 2),
+  ('dec_none_tax_id', '1', '端数も非課税限度額まで非課税', 1), ('dec_none_tax_id', '2', '端数は課税', 2),
+  ('absence_price_id', '1', '日額単価', 1), ('absence_price_id', '2', '時間額単価', 2),
+  ('basic_price_use_id', '1', '深夜割増の基礎単価（CY20）', 1), ('basic_price_use_id', '2', '時間外の基礎単価（CZ20）', 2),
+  ('valid_id', '1', '有効', 1), ('valid_id', '0', '無効', 2),
+  -- 月度の設定（ucPayrollMonthlySetting、KyUtilDataSet が 1 で作る）と、月例入力一覧・給与データ検索の絞り込み（給与データ・計算基礎の値：
+  -- 給与計算方法 0 手入力・1 自動計算・2 日割り計算、控除有無 1 控除する、所定区分 2 当月・3 月別の設定・ほかは年平均、固定的賃金変動 1 増・2 減）
+  ('bea_price_calc_type', '1', '標準', 1),
+  ('ky_calc_method', '0', '手入力', 1), ('ky_calc_method', '1', '自動計算', 2), ('ky_calc_method', '2', '日割り計算', 3),
+  ('koho_form', '1', '一般', 1),
+  ('kenpo_deduction_flg', '1', '控除する', 1), ('kenpo_deduction_flg', '0', '控除しない', 2),
+  ('konen_deduction_flg', '1', '控除する', 1), ('konen_deduction_flg', '0', '控除しない', 2),
+  ('koho_deduction_flg', '1', '控除する', 1), ('koho_deduction_flg', '0', '控除しない', 2),
+  ('kaigo_deduction_flg', '1', '控除する', 1), ('kaigo_deduction_flg', '0', '控除しない', 2),
+  ('syotei_id', '1', '年平均', 1), ('syotei_id', '2', '当月', 2), ('syotei_id', '3', '月別の設定', 3),
+  ('fixed_pay_change_id', '0', '変動なし', 1), ('fixed_pay_change_id', '1', '増額', 2), ('fixed_pay_change_id', '2', '減額', 3),
+  -- 事業所の基本設定（ucJgyMstEntry が保存し、ucJgyDataSearch が名称に置き換える値）：所得税 1 は税率表、2 は税額表（月額表）
+  ('ky_calc_flg', '1', 'する', 1), ('ky_calc_flg', '0', 'しない', 2),
+  ('pay_input_id', '1', '事業所単位　労保専用型', 1), ('pay_input_id', '2', '個人単位　賃金台帳作成型', 2), ('pay_input_id', '3', '個人単位　年調実施型', 3),
+  ('pay_input_id', '4', '個人単位　社保雇用型', 4), ('pay_input_id', '5', '個人単位　労保専用型', 5),
+  ('nencyo_flg', '1', 'する', 1), ('nencyo_flg', '0', 'しない', 2),
+  ('income_tax_calc_id', '1', '税率表', 1), ('income_tax_calc_id', '2', '税額表（月額表）', 2),
+  ('dept_use_flg', '1', '使用する', 1), ('dept_use_flg', '0', '使用しない', 2),
+  ('ky_pay_cash_flg', '1', '現金を標準とする', 1), ('ky_pay_cash_flg', '0', 'しない', 2),
+  ('paid_leave_mng_id', '0', 'する', 1), ('paid_leave_mng_id', '1', 'しない', 2),
+  ('paid_leave_rest_id', '1', 'する', 1), ('paid_leave_rest_id', '0', 'しない', 2),
+  ('paid_leave_grand_id', '1', '入社日から', 1), ('paid_leave_grand_id', '2', '事業所で一斉', 2),
+  ('paid_leave_grand_day_id', '1', '法定どおり', 1), ('paid_leave_grand_day_id', '2', '日数を指定', 2),
+  ('paid_leave_record_id', '1', '作成する', 1), ('paid_leave_record_id', '2', '作成しない', 2),
+  ('paid_leave_std_date_id', '1', '入社日', 1), ('paid_leave_std_date_id', '2', '付与日', 2),
+  ('jgy_kenpo_auto', '1', '自動採番する', 1), ('jgy_kenpo_auto', '0', 'しない', 2),
+  ('spec_jgy_id', '1', '特定適用事業所', 1), ('spec_jgy_id', '0', '該当しない', 2);

@@ -102,8 +102,102 @@ namespace Tests.EldaroA
             Assert.False(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
             sheet.Cells[row, 0].Value = true;
             Assert.True(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
-            var item = (await db.Select("SELECT 項目セットID, 項目分類 FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows.Cast<System.Data.DataRow>().Single();
-            Assert.Equal(("AA10", "1"), ((string)item[0], (string)item[1]));
+            var item = (await db.Select("SELECT 項目セットID, 項目分類, 項目名称4, 印字有無 FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { "AA10", "1", "出勤日数", "1" }, item.ItemArray);
+
+
+            // the seeded pay group 1 of C0001 is already numbered (体系グループSEQ, 採番 JG10)
+            var seq = (await db.Select("SELECT 最終番号, (SELECT max(体系グループSEQ) FROM 体系グループ WHERE CustomerId = 'C0001') FROM 採番管理 WHERE CustomerId = 'C0001' AND 採番ID = 'JG10'")).Rows[0];
+            Assert.True(Convert.ToInt32(seq[0]) >= Convert.ToInt32(seq[1]));
+        }
+
+        /// <summary>An item of the group made from a seeded set, with its 給与項目体系 row, opened in the detail as the block's button opens it.</summary>
+        static async Task<ELDARO.ucPayrollItemSettingsDetail> OpenDetail(KyDb db, Form form, CALVERIA.Model.KyInsertNewModel key)
+        {
+            var detail = new ELDARO.ucPayrollItemSettingsDetail { ShowBasicInfo = key.基本情報選択, ShowAttendance = key.勤怠項目選択,
+                ShowUnitCost = key.単価項目選択, ShowPayment = key.支給項目選択, ShowDeduction = key.控除項目選択 };
+            form.Controls.Add(detail);
+            form.Show();
+            detail.SetKeyInfo(key, null);   // no owner: the test thread is not its message loop
+            await detail.ShowPayrollItemSettingsDetail(CancellationToken.None);
+            return detail;
+        }
+
+        [Fact]
+        public async Task AnItemsDetailKeepsItsCodesAndShowsItsFormula()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // 諸手当1 added from its set: the item and its named slots (項目セット分類 3) that the 諸手当 names screen reads
+            using (var add = new Form())
+            {
+                var screen = new ELDARO.ucInsertBasicItem();
+                add.Controls.Add(screen);
+                screen.SetKeyInfo(1);
+                await screen.ShowInsertBasicItem(CancellationToken.None);
+                var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(screen, "spPayrollItemList").ActiveSheet;
+                sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "諸手当1"), 0].Value = true;
+                Assert.True(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
+            }
+            Assert.Equal(15, (await new ELDARO.CALVERIA.VariousItemSetting.ucVariousItemSetting().GetKyVariousItemModel(1, "JA30")).Count);
+            int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目タイプ = 'JA30'")).Rows[0][0]);
+            using var form = new Form();
+            var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "JA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true });
+
+            var payment = Tests.EldaroB.Screen.Field<ELDARO.ucPaymentItem>(detail, "paymentItem");
+            Assert.Equal("1", Tests.EldaroB.Screen.Field<ucComboBox>(payment, "cmbInputType").SelectValue);   // システム固定, 標準 4: the formula
+            Assert.True(Tests.EldaroB.Screen.Field<Panel>(payment, "pnCalculationFormula").Visible);
+            detail.CreateOtherModelList();
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+            var row = (await db.Select("SELECT 入力区分, 加算区分, 印字有無 FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目SEQ = @s", new() { ["@s"] = seq })).Rows[0];
+            Assert.Equal(new object[] { "1", "1", "1" }, row.ItemArray);
+        }
+
+        [Fact]
+        public async Task AUserDefinedItemOpensInTheDetailAndIsSaved()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // 新規作成 → ユーザー任意設定: 支給項目 (checked by default), 完了
+            var kind = new ELDARO.ucInsertUserAnySettings();
+            kind.ShowInsertUserAnySettings(1);
+            typeof(ELDARO.ucInsertUserAnySettings).GetMethod("ThisClose", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(kind, new object[] { true });
+
+            using var form = new Form();
+            var detail = await OpenDetail(db, form, kind.ResultModel);
+            var payment = Tests.EldaroB.Screen.Field<ELDARO.ucPaymentItem>(detail, "paymentItem");
+            foreach (var box in new[] { "txtPayrollItemName", "txtItemName_8", "txtItemName_6", "txtItemName_5", "txtItemName_4" })
+                Tests.EldaroB.Screen.Field<ucTextBox>(payment, box).InputText = "住宅手当";
+            detail.CreateOtherModelList();
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+            var item = (await db.Select("SELECT 項目セットID, 項目タイプ, 項目名称 FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { "AA90", "AA30", "住宅手当" }, item.ItemArray);
+        }
+
+        [Fact]
+        public async Task TheDisplayOrderIsSavedFromTheSheet()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await MonthSetUpTests.Item(db, 11, "AA10", "1", "2", "出勤日数");
+            await MonthSetUpTests.Item(db, 12, "AA10", "1", "2", "出勤日数2", no: 2);
+            using var form = new Form();
+            var screen = new ELDARO.ucSortOrderSetting();
+            form.Controls.Add(screen);
+            screen.SetKeyInfo(1, CALVERIA.Common.ConstCommon.ItemOrderType.Type_Display);
+            await screen.ShowSortOrderSetting(CancellationToken.None);
+            await Task.Delay(500);   // the combos' own reloads (async handlers, no message loop here) end first
+            await screen.ViewProcess(CancellationToken.None);
+
+            Assert.True(await screen.SaveProcess(CancellationToken.None));
+            var order = await db.Select("SELECT 並び順 FROM 給与項目 WHERE CustomerId = @CustomerId ORDER BY 項目SEQ");
+            Assert.Equal(new[] { 1, 2 }, order.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
         }
 
         [Fact]

@@ -13,7 +13,8 @@ namespace Tests.EldaroB
     /// ucSalaryMonthSelection lists the month and closes it from its row (完了する, answered はい); an employee's
     /// 出勤日数 typed into ucMonthlyDataEntryDetail is saved (Next), and the bulk recalculation (clsReCalcList) of two
     /// employees turns it into the 皆勤手当 formula's value; ucPayrollMonthlyKjnList shows both with their totals and
-    /// 出勤日数, and a file imported through ucImportLinkToItem sets both (an unknown code is left out).
+    /// 出勤日数, and a file imported through ucImportLinkToItem sets both and a third employee not yet calculated (an
+    /// unknown code is left out).
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -52,12 +53,12 @@ namespace Tests.EldaroB
         }
 
         /// <summary>A second employee of the group (個人SEQ 2, 0002 佐藤, 基本給 250,000): the first one's rows copied.</summary>
-        static async Task SecondEmployee(KyDb db)
+        static async Task SecondEmployee(KyDb db, int seq = 2)
         {
             foreach (var t in new[] { "個人マスタ", "個人給与設定マスタ", "個人入退社履歴", "個人健保情報", "個人厚年情報", "個人社保共通情報", "個人社保保険料情報",
                 "個人雇保情報", "個人雇保保険料情報", "個人所得税申告情報", "所得税控除人数データ", "個人住民税情報", "個人住民税詳細" })
-                await db.Execute($"CREATE TEMP TABLE w AS SELECT * FROM {t} WHERE CustomerId = @CustomerId AND 個人SEQ = 1; UPDATE w SET 個人SEQ = 2; INSERT INTO {t} SELECT * FROM w; DROP TABLE w;");
-            await db.Execute("UPDATE 個人マスタ SET 個人コード = '0002', 姓 = '佐藤', 名 = '花子' WHERE CustomerId = @CustomerId AND 個人SEQ = 2; UPDATE 個人給与設定マスタ SET 基本給 = 250000 WHERE CustomerId = @CustomerId AND 個人SEQ = 2");
+                await db.Execute($"CREATE TEMP TABLE w AS SELECT * FROM {t} WHERE CustomerId = @CustomerId AND 個人SEQ = 1; UPDATE w SET 個人SEQ = {seq}; INSERT INTO {t} SELECT * FROM w; DROP TABLE w;");
+            await db.Execute($"UPDATE 個人マスタ SET 個人コード = '000{seq}', 姓 = '佐藤', 名 = '花子' WHERE CustomerId = @CustomerId AND 個人SEQ = {seq}; UPDATE 個人給与設定マスタ SET 基本給 = 250000 WHERE CustomerId = @CustomerId AND 個人SEQ = {seq}");
         }
 
         [Fact]
@@ -111,10 +112,11 @@ namespace Tests.EldaroB
             Assert.Equal(2, grid.RowCount);
             Assert.Equal(("0001", "計算済み", "20", "0002", "275000"), (Cell(0, "個人コード"), Cell(0, "状態"), Cell(0, "出勤日数"), Cell(1, "個人コード"), Cell(1, "支給額合計")));
 
-            // Import of 出勤日数 from a file through ucImportLinkToItem: both employees are written and recalculated;
-            // the row of a code that is not in the personal master is left out.
+            // Import of 出勤日数 from a file through ucImportLinkToItem: both employees and a third one not yet calculated
+            // are written and calculated from the file; the row of a code that is not in the personal master is left out.
+            await SecondEmployee(db, 3);
             string file = Path.Combine(Path.GetTempPath(), db.CustomerId + ".csv");
-            File.WriteAllText(file, "個人コード,氏名,出勤日数\r\n0001,給与太郎,22\r\n0002,佐藤花子,18\r\n9999,不明,5\r\n");
+            File.WriteAllText(file, "個人コード,氏名,出勤日数\r\n0001,給与太郎,22\r\n0002,佐藤花子,18\r\n0003,佐藤花子,19\r\n9999,不明,5\r\n");
             var items = new OBVOBEX.controller.KyItemController();
             var link = new Ns.Spread.ucImportLinkToItem();
             Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.MonthEntry, OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList.clsPayrollMonthlyKjnList.CreateImportItemLinkData(
@@ -123,7 +125,7 @@ namespace Tests.EldaroB
             typeof(ucPayrollMonthlyKjnList).GetField("importLinkToItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(list, link);
             Assert.True(await Call<bool>(list, "ImportProcess"));
             var paid = await db.Select("SELECT 個人SEQ, 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ = 4 ORDER BY 個人SEQ");
-            Assert.Equal(new[] { 22000m, 18000m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[1])));
+            Assert.Equal(new[] { 22000m, 18000m, 19000m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[1])));
             await Call(list, "SetScreen", CancellationToken.None);
             Assert.Equal(("22", "18"), (Cell(0, "出勤日数"), Cell(1, "出勤日数")));
 

@@ -20,6 +20,8 @@ namespace Tests.Ky
                 ["社保_厚年_端数処理法令区分"] = "1", ["社保_健保_介護保険料調整方法"] = "0", ["労保_端数処理区分"] = "", ["所得税_計算区分"] = "2" });   // 所得税は税額表（月額表）から
             await db.Insert("事業所社保情報", new() { ["事業所SEQ"] = 1, ["健保_保険者区分"] = "1", ["健保_協会支部コード"] = "13", ["厚年_適用区分"] = "1" });
             await db.Insert("事業所所定労働マスタ", new() { ["事業所SEQ"] = 1, ["所定労働SEQ"] = 1, ["所定労働コード"] = "01", ["所定労働名称"] = "通常", ["所定労働起算月度"] = "04" });
+            // items the tests insert keep SEQs below 100; items the programs number (KY01, e.g. the 諸手当 slots the month set-up adds) follow
+            await db.Execute("INSERT INTO 採番管理 (CustomerId, 採番ID, 最終番号) VALUES (@CustomerId, 'KY01', 100)");
         }
 
         /// <summary>Scheduled hours of the month (所定): 2024 year average 20.5 days / 164 h, May 20 days / 160 h.</summary>
@@ -92,7 +94,8 @@ namespace Tests.Ky
             var ym = await db.Select("SELECT 完了フラグ FROM 給与データ月度 WHERE CustomerId = @CustomerId AND 支給月度 = '202405'");
             Assert.Equal("0", ym.Rows[0][0]);
             var items = await db.Select("SELECT 項目SEQ FROM 給与データ項目 WHERE CustomerId = @CustomerId AND 給与設定SEQ = 1 ORDER BY 項目SEQ");
-            Assert.Equal(new[] { 1, 2 }, items.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
+            // the group's items, and the 15 諸手当 slots of its JA30 set (項目セット分類 3) the set-up adds under KY01 numbers
+            Assert.Equal(new[] { 1, 2 }.Concat(Enumerable.Range(101, 15)), items.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
             Assert.Single((await db.Select("SELECT * FROM 給与データ項目計算式 WHERE CustomerId = @CustomerId AND 支給月度 = '202405'")).Rows);
             Assert.Equal(3, (await db.Select("SELECT * FROM 給与データ項目計算式詳細 WHERE CustomerId = @CustomerId AND 支給月度 = '202405'")).Rows.Count);
 

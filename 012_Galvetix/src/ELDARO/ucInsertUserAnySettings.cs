@@ -1,6 +1,7 @@
 // Written for the build: the ユーザー任意設定 dialog ucInsertBasicItem opens after a set with a
 // user-defined row. The user picks the kind of the new item; 完了 hands back a KyInsertNewModel
-// (basic info plus the chosen section) for the detail screen and sets EndState.
+// (the chosen section only: the new item has no row yet that the basic info could read) for the
+// detail screen and sets EndState.
 using CALVERIA.Model;
 using Galvetix.Controls;
 using System;
@@ -58,7 +59,7 @@ namespace ELDARO
                 {
                     体系グループSEQ = taikeiSeq,
                     項目分類 = kind.ToString(),
-                    基本情報選択 = true,
+                    基本情報選択 = false,
                     勤怠項目選択 = kind == 1,
                     単価項目選択 = kind == 2,
                     支給項目選択 = kind == 3,

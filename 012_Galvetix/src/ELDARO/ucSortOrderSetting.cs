@@ -333,8 +333,7 @@ namespace ELDARO
             {
                 // The row's position in the grid becomes its order, counted from 1. If the grid
                 // shows items A, B, C after a drag, A is saved as 1, B as 2 and C as 3. Column 0
-                // must hold the item's 項目SEQ, which ViewProcess keeps by copying the query's
-                // columns in their original order.
+                // must hold the item's 項目SEQ, which the sheet's first designed column shows.
                 for (int i = 0; i <= sheet.Rows.Count - 1; i++)
                 {
                     // The same param object is reused for every row, so every field the update

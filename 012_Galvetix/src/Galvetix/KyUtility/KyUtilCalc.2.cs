@@ -24,7 +24,8 @@ namespace Galvetix.KyUtility
                 ThisCalc = new KyUtilCalcResultModel();
                 // The stored record for the same month and person is loaded up front so that
                 // GetKyDataItemList can carry earlier values into this record. It may be null when
-                // nothing has been stored yet.
+                // nothing has been stored yet; values imported before the first calculation are then
+                // read under the new record's keys.
                 var kyDataPrev = await KyUtil.GetKyDataModel(ThisParam.CustomerId,ThisParam.事業所SEQ,ThisParam.支給月度,ThisParam.個人SEQ,ThisParam.体系グループSEQ,dbCon);
 
                 // The settings and items come from state already loaded on this instance, not from
@@ -258,7 +259,7 @@ namespace Galvetix.KyUtility
                 }
 
                 // 給与項目
-                ThisCalc.KyValue = await this.GetKyDataItemList(ThisCalc.KyItem, kyDataPrev, dbCon);
+                ThisCalc.KyValue = await this.GetKyDataItemList(ThisCalc.KyItem, kyDataPrev ?? ThisCalc.KyData, dbCon);
 
                 // 算出方法
                 ThisCalc.CalcBasisList = this.CalcBasisList;
