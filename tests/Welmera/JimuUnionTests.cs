@@ -72,7 +72,7 @@ namespace Tests.Welmera
         {
             using var db = new KyDb();
             SignIn(db);
-            foreach (var code in new[] { "01", "02" })
+            foreach (var code in new[] { "1", "02" })           // taken as the import takes it: "1" is saved as "01"
             {
                 var entry = await Open(db, ConstCommon.DisplayType.New);
                 var inputs = PanelLayout.Inputs(Field<UcMst>(entry, "MstInfo")).OfType<ucTextBox>().ToList();
@@ -90,11 +90,16 @@ namespace Tests.Welmera
             var rows = await new JimuUnionRohoInfoController().SearchRohoNumberList(new JimuUnionRohoInfoModel { CustomerId = db.CustomerId, 事務組合SEQ = 1 });
             Assert.Equal(new[] { "0:000001", "1:999999" }, rows.Rows.Cast<DataRow>().Select(r => $"{r["事務組合労働保険設定区分"]}:{r["労保番号4"]}").OrderBy(s => s));
 
-            // a new union with a code that is taken is rejected
+            // a new union with a code that is taken ("2" is "02"), or that is not a number of at most two digits, is rejected
             var dup = await Open(db, ConstCommon.DisplayType.New);
             var mst = Field<UcMst>(dup, "MstInfo");
-            ((ucTextBox)PanelLayout.Inputs(mst).First()).InputText = "02";
-            Assert.False(await mst.DataCheck(true));
+            var boxes = PanelLayout.Inputs(mst).OfType<ucTextBox>().ToList();
+            boxes[1].InputText = "新組合";
+            foreach (var code in new[] { "2", "W901", "100" })
+            {
+                boxes[0].InputText = code;
+                Assert.False(await mst.DataCheck(true), code);
+            }
 
             // delete is logical: the list no longer shows it, the row stays with 削除フラグ 1
             await Call(await Open(db, ConstCommon.DisplayType.Edit, 2), "DeleteProcess");

@@ -12,7 +12,7 @@ namespace WELMERA
     /// </summary>
     public class UcMst : UserControl
     {
-        private readonly ucTextBox txtCode = new ucTextBox { MaxLength = 10, Mandatory = true };
+        private readonly ucTextBox txtCode = new ucTextBox { MaxLength = 2, InputTextFormat = "9", Mandatory = true };
         private readonly ucTextBox txtName = new ucTextBox { MaxLength = 100, Mandatory = true };
         private readonly ucTextBox txtPostNo = new ucTextBox { MaxLength = 8 };
         private readonly ucComboBox cmbToDoFuKen = new ucComboBox();
@@ -99,7 +99,7 @@ namespace WELMERA
         }
 
         /// <summary>
-        /// 入力チェック：コード・名称必須、コードの重複（新規のみ）、法人番号 13 桁
+        /// 入力チェック：コード・名称必須、コードは 2 桁以内の数値（インポートと同じ、新規のみ）とその重複（2 桁にそろえて）、法人番号 13 桁
         /// </summary>
         public async Task<bool> DataCheck(bool isFirst)
         {
@@ -107,8 +107,10 @@ namespace WELMERA
             bool ok = true;
             foreach (var c in new ucInputBase[] { txtCode, txtName, txtCorpNo }) c.SetMessage("", false);
             if (txtCode.InputText.Trim().Length == 0) ok = SetError(txtCode, "必須項目です。");
+            else if (dispType == ConstCommon.DisplayType.New && !System.Text.RegularExpressions.Regex.IsMatch(txtCode.InputText.Trim(), "^[0-9]{1,2}$"))
+                ok = SetError(txtCode, "事務組合コードは2桁以内の数値で入力してください。");
             else if (dispType == ConstCommon.DisplayType.New
-                && await new JimuUnionMstController().IsDuplicateJimuUnionCode(new JimuUnionMstModel { CustomerId = glModel.CustomerId, 事務組合コード = txtCode.InputText.Trim() }))
+                && await new JimuUnionMstController().IsDuplicateJimuUnionCode(new JimuUnionMstModel { CustomerId = glModel.CustomerId, 事務組合コード = txtCode.InputText.Trim().PadLeft(2, '0') }))
                 ok = SetError(txtCode, "既に登録されている事務組合コードです。");
             if (txtName.InputText.Trim().Length == 0) ok = SetError(txtName, "必須項目です。");
             if (cmbCorpNoExist.SelectValue == "1" && !System.Text.RegularExpressions.Regex.IsMatch(txtCorpNo.InputText, "^[0-9]{13}$"))
@@ -138,7 +140,7 @@ namespace WELMERA
         public JimuUnionMstModel DataGetForSave(DateTime updateTime)
         {
             var ret = glModel;
-            ret.事務組合コード = txtCode.InputText.Trim();
+            ret.事務組合コード = txtCode.InputText.Trim().PadLeft(2, '0');
             ret.事務組合名称 = txtName.InputText;
             ret.郵便番号 = txtPostNo.InputText.Replace("-", "");
             ret.都道府県コード = cmbToDoFuKen.SelectValue;
