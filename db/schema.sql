@@ -2564,7 +2564,7 @@ CREATE TABLE UsageTypeMaster (
   MaxCountJGY  integer
 );
 
--- 事業所権限：ユーザーが一覧で見てよい事業所。契約先に行が無ければ制限なし
+-- 事業所権限：ユーザーが一覧で見てよい事業所。そのユーザーに行が無ければ制限なし
 CREATE TABLE 事業所権限 (
   CustomerId varchar(20),
   UserId     varchar(100),

@@ -210,6 +210,15 @@ public class OfficeTests : IDisposable
         var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
         Assert.Equal(1, sheet.RowCount);
         Assert.Equal("部長", sheet.Cells[0, 1].Text);
+        // a double-click opens the post (closed here) and starts no cell editor, which would write its old text into the reloaded row
+        var dialogs = CloseDialogs();
+        var grid = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList");
+        var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { sheet, 0, 1 })!;
+        foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
+            typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+        Assert.False(grid.EditMode);
+        for (int i = 0; i < 100 && dialogs.Count == 0; i++) await Task.Delay(100);
+        Assert.Contains(dialogs, d => d.StartsWith("役職登録"));
 
         // opened by its 役職SEQ, it keeps its own code and saves a new name; deleted, it leaves the list
         int seq = Convert.ToInt32(Sql("SELECT 役職SEQ FROM 役職マスタ WHERE CustomerId = @c").Rows[0][0]);
@@ -245,6 +254,19 @@ public class OfficeTests : IDisposable
         Assert.NotEqual(src, seq);
         Assert.Equal("課長", Sql("SELECT 役職名称 FROM 役職マスタ WHERE CustomerId = @c AND 事業所SEQ = @s", new() { { "@s", seq } }).Rows[0][0]);
         Assert.Equal(3, Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows.Count);
+
+        // the list still shows every office to the user who copied and to any other user of the customer
+        Assert.Equal(3, await ShownOffices());
+        UserInfo.SetUserInfo(new List<string> { "other-user", "事業所", cust, "other@example.invalid" });
+        Assert.Equal(3, await ShownOffices());
+    }
+
+    /// <summary>The office rows the list screen (menu 101) shows to the signed-in user.</summary>
+    private static async Task<int> ShownOffices()
+    {
+        var list = new TALROTIA.ucJgyDataSearch();
+        await list.ShowJgyDataSearch();
+        return F<FarPoint.Win.Spread.FpSpread>(list, "spJgyList").ActiveSheet.RowCount;
     }
     /// <summary>Links a CSV to the list screen's import items, as the import dialog does, and runs the screen's import step.</summary>
     private static async Task Import(TALROTIA.ucJgyDataSearch list, TALROTIA.ucJgyDataSearch.ImpExpTargetType type, string csv, string step)
@@ -269,7 +291,10 @@ public class OfficeTests : IDisposable
         Assert.Empty(Sql("SELECT * FROM 事業所マスタ WHERE CustomerId = @c").Rows);
         Assert.Contains(dialogs, d => d.Contains("事業所名称"));
 
+        // a user limited by 事業所権限 (to an office 999) sees the offices he imports
+        Sql("INSERT INTO 事業所権限 (CustomerId, UserId, 事業所SEQ) VALUES (@c, 'office-user', 999)");
         await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO, head + "51,札幌支店,サッポロ,060-0001,01,札幌市,011-111-2222,代表 一郎\n52,仙台支店,センダイ,9800001,04,仙台市,022-111-2222,代表 二郎\n", "doImportJgyInfo");
+        Assert.Equal(2, await ShownOffices());
         var rows = Sql("SELECT 事業所コード, 事業所名称, 郵便番号, 事業所SEQ FROM 事業所マスタ WHERE CustomerId = @c ORDER BY 事業所コード");
         Assert.Equal(new object[] { "51", "札幌支店", "0600001" }, rows.Rows[0].ItemArray.Take(3).ToArray());
         Assert.Equal("仙台支店", rows.Rows[1]["事業所名称"]);
@@ -347,12 +372,16 @@ public class OfficeTests : IDisposable
         int a = await NewOffice(70, "I支店");
         await NewOffice(71, "J支店");
         Ns.Common.User.UserSetting.SelectedJgy = a;
+        // a live 事務組合: filling its combo (and 支払区分's) must not run the screen's change handlers before the bank lists are read
+        Sql("INSERT INTO 事務組合マスタ (CustomerId, 事務組合SEQ, 事務組合コード, 事務組合名称, 削除フラグ) VALUES (@c, 1, '01', '東京事務組合', '0')");
         var entry = await RouhoEntry(a, 0, "New", 1, "本社労保");
+        Assert.Empty(dialogs);
         Assert.True(await entry.dataCheck());
         await entry.saveProcess();
-        var taken = await RouhoEntry(a, 0, "New", 1, "支店労保");
+        var taken = await RouhoEntry(a, 0, "New", 1, "");
         Assert.False(await taken.dataCheck());
         Assert.True(F<ucNumber>(taken, "unumRohoCode").errorState);
+        Assert.True(F<ucTextBox>(taken, "utxtRohoName").errorState);
 
         var list = new WELROREX.WELROREX_List();
         list.SetParam(a, (dynamic)Enum.Parse(typeof(ucJgyMstEntry).Assembly.GetType("TALROTIA.Common.ConstCommon+DisplayType")!, "Edit"));
@@ -370,10 +399,15 @@ public class OfficeTests : IDisposable
         await list.viewProcess();
         Assert.Equal(0, sheet.RowCount);
 
-        // the 安定所 search lists the prefecture's offices; the postal search finds the address
+        // the 安定所 and 監督署 searches list the prefecture's offices; the postal search finds the address
         var job = new Galvetix.Controls.DB.UI.NsJobCenterSearch();
         await job.setScreen("13");
-        Assert.Equal(2, F<FarPoint.Win.Spread.FpSpread>(job, "spList").ActiveSheet.RowCount);
+        var jobSheet = F<FarPoint.Win.Spread.FpSpread>(job, "spList").ActiveSheet;
+        Assert.Equal(new[] { "飯田橋", "上野" }, new[] { jobSheet.Cells[0, 2].Text, jobSheet.Cells[1, 2].Text });
+        var lab = new Galvetix.Controls.DB.UI.NsLabourStdSearch();
+        await lab.setScreen("13");
+        var labList = (FarPoint.Win.Spread.FpSpread)typeof(Galvetix.Controls.DB.UI.NsOfficeMasterSearch).GetField("spList", BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(lab)!;
+        Assert.Equal(2, labList.ActiveSheet.RowCount);
         var post = new Galvetix.Controls.DB.UI.NsSearchPostNo();
         await post.searchProcess("100", "0001");
         Assert.Equal(1, F<FarPoint.Win.Spread.FpSpread>(post, "spList").ActiveSheet.RowCount);

@@ -118,6 +118,7 @@ namespace TALROTIA
             else
             {
                 await con.Insert(model, dbCon);
+                await JgyDataSearch.clsJgyDataSearch.saveForJgyAuthority(dbCon, model.事業所SEQ);
             }
         }
 

@@ -57,7 +57,7 @@ namespace TALROTIA
         #endregion
 
         /// <summary>
-        /// ログイン者が見てよい事業所SEQ（事業所権限）。契約先に権限の登録が無ければ null（制限なし）
+        /// ログイン者が見てよい事業所SEQ（事業所権限）。ログイン者に権限の登録が無ければ null（制限なし）
         /// </summary>
         private async Task<List<int>> GetPermittedJgySeqList()
         {
@@ -65,11 +65,10 @@ namespace TALROTIA
             try
             {
                 await dbCon.Open();
-                var dt = await dbCon.GetDataAsync("SELECT UserId, 事業所SEQ FROM 事業所権限 WHERE CustomerId = @CustomerId",
-                    new Dictionary<string, object> { { "@CustomerId", NsConvert.toString(UserInfo.CustomerId) } });
+                var dt = await dbCon.GetDataAsync("SELECT 事業所SEQ FROM 事業所権限 WHERE CustomerId = @CustomerId AND UserId = @UserId",
+                    new Dictionary<string, object> { { "@CustomerId", NsConvert.toString(UserInfo.CustomerId) }, { "@UserId", NsConvert.toString(UserInfo.UserId) } });
                 if (dt == null || dt.Rows.Count == 0) return null;
-                return dt.AsEnumerable().Where(r => NsConvert.toString(r["UserId"]) == NsConvert.toString(UserInfo.UserId))
-                    .Select(r => NsConvert.toInt(r["事業所SEQ"])).ToList();
+                return dt.AsEnumerable().Select(r => NsConvert.toInt(r["事業所SEQ"])).ToList();
             }
             finally { dbCon.Close(); }
         }

@@ -33,6 +33,7 @@ namespace TALROTIA
             Controls.Add(btnNew);
             Controls.Add(sprdList);
             sprdList.ActiveSheet.SelectionUnit = FarPoint.Win.Spread.Model.SelectionUnit.Row;
+            sprdList.SetSpreadStyle(lockAllColumns: true);
             var spread = sprdList;
             NsSpread.SetSpreadColumnSetting(ref spread);
             sprdList.CellDoubleClick += sprdList_CellDoubleClick;

@@ -27,7 +27,7 @@ namespace Galvetix.Controls
         public ucComboBox()
         {
             SetInputArea(combo);
-            combo.SelectedIndexChanged += (s, e) => UcComboBox_SelectIndexChanged?.Invoke(this, e);
+            combo.SelectedIndexChanged += (s, e) => { if (!filling) UcComboBox_SelectIndexChanged?.Invoke(this, e); };
             combo.LostFocus += (s, e) => UcComboBox_LostFocus?.Invoke(this, e);
         }
 
@@ -46,9 +46,13 @@ namespace Galvetix.Controls
         /// <summary>マウスホイールで選択を変える</summary>
         public bool SpinOnWheel { get; set; }
 
-        /// <summary>行を並べる（前の行は消える）</summary>
+        /// <summary>ShowControl の間（選択の変化を画面に知らせない）</summary>
+        private bool filling;
+
+        /// <summary>行を並べる（前の行は消え、先頭行を選ぶ）。並べることは利用者の選択ではないので UcComboBox_SelectIndexChanged は起こさない</summary>
         public void ShowControl(DataTable dt)
         {
+            filling = true;
             combo.BeginUpdate();
             combo.Items.Clear();
             if (dt != null)
@@ -69,6 +73,7 @@ namespace Galvetix.Controls
             }
             combo.EndUpdate();
             combo.SelectedIndex = combo.Items.Count > 0 ? 0 : -1;
+            filling = false;
         }
 
         /// <summary>行を全て消す</summary>

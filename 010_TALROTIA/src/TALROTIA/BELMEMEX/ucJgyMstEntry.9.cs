@@ -110,6 +110,7 @@ namespace TALROTIA.BELMEMEX
             else
             {
                 await ctrl.Insert(m, dbCon);
+                await JgyDataSearch.clsJgyDataSearch.saveForJgyAuthority(dbCon, m.事業所SEQ);
             }
         }
 

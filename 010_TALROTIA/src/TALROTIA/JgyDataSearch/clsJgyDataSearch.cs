@@ -19,11 +19,13 @@ namespace TALROTIA.JgyDataSearch
         public const string EXE_OLD_SHAC01 = "SHAC01";
 
         /// <summary>
-        /// ログイン者に事業所の権限を付ける（事業所権限）。呼び出し側のトランザクションで書く
+        /// ログイン者に事業所の権限を付ける（事業所権限）。権限で絞られている（行のある）ログイン者だけに書く：
+        /// 行の無いログイン者は制限なしのまま新しい事業所も見える。呼び出し側のトランザクションで書く
         /// </summary>
         public static async Task saveForJgyAuthority(DBCommon dbCon, int jgySeq)
         {
-            await dbCon.ExecuteAsync("INSERT INTO 事業所権限 (CustomerId, UserId, 事業所SEQ) VALUES (@CustomerId, @UserId, @事業所SEQ)",
+            await dbCon.ExecuteAsync("INSERT INTO 事業所権限 (CustomerId, UserId, 事業所SEQ) SELECT @CustomerId, @UserId, @事業所SEQ"
+                + " WHERE EXISTS (SELECT 1 FROM 事業所権限 WHERE CustomerId = @CustomerId AND UserId = @UserId)",
                 new Dictionary<string, object>
                 {
                     { "@CustomerId", NsConvert.toString(UserInfo.CustomerId) },
