@@ -390,6 +390,8 @@ public class OfficeTests : IDisposable
         Assert.Equal(1, sheet.RowCount);
 
         int seq = Convert.ToInt32(Sql("SELECT 事業所労保SEQ FROM 事業所労保マスタ WHERE CustomerId = @c").Rows[0][0]);
+        // the row shows the record and carries the key a double-click opens
+        Assert.Equal(new[] { seq.ToString(), "本社労保" }, new[] { "事業所労保SEQ", "労働保険名称" }.Select(c => sheet.Cells[0, Ns.Spread.FpSpreadExtention.GetColumnIndexFromColumnName(sheet, c)].Text));
         var edit = await RouhoEntry(a, seq, "Edit", 1, "本社労保（改）");
         Assert.Equal("123456", F<ucTextBox>(edit, "utxtRohoNo4").InputText);
         Assert.True(await edit.dataCheck());
