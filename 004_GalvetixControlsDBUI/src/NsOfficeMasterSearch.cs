@@ -22,7 +22,7 @@ namespace Galvetix.Controls.DB.UI
 
         private readonly ucComboBox cmbPref = new ucComboBox { Dock = DockStyle.Left, Width = 160 };
         private readonly ucTextBox txtName = new ucTextBox { Dock = DockStyle.Left, Width = 220 };
-        private readonly ucButton btnSearch = new ucButton { Text = "検索", Dock = DockStyle.Left, Width = 70, IconKey = IconKey.Search };
+        private readonly ucButton btnSearch = new ucButton { Title = "検索", Dock = DockStyle.Left, Width = 70, IconKey = IconKey.Search };
         private FarPoint.Win.Spread.FpSpread spList = new FarPoint.Win.Spread.FpSpread(FarPoint.Win.Spread.LegacyBehaviors.None, "Sheet1") { Dock = DockStyle.Fill };
 
         /// <summary>ダブルクリックで選んだ（閉じた理由がそれ以外なら false）</summary>

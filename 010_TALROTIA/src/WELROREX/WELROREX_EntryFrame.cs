@@ -14,9 +14,9 @@ namespace WELROREX
     public class WELROREX_EntryFrame : UserControl
     {
         private readonly WELROREX_Entry entry = new WELROREX_Entry { Dock = DockStyle.Fill };
-        private readonly ucButton btnSave = new ucButton { Text = "保存", Width = 90, Dock = DockStyle.Right };
-        private readonly ucButton btnDel = new ucButton { Text = "削除", Width = 90, Dock = DockStyle.Right };
-        private readonly ucButton btnClose = new ucButton { Text = "閉じる", Width = 90, Dock = DockStyle.Right };
+        private readonly ucButton btnSave = new ucButton { Title = "保存", Width = 90, Dock = DockStyle.Right };
+        private readonly ucButton btnDel = new ucButton { Title = "削除", Width = 90, Dock = DockStyle.Right };
+        private readonly ucButton btnClose = new ucButton { Title = "閉じる", Width = 90, Dock = DockStyle.Right };
 
         /// <summary>画面を閉じた（一覧を読み直す）</summary>
         public event EventHandler frameClose;
