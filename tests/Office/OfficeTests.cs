@@ -315,6 +315,45 @@ public class OfficeTests : IDisposable
         await (Task)run.Invoke(list, new object[] { TALROTIA.JgyDataSearch.clsJgyDataSearch.EXE_OLD_SHAA02 })!;
         Assert.True(dialogs.Any(d => d.Contains("SHAA02 が見つかりません。")), string.Join("|", dialogs));
     }
+    [Fact]
+    public async Task ImportDialogAndThenTheEntryAfterSaveCloseAndTheListIsReadAgain()
+    {
+        using var host = new Tests.Welmera.ScreenHost();
+        await Tests.Welmera.ScreenHost.Run(async form =>
+        {
+            var panel = new System.Windows.Forms.Panel { Dock = System.Windows.Forms.DockStyle.Fill };
+            form.Controls.Add(panel);
+            var list = (TALROTIA.ucJgyDataSearch)await new NSMENU.ScreenHost(panel).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 101));
+            // インポート as ShowDataInputForm opens it (the file already chosen), then 取込
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(path, "事業所コード,事業所名称,事業所カナ名,郵便番号,都道府県,住所1,電話番号,代表者氏名\n80,K支店,ケイ,1000001,13,千代田区,03-1111-2222,代表 一郎\n");
+            var link = new Ns.Spread.ucImportLinkToItem();
+            typeof(TALROTIA.ucJgyDataSearch).GetField("importLinkToItem", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(list, link);
+            Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.POPUP, TALROTIA.ucJgyDataSearch.createDataBaseData(TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO), path));
+            NsModalManager.Instance.OpenModalWindow(form, link);
+            link.ucClose += (s, e) => list.GetType().GetMethod("ImportProcess", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(list, new object[] { TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_INFO });
+            var dialog = NsModalManager.Instance.ModalForms.Last();
+            link.ImportButton.PerformClick();
+            for (int i = 0; i < 100 && !dialog.IsDisposed; i++) await Task.Delay(100);
+            Assert.True(dialog.IsDisposed);
+            Assert.True(form.Enabled);
+
+            var spread = F<FarPoint.Win.Spread.FpSpread>(list, "spJgyList");
+            list.GetType().GetMethod("spJgyList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(list,
+                new object?[] { null, new FarPoint.Win.Spread.CellClickEventArgs(spread.ActiveSheet, 0, 2, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false) });
+            var window = NsModalManager.Instance.DetailForms.Last();
+            var detail = window.Content;
+            Fill(F<ucJgyMstEntry>(detail, "ucEntry"), 80, "K支店（新）");
+            // 保存: はい, then 登録しました。; the window closes and the list is read again
+            detail.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(detail, new object?[] { null, EventArgs.Empty });
+            for (int i = 0; i < 100 && !window.IsDisposed; i++) await Task.Delay(100);
+            Assert.True(window.IsDisposed, string.Join("|", host.Messages));
+            var sheet = spread.ActiveSheet;
+            Assert.Equal("K支店（新）", sheet.Cells[0, DBCommon.GetTargetIndexFromColumnName(sheet, "事業所名称")].Text);
+        });
+        Assert.Contains(host.Messages, m => m.Contains("登録しました"));
+        Assert.Empty(host.Errors);
+    }
     /// <summary>A 労保 entry in its frame, as the 労保 list opens it, filled with a 労災-only record on 事業場.</summary>
     private async Task<WELROREX.WELROREX_Entry> RouhoEntry(int jgySeq, int rouhoSeq, string displayType, int code, string name)
     {

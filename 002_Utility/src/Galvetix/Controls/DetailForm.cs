@@ -41,6 +41,18 @@ namespace Galvetix.Controls
             {
                 BeginInvoke(new Action(Close));
             }
+            else if (!Enabled)
+            {
+                // 別のフォームのモーダル表示中（処理中表示の処理の中など）は使用不可で、Mono は Close を無視するので、使用可に戻ってから閉じる
+                EventHandler closeWhenEnabled = null;
+                closeWhenEnabled = (s, e) =>
+                {
+                    if (!Enabled) return;
+                    EnabledChanged -= closeWhenEnabled;
+                    BeginInvoke(new Action(Close));
+                };
+                EnabledChanged += closeWhenEnabled;
+            }
             else
             {
                 Close();
