@@ -121,10 +121,15 @@ namespace Tests.Welmera
             Click(list, "SpJimuUnionMst_CellDoubleClick", new CellClickEventArgs(sheet, 1, 2, 0, 0, MouseButtons.Left, false, false));
             await host.Done();
             await Task.Delay(300);
-            var entry = (WELMERA_Entry)NsModalManager.Instance.DetailForms.Last().Content;
+            var window = NsModalManager.Instance.DetailForms.Last();
+            var entry = (WELMERA_Entry)window.Content;
             Assert.Equal((DisplayType.Edit, 2, "南事務組合"), (entry.DispType, entry.GlModelMst.事務組合SEQ, entry.GlModelMst.事務組合名称));
-            NsModalManager.Instance.DetailForms.Last().CloseForm(true);
+            // 削除: はい, then 削除しました。; the window closes and the list is read again
+            Click(entry, "BtnDel_Click");
+            for (int i = 0; i < 100 && !window.IsDisposed; i++) await Task.Delay(100);
+            Assert.True(window.IsDisposed);
             await host.Done();
+            Assert.Equal(new[] { "01" }, Rows(Field<FpSpread>(list, "spJimuUnionMst").ActiveSheet, "事務組合コード"));
             Assert.Empty(host.Errors);
         }
     }
