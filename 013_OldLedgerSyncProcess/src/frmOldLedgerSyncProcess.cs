@@ -38,7 +38,7 @@ namespace OldLedgerSyncProcess
                 // Run starts from Shown, so the form has a handle before any dialog uses it as
                 // owner.
                 Common.Util.ShowLoadingDisplay(this, Run);
-                // Run の Close/Dispose はロード表示（モーダル）の中で呼ばれ Mono ではプログラムが終わらないので、終わったらここで終える
+                // Run の Close はロード表示（モーダル）の中で呼ばれ Mono では効かないので、終わったらここで終える
                 Application.ExitThread();
             };
         }
@@ -98,12 +98,12 @@ namespace OldLedgerSyncProcess
                     prm.ShowDialog();
                     kyItemSettingDisp = prm.KySettingDisp;
                     printSettingDisp = prm.PrintSettingDisp;
-                    // Any dialog closed without OK disposes the form and returns, so the legacy
+                    // Any dialog closed without OK closes the form and returns, so the legacy
                     // program is not started. Updates already written for earlier groups are not
                     // undone.
                     if (prm.DispCloseType != DispCloseType.OK)
                     {
-                        this.Dispose();
+                        this.Close();
                         return;
                     }
 
@@ -121,7 +121,7 @@ namespace OldLedgerSyncProcess
                         kyItem.ShowDialog();
                         if (kyItem.DispCloseType != DispCloseType.OK)
                         {
-                            this.Dispose();
+                            this.Close();
                             return;
                         }
 
@@ -140,7 +140,7 @@ namespace OldLedgerSyncProcess
                         link.ShowDialog();
                         if (link.DispCloseType != DispCloseType.OK)
                         {
-                            this.Dispose();
+                            this.Close();
                             return;
                         }
                         await sync.UpdateForItem(taikei);
@@ -164,7 +164,7 @@ namespace OldLedgerSyncProcess
                             //起動時表示処理
                             if (print.DispCloseType != DispCloseType.OK)
                             {
-                                this.Dispose();
+                                this.Close();
                                 return;
                             }
                             // 画面で設定した印刷設定を旧システムと同期テーブルに保存
@@ -186,7 +186,7 @@ namespace OldLedgerSyncProcess
                     createWageManageData.ShowCreeateWageManageDataForm(sync);
                     if (createWageManageData.DispCloseType != DispCloseType.OK)
                     {
-                        this.Dispose();
+                        this.Close();
                         return;
                     }
 
@@ -254,7 +254,7 @@ namespace OldLedgerSyncProcess
                 NsMessageBox.ShowCustomDialog(this, "SYSCOMMON_E000004");
                 // The failure is logged under the restored user, after the message box is closed.
                 NsLog.ErrorLog(ex, "NsSync", UserInfo.CustomerId, UserInfo.UserId);
-                this.Dispose();
+                this.Close();
             }
 
         }

@@ -136,20 +136,27 @@ namespace Tests.Ledger
         }
 
         [Fact]
-        public async Task ABadArgumentListIsRefusedWithTheSystemError()
+        public async Task ABadArgumentListIsRefusedWithTheSystemErrorAndTheProgramEnds()
         {
             using var f = new LedgerFixture();
             Assert.Equal(LoginResultStatus.Success, await EntraLoginHelper.Current.LoginAsync(null!));
-            var form = new frmOldLedgerSyncProcess(new[] { "C0001", "1" });
-            _ = form.Handle;
             string? shown = null;
-            var closer = new System.Windows.Forms.Timer { Interval = 300 };
-            closer.Tick += (s, e) => { foreach (var w in Application.OpenForms.Cast<Form>().Where(w => w != form).ToList()) { shown = w.Text; w.Close(); } };
-            closer.Start();
-            await form.Run();
-            closer.Stop();
+            // as Program.Main runs it: the program ends when the form's message loop ends
+            var program = new Thread(() =>
+            {
+                var closer = new System.Windows.Forms.Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var w in Application.OpenForms.Cast<Form>().Where(w => !(w is frmOldLedgerSyncProcess || w is Galvetix.Controls.WaitForm)).ToList()) { shown = w.Text; w.Close(); }
+                };
+                closer.Start();
+                Application.Run(new frmOldLedgerSyncProcess(new[] { "C0001", "1" }));
+                closer.Dispose();
+            }) { IsBackground = true };
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(30000));
             Assert.NotNull(shown);
-            Assert.True(form.IsDisposed);
             Assert.False(Directory.Exists(Path.Combine(f.Help, "PRILEZO.db")));
         }
     }
