@@ -141,6 +141,28 @@ namespace Tests.Reports
             Assert.DoesNotContain("\"100\"", csv);
         }
 
+        [Fact]
+        public async Task ViewerStaysUsableAfterTheExportAndTheDataEditDialogsAreCancelled()
+        {
+            var pr = ListReport(ListTable("山田 太郎", 100));
+            var usable = new List<bool>();
+            using var host = new Tests.Welmera.ScreenHost();
+            host.Answer<frmExport>(x => Call(x, "btnCancel_Click"));
+            host.Answer<frmDataSourceEdit>(x => Call(x, "btnCancel_Click"));
+            host.Answer<frmSampleMultiViewer>(v =>
+            {
+                // the viewer's エクスポート and データ編集, each ended with キャンセル
+                Call(v, "btnExportClick");
+                usable.Add(v.Enabled);
+                Call(v, "DataEditProcess");
+                usable.Add(v.Enabled);
+                v.Enabled = true;
+                v.Close();
+            });
+            await Tests.Welmera.ScreenHost.Run(form => { new frmSampleMultiViewer().PageReportPreViewProcess(pr); return Task.CompletedTask; });
+            Assert.Equal(new[] { true, true }, usable);
+        }
+
         /// <summary>Closes the message boxes a handler shows (under Mono they are forms of their own).</summary>
         sealed class MessageBoxCloser : IDisposable
         {

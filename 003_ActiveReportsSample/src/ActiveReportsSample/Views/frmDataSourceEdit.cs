@@ -127,7 +127,7 @@ namespace ActiveReportsSample.Views
                 {
                     sr = (SectionReport)report;
                 }
-                // This blocks until a handler disposes the form, and only then is result read.
+                // This blocks until a handler closes the form, and only then is result read.
                 this.ShowDialog();
                 return result;
             }
@@ -186,20 +186,20 @@ namespace ActiveReportsSample.Views
                     DataSourceControlClass.SetSubReportDatasetList(keyList.ToArray(), bookList.ToArray(), DataSourceControlClass.keyList);
 
                 }
-                // This must be set before Dispose ends ShowDialog, so that ShowDataSourceEdit
+                // This must be set before Close ends ShowDialog, so that ShowDataSourceEdit
                 // returns true.
                 result = true;
                 ActiveReportsLog.type = "レポートの値を変更";
                 ActiveReportsLog.WriteLog("", "", "");
 
-                this.Dispose();
+                this.Close();
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show("処理が異常終了しました。");
                 ActiveReportsLog.WriteExceptionLog("レポートの値を変更", ex.Message + System.Environment.NewLine + ex.StackTrace, "", "", "");
-                this.Dispose();
+                this.Close();
             }
 
 
@@ -214,7 +214,7 @@ namespace ActiveReportsSample.Views
         private void btnCancel_Click(object sender, EventArgs e)
         {
             result = false;
-            this.Dispose();
+            this.Close();
         }
 
         #endregion

@@ -175,7 +175,7 @@ namespace ActiveReportsSample.Views
                     if (saveFolderName == null)
                     {
                         MessageBox.Show("保存先が取得できませんでした。");
-                        // Returning here skips the Dispose calls below, so the form stays open and
+                        // Returning here skips the Close calls below, so the form stays open and
                         // the user can try again.
                         return;
                     }
@@ -346,25 +346,25 @@ namespace ActiveReportsSample.Views
                     // 出力実施
                     if (exportFlg)
                     {
-                        // Both success and failure dispose the form, so one dialog serves one
+                        // Both success and failure close the form, so one dialog serves one
                         // export attempt.
                         MessageBox.Show("出力しました。");
-                        this.Dispose();
+                        this.Close();
                     }
                     // 出力失敗
                     else
                     {
                         MessageBox.Show("予期せぬエラーが発生しました。" + Environment.NewLine + "帳票の出力に失敗しました。");
-                        this.Dispose();
+                        this.Close();
                     }
                 }
             }
             catch (Exception)
             {
                 // The exception here is not logged, unlike the other handlers; only the message is
-                // shown before the form is disposed.
+                // shown before the form is closed.
                 MessageBox.Show("予期せぬエラーが発生しました。" + Environment.NewLine + "帳票の出力に失敗しました。");
-                this.Dispose();
+                this.Close();
             }
         }
 
@@ -375,9 +375,9 @@ namespace ActiveReportsSample.Views
         /// <param name="e"></param>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Cancel disposes the form without exporting, leaving exportFlg and the report
+            // Cancel closes the form without exporting, leaving exportFlg and the report
             // untouched.
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
