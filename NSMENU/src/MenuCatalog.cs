@@ -47,17 +47,31 @@ namespace NSMENU
             new MenuEntry(104, "役職登録", "TALROTIA.FacJobPostMstDetail, TALROTIA"),
             // 008 WELMERA
             new MenuEntry(201, "事務組合", "WELMERA.WELMERA_List, WELMERA"),
-            new MenuEntry(202, "健保組合", "SELRABEX.SELRABEX_Entry, WELMERA",
-                c => ((SELRABEX.SELRABEX_Entry)c).ShowDetail(JALSAVEX.Utils.Common.ConstCommon.DisplayType.Add, new SELRABEX.Model.KenpoUnionMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId })),
-            new MenuEntry(203, "基金団体", "NSC003.NSC003_Entry, WELMERA",
-                c => ((NSC003.NSC003_Entry)c).ShowDetail(JALSAVEX.Utils.Common.ConstCommon.DisplayType.Entry, new NSC003.Model.KikinOrgMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId })),
+            // 健保組合・基金団体・体系グループは、新規か保存済みの一件を選んで開く（RecordChoice）
+            new MenuEntry(202, "健保組合", "SELRABEX.SELRABEX_Entry, WELMERA", async c =>
+            {
+                int? seq = RecordChoice.Choose(c, "健保組合", await new SELRABEX.Controller.KenpoUnionMstController().SearchList(new SELRABEX.Model.KenpoUnionMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId }), "健保組合コード", "健保組合名称", "健保組合SEQ");
+                await ((SELRABEX.SELRABEX_Entry)c).ShowDetail(seq == null ? JALSAVEX.Utils.Common.ConstCommon.DisplayType.Add : JALSAVEX.Utils.Common.ConstCommon.DisplayType.Edit,
+                    new SELRABEX.Model.KenpoUnionMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId, 健保組合SEQ = seq ?? 0 });
+            }),
+            new MenuEntry(203, "基金団体", "NSC003.NSC003_Entry, WELMERA", async c =>
+            {
+                int? seq = RecordChoice.Choose(c, "基金団体", await new NSC003.Controller.KikinOrgMstController().SearchList(new NSC003.Model.KikinOrgMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId }), "基金団体コード", "基金団体名称", "基金団体SEQ");
+                await ((NSC003.NSC003_Entry)c).ShowDetail(seq == null ? JALSAVEX.Utils.Common.ConstCommon.DisplayType.Entry : JALSAVEX.Utils.Common.ConstCommon.DisplayType.Edit,
+                    new NSC003.Model.KikinOrgMstModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId, 基金団体SEQ = seq ?? 0 });
+            }),
             // 012 Galvetix.Ky（ELDARO）
             new MenuEntry(301, "給与項目設定", "ELDARO.ucPayrollItemSettings, Galvetix.Ky"),
             new MenuEntry(302, "給与処理月", "ELDARO.ucSalaryMonthSelection, Galvetix.Ky"),
             new MenuEntry(303, "給与データ検索", "ELDARO.ucPayrollDataSearch, Galvetix.Ky"),
             new MenuEntry(304, "給与明細備考", "ELDARO.ucKyMeisaiComment, Galvetix.Ky"),
-            new MenuEntry(305, "体系グループ", "ELDARO.ucPayrollSystemDetail, Galvetix.Ky", c => ((ELDARO.ucPayrollSystemDetail)c).ShowPayrollSystemDetail(
-                NSA001.View.DisplayType.New, new NSA001.Model.CloseTaikeiModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId, 事業所SEQ = UserSetting.SelectedJgy })),
+            new MenuEntry(305, "体系グループ", "ELDARO.ucPayrollSystemDetail, Galvetix.Ky", async c =>
+            {
+                var key = new NSA001.Model.CloseTaikeiModel { CustomerId = Galvetix.Utility.UserInfo.CustomerId, 事業所SEQ = UserSetting.SelectedJgy };
+                int? seq = RecordChoice.Choose(c, "体系グループ", await new NSA001.Controller.KyItemTaikeiController().GetPayrollSystemList(key), "体系グループコード", "体系グループ名称", "体系グループSEQ");
+                key.体系グループSEQ = seq ?? 0;
+                await ((ELDARO.ucPayrollSystemDetail)c).ShowPayrollSystemDetail(seq == null ? NSA001.View.DisplayType.New : NSA001.View.DisplayType.Edit, key);
+            }),
             new MenuEntry(306, "不就労控除", "ELDARO.ucUnemployedMstDetail, Galvetix.Ky"),
         };
 

@@ -52,6 +52,8 @@ namespace Tests.EldaroB
                     form.Buttons[0].PerformClick();
                 }));
             }
+            // the menu's record choice (体系グループ): closed, it opens a new record
+            foreach (var form in forms.OfType<NSMENU.RecordChoice>().Where(f => f.IsHandleCreated && f.Visible)) form.BeginInvoke(new Action(form.Close));
         }
     }
 }

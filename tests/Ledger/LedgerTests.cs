@@ -152,5 +152,31 @@ namespace Tests.Ledger
             Assert.True(form.IsDisposed);
             Assert.False(Directory.Exists(Path.Combine(f.Help, "PRILEZO.db")));
         }
+
+        /// <summary>
+        /// 012's (旧) entries start PrileZo\PrileZo.exe in the menu's folder: the menu's build puts 013 there. Started as 303
+        /// starts it (customer, office, month, the chosen employees, old program), it writes their pay into the old ledger
+        /// and starts the old program.
+        /// </summary>
+        [Fact]
+        public async Task TheProgramBesideTheMenuThat012StartsIsTheSync()
+        {
+            var output = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);   // tests/bin/<configuration>/net48, the menu's alike
+            string folder = Path.Combine(output.Parent!.Parent!.Parent!.Parent!.FullName, "NSMENU", "bin", output.Parent.Name, output.Name, "PrileZo");
+            Assert.True(File.Exists(Path.Combine(folder, "PrileZo.exe")));
+            using var f = new LedgerFixture();
+            await f.Seed(1);
+            string ini = Path.Combine(folder, "ShInfo.ini"), shipped = File.ReadAllText(ini);
+            string started = Path.Combine(folder, shipped.Split('\n').Single(l => l.StartsWith("PgrmPath=")).Substring(9).Trim(), "started.log");
+            try
+            {
+                File.WriteAllText(ini, shipped.Replace("RemoteDB=db/", $"RemoteDB={f.Remote}/").Replace("HelpPath=work/", $"HelpPath={f.Help}/"));
+                Assert.True(Task.Run(() => Ns.Common.Function.ExeLauncher.LaunchWaitForExit(Path.Combine(folder, "PrileZo"), false, $"{f.CustomerId} 1 202404 1,2 SHCC06"))
+                    .Wait(TimeSpan.FromMinutes(2)), "the sync did not end");
+            }
+            finally { File.WriteAllText(ini, shipped); }
+            Assert.Equal(new[] { "1", "2" }, f.Rows("help", "PRILEZO.db", "給与明細").Select(r => r["個人コード"]).OrderBy(c => c));
+            Assert.StartsWith("SHCC06", File.ReadLines(started).Last());
+        }
     }
 }

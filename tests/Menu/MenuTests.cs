@@ -179,6 +179,8 @@ public class MenuTests
                     dialogs.Add(d.MessageLabel.Text);
                     d.Close();
                 }
+                // 健保組合・基金団体・体系グループ: closing the record choice opens a new record
+                foreach (var c in Application.OpenForms.OfType<RecordChoice>().Where(c => c.Visible).ToList()) c.Close();
             };
             closer.Start();
             form.Shown += async (s, e) =>
@@ -210,5 +212,43 @@ public class MenuTests
         var expected = MenuCatalog.Entries.Select(m => $"{m.Title}:{m.Title}:True:").ToList();  // every entry is built
         Assert.Equal("不就労控除", expected.Last().Split(':')[0]);
         Assert.Equal(expected.Append("closed:True"), opened);
+    }
+
+    /// <summary>健保組合, 基金団体 and 体系グループ (no list screens): the menu lists 新規 and the saved records, and opens the chosen one for editing.</summary>
+    [Fact]
+    public async Task TheRecordEntriesOpenTheChosenSavedRecordForEditing()
+    {
+        using var db = new Tests.Ky.KyDb();
+        await db.Insert("健保組合マスタ", new() { ["健保組合SEQ"] = 4, ["健保組合コード"] = "04", ["健保組合名称"] = "北健保", ["保険者区分"] = "2" });
+        await db.Insert("健保組合料率マスタ", new() { ["健保組合SEQ"] = 4, ["健保組合料率SEQ"] = 1, ["適用開始日"] = new DateTime(2025, 4, 1) });
+        await db.Insert("基金団体マスタ", new() { ["基金団体SEQ"] = 5, ["基金団体コード"] = "05", ["基金団体名称"] = "北基金" });
+        await db.Insert("基金団体料率マスタ", new() { ["基金団体SEQ"] = 5, ["基金団体料率SEQ"] = 1, ["適用開始日"] = new DateTime(2025, 4, 1) });
+        await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 6, ["体系グループコード"] = "06", ["体系グループ名称"] = "日給者" });
+        UserInfo.SetUserInfo(new List<string> { "tester", "テスト", db.CustomerId, "t@example.invalid" });
+        UserSetting.SelectedJgy = 1;
+        using var ui = new Tests.Welmera.ScreenHost();
+        var listed = new List<string>();
+        ui.Answer<RecordChoice>(c => { listed.Add(string.Join("|", c.lstRecords.Items.Cast<object>())); c.lstRecords.SelectedIndex = 1; c.DialogResult = DialogResult.OK; });
+        var opened = new List<string>();
+        await Tests.Welmera.ScreenHost.Run(async form =>
+        {
+            var host = new ScreenHost(form);
+            foreach (var id in new[] { 202, 203, 305 })
+            {
+                var screen = await host.OpenAsync(MenuCatalog.Entries.Single(e => e.MenuId == id));
+                await ui.Done();
+                opened.Add(screen switch
+                {
+                    SELRABEX.SELRABEX_Entry k => $"{k.DispType}:{k.Controls.Find("lblTitle", true)[0].Text}",
+                    NSC003.NSC003_Entry f => $"{f.DispType}:{f.Controls.Find("lblTitle", true)[0].Text}",
+                    ELDARO.ucPayrollSystemDetail p => $"{p.displayShowType}:{((ucTextBox)p.Controls.Find("txtPayrollSystemCode", true)[0]).InputText}",
+                    _ => screen.GetType().Name,
+                });
+            }
+            host.Close();
+        });
+        Assert.Equal(new[] { "新規|04  北健保", "新規|05  北基金", "新規|06  日給者" }, listed);
+        Assert.Equal(new[] { "Edit:04 北健保", "Edit:05 北基金", "Edit:06" }, opened);
+        Assert.Empty(ui.Errors);
     }
 }

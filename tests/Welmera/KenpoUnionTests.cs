@@ -48,6 +48,7 @@ namespace Tests.Welmera
                 var rates = Field<JALSAVEX.NSC001>(entry, "UnionRateInfo");
                 Field<ucDate>(rates, "datStart").Value = new DateTime(2025, 4, 10);   // saved as the 1st of the month
                 Field<Cell>(rates, "ownKenpoRate").Value = 4.5m + code;
+                Field<Cell>(rates, "ownKaigoRate").Value = 1.5m;   // 小計 (row 2) and 合計 (row 4) are the sheet's sums
                 await Invoke(entry, "SaveProcess", CancellationToken.None);
             }
             var dup = await Open(db, ConstCommon.DisplayType.Add);
@@ -58,7 +59,9 @@ namespace Tests.Welmera
             var unions = await db.Select("SELECT 健保組合SEQ, 健保組合コード, 作成日時 FROM 健保組合マスタ WHERE CustomerId = @CustomerId ORDER BY 健保組合SEQ");
             Assert.Equal(new[] { "1:01", "2:02" }, unions.Rows.Cast<DataRow>().Select(r => $"{r[0]}:{r[1]}"));
             var rate = await JALSAVEX.SELRABEX.Service.KenpoUnionService.GetRecentDateRate(2);
-            Assert.Equal((6.5m, new DateTime(2025, 4, 1)), (rate.健保組合_健保料率_事業主, rate.適用開始日));
+            Assert.Equal((6.5m, 6.5m, 8.0m, new DateTime(2025, 4, 1)), (rate.健保組合_健保料率_事業主, rate.健保組合_小計料率_事業主, rate.健保組合_合計料率_事業主, rate.適用開始日));
+            var sheet = Field<FpSpread>(Field<JALSAVEX.NSC001>(dup, "UnionRateInfo"), "spSocialInsurance").ActiveSheet;
+            Assert.Equal(new[] { "小計", "合計", "事業主" }, new[] { sheet.Cells[2, 1].Text, sheet.Cells[4, 1].Text, sheet.Columns[3].Label });
 
             var edit = await Open(db, ConstCommon.DisplayType.Edit, 1);
             Field<ucTextBox>(edit, "utxtInsurerName").InputText = "健保一";

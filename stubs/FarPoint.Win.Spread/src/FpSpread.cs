@@ -163,9 +163,11 @@ namespace FarPoint.Win.Spread
         /// <summary>
         /// Designer form. <paramref name="layout"/> is the form's .resx entry: null, or a string of sheet
         /// definitions separated by "|", each a sheet name followed by optional ";Key=value" parts:
-        /// ColumnCount=n, RowCount=n, Labels=a,b,c (column header texts; sets the column count),
+        /// ColumnCount=n, RowCount=n, Labels=a,,c (column header texts, empty for a blank header; sets the column count),
         /// DataFields=a,b,c (the data column each designed column shows; the sheet keeps these columns when bound) and
-        /// CheckBoxes=i,j (columns whose cells and header cell are check boxes).
+        /// CheckBoxes=i,j (columns whose cells and header cell are check boxes),
+        /// Texts=A1=text,B2=text (fixed texts in cells, e.g. row titles; the cells are locked) and
+        /// Sums=C3=C1+C2,… (a cell that shows the sum of other cells, as a designed SUM formula; A1 is row 0, column 0).
         /// </summary>
         public FpSpread(LegacyBehaviors legacyBehaviors, object layout) : this()
         {
@@ -184,7 +186,7 @@ namespace FarPoint.Win.Spread
                         case "RowCount": sheet.RowCount = int.Parse(value, CultureInfo.InvariantCulture); break;
                         case "Labels":
                             sheet.ColumnCount = Math.Max(sheet.ColumnCount, items.Length);
-                            for (int i = 0; i < items.Length; i++) if (items[i].Length > 0) sheet.Columns[i].Label = items[i];
+                            for (int i = 0; i < items.Length; i++) sheet.Columns[i].Label = items[i];   // an empty one is a blank header
                             break;
                         case "DataFields":
                             sheet.AutoGenerateColumns = false;   // designed columns bound by name keep their places
@@ -194,11 +196,31 @@ namespace FarPoint.Win.Spread
                             foreach (var i in items.Select(v => int.Parse(v, CultureInfo.InvariantCulture)))
                                 sheet.Columns[i].CellType = sheet.ColumnHeader.Cells[0, i].CellType = new CheckBoxCellType();
                             break;
+                        case "Texts":
+                            foreach (var item in items.Where(v => v.Contains('=')))
+                            {
+                                var (row, column) = CellRef(item.Substring(0, item.IndexOf('=')));
+                                sheet.Cells[row, column].Value = item.Substring(item.IndexOf('=') + 1);
+                                sheet.Cells[row, column].Locked = true;
+                            }
+                            break;
+                        case "Sums":
+                            foreach (var item in items.Where(v => v.Contains('=')))
+                                sheet.sums[CellRef(item.Substring(0, item.IndexOf('=')))] = item.Substring(item.IndexOf('=') + 1).Split('+').Select(CellRef).ToArray();
+                            break;
                         default: throw new FormatException("unknown grid layout key " + key);
                     }
                 }
                 Sheets.Add(sheet);
             }
+        }
+
+        /// <summary>A cell reference of the layout string: column letter(s) and 1-based row, e.g. C3 is row 2, column 2.</summary>
+        private static (int Row, int Column) CellRef(string a1)
+        {
+            int i = 0, column = 0;
+            for (; i < a1.Length && char.IsLetter(a1[i]); i++) column = column * 26 + char.ToUpperInvariant(a1[i]) - 'A' + 1;
+            return (int.Parse(a1.Substring(i), CultureInfo.InvariantCulture) - 1, column - 1);
         }
 
         public SheetViewCollection Sheets { get; }

@@ -20,6 +20,8 @@ namespace FarPoint.Win.Spread
         private DataView boundView;
         private object dataSource;
         private int activeRow, activeColumn;
+        /// <summary>Cells that show the sum of other cells (the layout's Sums): (row, column) → the summed cells.</summary>
+        internal readonly Dictionary<(int Row, int Column), (int Row, int Column)[]> sums = new Dictionary<(int Row, int Column), (int Row, int Column)[]>();
 
         public SheetView()
         {
@@ -392,7 +394,9 @@ namespace FarPoint.Win.Spread
 
         public object Value
         {
-            get => rows[r1].GetValue(Col);
+            get => rows == sheet.rowList && sheet.sums.TryGetValue((r1, c1), out var parts)
+                ? parts.Sum(p => Convert.ToDecimal(sheet.Cells[p.Row, p.Column].Value ?? 0m, CultureInfo.InvariantCulture))
+                : rows[r1].GetValue(Col);
             set
             {
                 for (int r = r1; r <= r2; r++)
