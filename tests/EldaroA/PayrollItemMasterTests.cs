@@ -179,6 +179,42 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task NewFromTheBlockOpensTheDetailAfterTheDialogCompletes()
+        {
+            using var db = new KyDb();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // the screen as the menu hosts it: 新規作成 → ユーザー任意設定 → 完了; the dialogs are answered on their own loop
+            using var host = new Tests.Welmera.ScreenHost();
+            var any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            host.Answer<DetailForm>(f =>
+            {
+                if (f.Content is ELDARO.ucInsertBasicItem insert) typeof(ELDARO.ucInsertBasicItem).GetMethod("ShowInsertUserAnySettings", any)!.Invoke(insert, null);
+                if (f.Content is ELDARO.ucInsertUserAnySettings kind) typeof(ELDARO.ucInsertUserAnySettings).GetMethod("ThisClose", any)!.Invoke(kind, new object[] { true });
+            });
+            var main = NsMessageBox.MainForm;
+            try
+            {
+                await Tests.Welmera.ScreenHost.Run(async form =>
+                {
+                    NsMessageBox.MainForm = form;
+                    var screen = new ELDARO.ucPayrollItemSettings { Dock = DockStyle.Fill };
+                    form.Controls.Add(screen);
+                    await screen.Initialize();
+                    var block = Tests.EldaroB.Screen.Field<ELDARO.ucPayrollItemSettingsBlock>(screen, "block");
+                    Tests.EldaroB.Screen.Field<ucButton>(block, "btnNew").PerformClick();
+                    await host.Done();
+                    var detail = NsModalManager.Instance.DetailForms.Select(d => d.Content).OfType<ELDARO.ucPayrollItemSettingsDetail>().Single();
+                    Assert.Equal("給与項目設定：詳細", detail.ParentForm.Text);
+                    detail.ParentForm.Close();
+                });
+            }
+            finally { NsMessageBox.MainForm = main; }
+            Assert.Empty(host.Errors);
+            Assert.Empty(host.Messages);
+        }
+
+        [Fact]
         public async Task TheDisplayOrderIsSavedFromTheSheet()
         {
             using var db = new KyDb();

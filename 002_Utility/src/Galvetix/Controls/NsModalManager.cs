@@ -2,7 +2,8 @@ namespace Galvetix.Controls
 {
     /// <summary>
     /// 子画面（詳細画面・モーダル画面・ポップアップ）の生成と管理。
-    /// 詳細画面はモーダレス、モーダル画面は開いている間オーナーを操作不可にする（呼出しは待たない）。
+    /// 詳細画面はモーダレス、モーダル画面は開いている間オーナーを操作不可にする（OpenModalWindow は待たず、
+    /// PopupDialogWindow はダイアログが閉じるまで戻らない）。
     /// 内容の UserControl は自分の閉じるイベントで CloseModalWindow / CloseForm を呼んでもらう。
     /// </summary>
     public class NsModalManager
@@ -68,7 +69,7 @@ namespace Galvetix.Controls
         }
 
         /// <summary>
-        /// メイン画面の上にタイトル付きのダイアログとして開く。
+        /// メイン画面の上にタイトル付きのダイアログとして開き、閉じるまで待つ。
         /// </summary>
         public void PopupDialogWindow(UserControl content, string title = "", bool sizable = false, FormClosedEventHandler closed = null)
         {
@@ -80,7 +81,7 @@ namespace Galvetix.Controls
             frm.MaximizeBox = sizable;
             frm.MinimizeBox = false;
             frm.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
-            ShowModal(owner, frm, closed);
+            ShowModal(owner, frm, closed, true);
         }
 
         /// <summary>
@@ -118,7 +119,7 @@ namespace Galvetix.Controls
             return modalForms.LastOrDefault(f => f.Owner == owner) ?? modalForms.LastOrDefault();
         }
 
-        private void ShowModal(Form owner, DetailForm frm, FormClosedEventHandler closed)
+        private void ShowModal(Form owner, DetailForm frm, FormClosedEventHandler closed, bool wait = false)
         {
             if (owner != null && !owner.IsDisposed)
             {
@@ -143,6 +144,12 @@ namespace Galvetix.Controls
             frm.Disposed += release;
             if (closed != null) frm.FormClosed += closed;
             frm.Show();
+            // 待つ場合は閉じるまでメッセージを回す（内容側が Dispose() で閉じると ShowDialog は戻らないので使わない）
+            while (wait && !released)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
     }
 }
