@@ -104,6 +104,11 @@ namespace Tests.Ky
             Assert.Equal(8190m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ控除値 WHERE CustomerId = @CustomerId AND 項目SEQ = 9")).Rows[0][0]));
             Assert.Single((await db.Select("SELECT * FROM 給与データ計算根拠 WHERE CustomerId = @CustomerId")).Rows);
 
+            // opened again, the saved result differs from a new calculation: the comparison dialog is closed (the saved one kept)
+            using var closer = new System.Threading.Timer(_ =>
+            {
+                try { foreach (var f in Galvetix.Controls.NsModalManager.Instance.ModalForms.Where(f => f.IsHandleCreated).ToArray()) f.BeginInvoke(new Action(f.Close)); } catch (InvalidOperationException) { }
+            }, null, 200, 200);
             var again = new KyUtilKjnDetail();
             await again.SetKyUtilKjnDetailAsync(Who(db));
             Assert.True(await again.Delete());
