@@ -13,7 +13,8 @@ namespace Tests.EldaroB
     /// ucSalaryMonthSelection lists the month and closes it from its row (完了する, answered はい); an employee's
     /// 出勤日数 typed into ucMonthlyDataEntryDetail is saved (Next), and the bulk recalculation (clsReCalcList) of two
     /// employees turns it into the 皆勤手当 formula's value; ucPayrollMonthlyKjnList shows both with their totals and
-    /// 出勤日数, and a file imported through ucImportLinkToItem sets both (an unknown code is left out).
+    /// 出勤日数, and a file imported through ucImportLinkToItem sets both (an unknown code is left out); two items of one
+    /// name (諸手当) take the file's two columns of that name in turn.
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -79,12 +80,12 @@ namespace Tests.EldaroB
                 var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spAttendance");
                 int row = Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 1);
                 sp.ActiveSheet.SetActiveCell(row, 1);
-                sp.StartCellEditing(EventArgs.Empty, false);
-                sp.EditingControl.Text = "20";
+                // 7 typed on the cell: the key opens the editor, the screen keeps the value it had at EditModeOn
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(sp, new object[] { new KeyPressEventArgs('7') });
                 sp.EndEdit(true);
                 await Call(entry, "btnNext_ClickProcess", CancellationToken.None);
             }
-            Assert.Equal(20m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ勤怠値 WHERE CustomerId = @CustomerId AND 項目SEQ = 1")).Rows[0][0]));
+            Assert.Equal(7m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ勤怠値 WHERE CustomerId = @CustomerId AND 項目SEQ = 1")).Rows[0][0]));
 
             // ucReCalcList lists the month's calculated employees, the one passed from the list checked.
             using (var reCalcList = new ELDARO.OBVOBEX.View.ReCalcList.ucReCalcList())
@@ -100,7 +101,7 @@ namespace Tests.EldaroB
             var recalc = await clsReCalcList.CreateReCalc(month);
             Assert.True(await clsReCalcList.ReCalcProcess(recalc, 1, "0001"));
             Assert.True(await clsReCalcList.ReCalcProcess(recalc, 2, "0002"));
-            Assert.Equal(20000m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ = 4")).Rows[0][0]));
+            Assert.Equal(7000m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ = 4")).Rows[0][0]));
 
             // The employee × value grid: both employees of the group, their totals and the entered 出勤日数.
             using var list = new ucPayrollMonthlyKjnList();
@@ -109,19 +110,11 @@ namespace Tests.EldaroB
             var grid = Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList").ActiveSheet;
             string Cell(int r, string col) => Ns.Common.NsConvert.toString(grid.Cells[r, Ns.Spread.FpSpreadExtention.GetColumnIndexFromColumnName(grid, col)].Value);
             Assert.Equal(2, grid.RowCount);
-            Assert.Equal(("0001", "計算済み", "20", "0002", "275000"), (Cell(0, "個人コード"), Cell(0, "状態"), Cell(0, "出勤日数"), Cell(1, "個人コード"), Cell(1, "支給額合計")));
+            Assert.Equal(("0001", "計算済み", "7", "0002", "275000"), (Cell(0, "個人コード"), Cell(0, "状態"), Cell(0, "出勤日数"), Cell(1, "個人コード"), Cell(1, "支給額合計")));
 
             // Import of 出勤日数 from a file through ucImportLinkToItem: both employees are written and recalculated;
             // the row of a code that is not in the personal master is left out.
-            string file = Path.Combine(Path.GetTempPath(), db.CustomerId + ".csv");
-            File.WriteAllText(file, "個人コード,氏名,出勤日数\r\n0001,給与太郎,22\r\n0002,佐藤花子,18\r\n9999,不明,5\r\n");
-            var items = new OBVOBEX.controller.KyItemController();
-            var link = new Ns.Spread.ucImportLinkToItem();
-            Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.MonthEntry, OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList.clsPayrollMonthlyKjnList.CreateImportItemLinkData(
-                items.GetKyItemModelList(await items.GetKyItemList(new OBVOBEX.model.KyItemModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 1 }))), file));
-            link.ImportButton.PerformClick();
-            typeof(ucPayrollMonthlyKjnList).GetField("importLinkToItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(list, link);
-            Assert.True(await Call<bool>(list, "ImportProcess"));
+            Assert.True(await Import(db, list, "個人コード,氏名,出勤日数\r\n0001,給与太郎,22\r\n0002,佐藤花子,18\r\n9999,不明,5\r\n"));
             var paid = await db.Select("SELECT 個人SEQ, 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ = 4 ORDER BY 個人SEQ");
             Assert.Equal(new[] { 22000m, 18000m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[1])));
             await Call(list, "SetScreen", CancellationToken.None);
@@ -131,6 +124,42 @@ namespace Tests.EldaroB
             string export = Path.Combine(Path.GetTempPath(), db.CustomerId + "-export.csv");
             Assert.True(Ns.Spread.FpSpreadExtention.ExportSpreadDisplayItems(Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList"), "個人月例データ", export));
             Assert.StartsWith("\"0002\",\"佐藤花子\",\"\",\"計算済み\",\"293000\"", File.ReadAllLines(export)[2]);
+        }
+
+        /// <summary>The monthly list's import (ImportProcess) of a file linked through ucImportLinkToItem as its 取込 button links it.</summary>
+        static async Task<bool> Import(KyDb db, ucPayrollMonthlyKjnList list, string csv)
+        {
+            string file = Path.Combine(Path.GetTempPath(), db.CustomerId + ".csv");
+            File.WriteAllText(file, csv);
+            var items = new OBVOBEX.controller.KyItemController();
+            var link = new Ns.Spread.ucImportLinkToItem();
+            Assert.True(link.ShowImportLinkToItem(Ns.Spread.ImportItemType.MonthEntry, OBVOBEX.View.MonthlyDataEntry.ucPayrollMonthlyKjnList.clsPayrollMonthlyKjnList.CreateImportItemLinkData(
+                items.GetKyItemModelList(await items.GetKyItemList(new OBVOBEX.model.KyItemModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 1 }))), file));
+            link.ImportButton.PerformClick();
+            typeof(ucPayrollMonthlyKjnList).GetField("importLinkToItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(list, link);
+            return await Call<bool>(list, "ImportProcess");
+        }
+
+        [Fact]
+        public async Task ImportTakesItemsOfOneNameInTurn()
+        {
+            using var db = new KyDb();
+            using var dialogs = new DialogAnswerer();
+            SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await PayCalculationTests.Items(db);
+            // 皆勤手当 and 調整手当 (項目セット JA30 諸手当 1 and 2) both named 諸手当 and entered by hand
+            await db.Execute("UPDATE 給与項目 SET 項目名称 = '諸手当', 入力区分 = '2', 標準入力区分 = '2' WHERE CustomerId = @CustomerId AND 項目SEQ IN (4, 5)");
+            var month = await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);
+            await PayCalculationTests.Employee(db);
+            using var list = new ucPayrollMonthlyKjnList();
+            list.SetKeyInfo(month);
+            await list.ShowMonthlyKjnList(CancellationToken.None);
+
+            // the two 諸手当 take the file's two columns of that name in turn; ImportProcess reads the items by column order
+            Assert.True(await Import(db, list, "個人コード,氏名,諸手当,諸手当\r\n0001,給与太郎,100,200\r\n"));
+            Assert.Equal(new object[] { "0001", "給与太郎", "", "100", "200" }, Field<Ns.Spread.ucImportLinkToItem>(list, "importLinkToItem").DtLinkImportData.Rows[0].ItemArray);
         }
     }
 }

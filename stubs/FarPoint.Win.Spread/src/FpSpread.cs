@@ -661,7 +661,6 @@ namespace FarPoint.Win.Spread
             editor = ed;
             if (ed is TextBox tb)
             {
-                if (typed != null) tb.Text = typed;
                 tb.TextChanged += (o, a) =>
                 {
                     EditChange?.Invoke(this, new EditorNotifyEventArgs(s, ed, row, column));
@@ -678,6 +677,8 @@ namespace FarPoint.Win.Spread
             ed.Focus();
             if (ed is TextBox t2) { if (typed != null || !selectAll && !EditModeReplace) t2.Select(t2.TextLength, 0); else t2.SelectAll(); }
             EditModeOn?.Invoke(this, EventArgs.Empty);
+            // the typed key reaches the editor after EditModeOn, as in Spread
+            if (typed != null && editor is TextBox t3) { t3.Text = typed; t3.Select(t3.TextLength, 0); }
             Invalidate();
             return true;
         }

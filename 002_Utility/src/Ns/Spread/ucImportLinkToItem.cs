@@ -17,8 +17,8 @@ namespace Ns.Spread
     /// <summary>
     /// インポートの項目リンク：取り込むファイル（CSV、1行目が見出し）の列を画面の項目に結び付ける。
     /// ShowImportLinkToItem で項目（列「項目」「設定」…、設定 "2" は必須）とファイルを受け取り、見出しが項目名と
-    /// 同じ列は最初から結び付けておく。「取込」で必須項目が全て結び付いていれば、項目名を列名にした
-    /// DtLinkImportData（ファイルの行ごと、結び付けの無い項目は空）と、先頭に「行番号」を付けた DtLinkImportIndexData
+    /// 同じ列は最初から結び付けておく（同じ名前の項目は、その見出しの列に順に）。「取込」で必須項目が全て結び付いていれば、
+    /// 項目名を列名にした DtLinkImportData（項目の順、名前の重なる列は既定の列名。ファイルの行ごと、結び付けの無い項目は空）と、先頭に「行番号」を付けた DtLinkImportIndexData
     /// を作って LinkResult = true、キャンセルなら false にし、どちらも ucClose を上げる。
     /// </summary>
     public class ucImportLinkToItem : UserControl
@@ -110,7 +110,8 @@ namespace Ns.Spread
                 var cmb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
                 cmb.Items.Add(NotLinked);
                 foreach (var h in fileHeader) cmb.Items.Add(h);
-                int same = fileHeader.IndexOf(item);
+                int nth = links.Count(l => l.Item == item);
+                int same = Enumerable.Range(0, fileHeader.Count).Where(i => fileHeader[i] == item).Skip(nth).DefaultIfEmpty(-1).First();
                 cmb.SelectedIndex = same >= 0 ? same + 1 : 0;
                 tblItems.Controls.Add(new Label { Text = item + (required ? " ※" : ""), AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 8, 3, 3) });
                 tblItems.Controls.Add(cmb);
@@ -129,7 +130,7 @@ namespace Ns.Spread
                 return;
             }
             var data = new DataTable();
-            foreach (var l in links) data.Columns.Add(l.Item);
+            foreach (var l in links) data.Columns.Add(data.Columns.Contains(l.Item) ? null : l.Item);
             foreach (var values in fileRows)
             {
                 var dr = data.NewRow();
