@@ -38,11 +38,10 @@ namespace Tests.Welmera
             {
                 var entry = await Open(db, ConstCommon.DisplayType.New);
                 Field<ucNumber>(entry, "numAccountCode").InputValue = code;
+                // the codes set as NsBankSearch's pick sets them: their ValueChanged looks up the bank and branch names
                 Field<ucNumber>(entry, "numBankCode").InputValue = bank;
                 Field<ucNumber>(entry, "numBranchCode").InputValue = 1;
                 Field<ucTextBox>(entry, "txtAccountNo").InputText = "123456" + code;
-                // what typing the codes does: look up the bank and branch names
-                typeof(UcBank_Entry).GetMethod("NumBankCode_UcNumber_ValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(entry, new object[] { null, EventArgs.Empty });
                 if (bank == 9999) { Assert.False(entry.DataCheck()); continue; }
                 Assert.True(entry.DataCheck());
                 await entry.SaveProcess();

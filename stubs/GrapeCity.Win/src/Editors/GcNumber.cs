@@ -119,16 +119,18 @@ namespace GrapeCity.Win.Editors
         {
             decimal? v = _value == null ? null : Round(_value.Value, _negativeLength, RoundPattern);
             v = MaxMinRule.Apply(MaxMinBehavior, v, _lastValid, MinValue, MaxValue);
+            _editing = false;
             SetValue(v);
             _lastValid = v;
-            _editing = false;
             ShowValue();
         }
 
-        private void SetValue(decimal? v)
+        /// <summary>Sets the value; ValueChanged comes once Text shows it (typed text is left as typed).</summary>
+        private void SetValue(decimal? v, bool typed = false)
         {
             if (v == _value) return;
             _value = v;
+            if (!typed) ShowValue();
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -199,7 +201,7 @@ namespace GrapeCity.Win.Editors
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (_editing && !_showing) SetValue(Parse(Text));
+            if (_editing && !_showing) SetValue(Parse(Text), true);
             base.OnTextChanged(e);
         }
 
