@@ -16,7 +16,7 @@ namespace Tests.EldaroC
 {
     /// <summary>
     /// ELDARO group C on the local PostgreSQL: the payroll data search printing pay slips and the payment list
-    /// (ucPayrollDataSearch's 印刷 menu into 003's viewer), payslip remarks edited in ucKyMeisaiCommentDetail, and the 不就労控除 master
+    /// (ucPayrollDataSearch's 印刷 menu into 003's viewer, its zoom buttons pressed), payslip remarks edited in ucKyMeisaiCommentDetail, and the 不就労控除 master
     /// saved from ucUnemployedMstDetail.
     /// </summary>
     public class EldaroCTests
@@ -64,7 +64,9 @@ namespace Tests.EldaroC
             {
                 var viewer = typeof(ActiveReportsSample.Views.frmSampleMultiViewer).GetField("multiViewer", Any)!.GetValue(v);
                 var doc = (GrapeCity.ActiveReports.Layout.RenderedDocument)viewer!.GetType().GetField("document", Any)!.GetValue(viewer)!;
-                ((GrapeCity.ActiveReports.Viewer.Win.Viewer)viewer).Toolbar.ToolStrip.Items[2].PerformClick();   // 印刷 (no printer here: spooled as PDF)
+                var strip = ((GrapeCity.ActiveReports.Viewer.Win.Viewer)viewer).Toolbar.ToolStrip;
+                foreach (var zoom in new[] { "FitPage", "FitWidth", "ZoomOut", "ZoomIn" }) strip.Items[zoom].PerformClick();   // ページに合わせる … 拡大
+                strip.Items[2].PerformClick();   // 印刷 (no printer here: spooled as PDF)
                 lock (shown) shown.Add(doc.Pages.SelectMany(p => p.Lines()).Select(l => l.GroupBy(i => i.Name).ToDictionary(g => g.Key, g => g.First().Text)).ToList());
                 v.Close();
             });

@@ -76,7 +76,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
             Controls.Add(strip);
             pages.SelectedIndexChanged += (s, e) => { if (pages.SelectedIndex >= 0 && pages.SelectedIndex != currentPage) CurrentPage = pages.SelectedIndex; };
             zoomBox.Items.AddRange(new object[] { "50%", "75%", "100%", "150%", "200%" });
-            zoomBox.SelectedIndexChanged += (s, e) => SetZoom(int.Parse(zoomBox.Text.TrimEnd('%')) / 100.0);
+            zoomBox.SelectedIndexChanged += (s, e) => { if (zoomBox.SelectedIndex >= 0) SetZoom(int.Parse(((string)zoomBox.SelectedItem).TrimEnd('%')) / 100.0); };
             pageBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && int.TryParse(pageBox.Text.Split('/')[0].Trim(), out var n)) CurrentPage = n - 1; };
 
             ToolStripButton B(string name, string text, EventHandler? click)
