@@ -13,7 +13,7 @@ namespace Tests.Welmera
 {
     /// <summary>
     /// 健保組合（SELRABEX_Entry with its NSC001 rate panel）: new unions are numbered CM08 and saved with their
-    /// first rate (CM09) in one transaction, a taken code is rejected, an edit keeps the creation stamp, and delete
+    /// first rate (CM09, its 適用開始月 typed as year and month) in one transaction, a taken code is rejected, an edit keeps the creation stamp, and delete
     /// is logical for the union and its rates.
     /// </summary>
     public class KenpoUnionTests : IDisposable
@@ -46,7 +46,11 @@ namespace Tests.Welmera
                 Field<ucTextBox>(entry, "utxtInsurerName").InputText = "健保" + code;
                 Assert.True(await Invoke(entry, "DataCheck"));
                 var rates = Field<JALSAVEX.NSC001>(entry, "UnionRateInfo");
-                Field<ucDate>(rates, "datStart").Value = new DateTime(2025, 4, 10);   // saved as the 1st of the month
+                // 適用開始月 typed as a whole date: it shows and takes year and month, saved as the 1st of the month
+                var start = Field<ucDate>(rates, "datStart").getInputArea();
+                start.Text = "20250410";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(start, new object[] { EventArgs.Empty });
+                Assert.Equal("令和 07年04月", start.Text);   // its YearFormat "ggg ee年" and MonthFormat
                 Field<Cell>(rates, "ownKenpoRate").Value = 4.5m + code;
                 await Invoke(entry, "SaveProcess", CancellationToken.None);
             }

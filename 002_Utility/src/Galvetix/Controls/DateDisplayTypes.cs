@@ -1,6 +1,6 @@
 namespace Galvetix.Controls
 {
-    /// <summary>ucDate の表示範囲（年月日・年月・月）。別名は同じ表示。</summary>
+    /// <summary>ucDate の表示範囲（年月日・年月・月単位）。別名は同じ表示。</summary>
     public enum DateDisplayType
     {
         /// <summary>CustomFormat のとおり</summary>
@@ -11,6 +11,7 @@ namespace Galvetix.Controls
         Number = YearMonthDay,
         YearMonth,
         年月 = YearMonth,
+        /// <summary>月単位（適用開始月など）：年月で表示・入力</summary>
         Month,
         /// <summary>年のみ</summary>
         GG03,

@@ -141,8 +141,8 @@ namespace Galvetix.Controls
             string format;
             switch (dateDisplayType)
             {
-                case DateDisplayType.YearMonth: format = year + monthFormat; break;
-                case DateDisplayType.Month: format = monthFormat; break;
+                case DateDisplayType.YearMonth:
+                case DateDisplayType.Month: format = year + monthFormat; break;
                 case DateDisplayType.GG03: format = year; break;
                 case DateDisplayType.YearMonthDay: format = year + monthFormat + dayFormat; break;
                 default:
