@@ -67,6 +67,44 @@ namespace Tests.Welmera
             return entry;
         }
 
+        /// <summary>Sends the keys to the focused control as window messages: Tab as a command key, the rest as typed characters.</summary>
+        static void Type(Control root, string keys)
+        {
+            foreach (char c in keys)
+            {
+                var focused = root;
+                while (focused.Controls.Cast<Control>().FirstOrDefault(x => x.ContainsFocus) is Control inner) focused = inner;
+                var msg = Message.Create(focused.Handle, c == '\t' ? 0x0100 : 0x0102, (IntPtr)(c == '\t' ? (int)Keys.Tab : c), IntPtr.Zero);   // WM_KEYDOWN / WM_CHAR
+                if (c == '\t') focused.PreProcessControlMessage(ref msg);
+                else typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(focused, new object[] { msg });
+            }
+        }
+
+        [Fact]
+        public async Task RohoRowTypedAndStillInEditIsSavedWhenTheFocusGoesToSave()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            using var host = new ScreenHost();
+            await ScreenHost.Run(async form =>
+            {
+                var entry = new WELMERA_Entry { Dock = DockStyle.Fill };
+                form.Controls.Add(entry);
+                await entry.ShowDetail(ConstCommon.DisplayType.New, new JimuUnionMstModel { CustomerId = db.CustomerId });
+                var inputs = PanelLayout.Inputs(Field<UcMst>(entry, "MstInfo")).OfType<ucTextBox>().ToList();
+                inputs[0].InputText = "01";
+                inputs[1].InputText = "組合01";
+                // the 労保番号 grid (標準) typed into as the keyboard does, its last cell still in edit when 保存する takes the focus
+                Field<UcRohoNoList>(entry, "RohoNumberSpreads").Controls.OfType<TabControl>().Single().TabPages[0].Controls[0].Focus();
+                Type(form, "1\t13\t1\t01\t000001");
+                var g = Field<UcRohoNoList>(entry, "RohoNumberSpreads").Controls.OfType<TabControl>().Single().TabPages[0].Controls[0];
+                Field<ucButton>(entry, "btnSave").Focus();
+                await Call(entry, "SaveProcess");
+            });
+            var rows = await new JimuUnionRohoInfoController().SearchRohoNumberList(new JimuUnionRohoInfoModel { CustomerId = db.CustomerId, 事務組合SEQ = 1 });
+            Assert.Equal(new[] { "0:1:13-1-01-000001" }, rows.Rows.Cast<DataRow>().Select(r => $"{r["事務組合労働保険設定区分"]}:{r["事務組合労働保険末尾区分"]}:{r["労保番号1"]}-{r["労保番号2"]}-{r["労保番号3"]}-{r["労保番号4"]}"));
+        }
+
         [Fact]
         public async Task EntrySavesUnionAndRohoNumbersThenDeletesLogically()
         {

@@ -4,11 +4,13 @@ using WELMERA.model;
 using JALSAVEX.Utils.Common;
 using System.Data;
 using System.Text.RegularExpressions;
+using FarPoint.Win.Spread;
 
 namespace WELMERA
 {
     /// <summary>
-    /// 事務組合登録：労保番号の一覧（事務組合労働保険情報。設定区分 0 標準、1～3 追加ごとに 1 表）
+    /// 事務組合登録：労保番号の一覧（事務組合労働保険情報。設定区分 0 標準、1～3 追加ごとに 1 表）。
+    /// 表はスプレッドで、読んだ行の後ろに入力用の空き行を置く（全部で 10 行以上）。空き行は保存しない。
     /// </summary>
     public class UcRohoNoList : UserControl
     {
@@ -20,10 +22,11 @@ namespace WELMERA
         };
         private static readonly string[] SetTitles = { "標準", "追加1", "追加2", "追加3" };
 
-        private readonly DataGridView[] grids = new DataGridView[4];
+        private const int MinRows = 10;
+        private readonly FpSpread[] grids = new FpSpread[4];
         private readonly DataTable[] tables = new DataTable[4];
         private JimuUnionMstModel glModel = new JimuUnionMstModel();
-        private DataGridViewCell errorCell;
+        private (int Set, int Row, int Col)? errorCell;
         private string loaded = "";
 
         public UcRohoNoList()
@@ -36,7 +39,9 @@ namespace WELMERA
             {
                 tables[i] = new DataTable();
                 foreach (var c in Columns) tables[i].Columns.Add(c.Name);
-                grids[i] = new DataGridView { Dock = DockStyle.Fill, DataSource = tables[i], AllowUserToAddRows = true };
+                grids[i] = new FpSpread { Dock = DockStyle.Fill };
+                grids[i].Sheets.Add(new SheetView { DataSource = tables[i] });
+                AddBlankRows(tables[i]);
                 var page = new TabPage(SetTitles[i]);
                 page.Controls.Add(grids[i]);
                 tab.TabPages.Add(page);
@@ -62,6 +67,7 @@ namespace WELMERA
                 if (set < 0 || set > 3) continue;
                 tables[set].Rows.Add(Columns.Select(c => (object)NsConvert.toString(r[c.Name])).ToArray());
             }
+            foreach (var t in tables) AddBlankRows(t);
             loaded = Snapshot();
         }
 
@@ -74,13 +80,12 @@ namespace WELMERA
             bool ok = true;
             for (int set = 0; set < 4; set++)
             {
-                grids[set].EndEdit();
                 var seen = new HashSet<string>();
                 var rows = tables[set].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
                 for (int i = 0; i < rows.Count; i++)
                 {
-                    // 表示中の表ならそのセルにエラーを出す（表示前はデータだけ確かめる）
-                    var gridRow = i < grids[set].Rows.Count && !grids[set].Rows[i].IsNewRow ? grids[set].Rows[i] : null;
+                    if (IsBlank(rows[i])) continue;
+                    // 表のそのセルの色でエラーを示す
                     for (int col = 0; col < Columns.Length; col++)
                     {
                         string v = NsConvert.toString(rows[i][col]).Trim();
@@ -94,9 +99,9 @@ namespace WELMERA
                             err = $"{Columns[col].Digits}桁の数字で入力してください。";
                         else if (v.Length > 0 && Columns[col].Digits == 0 && !Regex.IsMatch(v, "^[0-9]+$"))
                             err = "数字で入力してください。";
-                        if (gridRow != null) gridRow.Cells[col].ErrorText = err;
+                        grids[set].ActiveSheet.Cells[i, col].BackColor = err.Length > 0 ? Color.MistyRose : Color.Empty;
                         if (err.Length == 0) continue;
-                        if (errorCell == null && gridRow != null) errorCell = gridRow.Cells[col];
+                        if (errorCell == null) errorCell = (set, i, col);
                         ok = false;
                     }
                 }
@@ -107,9 +112,10 @@ namespace WELMERA
         public void SetErrorControlFocus(ref bool focused)
         {
             if (focused || errorCell == null) return;
-            var grid = errorCell.DataGridView;
+            var (set, row, col) = errorCell.Value;
+            var grid = grids[set];
             ((TabControl)grid.Parent.Parent).SelectedTab = (TabPage)grid.Parent;
-            grid.CurrentCell = errorCell;
+            grid.ActiveSheet.SetActiveCell(row, col);
             grid.Focus();
             focused = true;
         }
@@ -120,7 +126,6 @@ namespace WELMERA
         public List<JimuUnionRohoInfoModel> DataGetForSave(int seq, string setKbn)
         {
             var ret = new List<JimuUnionRohoInfoModel>();
-            grids[NsConvert.toInt(setKbn)].EndEdit();
             foreach (DataRow r in tables[NsConvert.toInt(setKbn)].Rows)
             {
                 if (r.RowState == DataRowState.Deleted || NsConvert.toString(r["事務組合労働保険末尾区分"]).Trim().Length == 0) continue;
@@ -145,15 +150,19 @@ namespace WELMERA
 
         public void SetControlsAvailable(bool toEnable)
         {
-            foreach (var g in grids)
-            {
-                g.ReadOnly = !toEnable;
-                g.AllowUserToAddRows = toEnable;
-            }
+            foreach (var g in grids) g.ActiveSheet.OperationMode = toEnable ? OperationMode.Normal : OperationMode.ReadOnly;
         }
 
         public bool IsEdit() => loaded != Snapshot();
 
-        private string Snapshot() => string.Join("\n", tables.Select(t => string.Join("|", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => string.Join("\t", r.ItemArray)))));
+        private string Snapshot() => string.Join("\n", tables.Select(t => string.Join("|", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && !IsBlank(r)).Select(r => string.Join("\t", r.ItemArray)))));
+
+        private static bool IsBlank(DataRow r) => r.ItemArray.All(v => NsConvert.toString(v).Trim().Length == 0);
+
+        /// <summary>入力用の空き行：読んだ行の後ろに 1 行以上、全部で MinRows 行以上</summary>
+        private static void AddBlankRows(DataTable t)
+        {
+            do t.Rows.Add(); while (t.Rows.Count < MinRows);
+        }
     }
 }

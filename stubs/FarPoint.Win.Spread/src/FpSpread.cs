@@ -622,7 +622,9 @@ namespace FarPoint.Win.Spread
                     return;
                 }
             }
+            bool typing = editor != null && editor.ContainsFocus;
             MoveActiveCell(r, c);
+            if (typing && editor == null) Focus();   // an edit ended by a key (Tab, Enter …) leaves the focus in the grid
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -666,7 +668,7 @@ namespace FarPoint.Win.Spread
                     EditChange?.Invoke(this, new EditorNotifyEventArgs(s, ed, row, column));
                     (ct as NumberCellType)?.OnEditorValueChanged(ed);
                 };
-                tb.Leave += (o, a) => EndEdit(true);
+                tb.LostFocus += (o, a) => EndEdit(true);   // the grid losing the focus ends the edit and keeps the value
             }
             else if (ed is ComboBox cbx)
             {
