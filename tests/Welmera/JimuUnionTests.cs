@@ -98,7 +98,7 @@ namespace Tests.Welmera
                 Field<UcRohoNoList>(entry, "RohoNumberSpreads").Controls.OfType<TabControl>().Single().TabPages[0].Controls[0].Focus();
                 Type(form, "1\t13\t1\t01\t000001");
                 var g = Field<UcRohoNoList>(entry, "RohoNumberSpreads").Controls.OfType<TabControl>().Single().TabPages[0].Controls[0];
-                Field<ucButton>(entry, "btnSave").Focus();
+                Field<ucButton>(entry, "btnSave").Select();
                 await Call(entry, "SaveProcess");
             });
             var rows = await new JimuUnionRohoInfoController().SearchRohoNumberList(new JimuUnionRohoInfoModel { CustomerId = db.CustomerId, 事務組合SEQ = 1 });

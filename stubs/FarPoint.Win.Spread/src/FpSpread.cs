@@ -668,7 +668,7 @@ namespace FarPoint.Win.Spread
                     EditChange?.Invoke(this, new EditorNotifyEventArgs(s, ed, row, column));
                     (ct as NumberCellType)?.OnEditorValueChanged(ed);
                 };
-                tb.LostFocus += (o, a) => EndEdit(true);   // the grid losing the focus ends the edit and keeps the value
+                tb.Leave += (o, a) => EndEdit(true);
             }
             else if (ed is ComboBox cbx)
             {
