@@ -145,7 +145,7 @@ namespace FarPoint.Win.Spread
         private int topRow, leftColumn;   // first visible row/column (indexes into the visible lists)
         private Control editor;
         private int editRow, editColumn;
-        private bool initializing, endingEdit;
+        private bool initializing, endingEdit, focusingEditor;
 
         public FpSpread()
         {
@@ -633,6 +633,7 @@ namespace FarPoint.Win.Spread
             if (editor == null && !char.IsControl(e.KeyChar) && BeginEdit(e.KeyChar.ToString(), false)) e.Handled = true;
         }
 
+        protected override void OnEnter(EventArgs e) { if (!focusingEditor) base.OnEnter(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
 
@@ -676,7 +677,9 @@ namespace FarPoint.Win.Spread
                 cbx.Leave += (o, a) => EndEdit(true);
             }
             Controls.Add(ed);
+            focusingEditor = true;   // the grid keeps the focus: its own editor taking it raises no Enter
             ed.Focus();
+            focusingEditor = false;
             if (ed is TextBox t2) { if (typed != null || !selectAll && !EditModeReplace) t2.Select(t2.TextLength, 0); else t2.SelectAll(); }
             EditModeOn?.Invoke(this, EventArgs.Empty);
             // the typed key reaches the editor after EditModeOn, as in Spread
