@@ -73,18 +73,22 @@ namespace Tests.EldaroB
             await MonthSetUpTests.SetUpSyotei(db);
             await PayCalculationTests.Employee(db);
 
-            using (var entry = new ucMonthlyDataEntryDetail())
-            {
-                entry.SetKeyInfo(new List<OBVOBEX.model.KyDataModel> { new() { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = 1, 体系グループSEQ = 1, 給与設定SEQ = 1 } });
-                Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
-                var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spAttendance");
-                int row = Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 1);
-                sp.ActiveSheet.SetActiveCell(row, 1);
-                // 7 typed on the cell: the key opens the editor, the screen keeps the value it had at EditModeOn
-                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(sp, new object[] { new KeyPressEventArgs('7') });
-                sp.EndEdit(true);
-                await Call(entry, "btnNext_ClickProcess", CancellationToken.None);
-            }
+            using (var host = new Tests.Welmera.ScreenHost())
+                await Tests.Welmera.ScreenHost.Run(async form =>
+                {
+                    var entry = new ucMonthlyDataEntryDetail { Dock = DockStyle.Fill };
+                    form.Controls.Add(entry);
+                    entry.SetKeyInfo(new List<OBVOBEX.model.KyDataModel> { new() { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = 1, 体系グループSEQ = 1, 給与設定SEQ = 1 } });
+                    Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
+                    var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spAttendance");
+                    int row = Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 1);
+                    sp.ActiveSheet.SetActiveCell(row, 1);
+                    // 7 typed on the focused cell: the key opens the editor, the screen keeps the value it had at EditModeOn
+                    sp.Focus();
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(sp, new object[] { Message.Create(sp.Handle, 0x0102, (IntPtr)'7', IntPtr.Zero) });   // WM_CHAR
+                    Field<Galvetix.Controls.ucButton>(entry, "btnNext").Select();   // the focus leaves the grid: the edit ends
+                    await Call(entry, "btnNext_ClickProcess", CancellationToken.None);
+                });
             Assert.Equal(7m, Convert.ToDecimal((await db.Select("SELECT 項目値 FROM 給与データ勤怠値 WHERE CustomerId = @CustomerId AND 項目SEQ = 1")).Rows[0][0]));
 
             // ucReCalcList lists the month's calculated employees, the one passed from the list checked.
@@ -157,9 +161,12 @@ namespace Tests.EldaroB
             list.SetKeyInfo(month);
             await list.ShowMonthlyKjnList(CancellationToken.None);
 
-            // the two 諸手当 take the file's two columns of that name in turn; ImportProcess reads the items by column order
+            Assert.True(await clsReCalcList.ReCalcProcess(await clsReCalcList.CreateReCalc(month), 1, "0001"));   // calculated once, as from the list
+
+            // the two 諸手当 take the file's two columns of that name in turn
             Assert.True(await Import(db, list, "個人コード,氏名,諸手当,諸手当\r\n0001,給与太郎,100,200\r\n"));
-            Assert.Equal(new object[] { "0001", "給与太郎", "", "100", "200" }, Field<Ns.Spread.ucImportLinkToItem>(list, "importLinkToItem").DtLinkImportData.Rows[0].ItemArray);
+            var paid = await db.Select("SELECT 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ IN (4, 5) ORDER BY 項目SEQ");
+            Assert.Equal(new[] { 100m, 200m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
     }
 }
