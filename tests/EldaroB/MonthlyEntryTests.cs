@@ -13,8 +13,9 @@ namespace Tests.EldaroB
     /// ucSalaryMonthSelection lists the month and closes it from its row (完了する, answered はい); an employee's
     /// 出勤日数 typed into ucMonthlyDataEntryDetail is saved (Next), and the bulk recalculation (clsReCalcList) of two
     /// employees turns it into the 皆勤手当 formula's value; ucPayrollMonthlyKjnList shows both with their totals and
-    /// 出勤日数, and a file imported through ucImportLinkToItem sets both and a third employee not yet calculated (an
-    /// unknown code is left out); two items of one name (諸手当) take the file's two columns of that name in turn.
+    /// 出勤日数 (a number column headed, and exported, by its name), and a file imported through ucImportLinkToItem
+    /// sets both and a third employee not yet calculated (an unknown code is left out); two items of one name (諸手当)
+    /// take the file's two columns of that name in turn.
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -69,6 +70,7 @@ namespace Tests.EldaroB
             SignIn(db.CustomerId);
             await MonthSetUpTests.Masters(db);
             await PayCalculationTests.Items(db);
+            await db.Execute("UPDATE 給与項目 SET 入力単位 = '01' WHERE CustomerId = @CustomerId AND 項目SEQ = 1");   // 出勤日数 in days: a number column
             var month = await MonthSetUpTests.SetUpMonth(db);
             await MonthSetUpTests.SetUpSyotei(db);
             await PayCalculationTests.Employee(db);
@@ -128,6 +130,7 @@ namespace Tests.EldaroB
             // the export (ExportProcess's call, given the file instead of asking for it)
             string export = Path.Combine(Path.GetTempPath(), db.CustomerId + "-export.csv");
             Assert.True(Ns.Spread.FpSpreadExtention.ExportSpreadDisplayItems(Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList"), "個人月例データ", export));
+            Assert.EndsWith(",\"@個人SEQ\",\"出勤日数\"", File.ReadAllLines(export)[0]);   // the item column headed by its name
             Assert.StartsWith("\"0002\",\"佐藤花子\",\"\",\"計算済み\",\"293000\"", File.ReadAllLines(export)[2]);
         }
 

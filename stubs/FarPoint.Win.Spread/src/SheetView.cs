@@ -417,7 +417,7 @@ namespace FarPoint.Win.Spread
 
         public BaseCellType CellType
         {
-            get => Data(false)?.cellType ?? Row.cellType ?? Col.CellType;
+            get => Data(false)?.cellType ?? Row.cellType ?? (rows == sheet.rowList ? Col.CellType : null);   // a header cell has its own type, not its column's
             set => Set(d => d.cellType = value);
         }
 
