@@ -151,6 +151,12 @@ namespace Tests.EldaroC
             Assert.Equal("パート", dt.Rows[0]["体系グループ名称"]);
             Assert.Equal((2, 5, 90), (Convert.ToInt32(dt.Rows[0]["月給者_欠勤免除"]), Convert.ToInt32(dt.Rows[0]["月給者_欠勤上限"]), Convert.ToInt32(dt.Rows[0]["月給者_遅早免除"])));
 
+            // saved again with one value changed: the rows are updated
+            Find<ucNumber>(screen, "numAfwLim1").InputValue = 6;
+            Assert.True(await screen.SaveData());
+            dt = await new UnemployedMstController().searchDetail(new UnemployedMstModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 3 });
+            Assert.Equal((2, 6), (Convert.ToInt32(dt.Rows[0]["月給者_欠勤免除"]), Convert.ToInt32(dt.Rows[0]["月給者_欠勤上限"])));
+
             // out of the Designer's range (0-99): nothing is written
             Find<ucNumber>(screen, "numAfwEx1").InputValue = 150;
             Assert.False(await screen.SaveData());
