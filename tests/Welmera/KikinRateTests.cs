@@ -20,7 +20,7 @@ namespace Tests.Welmera
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static void Click(object screen, string handler) =>
+        internal static void Click(object screen, string handler) =>
             screen.GetType().GetMethod(handler, Any)!.Invoke(screen, new object[] { null!, EventArgs.Empty });
 
         [Fact]
@@ -33,8 +33,8 @@ namespace Tests.Welmera
             using var host = new ScreenHost();
             await ScreenHost.Run(form => Steps(db, host, form));
 
-            var rows = await db.Select("SELECT 基金団体料率SEQ, 適用開始日, 厚年基金_掛金率, 厚年基金_合計 FROM 基金団体料率マスタ WHERE CustomerId = @CustomerId ORDER BY 1");
-            Assert.Equal(new[] { "1:20250401:2.5:", "2:20251001:3.1:13.1" }, rows.Rows.Cast<DataRow>().Select(r => $"{r[0]}:{(DateTime)r[1]:yyyyMMdd}:{r[2]:0.0}:{r[3]:0.0}"));
+            var rows = await db.Select("SELECT 基金団体料率SEQ, 適用開始日, 厚年基金_掛金率, 厚年基金_合計, 厚年基金_賞与_料率_事業主 FROM 基金団体料率マスタ WHERE CustomerId = @CustomerId ORDER BY 1");
+            Assert.Equal(new[] { "1:20250401:2.5::", "2:20251001:3.1:13.1:2.6" }, rows.Rows.Cast<DataRow>().Select(r => $"{r[0]}:{(DateTime)r[1]:yyyyMMdd}:{r[2]:0.0}:{r[3]:0.0}:{r[4]:0.0}"));
         }
 
         static async Task Steps(KyDb db, ScreenHost host, Form form)
@@ -66,6 +66,7 @@ namespace Tests.Welmera
             Assert.Equal(new DateTime(2025, 10, 1), datStart.Value);
             Kakekin().Value = 3.1m;
             Field<JALSAVEX.NSC003.Model.CellsInfoModel>(rate, "cellsInfo").numNenKikin_KonenRate.Value = 10.0m;   // 合計 is the sheet's sum of the two
+            Field<JALSAVEX.NSC003.Model.CellsInfoModel>(rate, "cellsInfo").numBonusCorp_KonenRate.Value = 2.6m;   // 賞与 rates are decimals too
             Click(rate, "BtnRateUpdate_Click");   // 登録
             await host.Done();
             Assert.Contains(host.Messages, m => m.Contains("登録しました"));

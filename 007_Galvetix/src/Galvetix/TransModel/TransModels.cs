@@ -1574,8 +1574,8 @@ namespace Galvetix.TransModel
         public decimal 厚年基金_個人女_掛金率 { get; set; }
         public decimal 厚年基金_高齢者_掛金率_事業主 { get; set; }
         public decimal 厚年基金_高齢者_掛金率_個人 { get; set; }
-        public int 厚年基金_賞与_料率_事業主 { get; set; }
-        public int 厚年基金_賞与_料率_個人 { get; set; }
+        public decimal 厚年基金_賞与_料率_事業主 { get; set; }
+        public decimal 厚年基金_賞与_料率_個人 { get; set; }
         public decimal 厚年基金_賞与_掛金率_事業主 { get; set; }
         public decimal 厚年基金_賞与_掛金率_個人 { get; set; }
         public decimal 厚年基金_賞与_高齢者_事業主 { get; set; }
