@@ -19,7 +19,7 @@ public class UiExecutionTests
 
         await context.ExecuteWithWaitAsync(token => { ran = true; return Task.CompletedTask; },
             new UiExecutionOptions { OperationLogModel = OperationLog.CreateTemplateOperationLog(pgId, OperationLog.OperationLogType.参照, null, 7, dt18: "202304", int29: 3) });
-        await context.ExecuteAsync(token => throw new InvalidOperationException("失敗"));
+        await Assert.ThrowsAsync<InvalidOperationException>(() => context.ExecuteAsync(token => throw new InvalidOperationException("失敗")));
 
         Assert.True(ran);
         Assert.IsType<InvalidOperationException>(Assert.Single(reported));

@@ -13,7 +13,7 @@ namespace Tests.Welmera
     /// <summary>
     /// 基金団体（NSC003_Entry with its NSC003_Rate panel, through KikinOrgService）: new funds are numbered CM02 and
     /// saved with their first rate (CM03), the 厚年 rate comes from 社会保険料率テーブル, a taken code is rejected, and
-    /// delete is logical for the fund and its rates.
+    /// delete is logical for the fund and its rates; a save the database refuses shows no 「登録しました。」 and leaves the entry open.
     /// </summary>
     public class KikinOrgTests : IDisposable
     {
@@ -65,6 +65,41 @@ namespace Tests.Welmera
             Assert.Equal(new[] { "0", "1" }, after.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             Assert.Empty(await KikinOrgService.GetKikinRateList(db.CustomerId, 2, DateTime.Now));
             Assert.Single(await KikinOrgService.GetKikinRateList(db.CustomerId, 1, DateTime.Now));
+        }
+
+        [Fact]
+        public async Task AFailedSaveShowsNoSuccessMessageAndLeavesTheEntryOpen()
+        {
+            using var db = new KyDb();
+            using var host = new ScreenHost();
+            bool closed = false;
+            // the database refuses this fund's name, so the save fails
+            await db.Execute("ALTER TABLE 基金団体マスタ ADD CONSTRAINT refused_fund CHECK (基金団体名称 <> '拒否される基金')");
+            try
+            {
+                await ScreenHost.Run(async form =>
+                {
+                    SignIn(db);
+                    var entry = new NSC003_Entry();
+                    form.Controls.Add(entry);
+                    await entry.ShowDetail(ConstCommon.DisplayType.Entry, new KikinOrgMstModel { CustomerId = db.CustomerId });
+                    await host.Done();
+                    entry.NSC003_Entry_Close += (s, e) => closed = true;
+                    Field<ucNumber>(entry, "numKikinCode").InputValue = 1;
+                    Field<ucTextBox>(entry, "txtKikinOrgName").InputText = "拒否される基金";
+                    Field<ucDate>(Field<NSC003_Rate>(entry, "KikinRateInfo"), "datStart").Value = new DateTime(2025, 4, 15);
+                    KikinRateTests.Click(entry, "BtnSave_Click");
+                    while (host.Errors.Count == 0) await Task.Delay(50);   // the save starts after the entry's own checks
+                    await Assert.ThrowsAsync<Microsoft.Data.SqlClient.SqlException>(host.Done);
+                });
+            }
+            finally
+            {
+                await db.Execute("ALTER TABLE 基金団体マスタ DROP CONSTRAINT refused_fund");
+            }
+            Assert.Contains(host.Messages, m => m.Contains("保存に失敗しました"));
+            Assert.DoesNotContain(host.Messages, m => m.Contains("登録しました"));
+            Assert.False(closed);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Ns.Common.UiExecution
     /// <summary>
     /// 既定の実行コンテキスト。処理を実行し、正常終了なら操作ログを書く。
     /// 例外はログに書いて ReportError に渡す（ホストがメッセージ表示を置く）。
-    /// キャンセルは報告しない。結果を返す ExecuteAsync&lt;T&gt; は報告後に例外を呼び出し側へ投げ直す。
+    /// キャンセルは報告しない。どれも報告後に例外を呼び出し側へ投げ直す（失敗の後の処理、登録完了の表示などは続かない）。
     /// </summary>
     public class UiExecutionContext : IUiExecutionContext
     {
@@ -48,6 +48,7 @@ namespace Ns.Common.UiExecution
             catch (Exception ex)
             {
                 Handle(ex);
+                throw;
             }
         }
 
