@@ -148,6 +148,7 @@ namespace Tests.EldaroA
 
             var payment = Tests.EldaroB.Screen.Field<ELDARO.ucPaymentItem>(detail, "paymentItem");
             Assert.Equal("1", Tests.EldaroB.Screen.Field<ucComboBox>(payment, "cmbInputType").SelectValue);   // システム固定, 標準 4: the formula
+            Assert.Equal("計算式", Tests.EldaroB.Screen.Field<ucTextBox>(payment, "txtInputType").InputText);
             Assert.True(Tests.EldaroB.Screen.Field<Panel>(payment, "pnCalculationFormula").Visible);
             detail.CreateOtherModelList();
             Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));

@@ -80,6 +80,7 @@ namespace Tests.EldaroB
                     form.Controls.Add(entry);
                     entry.SetKeyInfo(new List<OBVOBEX.model.KyDataModel> { new() { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = 1, 体系グループSEQ = 1, 給与設定SEQ = 1 } });
                     Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
+                    Assert.Equal("月給", Field<Galvetix.Controls.ucTextBox>(entry, "cmbPaymentType").InputText);   // 給与区分 1
                     var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spAttendance");
                     int row = Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 1);
                     sp.ActiveSheet.SetActiveCell(row, 1);
