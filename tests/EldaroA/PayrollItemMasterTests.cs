@@ -130,7 +130,9 @@ namespace Tests.EldaroA
             using var dialogs = new Tests.EldaroB.DialogAnswerer();
             Tests.EldaroB.Screen.SignIn(db.CustomerId);
             await MonthSetUpTests.Masters(db);
-            // 諸手当1 added from its set: the item and its named slots (項目セット分類 3) that the 諸手当 names screen reads
+            // numbered on from the seeded 採番 KY01, as C0001's new items are
+            await db.Execute("UPDATE 採番管理 SET 最終番号 = (SELECT 最終番号 FROM 採番管理 WHERE CustomerId = 'C0001' AND 採番ID = 'KY01') WHERE CustomerId = @CustomerId AND 採番ID = 'KY01'");
+            // 出勤日数 and 諸手当1 added from their sets: the items and 諸手当's named slots (項目セット分類 3) that the 諸手当 names screen reads
             using (var add = new Form())
             {
                 var screen = new ELDARO.ucInsertBasicItem();
@@ -138,11 +140,14 @@ namespace Tests.EldaroA
                 screen.SetKeyInfo(1);
                 await screen.ShowInsertBasicItem(CancellationToken.None);
                 var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(screen, "spPayrollItemList").ActiveSheet;
-                sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "諸手当1"), 0].Value = true;
+                foreach (var name in new[] { "出勤日数", "諸手当1" })
+                    sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == name), 0].Value = true;
                 Assert.True(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
             }
             Assert.Equal(15, (await new ELDARO.CALVERIA.VariousItemSetting.ucVariousItemSetting().GetKyVariousItemModel(1, "JA30")).Count);
             int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目タイプ = 'JA30'")).Rows[0][0]);
+            int days = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目タイプ = 'AA10'")).Rows[0][0]);
+            await MonthSetUpTests.Formula(db, seq, ("A1", days, 0), ("C3", 0, 0), ("B1", 0, 1000));   // 出勤日数 × 1000
             using var form = new Form();
             var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "JA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true });
 
@@ -154,6 +159,8 @@ namespace Tests.EldaroA
             Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
             var row = (await db.Select("SELECT 入力区分, 加算区分, 印字有無 FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目SEQ = @s", new() { ["@s"] = seq })).Rows[0];
             Assert.Equal(new object[] { "1", "1", "1" }, row.ItemArray);
+            // the saved formula still reads 出勤日数
+            Assert.Equal(days, Convert.ToInt32((await db.Select("SELECT 式項目SEQ FROM 給与項目計算式詳細 WHERE CustomerId = @CustomerId AND 行番号 = 1")).Rows[0][0]));
         }
 
         [Fact]
