@@ -69,6 +69,7 @@ namespace Tests.EldaroB
             SignIn(db.CustomerId);
             await MonthSetUpTests.Masters(db);
             await PayCalculationTests.Items(db);
+            await db.Execute("UPDATE 給与項目 SET 入力区分 = '1' WHERE CustomerId = @CustomerId AND 項目SEQ = 1");   // 出勤日数 as its set adds it (標準入力区分 2)
             var month = await MonthSetUpTests.SetUpMonth(db);
             await MonthSetUpTests.SetUpSyotei(db);
             await PayCalculationTests.Employee(db);

@@ -231,15 +231,17 @@ namespace Galvetix.KyUtility
         private static bool IsSetIn(KyDataItemModel item, params string[] types) => types.Contains(SetId(item));
         private static string Class(KyDataItemModel item) => NsConvert.toString(item?.項目分類);
 
-        // 入力区分（0:使用しない 1:システム固定 2:毎月入力 3:前月繰越後入力 4:計算式 5:個別固定 6:給与体系固定）
-        public static bool IsInputAuto(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "1";
-        public static bool IsInputEvery(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "2";
-        public static bool IsInputPrev(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "3";
-        public static bool IsInputCalc(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "4";
-        public static bool IsInputKjn(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "5";
-        public static bool IsInputTaikei(KyDataItemModel item) => NsConvert.toString(item?.入力区分) == "6";
+        // 入力区分（0:使用しない 1:システム固定 2:毎月入力 3:前月繰越後入力 4:計算式 5:個別固定 6:給与体系固定）。1 の項目は
+        // 標準入力区分（給与項目基礎の区分、同じ 0〜6）に従う：セットから作った 出勤日数 は 1 と 2 で毎月入力
+        private static string Input(KyDataItemModel item) => NsConvert.toString(NsConvert.toString(item?.入力区分) == "1" ? item?.標準入力区分 : item?.入力区分);
+        public static bool IsInputAuto(KyDataItemModel item) => Input(item) == "1";
+        public static bool IsInputEvery(KyDataItemModel item) => Input(item) == "2";
+        public static bool IsInputPrev(KyDataItemModel item) => Input(item) == "3";
+        public static bool IsInputCalc(KyDataItemModel item) => Input(item) == "4";
+        public static bool IsInputKjn(KyDataItemModel item) => Input(item) == "5";
+        public static bool IsInputTaikei(KyDataItemModel item) => Input(item) == "6";
 
-        /// <summary>システムが値を決める項目か（入力区分 1:システム固定）</summary>
+        /// <summary>システムが値を決める項目か（IsInputAuto）</summary>
         public static bool IsItemSystemAuto(KyUtilCalcValueModel modelValue) => IsInputAuto(modelValue?.Item);
 
         /// <summary>その他日給・時給手当（BJ99 に集計）</summary>
