@@ -186,6 +186,40 @@ public class OfficeTests : IDisposable
         Assert.Equal(new object[] { "30", "35", "1" }, hist.Rows[0].ItemArray);
     }
     [Fact]
+    public async Task CodeChangeDialogOpenedByAClickTakesTheClicks()
+    {
+        int seq = await NewOffice(50, "G支店");
+        using var host = new Tests.Welmera.ScreenHost();
+        // the entry in its window over the menu, as the list opens it; 事業所コード変更 opened by a click on the entry's button:
+        // a click on its キャンセル closes it (a second dialog, opened by the button that kept the mouse, is closed here with
+        // the first so that the test ends)
+        int opened = 0;
+        bool closed = false;
+        host.Answer<DetailForm>(f =>
+        {
+            if (!(f.Content is ucJgyCodeChange)) return;
+            if (++opened == 1) Tests.Welmera.ScreenHost.Mouse(F<ucButton>(f.Content, "btnCancel"));
+            else foreach (var d in NsModalManager.Instance.ModalForms.ToList()) d.Close();
+        });
+        var main = NsMessageBox.MainForm;
+        try
+        {
+            await Tests.Welmera.ScreenHost.Run(async form =>
+            {
+                NsMessageBox.MainForm = form;
+                var entry = new ucJgyMstEntry();
+                await Init(entry, cust, seq, "Edit");
+                NsModalManager.Instance.CreateForm(form, entry, "事業所", 1000, 600).Show();
+                await Tests.Welmera.ScreenHost.Mouse(F<ucButton>(entry, "btnCodeChange"));
+                for (int i = 0; i < 100 && !closed; i++, await Task.Delay(100)) closed = opened > 0 && !NsModalManager.Instance.ModalForms.Any(f => !f.IsDisposed);
+                entry.ParentForm.Close();
+            });
+        }
+        finally { NsMessageBox.MainForm = main; }
+        Assert.Equal(1, opened);
+        Assert.True(closed);
+    }
+    [Fact]
     public async Task JobPostDetailSavesChecksTheCodeAndTheListShowsWhatIsLeft()
     {
         Ns.Common.User.UserSetting.SelectedJgy = 1;

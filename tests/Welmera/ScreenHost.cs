@@ -91,6 +91,15 @@ namespace Tests.Welmera
             }
         }
 
+        /// <summary>Moves the real pointer (xdotool on the test's display) to the middle of c, or of area in c, and clicks there
+        /// (unless only moving); the point is taken at once, on c's thread.</summary>
+        public static Task Mouse(Control c, Rectangle? area = null, bool click = true)
+        {
+            var r = area ?? c.ClientRectangle;
+            var p = c.PointToScreen(new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+            return Task.Run(() => System.Diagnostics.Process.Start("xdotool", $"mousemove {p.X} {p.Y}" + (click ? " click 1" : ""))!.WaitForExit());
+        }
+
         Task Track(Task t) { lock (running) running.Add(t); return t; }
 
         public Task ExecuteAsync(Func<CancellationToken, Task> action, UiExecutionOptions? options = null) => Track(inner.ExecuteAsync(action, options));

@@ -144,6 +144,8 @@ namespace Galvetix.Controls
             frm.Disposed += release;
             if (closed != null) frm.FormClosed += closed;
             frm.Show();
+            // Mono は押したボタンのマウスのつかみ（キャプチャ）を Click の処理の後で離すので、待つ間は ShowDialog と同じく先に離す
+            if (wait) { frm.Capture = true; frm.Capture = false; }
             // 待つ場合は閉じるまでメッセージを回す（内容側が Dispose() で閉じると ShowDialog は戻らないので使わない）
             while (wait && !released)
             {
