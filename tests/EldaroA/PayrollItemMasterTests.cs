@@ -187,10 +187,14 @@ namespace Tests.EldaroA
             // the screen as the menu hosts it: 新規作成 → ユーザー任意設定 → 完了; the dialogs are answered on their own loop
             using var host = new Tests.Welmera.ScreenHost();
             var any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            bool formulaLeftOpen = false;
             host.Answer<DetailForm>(f =>
             {
                 if (f.Content is ELDARO.ucInsertBasicItem insert) typeof(ELDARO.ucInsertBasicItem).GetMethod("ShowInsertUserAnySettings", any)!.Invoke(insert, null);
                 if (f.Content is ELDARO.ucInsertUserAnySettings kind) typeof(ELDARO.ucInsertUserAnySettings).GetMethod("ThisClose", any)!.Invoke(kind, new object[] { true });
+                // 計算式設定's キャンセル (as its OK) disposes its content: the window goes with it
+                if (f.Content is ELDARO.ucDetailFormulaSetting formula) Tests.EldaroB.Screen.Field<ucButton>(formula, "btnCancel").PerformClick();
+                if (f.Content is ELDARO.ucDetailFormulaSetting && (formulaLeftOpen = Application.OpenForms.Cast<Form>().Contains(f))) f.Close();
             });
             var main = NsMessageBox.MainForm;
             try
@@ -206,12 +210,15 @@ namespace Tests.EldaroA
                     await host.Done();
                     var detail = NsModalManager.Instance.DetailForms.Select(d => d.Content).OfType<ELDARO.ucPayrollItemSettingsDetail>().Single();
                     Assert.Equal("給与項目設定：詳細", detail.ParentForm.Text);
+                    Tests.EldaroB.Screen.Field<ucButton>(Tests.EldaroB.Screen.Field<ELDARO.ucPaymentItem>(detail, "paymentItem"), "btnAddNewFormula").PerformClick();
+                    await host.Done();
                     detail.ParentForm.Close();
                 });
             }
             finally { NsMessageBox.MainForm = main; }
             Assert.Empty(host.Errors);
             Assert.Empty(host.Messages);
+            Assert.False(formulaLeftOpen);
         }
 
         [Fact]

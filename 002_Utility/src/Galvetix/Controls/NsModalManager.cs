@@ -127,7 +127,8 @@ namespace Galvetix.Controls
                 owner.Enabled = false;
             }
             modalForms.Add(frm);
-            // 内容側が Dispose() で閉じる画面もある（FormClosed は来ない）ので Disposed でもオーナーを戻す
+            // 内容側が Dispose() で閉じる画面もあるので、内容が破棄されたらウィンドウも閉じる（ウィンドウの Disposed でもオーナーを戻す）
+            frm.Content.Disposed += (s, e) => { if (!frm.Disposing) frm.CloseForm(true); };
             bool released = false;
             EventHandler release = (s, e) =>
             {
