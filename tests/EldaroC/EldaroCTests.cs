@@ -105,6 +105,50 @@ namespace Tests.EldaroC
         }
 
         [Fact]
+        public async Task ThePrintMenuLetsTheMouseGoWhileItsEntryWaitsForAProgram()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            using var host = new ScreenHost();
+            // a window of another UI thread stands in for 013's, which a (旧) entry waits for (ExeLauncher.LaunchWaitForExit)
+            var other = new TaskCompletionSource<Form>();
+            var end = new TaskCompletionSource<bool>();
+            var clicked = new ManualResetEventSlim();
+            var program = ScreenHost.Run(async f =>
+            {
+                f.SetBounds(0, 760, 300, 200);
+                f.MouseDown += (s, e) => clicked.Set();
+                other.SetResult(f);
+                await end.Task;
+            });
+            var window = await other.Task;
+            bool reached = false;
+            await ScreenHost.Run(async form =>
+            {
+                form.Location = Point.Empty;
+                var screen = new ucPayrollDataSearch { Dock = DockStyle.Fill };
+                form.Controls.Add(screen);
+                await screen.Initialize();
+                var print = Find<ucButton>(screen, "btnPrint");
+                var menu = print.ContextMenuStrip;
+                var entry = menu.Items.Add("(旧)013", null, (s, e) =>
+                {
+                    window.BeginInvoke(new Action(() => ScreenHost.Mouse(window)));   // the user clicks 013's window
+                    reached = clicked.Wait(10000);
+                });
+                // 印刷 hovered: the menu opens; its entry clicked
+                await ScreenHost.Mouse(print, click: false);
+                for (int i = 0; i < 50 && !menu.Visible; i++) await Task.Delay(100);
+                Assert.True(menu.Visible);
+                await ScreenHost.Mouse(menu, entry.Bounds);
+                for (int i = 0; i < 100 && !clicked.IsSet; i++) await Task.Delay(100);
+            });
+            end.SetResult(true);
+            await program;
+            Assert.True(reached);
+        }
+
+        [Fact]
         public async Task RemarkIsSavedInTheDetailAndFoundAndADuplicateCodeIsRejected()
         {
             using var db = new KyDb();

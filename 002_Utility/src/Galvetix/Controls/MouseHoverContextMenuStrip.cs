@@ -118,6 +118,13 @@ namespace Galvetix.Controls
             }
         }
 
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+        {
+            // Mono は押した項目の Click の処理（起動したプログラムの終了待ちなど）が済むまでマウスをつかんだままなので、閉じたら離す
+            Capture = false;
+            base.OnClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)
