@@ -127,7 +127,8 @@ namespace Galvetix.Controls
                 owner.Enabled = false;
             }
             modalForms.Add(frm);
-            // 内容側が Dispose() で閉じる画面もある（FormClosed は来ない）ので Disposed でもオーナーを戻す
+            // 内容側が Dispose() で閉じる画面もあるので、内容が破棄されたらウィンドウも閉じる（ウィンドウの Disposed でもオーナーを戻す）
+            frm.Content.Disposed += (s, e) => { if (!frm.Disposing) frm.CloseForm(true); };
             bool released = false;
             EventHandler release = (s, e) =>
             {
@@ -144,6 +145,8 @@ namespace Galvetix.Controls
             frm.Disposed += release;
             if (closed != null) frm.FormClosed += closed;
             frm.Show();
+            // Mono は押したボタンのマウスのつかみ（キャプチャ）を Click の処理の後で離すので、待つ間は ShowDialog と同じく先に離す
+            if (wait) { frm.Capture = true; frm.Capture = false; }
             // 待つ場合は閉じるまでメッセージを回す（内容側が Dispose() で閉じると ShowDialog は戻らないので使わない）
             while (wait && !released)
             {
