@@ -233,6 +233,25 @@ public class OfficeTests : IDisposable
         Assert.Equal(0, sheet.RowCount);
     }
     [Fact]
+    public async Task SeededHeadOfficeIsFoundByItsCodeForACopyAndItsEntryCancelsAndSaves()
+    {
+        UserInfo.SetUserInfo(new List<string> { "local-user", "ローカル ユーザー", "C0001", "local@example.invalid" });
+        // 事業所複写 of 本社 (code 1 as the list shows it): 名称セット finds the source office
+        var copy = new ucJgyCopySet { paramJgyCodeOrigin = 1 };
+        copy.GetType().GetMethod("btnNameSet_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, new object?[] { null, EventArgs.Empty });
+        for (int i = 0; i < 50 && F<ucTextBox>(copy, "utxtJgyName").InputText != "本社"; i++) await Task.Delay(100);
+        Assert.Equal("本社", F<ucTextBox>(copy, "utxtJgyName").InputText);
+
+        // opened for edit: unchanged (キャンセル closes without a question), complete and saved as it is
+        var entry = new ucJgyMstEntry();
+        await Init(entry, "C0001", 1, "Edit");
+        await entry.viewProcess();
+        Assert.False(entry.isEdit());
+        Assert.True(await entry.dataCheck());
+        await entry.saveProcess();
+    }
+
+    [Fact]
     public async Task CopyMakesANewOfficeWithTheSourceRowsUnderItsNewSeqAndNeedsAName()
     {
         var dialogs = CloseDialogs();
