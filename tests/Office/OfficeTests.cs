@@ -213,9 +213,7 @@ public class OfficeTests : IDisposable
         // a double-click opens the post (closed here) and starts no cell editor, which would write its old text into the reloaded row
         var dialogs = CloseDialogs();
         var grid = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList");
-        var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { sheet, 0, 1 })!;
-        foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
-            typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+        DoubleClick(grid, 0, 1);
         Assert.False(grid.EditMode);
         for (int i = 0; i < 100 && dialogs.Count == 0; i++) await Task.Delay(100);
         Assert.Contains(dialogs, d => d.StartsWith("役職登録"));
@@ -232,6 +230,14 @@ public class OfficeTests : IDisposable
         await list.Initialize();
         Assert.Equal(0, sheet.RowCount);
     }
+    /// <summary>A mouse double-click on a cell of the grid (press, then the double-click).</summary>
+    private static void DoubleClick(FarPoint.Win.Spread.FpSpread grid, int row, int column)
+    {
+        var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { grid.ActiveSheet, row, column })!;
+        foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
+            typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+    }
+
     [Fact]
     public async Task SeededHeadOfficeIsFoundByItsCodeForACopyAndItsEntryCancelsAndSaves()
     {
@@ -382,9 +388,10 @@ public class OfficeTests : IDisposable
             Assert.True(dialog.IsDisposed);
             Assert.True(form.Enabled);
 
+            // a double-click opens the office; the list stays read-only (no cell editor to end into its read-only data)
             var spread = F<FarPoint.Win.Spread.FpSpread>(list, "spJgyList");
-            list.GetType().GetMethod("spJgyList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(list,
-                new object?[] { null, new FarPoint.Win.Spread.CellClickEventArgs(spread.ActiveSheet, 0, 2, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false) });
+            DoubleClick(spread, 0, 2);
+            Assert.False(spread.EditMode);
             var window = NsModalManager.Instance.DetailForms.Last();
             var detail = window.Content;
             Fill(F<ucJgyMstEntry>(detail, "ucEntry"), 80, "K支店（新）");

@@ -166,8 +166,9 @@ namespace FarPoint.Win.Spread
         /// ColumnCount=n, RowCount=n, Labels=a,,c (column header texts, empty for a blank header; sets the column count),
         /// DataFields=a,b,c (the data column each designed column shows; the sheet keeps these columns when bound) and
         /// CheckBoxes=i,j (columns whose cells and header cell are check boxes),
-        /// Texts=A1=text,B2=text (fixed texts in cells, e.g. row titles; the cells are locked) and
-        /// Sums=C3=C1+C2,… (a cell that shows the sum of other cells, as a designed SUM formula; A1 is row 0, column 0).
+        /// Texts=A1=text,B2=text (fixed texts in cells, e.g. row titles; the cells are locked),
+        /// Sums=C3=C1+C2,… (a cell that shows the sum of other cells, as a designed SUM formula; A1 is row 0, column 0) and
+        /// OperationMode=ReadOnly (the sheet's OperationMode, e.g. a list whose columns come from its data: no cell editor opens).
         /// </summary>
         public FpSpread(LegacyBehaviors legacyBehaviors, object layout) : this()
         {
@@ -208,6 +209,7 @@ namespace FarPoint.Win.Spread
                             foreach (var item in items.Where(v => v.Contains('=')))
                                 sheet.sums[CellRef(item.Substring(0, item.IndexOf('=')))] = item.Substring(item.IndexOf('=') + 1).Split('+').Select(CellRef).ToArray();
                             break;
+                        case "OperationMode": sheet.OperationMode = (OperationMode)Enum.Parse(typeof(OperationMode), value); break;
                         default: throw new FormatException("unknown grid layout key " + key);
                     }
                 }
