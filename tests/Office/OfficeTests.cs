@@ -247,9 +247,7 @@ public class OfficeTests : IDisposable
         // a double-click opens the post (closed here) and starts no cell editor, which would write its old text into the reloaded row
         var dialogs = CloseDialogs();
         var grid = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList");
-        var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { sheet, 0, 1 })!;
-        foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
-            typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+        DoubleClick(grid, 0, 1);
         Assert.False(grid.EditMode);
         for (int i = 0; i < 100 && dialogs.Count == 0; i++) await Task.Delay(100);
         Assert.Contains(dialogs, d => d.StartsWith("役職登録"));
@@ -266,6 +264,33 @@ public class OfficeTests : IDisposable
         await list.Initialize();
         Assert.Equal(0, sheet.RowCount);
     }
+    /// <summary>A mouse double-click on a cell of the grid (press, then the double-click).</summary>
+    private static void DoubleClick(FarPoint.Win.Spread.FpSpread grid, int row, int column)
+    {
+        var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { grid.ActiveSheet, row, column })!;
+        foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
+            typeof(System.Windows.Forms.Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+    }
+
+    [Fact]
+    public async Task SeededHeadOfficeIsFoundByItsCodeForACopyAndItsEntryCancelsAndSaves()
+    {
+        UserInfo.SetUserInfo(new List<string> { "local-user", "ローカル ユーザー", "C0001", "local@example.invalid" });
+        // 事業所複写 of 本社 (code 1 as the list shows it): 名称セット finds the source office
+        var copy = new ucJgyCopySet { paramJgyCodeOrigin = 1 };
+        copy.GetType().GetMethod("btnNameSet_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(copy, new object?[] { null, EventArgs.Empty });
+        for (int i = 0; i < 50 && F<ucTextBox>(copy, "utxtJgyName").InputText != "本社"; i++) await Task.Delay(100);
+        Assert.Equal("本社", F<ucTextBox>(copy, "utxtJgyName").InputText);
+
+        // opened for edit: unchanged (キャンセル closes without a question), complete and saved as it is
+        var entry = new ucJgyMstEntry();
+        await Init(entry, "C0001", 1, "Edit");
+        await entry.viewProcess();
+        Assert.False(entry.isEdit());
+        Assert.True(await entry.dataCheck());
+        await entry.saveProcess();
+    }
+
     [Fact]
     public async Task CopyMakesANewOfficeWithTheSourceRowsUnderItsNewSeqAndNeedsAName()
     {
@@ -397,9 +422,10 @@ public class OfficeTests : IDisposable
             Assert.True(dialog.IsDisposed);
             Assert.True(form.Enabled);
 
+            // a double-click opens the office; the list stays read-only (no cell editor to end into its read-only data)
             var spread = F<FarPoint.Win.Spread.FpSpread>(list, "spJgyList");
-            list.GetType().GetMethod("spJgyList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(list,
-                new object?[] { null, new FarPoint.Win.Spread.CellClickEventArgs(spread.ActiveSheet, 0, 2, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false) });
+            DoubleClick(spread, 0, 2);
+            Assert.False(spread.EditMode);
             var window = NsModalManager.Instance.DetailForms.Last();
             var detail = window.Content;
             Fill(F<ucJgyMstEntry>(detail, "ucEntry"), 80, "K支店（新）");
