@@ -66,11 +66,12 @@ namespace OldLedgerSyncProcess.PrintSetting
             btnCancel.Click += (s, e) => { dispCloseType = DisplayCloseType.CLOSE_CANCEL; Close(); };
         }
 
-        // 選択肢にない値は先頭（印字しない／項目設定どおり）
+        // 表示名はそのコード（Mono の一覧のコンボは選んだ表示名を値に持つ）、選択肢にない値は先頭（印字しない／項目設定どおり）
         private static string Code(string value, int i)
         {
             var list = printColumns[i].list(false);
-            return list.Select($"CODE = '{value}'").Length > 0 ? value : list.Rows[0]["CODE"].ToString();
+            var hit = list.Select($"CODE = '{value}' OR VALUE = '{value}'");
+            return hit.Length > 0 ? hit[0]["CODE"].ToString() : list.Rows[0]["CODE"].ToString();
         }
 
         /// <summary>一括変更の選択（"99" 全て は変更しない）</summary>
@@ -120,10 +121,11 @@ namespace OldLedgerSyncProcess.PrintSetting
             {
                 var model = printSet.PrintSetSync[r];
                 var cells = spFormList.Rows[r].Cells;
-                model.項目名称印字 = Convert.ToString(cells[clsPrintSetting.idxColFormTitlePrint].Value);
-                model.項目表題印字 = Convert.ToString(cells[clsPrintSetting.idxColFormZeroTitlePrint].Value);
-                model.項目内容印字 = Convert.ToString(cells[clsPrintSetting.idxColFormZeroNumPrint].Value);
-                model.項目内容印字方法 = Convert.ToString(cells[clsPrintSetting.idxColFormContentPrint].Value);
+                string v(int i) => Code(Convert.ToString(cells[printColumns[i].col].Value), i);
+                model.項目名称印字 = v(0);
+                model.項目表題印字 = v(1);
+                model.項目内容印字 = v(2);
+                model.項目内容印字方法 = v(3);
             }
             dispCloseType = DisplayCloseType.CLOSE_APPLY;
             Close();
