@@ -207,5 +207,22 @@ namespace Tests.EldaroC
             dt = await new UnemployedMstController().searchDetail(new UnemployedMstModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 3 });
             Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["月給者_欠勤免除"]));
         }
+
+        [Fact]
+        public async Task SavingAfterDeleteBringsTheSameRowsBackOnePerPayType()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 3, ["体系グループコード"] = "3", ["体系グループ名称"] = "パート" });
+            var screen = new ucUnemployedMstDetail();
+            await screen.ShowUnemployedMstDetail(CancellationToken.None);
+            Assert.True(await screen.SaveData());
+            // 削除する, as its button does, then 保存 twice
+            await new UnemployedMstController().delLogicUnemployedMst(new UnemployedMstModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 3, 削除フラグ = "1" });
+            Assert.True(await screen.SaveData());
+            Assert.True(await screen.SaveData());
+            var dt = await db.Select("SELECT 給与区分 || 削除フラグ AS k FROM 不就労マスタ WHERE CustomerId = @CustomerId ORDER BY 給与区分");
+            Assert.Equal(new[] { "10", "20", "30", "40" }, dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["k"]));
+        }
     }
 }

@@ -276,7 +276,7 @@ namespace ELDARO
                 {
                     var num = Inputs(i);
                     var key = new UnemployedMstModel { CustomerId = UserInfo.CustomerId, 事業所SEQ = UserSetting.SelectedJgy, 体系グループSEQ = SelectedTaikeiSeq, 給与区分 = KyKbns[i] };
-                    var dt = await ctrl.search(key, con);
+                    var dt = new DataView(await ctrl.searchDetailIncludeDel(key, con), "給与区分 = '" + KyKbns[i] + "'", "", DataViewRowState.CurrentRows).ToTable();
                     var model = dt.Rows.Count == 0 ? key : ctrl.getModelList(dt)[1];
                     model.欠勤免除 = NsConvert.toInt(num[0].InputValue);
                     model.欠勤上限 = NsConvert.toInt(num[1].InputValue);
