@@ -133,6 +133,36 @@ namespace Tests.Transfer
         }
 
         [Fact]
+        public async Task PayItemsOfTheSampleAreListedInTheirSectionsOf301()
+        {
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../scripts/transfer-sample.py"));
+            using (Process p = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" \"{_dir}old\"") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+            }
+            var trans = new TalteNix.Transfer("TEST-TRANSFER3", _dir + "old/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            foreach (string name in new[] { "都道府県マスタ", "事業所マスタ", "体系グループ", "給与項目" })
+            {
+                Assert.True(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == name)), user.Error);
+            }
+            trans.CloseForExport();
+            foreach (string name in new[] { "体系グループ", "給与項目", "給与項目体系" })
+            {
+                Assert.True(await trans.ExecuteImport(user, trans.TableList.First(t => t.テーブル名 == name)), name);
+            }
+
+            // 301's item list of the first office: a button (項目名称4) per item in its section (項目分類 1-4), and an
+            // item number a formula does not take for a section (1-4)
+            var rows = (await new CALVERIA.Controller.TaikeiGroupController().GetPayrollItemSettingsList(new CALVERIA.Model.KyItemModel
+            {
+                CustomerId = "TEST-TRANSFER3", 事業所SEQ = 101001, 検索勤怠項目 = true, 検索単価項目 = true, 検索支給項目 = true, 検索控除項目 = true,
+            })).Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new[] { "3 役職手当", "4 親睦会費" }, rows.Select(r => $"{r["項目分類"]} {r["項目名称4"]}"));
+            Assert.All(rows, r => Assert.True(Convert.ToInt32(r["項目SEQ"]) > 4));
+        }
+
+        [Fact]
         public async Task ExportOfAMissingDatabaseFolderFailsWithTheTableNamed()
         {
             var trans = new TalteNix.Transfer("C0001", _dir + "nothing/", _dir + "out/");

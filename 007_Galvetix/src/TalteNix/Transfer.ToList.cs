@@ -207,6 +207,7 @@ namespace TalteNix
         private List<object> KyItemToList(TransferUserModel userModel, Info_事業所単位_DataSet info)
         {
             var list = new List<object>();
+            int itemSeq = 301000;
             foreach (DataRow jgy in info.set事業所情報.Tables[0].Rows)
             {
                 string 事業所コード = NsConvert.toString(jgy["事業所ID"]).Trim();
@@ -219,18 +220,22 @@ namespace TalteNix
                 foreach (DataRow item in info.setKJN_MASTER.Tables[0].Rows)
                 {
                     sequence = sequence + 1;
+                    itemSeq = itemSeq + 1;
                     var model = new KyItemModel();
                     model.CustomerId = RemoveSpChar(userModel.CustomerId);
                     model.事業所SEQ = jgyseq;
                     model.体系グループSEQ = taikeiseq;
-                    model.項目SEQ = sequence;
-                    model.項目分類 = RemoveSpChar(item["要素区分"]);
-                    model.項目タイプ = RemoveSpChar(item["外部コード"]);
+                    // ユーザー任意設定（AA90）の項目として項目グループ名の分類（1 勤怠～4 控除）に置き、項目SEQ は 301001 から
+                    model.項目SEQ = itemSeq;
+                    model.項目分類 = (Array.IndexOf(new[] { "勤怠", "単価", "支給", "控除" }, RemoveSpChar(item["項目グループ名"])) + 1).ToString();
+                    model.項目タイプ = "AA" + model.項目分類 + "0";
+                    model.項目セットID = "AA90";
+                    model.項目セット連番 = sequence;
                     model.項目名称 = RemoveSpChar(item["基礎名称"]);
-                    model.項目名称1 = RemoveSpChar(item["名称1"]);
-                    model.項目名称2 = RemoveSpChar(item["名称2"]);
-                    model.項目名称3 = RemoveSpChar(item["名称3"]);
-                    model.項目名称4 = RemoveSpChar(item["名称4"]);
+                    model.項目名称1 = NsStringUtil.Left(model.項目名称, 8);
+                    model.項目名称2 = NsStringUtil.Left(model.項目名称, 6);
+                    model.項目名称3 = NsStringUtil.Left(model.項目名称, 5);
+                    model.項目名称4 = NsStringUtil.Left(model.項目名称, 4);
                     model.入力区分 = RemoveSpChar(item["入力設定対象区分"]);
                     model.日割り計算有無 = "0";
                     model.印字有無 = "1";
