@@ -105,6 +105,42 @@ namespace Tests.EldaroC
         }
 
         [Fact]
+        public async Task TheSelectHeaderCheckBoxTicksAndClearsEveryRow()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            await db.Insert("体系グループ", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["体系グループコード"] = "1", ["体系グループ名称"] = "正社員" });
+            foreach (var seq in new[] { 1, 2 })
+            {
+                await db.Insert("給与データ", new() { ["事業所SEQ"] = 1, ["支給月度"] = "202604", ["個人SEQ"] = seq, ["体系グループSEQ"] = 1, ["個人コード"] = "000" + seq,
+                    ["姓"] = "山田", ["名"] = "太郎", ["支払日"] = new DateTime(2026, 4, 25), ["支給額合計"] = 0L, ["控除額合計"] = 0L, ["差引支給額"] = 0L });
+                await db.Execute("INSERT INTO 給与データ計算根拠 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ) VALUES (@CustomerId, 1, '202604', @s, 1)", new() { ["@s"] = seq });
+            }
+            using var host = new ScreenHost();
+            var ticked = new List<string>();
+            await ScreenHost.Run(async form =>
+            {
+                var screen = new ucPayrollDataSearch { Dock = DockStyle.Fill };
+                form.Controls.Add(screen);
+                await screen.Initialize();
+                Find<ucDate>(screen, "datPyYm").Value = new DateTime(2026, 4, 1);
+                Find<ucButton>(screen, "btnYM").PerformClick();
+                await host.Done();
+                var sp = Find<FarPoint.Win.Spread.FpSpread>(screen, "spKjnList");
+                var sheet = sp.ActiveSheet;
+                // the 選択 header clicked twice: every row ticked, then cleared
+                for (int click = 0; click < 2; click++)
+                {
+                    await ScreenHost.Mouse(sp, new Rectangle((int)sheet.RowHeader.Width, 0, (int)sheet.Columns[0].Width, 20));
+                    await Task.Delay(500);
+                    ticked.Add(string.Join(" ", Enumerable.Range(0, sheet.RowCount).Select(r => sheet.Cells[r, 0].Value)));
+                }
+            });
+            Assert.Empty(host.Messages);
+            Assert.Equal(new[] { "True True", "False False" }, ticked);
+        }
+
+        [Fact]
         public async Task ThePrintMenuLetsTheMouseGoWhileItsEntryWaitsForAProgram()
         {
             using var db = new KyDb();

@@ -195,7 +195,10 @@ namespace FarPoint.Win.Spread
                             break;
                         case "CheckBoxes":
                             foreach (var i in items.Select(v => int.Parse(v, CultureInfo.InvariantCulture)))
+                            {
                                 sheet.Columns[i].CellType = sheet.ColumnHeader.Cells[0, i].CellType = new CheckBoxCellType();
+                                sheet.ColumnHeader.Cells[0, i].Value = null;   // a check box holds no Labels text: unticked
+                            }
                             break;
                         case "Texts":
                             foreach (var item in items.Where(v => v.Contains('=')))
