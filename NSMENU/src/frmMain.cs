@@ -41,7 +41,11 @@ namespace NSMENU
             lstMenu.DoubleClick += async (s, e) => await OpenSelectedAsync();
             lstMenu.KeyDown += async (s, e) => { if (e.KeyCode == Keys.Enter) await OpenSelectedAsync(); };
             Shown += async (s, e) => await StartAsync();
-            FormClosed += (s, e) => appCancellation.Cancel();
+            // 画面が事業所を選び直した・削除した・名称を変えたら、事業所の一覧を読み直して選択中の事業所を示す
+            EventHandler jgyChanged = async (s, e) => await LoadJgyListAsync();
+            UserSetting.SelectedJgyChanged += jgyChanged;
+            UserSetting.JgyNameChanged += jgyChanged;
+            FormClosed += (s, e) => { appCancellation.Cancel(); UserSetting.SelectedJgyChanged -= jgyChanged; UserSetting.JgyNameChanged -= jgyChanged; };
         }
 
         /// <summary>サインインしてメニューを出す。利用できなければ閉じる</summary>
@@ -71,7 +75,7 @@ namespace NSMENU
             lblStatus.Text = "画面を選んでください（ダブルクリック / Enter）";
         }
 
-        /// <summary>利用者の事業所を並べ、最初の事業所を選ぶ</summary>
+        /// <summary>利用者の事業所を並べ、選択中の事業所を示す。選択中が無ければ（0）最初の事業所を選ぶ</summary>
         private async Task LoadJgyListAsync()
         {
             using var db = new DatabaseHelper();
@@ -82,7 +86,9 @@ namespace NSMENU
             cmbJgy.DisplayMember = "事業所名称";
             cmbJgy.ValueMember = "事業所SEQ";
             cmbJgy.DataSource = dt;
-            if (dt.Rows.Count > 0)
+            shownJgyIndex = cmbJgy.SelectedIndex = dt.Rows.Cast<DataRow>().ToList().FindIndex(r => Convert.ToInt32(r["事業所SEQ"]) == UserSetting.SelectedJgy);
+            Text = $"NSMENU - {UserSetting.SelectedJgyName}";
+            if (shownJgyIndex < 0 && UserSetting.SelectedJgy == 0 && dt.Rows.Count > 0)
             {
                 cmbJgy.SelectedIndex = 0;
                 ChangeJgy();

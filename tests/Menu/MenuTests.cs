@@ -251,4 +251,36 @@ public class MenuTests
         Assert.Equal(new[] { "Edit:04 北健保", "Edit:05 北基金", "Edit:06" }, opened);
         Assert.Empty(ui.Errors);
     }
+
+    /// <summary>101 makes an opened office the selected one and, deleting it, sets 0: the menu shows the office the screens use.</summary>
+    [Fact]
+    public async Task TheMenuShowsTheOfficeOpenedIn101AndTheFirstLiveOneAfterTheSelectedIsDeleted()
+    {
+        await Sql("INSERT INTO 事業所マスタ (CustomerId, 事業所SEQ, 事業所コード, 事業所名称, 削除フラグ) VALUES (@c, 951, '951', '951支店', '0')");
+        var shown = new List<string>();
+        UserSetting.SelectedJgy = 0;
+        try
+        {
+            using var ui = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async _ =>
+            {
+                var menu = Program.CreateMainForm();
+                menu.Show();
+                while (menu.lstMenu.Items.Count == 0) await Task.Delay(100);
+                var box = (ComboBox)typeof(frmMain).GetField("cmbJgy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(menu)!;
+                foreach (var (seq, name) in new[] { (951, "951支店"), (0, "") })
+                {
+                    // as ucJgyDataSearch opens an office / ucJgyMstDetail deletes the selected one
+                    if (seq == 0) await Sql("UPDATE 事業所マスタ SET 削除フラグ = '1' WHERE CustomerId = @c AND 事業所SEQ = 951");
+                    UserSetting.SelectedJgyName = name;
+                    UserSetting.SelectedJgy = seq;
+                    for (int i = 0; i < 30 && menu.Text == "NSMENU - 本社" == (seq != 0); i++) await Task.Delay(100);
+                    shown.Add($"{menu.Text}:{box.Text}:{box.Items.Count}:{UserSetting.SelectedJgy}");
+                }
+                menu.Close();
+            });
+        }
+        finally { await Sql("DELETE FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = 951"); }
+        Assert.Equal(new[] { "NSMENU - 951支店:951支店:2:951", "NSMENU - 本社:本社:1:1" }, shown);
+    }
 }

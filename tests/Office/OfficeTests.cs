@@ -264,6 +264,31 @@ public class OfficeTests : IDisposable
         await list.Initialize();
         Assert.Equal(0, sheet.RowCount);
     }
+    [Fact]
+    public async Task JobPostEntryOnTheMenuGoesBackToANewEntryAfterEachSave()
+    {
+        Ns.Common.User.UserSetting.SelectedJgy = await NewOffice(90, "L支店");
+        using var ui = new Tests.Welmera.ScreenHost();
+        var after = new List<string>();
+        await Tests.Welmera.ScreenHost.Run(async form =>
+        {
+            // menu 104 in the menu's content panel; 保存: はい, then 登録しました。
+            var host = new NSMENU.ScreenHost(form);
+            var screen = await host.OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 104));
+            foreach (var (code, name) in new[] { ("01", "部長"), ("02", "課長") })
+            {
+                F<ucTextBox>(screen, "utxtJobPostCode").InputText = code;
+                F<ucTextBox>(screen, "utxtJobPostName").InputText = name;
+                int seen = ui.Messages.Count;
+                F<ucButton>(screen, "btnSave").PerformClick();
+                for (int i = 0; i < 100 && ui.Messages.Count < seen + 2; i++) await Task.Delay(100);
+                await Task.Delay(300);
+                after.Add($"{host.Current == screen}:{F<System.Windows.Forms.Label>(screen, "lblTitle").Text}:{F<ucTextBox>(screen, "utxtJobPostCode").InputText}");
+            }
+        });
+        Assert.Equal(new[] { "True:役職データ：新規作成:", "True:役職データ：新規作成:" }, after);
+        Assert.Equal(new object[] { "01", "02" }, Sql("SELECT 役職コード FROM 役職マスタ WHERE CustomerId = @c ORDER BY 役職コード").AsEnumerable().Select(r => r[0]).ToArray());
+    }
     /// <summary>A mouse double-click on a cell of the grid (press, then the double-click).</summary>
     private static void DoubleClick(FarPoint.Win.Spread.FpSpread grid, int row, int column)
     {

@@ -227,10 +227,10 @@ namespace TALROTIA
 
         private void ThisClose()
         {
-            JobPostMstDetail_Close?.Invoke(this, EventArgs.Empty);
             // 一覧から開いたときは子画面を閉じる（メニューに直接置かれたときは新規に戻す）
             if (FindForm() is DetailForm frm)
             {
+                JobPostMstDetail_Close?.Invoke(this, EventArgs.Empty);
                 frm.Close();
             }
             else
