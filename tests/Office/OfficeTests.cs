@@ -464,6 +464,27 @@ public class OfficeTests : IDisposable
         Assert.Contains(host.Messages, m => m.Contains("登録しました"));
         Assert.Empty(host.Errors);
     }
+    [Fact]
+    public async Task ANewOfficeCancelledAfterAnEditPutsBackTheOfficeSelectedBefore()
+    {
+        int a = await NewOffice(91, "M支店");
+        Ns.Common.User.UserSetting.SelectedJgy = a;
+        using var host = new Tests.Welmera.ScreenHost();
+        await Tests.Welmera.ScreenHost.Run(async form =>
+        {
+            var list = await new NSMENU.ScreenHost(form).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 101));
+            // 新規作成 (the new office becomes the selected one), a code typed, キャンセル: はい
+            int before = NsModalManager.Instance.DetailForms.Count;
+            list.GetType().GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(list, new object?[] { null, EventArgs.Empty });
+            for (int i = 0; i < 100 && NsModalManager.Instance.DetailForms.Count == before; i++) await Task.Delay(100);
+            var window = NsModalManager.Instance.DetailForms.Last();
+            Assert.NotEqual(a, Ns.Common.User.UserSetting.SelectedJgy);
+            F<ucNumber>(F<ucJgyMstEntry>(window.Content, "ucEntry"), "unumJgyCode").InputValue = 5;
+            window.Content.GetType().GetMethod("btnCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(window.Content, new object?[] { null, EventArgs.Empty });
+            for (int i = 0; i < 100 && !window.IsDisposed; i++) await Task.Delay(100);
+        });
+        Assert.Equal(a, Ns.Common.User.UserSetting.SelectedJgy);
+    }
     /// <summary>A 労保 entry in its frame, as the 労保 list opens it, filled with a 労災-only record on 事業場.</summary>
     private async Task<WELROREX.WELROREX_Entry> RouhoEntry(int jgySeq, int rouhoSeq, string displayType, int code, string name)
     {

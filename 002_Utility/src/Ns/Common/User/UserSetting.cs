@@ -98,7 +98,9 @@ namespace Ns.Common.User
             string name = _evacuatedJgyName;
             DropEvacuattionSelectedJgySeq();
             SelectedJgyName = name;
-            SelectedJgy = jgy;
+            // 戻すのは新規作成を取り消した画面自身なので、編集中の画面（SelectedJgyChanging）にも止めさせない
+            _selectedJgy = jgy;
+            SelectedJgyChanged?.Invoke(null, EventArgs.Empty);
         }
 
         /// <summary>退避を捨てる（いまの事業所のままにする）</summary>
