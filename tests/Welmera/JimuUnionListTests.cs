@@ -52,6 +52,29 @@ namespace Tests.Welmera
             await ScreenHost.Run(form => Steps(db, host, form));
         }
 
+        [Fact]
+        public async Task ClickOnFirstCellTicksTheRowAndHeaderBoxTicksEveryRow()
+        {
+            using var db = new KyDb();
+            using var host = new ScreenHost();
+            await ScreenHost.Run(async form =>
+            {
+                SignIn(db);
+                var list = new WELMERA_List();
+                form.Controls.Add(list);
+                await list.Initialize();
+                await Import(list, host, "事務組合コード,事務組合名称\n1,北事務組合\n2,南事務組合\n");
+                var sheet = Field<FpSpread>(list, "spJimuUnionMst").ActiveSheet;
+
+                // column 0 is the 選択 check box (it held CustomerId, and the click threw InvalidCastException)
+                Click(list, "SpJimuUnionMst_CellClick", new CellClickEventArgs(sheet, 1, 0, 0, 0, MouseButtons.Left, false, false));
+                Assert.Equal(new object?[] { null, true }, new[] { sheet.Cells[0, 0].Value, sheet.Cells[1, 0].Value });
+                Click(list, "SpJimuUnionMst_CellClick", new CellClickEventArgs(sheet, 0, 0, 0, 0, MouseButtons.Left, true, false));
+                Assert.Equal(new object?[] { true, true }, new[] { sheet.Cells[0, 0].Value, sheet.Cells[1, 0].Value });
+                Assert.Equal(new[] { "北事務組合", "南事務組合" }, Rows(sheet, "事務組合名称"));
+            });
+        }
+
         static async Task Steps(KyDb db, ScreenHost host, Form form)
         {
             SignIn(db);
