@@ -230,6 +230,46 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task NewFromTheBlockWithTheUserDialogCancelledListsTheSavedSet()
+        {
+            using var db = new KyDb();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // 新規作成: ユーザー任意設定 (row 0) and 出勤日数 ticked → 登録する → はい → ユーザー任意設定 → キャンセル
+            using var host = new Tests.Welmera.ScreenHost();
+            host.Answer<DetailForm>(f =>
+            {
+                if (f.Content is ELDARO.ucInsertBasicItem insert)
+                {
+                    var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(insert, "spPayrollItemList").ActiveSheet;
+                    sheet.Cells[0, 0].Value = true;
+                    sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "出勤日数"), 0].Value = true;
+                    Tests.EldaroB.Screen.Field<ucButton>(insert, "btnSave").PerformClick();
+                }
+                if (f.Content is ELDARO.ucInsertUserAnySettings kind) Tests.EldaroB.Screen.Field<ucButton>(kind, "btnCancel").PerformClick();
+            });
+            var main = NsMessageBox.MainForm;
+            try
+            {
+                await Tests.Welmera.ScreenHost.Run(async form =>
+                {
+                    NsMessageBox.MainForm = form;
+                    var screen = new ELDARO.ucPayrollItemSettings { Dock = DockStyle.Fill };
+                    form.Controls.Add(screen);
+                    await screen.Initialize();
+                    var block = Tests.EldaroB.Screen.Field<ELDARO.ucPayrollItemSettingsBlock>(screen, "block");
+                    Tests.EldaroB.Screen.Field<ucButton>(block, "btnNew").PerformClick();
+                    await host.Done();
+                    Assert.Empty(NsModalManager.Instance.DetailForms);
+                    Assert.Equal(1, All(screen).OfType<FarPoint.Win.Spread.FpSpread>().Single(g => g.Parent is ELDARO.ucPayrollItemSettingsList).ActiveSheet.RowCount);
+                });
+            }
+            finally { NsMessageBox.MainForm = main; }
+            Assert.Empty(host.Errors);
+            Assert.Equal("セット項目を登録しました。" + Environment.NewLine + "続いてユーザー任意項目の登録を行います。", host.Messages.Last());   // no system error after it
+        }
+
+        [Fact]
         public async Task TheDisplayOrderIsSavedFromTheSheet()
         {
             using var db = new KyDb();

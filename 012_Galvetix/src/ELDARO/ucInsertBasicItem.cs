@@ -635,9 +635,9 @@ namespace ELDARO
         {
             if (!await SaveProcess()) return;
 
-            // ResultType is 0 when the user-defined flow follows and 1 when only basic sets were
-            // registered. Cancel sets 2.
-            this.ResultType = chekUserItem ? 0 : 1;
+            // ResultType is 0 when the user-defined dialog ended with 完了 and 1 when only basic sets
+            // were registered. Cancel sets 2.
+            this.ResultType = chekUserItem && this.insertUserAnySettings.EndState ? 0 : 1;
             ThisClose();
         }//btnSave_Click
 
