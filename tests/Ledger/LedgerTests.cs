@@ -121,6 +121,28 @@ namespace Tests.Ledger
         }
 
         [Fact]
+        public async Task APrintSettingCellOpenedAndLeftWithoutAPickKeepsItsValue()
+        {
+            using var f = new LedgerFixture();
+            await f.Seed(1);
+            f.AddRows("remote", "SHMSTR03.db", "給与明細書用紙", "000101\t明細書A\tS11KL42A\t1\t2\t10\t0");
+            f.AddRows("remote", "SHMSTR03.db", "給与明細書印刷", "0\t000101\t1\t01\t3\t1\t3\t0\t1\t0\t基本給\t\t");
+            var print = await f.Sync("SHCA06");
+            var set = await print.GetShKyPrintSetSyncList(1, "000101");
+            var form = new frmPrintSetting(print.TaikeiGroup[0], set);
+            form.Show();
+            var grid = form.Controls.OfType<DataGridView>().Single();
+            Assert.Equal("5文字にて印字", grid.Rows[0].Cells[clsPrintSetting.idxColFormTitlePrint].FormattedValue);
+            grid.CurrentCell = grid.Rows[0].Cells[clsPrintSetting.idxColFormTitlePrint];
+            grid.BeginEdit(true);
+            grid.CurrentCell = grid.Rows[0].Cells[clsPrintSetting.idxColFormZeroTitlePrint];
+            Click(form, "btnOK_Click");
+            Assert.True(await print.UpdateKyPrintSet(set));
+            Assert.Equal("3", (await f.Select("SELECT 項目名称印字 FROM 給与印刷設定同期 WHERE CustomerId = @c AND リスト位置 = '01'")).Rows[0][0]);
+            Assert.Equal("3", f.Rows("help", "PRILEZO.db", "給与明細書印刷").Single()["項目名称印字"]);
+        }
+
+        [Fact]
         public async Task Job3_PayTotalsAreComparedWithTheOldLedger()
         {
             using var f = new LedgerFixture();

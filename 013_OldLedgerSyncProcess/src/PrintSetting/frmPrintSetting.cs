@@ -50,7 +50,9 @@ namespace OldLedgerSyncProcess.PrintSetting
             for (int i = 0; i < printColumns.Length; i++)
             {
                 var list = printColumns[i].list(false);
-                spFormList.Columns.Add(new DataGridViewComboBoxColumn { HeaderText = printColumns[i].title, DataSource = list, DisplayMember = "VALUE", ValueMember = "CODE", Width = 140 });
+                var column = new DataGridViewComboBoxColumn { HeaderText = printColumns[i].title, Width = 140 };
+                foreach (DataRow item in list.Rows) { column.Items.Add(item["VALUE"]); }
+                spFormList.Columns.Add(column);
                 cmbBulk[i] = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(10 + i * 165, 48), Size = new Size(155, 27), DisplayMember = "VALUE", ValueMember = "CODE", DataSource = printColumns[i].list(true) };
                 this.Controls.Add(cmbBulk[i]);
             }
@@ -58,7 +60,7 @@ namespace OldLedgerSyncProcess.PrintSetting
             foreach (var row in model.PrintSetSync ?? new System.Collections.Generic.List<KyPrintSetSyncModel>())
             {
                 spFormList.Rows.Add(row.リスト位置, clsPrintSetting.ConvertItemClassValue(row.項目分類), row.台帳項目名,
-                    Code(row.項目名称印字, 0), Code(row.項目表題印字, 1), Code(row.項目内容印字, 2), Code(row.項目内容印字方法, 3));
+                    Code(row.項目名称印字, 0, "VALUE"), Code(row.項目表題印字, 1, "VALUE"), Code(row.項目内容印字, 2, "VALUE"), Code(row.項目内容印字方法, 3, "VALUE"));
             }
             this.Controls.AddRange(new Control[] { spFormList, btnBulkChange, btnOK, btnCancel });
             btnBulkChange.Click += (s, e) => BulkChange(GetBulkChangeModel());
@@ -66,12 +68,12 @@ namespace OldLedgerSyncProcess.PrintSetting
             btnCancel.Click += (s, e) => { dispCloseType = DisplayCloseType.CLOSE_CANCEL; Close(); };
         }
 
-        // 表示名はそのコード（Mono の一覧のコンボは選んだ表示名を値に持つ）、選択肢にない値は先頭（印字しない／項目設定どおり）
-        private static string Code(string value, int i)
+        // コードまたは表示名のコード（member = "VALUE" なら表示名。一覧のセルは表示名を値に持つ）、選択肢にない値は先頭（印字しない／項目設定どおり）
+        private static string Code(string value, int i, string member = "CODE")
         {
             var list = printColumns[i].list(false);
             var hit = list.Select($"CODE = '{value}' OR VALUE = '{value}'");
-            return hit.Length > 0 ? hit[0]["CODE"].ToString() : list.Rows[0]["CODE"].ToString();
+            return hit.Length > 0 ? hit[0][member].ToString() : list.Rows[0][member].ToString();
         }
 
         /// <summary>一括変更の選択（"99" 全て は変更しない）</summary>
@@ -104,9 +106,9 @@ namespace OldLedgerSyncProcess.PrintSetting
                 for (int i = 0; i < change.Length; i++)
                 {
                     var cell = row.Cells[printColumns[i].col];
-                    if (change[i].flg && (string.IsNullOrEmpty(change[i].before) || Convert.ToString(cell.Value) == change[i].before))
+                    if (change[i].flg && (string.IsNullOrEmpty(change[i].before) || Code(Convert.ToString(cell.Value), i) == change[i].before))
                     {
-                        cell.Value = change[i].after;
+                        cell.Value = Code(change[i].after, i, "VALUE");
                     }
                 }
             }
