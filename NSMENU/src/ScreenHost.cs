@@ -23,6 +23,9 @@ namespace NSMENU
         /// <summary>表示中の画面</summary>
         public Control? Current { get; private set; }
 
+        /// <summary>表示中の画面を開いたメニュー項目</summary>
+        public MenuEntry? Entry { get; private set; }
+
         public async Task<Control> OpenAsync(MenuEntry entry)
         {
             Type type = entry.ScreenType ?? throw new InvalidOperationException(entry.Title + " の画面はまだ構築されていません。");
@@ -56,6 +59,7 @@ namespace NSMENU
             screen.Dock = DockStyle.Fill;
             _panel.Controls.Add(screen);
             Current = screen;
+            Entry = entry;
 
             if (entry.Start != null) await entry.Start(screen);
             else if (!byFactory && screen is ISubContent sub) await sub.Initialize();

@@ -37,7 +37,14 @@ namespace NSMENU
             host = new ScreenHost(pnlContent);
 
             Ns.Common.UiExecution.UiExecution.AppCancellationToken = appCancellation.Token;
-            cmbJgy.SelectionChangeCommitted += (s, e) => ChangeJgy();
+            cmbJgy.SelectionChangeCommitted += async (s, e) =>
+            {
+                ChangeJgy();
+                // 切り替わったら表示中の画面を開き直し、新しい事業所を示させる
+                if (UserSetting.SelectedJgyResult != UserSetting.JgyChanged || host.Current == null) return;
+                lstMenu.SelectedItem = host.Entry;
+                await OpenSelectedAsync();
+            };
             lstMenu.DoubleClick += async (s, e) => await OpenSelectedAsync();
             lstMenu.KeyDown += async (s, e) => { if (e.KeyCode == Keys.Enter) await OpenSelectedAsync(); };
             Shown += async (s, e) => await StartAsync();

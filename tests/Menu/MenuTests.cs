@@ -283,4 +283,49 @@ public class MenuTests
         finally { await Sql("DELETE FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = 951"); }
         Assert.Equal(new[] { "NSMENU - 951支店:951支店:2:951", "NSMENU - 本社:本社:1:1" }, shown);
     }
+
+    /// <summary>Another office picked in the menu's box: the shown 役職一覧 is opened again on it; a switch a screen refuses (editing) keeps all.</summary>
+    [Fact]
+    public async Task AnOfficePickedInTheBoxShowsTheOpenScreenOnItUnlessAScreenRefuses()
+    {
+        await Sql("INSERT INTO 事業所マスタ (CustomerId, 事業所SEQ, 事業所コード, 事業所名称, 削除フラグ) VALUES (@c, 951, '951', '951支店', '0')");
+        await Sql("INSERT INTO 役職マスタ (CustomerId, 事業所SEQ, 役職SEQ, 役職コード, 役職名称, 削除フラグ) VALUES (@c, 1, 901, '01', '課長', '0'), (@c, 951, 902, '02', '部長', '0')");
+        var shown = new List<string>();
+        UserSetting.SelectedJgyName = "本社";
+        UserSetting.SelectedJgy = 1;
+        EventHandler<System.ComponentModel.CancelEventArgs> editing = (s, e) => e.Cancel = true;
+        try
+        {
+            using var ui = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async _ =>
+            {
+                var menu = Program.CreateMainForm();
+                menu.Show();
+                while (menu.lstMenu.Items.Count == 0) await Task.Delay(100);
+                menu.lstMenu.SelectedItem = menu.lstMenu.Items.Cast<MenuEntry>().Single(m => m.MenuId == 103);
+                await menu.OpenSelectedAsync();
+                var box = (ComboBox)typeof(frmMain).GetField("cmbJgy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(menu)!;
+                // the list fills after its factory hands it over (Initialize not awaited)
+                string Post() => menu.host.Current!.Controls.OfType<FarPoint.Win.Spread.FpSpread>().Single().ActiveSheet is var sheet && sheet.RowCount == 1 ? sheet.Cells[0, 1].Text : sheet.RowCount + "";
+                for (int i = 0; i < 30 && Post() != "課長"; i++) await Task.Delay(100);
+                foreach (bool refused in new[] { true, false })
+                {
+                    if (refused) UserSetting.SelectedJgyChanging += editing;
+                    box.SelectedIndex = 1;  // 951支店, picked by hand
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(box, new object[] { EventArgs.Empty });
+                    UserSetting.SelectedJgyChanging -= editing;
+                    for (int i = 0; i < 30 && !refused && Post() != "部長"; i++) await Task.Delay(100);
+                    shown.Add($"{menu.Text}:{box.Text}:{UserSetting.SelectedJgy}:{Post()}");
+                }
+                menu.Close();
+            });
+        }
+        finally
+        {
+            UserSetting.SelectedJgyChanging -= editing;
+            await Sql("DELETE FROM 役職マスタ WHERE CustomerId = @c AND 役職SEQ IN (901, 902)");
+            await Sql("DELETE FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = 951");
+        }
+        Assert.Equal(new[] { "NSMENU - 本社:本社:1:課長", "NSMENU - 951支店:951支店:951:部長" }, shown);
+    }
 }
