@@ -15,7 +15,7 @@ namespace Tests.EldaroB
     /// employees turns it into the 皆勤手当 formula's value; ucPayrollMonthlyKjnList shows both with their totals and
     /// 出勤日数 (a number column headed, and exported, by its name), and a file imported through ucImportLinkToItem
     /// sets both and a third employee not yet calculated (an unknown code is left out); two items of one name (諸手当)
-    /// take the file's two columns of that name in turn.
+    /// take the file's two columns of that name in turn. After 次へ, the next employee's entry edits its own rows.
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -133,6 +133,40 @@ namespace Tests.EldaroB
             Assert.True(Ns.Spread.FpSpreadExtention.ExportSpreadDisplayItems(Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList"), "個人月例データ", export));
             Assert.EndsWith(",\"@個人SEQ\",\"出勤日数\"", File.ReadAllLines(export)[0]);   // the item column headed by its name
             Assert.StartsWith("\"0002\",\"佐藤花子\",\"\",\"計算済み\",\"293000\"", File.ReadAllLines(export)[2]);
+        }
+
+        [Fact]
+        public async Task SecondEmployeesEntryMapsItsOwnRows()
+        {
+            using var db = new KyDb();
+            using var dialogs = new DialogAnswerer();
+            SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await PayCalculationTests.Items(db);
+            await db.Execute("UPDATE 給与項目 SET 入力区分 = '2', 標準入力区分 = '2' WHERE CustomerId = @CustomerId AND 項目SEQ = 5");   // 調整手当 entered by hand
+            await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);
+            await PayCalculationTests.Employee(db);
+            await SecondEmployee(db);
+
+            using var host = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async form =>
+            {
+                var entry = new ucMonthlyDataEntryDetail { Dock = DockStyle.Fill };
+                form.Controls.Add(entry);
+                entry.SetKeyInfo(new[] { 1, 2 }.Select(k => new OBVOBEX.model.KyDataModel { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = k, 体系グループSEQ = 1, 給与設定SEQ = 1 }).ToList());
+                Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
+                await Call(entry, "btnNext_ClickProcess", CancellationToken.None);   // the first one saved, the second one (0002) shown
+                // 7 typed into the second one's 調整手当, as in EmployeeValueIsEnteredSavedAndRecalculated
+                var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spPayroll");
+                sp.ActiveSheet.SetActiveCell(Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 5), 1);
+                sp.Focus();
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(sp, new object[] { Message.Create(sp.Handle, 0x0102, (IntPtr)'7', IntPtr.Zero) });   // WM_CHAR
+                Field<Galvetix.Controls.ucButton>(entry, "btnNext").Select();
+                // the total on screen: 基本給 250,000 + 調整手当 7
+                Assert.Equal(250007m, Convert.ToDecimal(Field<FarPoint.Win.Spread.FpSpread>(entry, "spSupplySum").ActiveSheet.Cells[0, 1].Value));
+            });
+            Assert.DoesNotContain(host.Messages, m => m.Contains("システムエラー"));
         }
 
         /// <summary>The monthly list's import (ImportProcess) of a file linked through ucImportLinkToItem as its 取込 button links it.</summary>

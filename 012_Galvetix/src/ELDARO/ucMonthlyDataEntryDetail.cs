@@ -446,6 +446,10 @@ namespace ELDARO
                 unitCostSheet.RowCount = 0;
                 payrollSheet.RowCount = 0;
                 deductionSheet.RowCount = 0;
+                dicKintaiIndex.Clear();
+                dicTankaIndex.Clear();
+                dicShikyuIndex.Clear();
+                dicKoujyoIndex.Clear();
 
                 // 継続でも入力はできるように
                 foreach (var model in kyUtilKjnDtl.KyValue?.OrderBy(x => x.Item.項目分類).ThenBy(x => x.Item.入力順).ThenBy(x => x.Item.並び順).ThenBy(x => x.Item.項目SEQ).ToList())
