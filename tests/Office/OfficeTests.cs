@@ -240,8 +240,9 @@ public class OfficeTests : IDisposable
         // menu 104 names the detail factory; menu 103 opens the list through its factory in the menu's content panel
         Assert.Equal(typeof(TALROTIA.FacJobPostMstDetail), NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 104).ScreenType);
         var list = (TALROTIA.ucJobPostMstList)await new NSMENU.ScreenHost(new System.Windows.Forms.Panel()).OpenAsync(NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 103));
-        await list.Initialize();
         var sheet = F<FarPoint.Win.Spread.FpSpread>(list, "sprdList").ActiveSheet;
+        // the factory starts the list's Initialize and the menu waits no more: wait for its rows, not a second read
+        for (int i = 0; i < 100 && sheet.RowCount == 0; i++) await Task.Delay(100);
         Assert.Equal(1, sheet.RowCount);
         Assert.Equal("部長", sheet.Cells[0, 1].Text);
         // a double-click opens the post (closed here) and starts no cell editor, which would write its old text into the reloaded row
