@@ -187,6 +187,31 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task AnItemDeletedMeanwhileReadsAsAFailedUpdate()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            NsMessageBox.Initialize(new DBMessageProvider());   // the texts of メッセージマスタ, as the menu shows them
+            // 基本給 added from its set and opened in the detail; its 給与項目 row is deleted meanwhile, then 保存する
+            using var form = new Form();
+            var add = new ELDARO.ucInsertBasicItem();
+            form.Controls.Add(add);
+            add.SetKeyInfo(1);
+            await add.ShowInsertBasicItem(CancellationToken.None);
+            var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(add, "spPayrollItemList").ActiveSheet;
+            sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "基本給"), 0].Value = true;
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(add, "SaveProcess"));
+            int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows[0][0]);
+            var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "BA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true });
+            await db.Execute("DELETE FROM 給与項目 WHERE CustomerId = @CustomerId");
+            detail.CreateOtherModelList();
+            Assert.False(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+            Assert.Equal("更新に失敗しました。", dialogs.Messages.Last());
+        }
+
+        [Fact]
         public async Task NewFromTheBlockOpensTheDetailAfterTheDialogCompletes()
         {
             using var db = new KyDb();
