@@ -16,6 +16,7 @@ namespace Tests.EldaroB
     /// 出勤日数 (a number column headed, and exported, by its name), and a file imported through ucImportLinkToItem
     /// sets both and a third employee not yet calculated (an unknown code is left out); two items of one name (諸手当)
     /// take the file's two columns of that name in turn. After 次へ, the next employee's entry edits its own rows.
+    /// A 計算式 基本給 (基本給単価 × 出勤日数) follows the 出勤日数 typed into the entry, on screen and in its total.
     /// </summary>
     public class MonthlyEntryTests
     {
@@ -165,6 +166,43 @@ namespace Tests.EldaroB
                 Field<Galvetix.Controls.ucButton>(entry, "btnNext").Select();
                 // the total on screen: 基本給 250,000 + 調整手当 7
                 Assert.Equal(250007m, Convert.ToDecimal(Field<FarPoint.Win.Spread.FpSpread>(entry, "spSupplySum").ActiveSheet.Cells[0, 1].Value));
+            });
+            Assert.DoesNotContain(host.Messages, m => m.Contains("システムエラー"));
+        }
+
+        [Fact]
+        public async Task TypedDaysRecomputeAFormulaBaseSalary()
+        {
+            using var db = new KyDb();
+            using var dialogs = new DialogAnswerer();
+            SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await PayCalculationTests.Items(db);
+            // 出勤日数 in days; 基本給 a 計算式 item: 基本給単価 (the personal 基本給 10,000) × 出勤日数
+            await db.Execute("UPDATE 給与項目 SET 入力単位 = '01' WHERE CustomerId = @CustomerId AND 項目SEQ = 1; UPDATE 給与項目 SET 入力区分 = '4', 標準入力区分 = '4' WHERE CustomerId = @CustomerId AND 項目SEQ = 3");
+            await MonthSetUpTests.Formula(db, 3, ("A2", 2, 0), ("C3", 0, 0), ("A1", 1, 0));
+            await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);
+            await PayCalculationTests.Employee(db);
+            await db.Execute("UPDATE 個人給与設定マスタ SET 基本給 = 10000 WHERE CustomerId = @CustomerId");
+
+            using var host = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async form =>
+            {
+                var entry = new ucMonthlyDataEntryDetail { Dock = DockStyle.Fill };
+                form.Controls.Add(entry);
+                entry.SetKeyInfo(new List<OBVOBEX.model.KyDataModel> { new() { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = 1, 体系グループSEQ = 1, 給与設定SEQ = 1 } });
+                Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
+                // 7 typed into 出勤日数, as in EmployeeValueIsEnteredSavedAndRecalculated
+                var sp = Field<FarPoint.Win.Spread.FpSpread>(entry, "spAttendance");
+                sp.ActiveSheet.SetActiveCell(Enumerable.Range(0, sp.ActiveSheet.RowCount).Single(r => Ns.Common.NsConvert.toInt(sp.ActiveSheet.Cells[r, 2].Value) == 1), 1);
+                sp.Focus();
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(sp, new object[] { Message.Create(sp.Handle, 0x0102, (IntPtr)'7', IntPtr.Zero) });   // WM_CHAR
+                Field<Galvetix.Controls.ucButton>(entry, "btnNext").Select();
+                // 基本給 10,000 × 7 on screen, and the total: 基本給 70,000 + 皆勤手当 7 × 1,000 + 調整手当 基本給 × 0.1
+                var pay = Field<FarPoint.Win.Spread.FpSpread>(entry, "spPayroll").ActiveSheet;
+                Assert.Equal(70000m, Convert.ToDecimal(pay.Cells[Enumerable.Range(0, pay.RowCount).Single(r => Ns.Common.NsConvert.toInt(pay.Cells[r, 2].Value) == 3), 1].Value));
+                Assert.Equal(84000m, Convert.ToDecimal(Field<FarPoint.Win.Spread.FpSpread>(entry, "spSupplySum").ActiveSheet.Cells[0, 1].Value));
             });
             Assert.DoesNotContain(host.Messages, m => m.Contains("システムエラー"));
         }

@@ -71,7 +71,7 @@ namespace Tests.Ky
             await MonthSetUpTests.SetUpSyotei(db);
             await Employee(db);
 
-            // The screen: 出勤日数 20 is entered and saved; only system items follow an entry at once.
+            // The screen: 出勤日数 20 is entered and saved; system and formula items follow an entry at once.
             var detail = new KyUtilKjnDetail();
             await detail.SetKyUtilKjnDetailAsync(Who(db));
             Assert.True(detail.Calculation(1, 20));

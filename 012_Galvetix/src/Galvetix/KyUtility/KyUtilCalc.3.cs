@@ -113,6 +113,11 @@ namespace Galvetix.KyUtility
                     // 項目値の設定（自動計算された項目値）
                     SetItemValue(model, decItemValue, false);
                 }
+                else if (KyUtil.IsInputCalc(model.Item))
+                {
+                    // 計算式の場合、項目値を計算する
+                    SetItemValue(model, GetItemValueForCalc(model.Item), false);
+                }
             }
         }
 
