@@ -236,6 +236,7 @@ public class OfficeTests : IDisposable
         Assert.False(await taken.dataCheck());
         Assert.True(F<ucTextBox>(taken, "utxtJobPostCode").errorState);
         Assert.True(F<ucTextBox>(taken, "utxtJobPostName").errorState);
+        taken.Dispose();   // left half-typed, it would refuse the office switches of the tests after it
 
         // menu 104 names the detail factory; menu 103 opens the list through its factory in the menu's content panel
         Assert.Equal(typeof(TALROTIA.FacJobPostMstDetail), NSMENU.MenuCatalog.Entries.Single(e => e.MenuId == 104).ScreenType);

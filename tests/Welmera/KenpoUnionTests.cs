@@ -2,6 +2,7 @@ using System.Data;
 using FarPoint.Win.Spread;
 using Galvetix.Controls;
 using JALSAVEX.Utils.Common;
+using Ns.Common.User;
 using SELRABEX;
 using SELRABEX.Controller;
 using SELRABEX.Model;
@@ -78,6 +79,32 @@ namespace Tests.Welmera
             Assert.Equal("1", after.Rows[1][2]);
             Assert.Equal(0, (await new KenpoUnionRateMstController().GetKenpoUnionRateMstList(new KenpoUnionRateMstModel { CustomerId = db.CustomerId, 健保組合SEQ = 2 })).Rows.Count);
             Assert.Equal(1, (await db.Select("SELECT 1 FROM 健保組合料率マスタ WHERE CustomerId = @CustomerId AND 健保組合SEQ = 2 AND 削除フラグ = '1'")).Rows.Count);
+        }
+
+        [Fact]
+        public async Task HalfTypedEntriesRefuseAnOfficeSwitchAndUneditedOnesLetItThrough()
+        {
+            using var db = new KyDb();
+            SignIn(db);
+            // 202 新規, 203 新規 and 104 as the menu opens them (its factory, no key)
+            var kenpo = await Open(db, ConstCommon.DisplayType.Add);
+            var kikin = new NSC003.NSC003_Entry();
+            opened.Add(kikin);
+            SynchronizationContext.SetSynchronizationContext(null);
+            await kikin.ShowDetail(ConstCommon.DisplayType.Entry, new NSC003.Model.KikinOrgMstModel { CustomerId = db.CustomerId });
+            var post = (TALROTIA.ucJobPostMstDetail)await new TALROTIA.FacJobPostMstDetail().CreateAsync(null!);
+            opened.Add(post);
+            var shown = new List<string>();
+            foreach (var box in new[] { Field<ucTextBox>(kenpo, "utxtInsurerName"), Field<ucTextBox>(kikin, "utxtTel"), Field<ucTextBox>(post, "utxtJobPostName") })
+            {
+                box.InputText = "12";
+                UserSetting.SelectedJgy++;
+                shown.Add($"{UserSetting.SelectedJgyResult}:{box.InputText}");
+                box.InputText = "";
+            }
+            UserSetting.SelectedJgy++;
+            shown.Add($"{UserSetting.SelectedJgyResult}");
+            Assert.Equal(new[] { "2:12", "2:12", "2:12", "1" }, shown);   // JgyCancelled with the text kept, then JgyChanged
         }
     }
 }

@@ -76,6 +76,10 @@ namespace NSC003
                             new string[] { "NextControl", "PreviousControl" }));
                     }));
                 });
+
+                //選択事業所変更を感知します（破棄で外す）
+                UserSetting.SelectedJgyChanging += IsEditing;
+                this.Disposed += (s, e) => { UserSetting.SelectedJgyChanging -= IsEditing; };
                 }
             catch (Exception ex)
                 {
@@ -187,6 +191,8 @@ namespace NSC003
                 if (this.DispType == ConstCommon.DisplayType.Entry)
                     {
                     this.GlModelKikin = param;
+                    // 開いたときに選ばれている都道府県（先頭行）は編集ではない（IsEdit）
+                    this.GlModelKikin.都道府県コード = this.cmbAddress.SelectValue;
                     this.lblTitle.Text = "基金団体：新規作成";
                     btnCancel.Visible = true;
                     btnSave.Visible = true;

@@ -83,6 +83,10 @@ namespace SELRABEX
                         unumInsurerCode.SetForcus();
                     }));
                 };
+
+                //選択事業所変更を感知します（破棄で外す）
+                UserSetting.SelectedJgyChanging += IsEditing;
+                Disposed += (s, e) => { UserSetting.SelectedJgyChanging -= IsEditing; };
             }
             catch (Exception ex)
             {
@@ -220,6 +224,10 @@ namespace SELRABEX
                     // A new record starts with the first entry of each calculation-method list.
                     ucmbSKeisanKaigo.SelectIndex = 0;
                     ucmbSKeisanChosei.SelectIndex = 0;
+                    // 開いたときに選ばれている行（都道府県・調整方法の先頭）は編集ではない（IsEdit）
+                    GlModelKenUnion.都道府県コード = ucmbAddress.SelectValue;
+                    GlModelKenUnion.健組介護保険料調整方法 = ucmbSKeisanKaigo.SelectValue;
+                    GlModelKenUnion.健組調整保険料調整方法 = ucmbSKeisanChosei.SelectValue;
                     // Clears shared rate parameters that may still hold a previously opened
                     // record's values.
                     ResetRateParam();

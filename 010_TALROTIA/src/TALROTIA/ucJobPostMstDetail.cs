@@ -49,6 +49,10 @@ namespace TALROTIA
             btnDelete.Click += btnDelete_Click;
             btnCancel.Click += (s, e) => ThisClose();
             ApplyLayout();
+
+            // 編集中は事業所の切替を止める（破棄で外す）
+            UserSetting.SelectedJgyChanging += IsEditing;
+            Disposed += (s, e) => UserSetting.SelectedJgyChanging -= IsEditing;
         }
 
         protected override void OnResize(EventArgs e)
@@ -223,6 +227,16 @@ namespace TALROTIA
                 NsLog.ErrorLog(ex, "TALROTIA：ucJobPostMstDetail", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004", null, null);
             }
+        }
+
+        /// <summary>
+        /// 編集中（役職コード・名称・手当が表示したときと違う）なら事業所の切替を止める
+        /// </summary>
+        public void IsEditing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel |= NsConvert.toString(glModel.役職コード) != NsConvert.toString(utxtJobPostCode.InputText)
+                || NsConvert.toString(glModel.役職名称) != NsConvert.toString(utxtJobPostName.InputText)
+                || glModel.役職手当 != NsConvert.toInt(unumJobPostAllowance.InputValue);
         }
 
         private void ThisClose()
