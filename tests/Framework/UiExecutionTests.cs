@@ -34,6 +34,8 @@ public class UiExecutionTests
     [Fact]
     public void SelectedJgyChangingCanCancelTheSwitch()
     {
+        // the refused switch shows E0000023: the host answers it
+        using var ui = new Tests.Welmera.ScreenHost();
         UserSetting.SelectedJgy = 1;
         bool editing = true;
         int raised = 0;

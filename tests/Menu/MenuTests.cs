@@ -328,4 +328,47 @@ public class MenuTests
         }
         Assert.Equal(new[] { "NSMENU - 本社:本社:1:課長", "NSMENU - 951支店:951支店:951:部長" }, shown);
     }
+
+    /// <summary>101's office entry edited: a switch asked from the menu's box and one from 101's list are refused, each with E0000023 once.</summary>
+    [Fact]
+    public async Task ASwitchRefusedByAnEditedEntryShowsE0000023OnceFromTheBoxAndFrom101()
+    {
+        await Sql("INSERT INTO 事業所マスタ (CustomerId, 事業所SEQ, 事業所コード, 事業所名称, 削除フラグ) VALUES (@c, 951, '951', '951支店', '0')");
+        var shown = new List<string>();
+        UserSetting.SelectedJgyName = "本社";
+        UserSetting.SelectedJgy = 1;
+        try
+        {
+            using var ui = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async _ =>
+            {
+                var menu = Program.CreateMainForm();
+                menu.Show();
+                while (menu.lstMenu.Items.Count == 0) await Task.Delay(100);
+                menu.lstMenu.SelectedItem = menu.lstMenu.Items.Cast<MenuEntry>().Single(m => m.MenuId == 101);
+                await menu.OpenSelectedAsync();
+                var list = menu.host.Current!;
+                var sheet = list.Controls.Find("spJgyList", true).OfType<FarPoint.Win.Spread.FpSpread>().Single().ActiveSheet;
+                for (int i = 0; i < 30 && sheet.RowCount != 2; i++) await Task.Delay(100);
+                var open = list.GetType().GetMethod("spJgyList_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+                // 本社 (row 0, the selected office) opened and its name changed, not saved
+                open.Invoke(list, new object[] { null!, new FarPoint.Win.Spread.CellClickEventArgs(sheet, 0, 1, 0, 0, MouseButtons.Left, false, false) });
+                var window = NsModalManager.Instance.DetailForms.Last();
+                var entry = (Control)window.Content.GetType().GetField("ucEntry", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(window.Content)!;
+                ((ucTextBox)entry.Controls.Find("utxtJgyName", true).Single()).InputText = "本社（編集中）";
+                // 951支店 picked in the menu's box, then double-clicked in 101's list
+                var box = (ComboBox)typeof(frmMain).GetField("cmbJgy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(menu)!;
+                box.SelectedIndex = 1;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(box, new object[] { EventArgs.Empty });
+                open.Invoke(list, new object[] { null!, new FarPoint.Win.Spread.CellClickEventArgs(sheet, 1, 1, 0, 0, MouseButtons.Left, false, false) });
+                lock (ui.Messages) shown.AddRange(ui.Messages);
+                shown.Add($"{box.Text}:{UserSetting.SelectedJgy}");
+                window.Content.Dispose();
+                window.Close();
+                menu.Close();
+            });
+        }
+        finally { await Sql("DELETE FROM 事業所マスタ WHERE CustomerId = @c AND 事業所SEQ = 951"); }
+        Assert.Equal(new[] { "データ編集中のため、事業所を切り替えられません。", "データ編集中のため、事業所を切り替えられません。", "本社:1" }, shown);
+    }
 }

@@ -14,7 +14,7 @@ namespace Ns.Common.User
     /// <summary>
     /// ログイン中の利用者の画面共通の状態。選択中の事業所（SelectedJgy）は画面全体で一つで、
     /// 変える前に SelectedJgyChanging を出し、どれかの購読者が Cancel にすれば変えない
-    /// （編集中の画面が切替を止める）。
+    /// （編集中の画面が切替を止める。E0000023 を出す）。
     /// </summary>
     public static class UserSetting
     {
@@ -52,6 +52,8 @@ namespace Ns.Common.User
                 if (e.Cancel)
                 {
                     SelectedJgyResult = JgyCancelled;
+                    // 止めた画面がいくつあっても、どこから切り替えても（メニュー・101）ここで一度だけ知らせる
+                    Galvetix.Controls.NsMessageBox.ShowCustomDialog(Galvetix.Controls.NsMessageBox.MainForm, "SYSCOMMON_E0000023");
                     return;
                 }
                 _selectedJgy = value;
