@@ -328,4 +328,52 @@ public class MenuTests
         }
         Assert.Equal(new[] { "NSMENU - 本社:本社:1:課長", "NSMENU - 951支店:951支店:951:部長" }, shown);
     }
+
+    /// <summary>An office switch closes the open detail windows (unedited, still on the old office); 101's own switch (IsSkipClose) keeps its entries.</summary>
+    [Fact]
+    public async Task AnOfficeSwitchClosesTheOpenDetailWindowsBut101sOwnSwitchKeepsThem()
+    {
+        // 951支店 with 本社's settings rows, so that its entry opens as 本社's does
+        var tables = new[] { "事業所基本設定マスタ", "事業所社保情報", "事業所労保設定マスタ" };
+        await Sql("INSERT INTO 事業所マスタ (CustomerId, 事業所SEQ, 事業所コード, 事業所名称, 削除フラグ) VALUES (@c, 951, '951', '951支店', '0')");
+        foreach (var t in tables) await Sql($"INSERT INTO {t} SELECT (jsonb_populate_record(NULL::{t}, to_jsonb(t) || '{{\"事業所seq\": 951}}')).* FROM {t} t WHERE CustomerId = @c AND 事業所SEQ = 1");
+        var open = new List<string>();
+        UserSetting.SelectedJgyName = "本社";
+        UserSetting.SelectedJgy = 1;
+        try
+        {
+            using var ui = new Tests.Welmera.ScreenHost();
+            await Tests.Welmera.ScreenHost.Run(async _ =>
+            {
+                var menu = Program.CreateMainForm();
+                menu.Show();
+                while (menu.lstMenu.Items.Count == 0) await Task.Delay(100);
+                menu.lstMenu.SelectedItem = menu.lstMenu.Items.Cast<MenuEntry>().Single(m => m.MenuId == 101);
+                await menu.OpenSelectedAsync();
+                var grid = (FarPoint.Win.Spread.FpSpread)menu.host.Current!.Controls.Find("spJgyList", true).Single();
+                // 101: 本社's row double-clicked (its entry opens), then 951支店's (101 switches to it with IsSkipClose)
+                foreach (int row in new[] { 0, 1 })
+                {
+                    var cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellBounds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(grid, new object[] { grid.ActiveSheet, row, 2 })!;
+                    foreach (var (name, clicks) in new[] { ("OnMouseDown", 1), ("OnMouseDoubleClick", 2) })
+                        typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, cell.X + 5, cell.Y + 5, 0) });
+                    for (int i = 0; i < 50 && NsModalManager.Instance.DetailForms.Count(f => f.Visible) <= row; i++) await Task.Delay(100);
+                }
+                open.Add($"{UserSetting.SelectedJgy}:{NsModalManager.Instance.DetailForms.Count(f => f.Visible)}");
+                // 本社 picked in the menu's box: both entries, unedited, close
+                var box = (ComboBox)typeof(frmMain).GetField("cmbJgy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(menu)!;
+                box.SelectedIndex = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.Invoke(box, new object[] { EventArgs.Empty });
+                for (int i = 0; i < 30 && NsModalManager.Instance.DetailForms.Count > 0; i++) await Task.Delay(100);
+                open.Add($"{UserSetting.SelectedJgy}:{NsModalManager.Instance.DetailForms.Count}");
+                menu.Close();
+            });
+            Assert.Empty(ui.Errors);
+        }
+        finally
+        {
+            foreach (var t in tables.Append("事業所マスタ")) await Sql($"DELETE FROM {t} WHERE CustomerId = @c AND 事業所SEQ = 951");
+        }
+        Assert.Equal(new[] { "951:2", "1:0" }, open);
+    }
 }

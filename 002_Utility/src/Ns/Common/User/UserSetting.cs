@@ -1,3 +1,4 @@
+using Galvetix.Controls;
 using System.ComponentModel;
 
 namespace Ns.Common.User
@@ -42,6 +43,9 @@ namespace Ns.Common.User
             get => _selectedJgy;
             set
             {
+                // IsSkipClose は今回の代入だけに効く（切り替わらなくても戻す）
+                bool skipClose = IsSkipClose;
+                IsSkipClose = false;
                 if (value == _selectedJgy)
                 {
                     SelectedJgyResult = JgyUnchanged;
@@ -54,10 +58,14 @@ namespace Ns.Common.User
                     SelectedJgyResult = JgyCancelled;
                     return;
                 }
+                if (!skipClose)
+                {
+                    // 開いている詳細画面は元の事業所のものなので閉じる（編集中の画面は上で切替を止めている）
+                    foreach (var frm in NsModalManager.Instance.DetailForms.ToList()) frm.CloseForm(true);
+                }
                 _selectedJgy = value;
                 SelectedJgyResult = JgyChanged;
                 SelectedJgyChanged?.Invoke(null, EventArgs.Empty);
-                IsSkipClose = false;
                 IsSkipConfirm = false;
             }
         }
