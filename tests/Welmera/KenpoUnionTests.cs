@@ -85,6 +85,7 @@ namespace Tests.Welmera
         public async Task HalfTypedEntriesRefuseAnOfficeSwitchAndUneditedOnesLetItThrough()
         {
             using var db = new KyDb();
+            using var ui = new ScreenHost();   // answers the E0000023 of each refused switch
             SignIn(db);
             // 202 新規, 203 新規 and 104 as the menu opens them (its factory, no key)
             var kenpo = await Open(db, ConstCommon.DisplayType.Add);
@@ -105,6 +106,7 @@ namespace Tests.Welmera
             UserSetting.SelectedJgy++;
             shown.Add($"{UserSetting.SelectedJgyResult}");
             Assert.Equal(new[] { "2:12", "2:12", "2:12", "1" }, shown);   // JgyCancelled with the text kept, then JgyChanged
+            Assert.Equal(3, ui.Messages.Count);
         }
     }
 }
