@@ -207,6 +207,43 @@ namespace Tests.EldaroB
             Assert.DoesNotContain(host.Messages, m => m.Contains("システムエラー"));
         }
 
+        [Fact]
+        public async Task ASavedEmployeeReopensWithoutAComparisonUntilTheMasterChanges()
+        {
+            using var db = new KyDb();
+            using var dialogs = new DialogAnswerer();
+            SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await PayCalculationTests.Items(db);
+            var month = await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);
+            await PayCalculationTests.Employee(db);   // 退職年月日 99991231
+            await db.Execute("UPDATE 個人入退社履歴 SET 入社年月日 = '' WHERE CustomerId = @CustomerId");   // 入社日 1800/01/01 in the calculation
+
+            using var host = new Tests.Welmera.ScreenHost();
+            var compared = new List<string>();
+            host.Answer<Galvetix.Controls.DetailForm>(f => { compared.Add(string.Join("|", Field<DataGridView>(f.Content, "grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value))); f.Close(); });
+            Task Open() => Tests.Welmera.ScreenHost.Run(async form =>
+            {
+                var entry = new ucMonthlyDataEntryDetail { Dock = DockStyle.Fill };
+                form.Controls.Add(entry);
+                entry.SetKeyInfo(new List<OBVOBEX.model.KyDataModel> { new() { CustomerId = db.CustomerId, 事業所SEQ = 1, 支給月度 = "202405", 個人SEQ = 1, 体系グループSEQ = 1, 給与設定SEQ = 1 } });
+                Assert.True(await entry.ShowMonthlyDataEntryDetail(CancellationToken.None));
+                await Call(entry, "btnNext_ClickProcess", CancellationToken.None);
+            });
+            await Open();
+            string Updated() => Ns.Common.NsConvert.toString(db.Select("SELECT 更新日時::text FROM 給与データ計算根拠 WHERE CustomerId = @CustomerId").Result.Rows[0][0]);
+            string saved = Updated();
+            await Open();
+            Assert.True(await clsReCalcList.ReCalcProcess(await clsReCalcList.CreateReCalc(month), 1, "0001"));
+            Assert.Empty(compared);   // nothing changed: no comparison, and 計算根拠 is not rewritten
+            Assert.Equal(saved, Updated());
+
+            await db.Execute("UPDATE 個人入退社履歴 SET 退職年月日 = '20261231' WHERE CustomerId = @CustomerId");
+            await Open();
+            Assert.Equal(new[] { "退職日" }, compared);
+        }
+
         /// <summary>The monthly list's import (ImportProcess) of a file linked through ucImportLinkToItem as its 取込 button links it.</summary>
         static async Task<bool> Import(KyDb db, ucPayrollMonthlyKjnList list, string csv)
         {

@@ -314,7 +314,8 @@ namespace Galvetix.KyUtility
                 if (pb == null) { continue; }
                 var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 if (!(t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime))) { continue; }
-                if (NsConvert.toString(p.GetValue(a)) != NsConvert.toString(pb.GetValue(b))) { return true; }
+                // 数値は値で比べる（DB から読んだ 21.000000 と計算した 21 は同じ）
+                if (t == typeof(decimal) ? NsConvert.toDecimal(p.GetValue(a)) != NsConvert.toDecimal(pb.GetValue(b)) : NsConvert.toString(p.GetValue(a)) != NsConvert.toString(pb.GetValue(b))) { return true; }
             }
             return false;
         }

@@ -216,7 +216,8 @@ namespace Galvetix.KyController
             if (value == null) { return DBNull.Value; }
             if (t == typeof(int) || t == typeof(short)) { return NsConvert.ToDBInteger(Convert.ToInt32(value)); }
             if (t == typeof(long) || t == typeof(decimal) || t == typeof(double)) { return NsConvert.ToDBDecimal(Convert.ToDecimal(value)); }
-            if (t == typeof(DateTime)) { return NsConvert.ToDBDate((DateTime)value); }
+            // 日付なし（DateTime の既定値）だけが NULL。1800/01/01・9999/12/31 も書いたとおりに読み戻せるよう、そのまま書く。
+            if (t == typeof(DateTime)) { return (DateTime)value == DateTime.MinValue ? DBNull.Value : value; }
             return value;
         }
 
