@@ -99,6 +99,7 @@ public class BlobAccessHelper
                     case ContainerExistenceBehavior.ErrorIfExists:
                         if (exists)
                             throw new InvalidOperationException("コンテナは既に存在します");
+                        await blobContainerClient.CreateAsync();
                         break;
 
                     case ContainerExistenceBehavior.ErrorIfNotExists:
