@@ -31,8 +31,8 @@ public static class UserIdentityAccessor
             UserSetting.UserContract = new UserContract();
         }
 
-        // This connection is opened but never disposed here, unlike the one in GetAspId.
-        DatabaseHelper dbHealper = new DatabaseHelper("",true);
+        // This connection is disposed when the method exits, on every path.
+        using DatabaseHelper dbHealper = new DatabaseHelper("",true);
         await dbHealper.OpenConnectionAsync();
 
         // Dates are compared as yyyyMMdd text, which orders correctly only because both sides use
@@ -43,13 +43,12 @@ public static class UserIdentityAccessor
             {"@CustomerId", UserInfo.CustomerId}
         };
         var dataTable = await dbHealper.GetDataAsync(sql, param1);
-        if (dataTable == null)
+        if (dataTable == null || dataTable.Rows.Count == 0)
         {
             NsLogger.Error("システムデータ取得に失敗しました。");
             return;
         }
-        // Assumes at least one matching row; an empty result throws here rather than returning,
-        // and a DBNull value becomes an empty string.
+        // An empty result returns above; a DBNull value becomes an empty string.
         UserSetting.UserContract.ServiceKind = dataTable.Rows[0]["ServiceKind"].ToString() ?? string.Empty;
         var sql2 = new System.Text.StringBuilder();
         sql2.AppendLine("SELECT DISTINCT UM.MenuId");
