@@ -105,12 +105,13 @@ namespace Galvetix.Utility.Util.MailOTP
                 " WHERE CustomerId = @CustomerId " +
                 " AND UserId = @UserId " +
                 " AND Status = @Status" +
-                " AND CreatedAt >= DATEADD(MINUTE, -1, GETDATE()) ";
+                " AND CreatedAt >= DATEADD(MINUTE, -@Minute, GETDATE()) ";
             parameters = new Dictionary<string, object>();
             parameters["@CustomerId"] = NsConvert.ToDBString(UserInfo.CustomerId);
             parameters["@UserId"] = NsConvert.ToDBString(UserInfo.UserId);
             // Status 0 is passed through ToDBString and so is compared in its string form.
             parameters["@Status"] = NsConvert.ToDBString(0);
+            parameters["@Minute"] = minute;
 
             await con.Open();
             try
