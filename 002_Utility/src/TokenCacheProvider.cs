@@ -29,7 +29,7 @@ public static class TokenCacheProvider
 
         // The environment key becomes part of the file name, giving each environment its own cache
         // file.
-        string aaa = envKey + "|" + "Lunoma";
+        string aaa = envKey + "_" + "Lunoma";
 
         // 保存先ディレクトリ
         string cacheDir = GetCachePath();
@@ -70,17 +70,16 @@ public static class TokenCacheProvider
     public static void DeleteCache()
     {
         // 保存されているキャッシュファイルの場所
-        string cacheFilePath = Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
-            "Rennolia", "msal_cache.dat"
-        );
+        string cacheDir = GetCachePath();
 
         // ファイルが存在すれば削除
-        if (File.Exists(cacheFilePath))
+        if (Directory.Exists(cacheDir))
         {
-            // This path is directly under Rennolia with a fixed name, not the per-environment file
-            // in MsalCache that EnableSerialization writes.
-            File.Delete(cacheFilePath);
+            // These are the per-environment files in MsalCache that EnableSerialization writes.
+            foreach (string cacheFilePath in Directory.GetFiles(cacheDir, "msal_cache_*.dat"))
+            {
+                File.Delete(cacheFilePath);
+            }
         }
 
         NsLogger.Info("MSALキャッシュを削除しました（強制ログイン用）");
