@@ -155,7 +155,7 @@ namespace ActiveReportsSample.Views
                     System.Data.DataView target = data.DefaultView;
                     target.Sort = string.Join(",", keyList) + " ASC";
                     System.Data.DataTable dataTable = target.ToTable();
-                    for (int loop = 0; loop < maxHeaderCount; loop++)
+                    for (int loop = 0; loop <= maxHeaderCount; loop++)
                     {
                         if (withOutHeaderCount[index] >= loop)
                         {
