@@ -397,8 +397,7 @@ namespace ActiveReportsSample.Views
 
                 // Runs on every text change, including typed text, since the combo box is
                 // editable. Any text matching no case, such as partly typed text, leaves the list
-                // empty. Setting SelectedIndex to 0 then throws, and the catch logs and disposes
-                // the form.
+                // empty. No extension is then selected.
                 switch (ddlExportType.Text)
                 {
                     // HTMLに保存する場合の処理
@@ -452,7 +451,10 @@ namespace ActiveReportsSample.Views
                 }
 
                 // 初期表示
-                ddlFileType.SelectedIndex = 0;
+                if (ddlFileType.Items.Count > 0)
+                {
+                    ddlFileType.SelectedIndex = 0;
+                }
             }
             catch (Exception ex)
             {
