@@ -130,7 +130,7 @@ namespace ActiveReportsSample
                             { DesignerToolBox.Visible = designerSettingMap[(int)DesignerOption.ToolBox]; }
                             else { DesignerToolBox.Visible = false; }
                             // ツールボックスが非アクティブなら、デザイナーを左に移動し幅を広げる
-                            if (!DesignerToolBox.Visible)
+                            if (!designerSettingMap[(int)DesignerOption.ToolBox])
                             {
                                 // Example: hiding the 150-wide toolbox moves the designer's left
                                 // edge from 159 to 9 and widens it from 811 to 961.
@@ -145,7 +145,7 @@ namespace ActiveReportsSample
                             else { DesignerTabControl.Visible = false; }
                             // タブ全体が非アクティブなら、デザイナー領域を広げる
                             // プロパティグリッドが表示されていた場合はプロパティグリッドを広げる
-                            if (!DesignerTabControl.Visible)
+                            if (!designerSettingMap[(int)DesignerOption.TabControl])
                             {
                                 if (DesignerProperty.Visible)
                                 {
@@ -186,7 +186,7 @@ namespace ActiveReportsSample
                             // プロパティグリッドが非アクティブなら、
                             // タブコントロールが表示されている場合はそれぞれの高さを伸ばし、
                             // そうでなく直でデザイナーを広げる
-                            if (!DesignerProperty.Visible)
+                            if (!designerSettingMap[(int)DesignerOption.PropertyGrid])
                             {
                                 if (DesignerTabControl.Visible)
                                 {
