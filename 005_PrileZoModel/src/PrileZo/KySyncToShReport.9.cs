@@ -81,12 +81,12 @@ namespace PrileZo
                     }
                     else
                     {
-                        PayCreateSumDateS = new DateTime(dtNow.Year, 1, 1);
+                        PayCreateSumDateS = new DateTime(dtNow.Year, 4, 1);
                     }
                     // The start is April 1 of the previous year when the current month is January
-                    // to March, otherwise January 1 of this year. The end is the first day of next
+                    // to March, otherwise April 1 of this year. The end is the first day of next
                     // month. For example, a run in month 2 of year Y covers April 1 of Y-1 up to
-                    // March 1 of Y, and a run in month 7 covers January 1 to August 1 of Y.
+                    // March 1 of Y, and a run in month 7 covers April 1 to August 1 of Y.
                     PayCreateSumDateE = new DateTime(dtNow.Year, dtNow.Month, 1).AddMonths(1);
 
                     await SetPayCreateSumInfo();
