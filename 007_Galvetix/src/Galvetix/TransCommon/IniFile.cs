@@ -75,7 +75,8 @@ namespace Galvetix.TransCommon
         {
             StringBuilder sb = new StringBuilder(256);
             GetPrivateProfileString(section, key, defaultvalue.ToString(), sb, sb.Capacity, this.filePath);
-            return int.Parse(sb.ToString());
+            int result;
+            return int.TryParse(sb.ToString(), out result) ? result : defaultvalue;
         }
 
         private string filePath;
