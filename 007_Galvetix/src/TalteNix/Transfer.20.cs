@@ -194,7 +194,7 @@ namespace TalteNix
                                         lngLoopCount = 3;
                                     }
 
-                                    for (int i = 1; i <= lngLoopCount; i++)
+                                    for (int i = lngLoopCount; i >= 1; i--)
                                     {
                                         // lngMod is the end position of group i, counted from 1.
                                         // For i = 2, lngMod is 8, and the groups are read from
@@ -214,7 +214,7 @@ namespace TalteNix
                                         }
 
                                         // Group 1 starts in 2011, group 2 in 2012 and group 3 in
-                                        // 2013, in that order.
+                                        // 2013, made newest first.
                                         dtKeisanD = new DateTime(2011 + (i - 1), 1, 1);
                                         kjnFamilyInTaxInfoModel.適用開始日 = dtKeisanD.ToString("yyyyMMdd");
                                         kjnFamilyInTaxInfoModel.同一生計区分 = "";
