@@ -131,12 +131,11 @@ namespace TalteNix
                                             DateTime payDate = KyUtil.GetPayDate(RemoveSpChar(rs.Fields["給与支払日"].Value), RemoveSpChar(rs.Fields["給与支払月区分"].Value), cutoffDate);
                                             for (int i = 0; i < GetuWariAry.Length; i++)
                                             {
-                                                // Index i stands for month i + 6, so only the slot
+                                                // Index i stands for month i + 6, wrapping past
+                                                // December into January to May, so only the slot
                                                 // whose month equals the pay date's month receives
-                                                // the fractional amount; a pay month of January to
-                                                // May matches no slot, since i + 6 runs 6 to 17, and
-                                                // every month then gets the regular amount.
-                                                if (i + 6 == payDate.Month)
+                                                // the fractional amount.
+                                                if ((i + 6 - 1) % 12 + 1 == payDate.Month)
                                                 {
                                                     GetuWariAry[i] = NsConvert.toInt(rsKj.Fields["住民税端数控除額"].Value);
                                                 }
