@@ -189,7 +189,7 @@ namespace TalteNix
 
                     // With no formal name, the display name is the short name alone; otherwise it
                     // becomes "short（formal）" using full-width parentheses.
-                    if (dt.Fields["在留資格正式名称"].Value == "")
+                    if (string.IsNullOrEmpty(Convert.ToString((object)dt.Fields["在留資格正式名称"].Value)))
                     {
                         model.名称 = dt.Fields["在留資格名称"].Value;
                     }
