@@ -95,6 +95,7 @@ namespace TalteNix
                                 {
                                     bl = false;
                                     cnt_error = kj01seq;
+                                    key = "";
                                 }
                                 // The first digit of the two-digit pay number is the group key, 1
                                 // or 2. When it changes, the buffered group is flushed to the
