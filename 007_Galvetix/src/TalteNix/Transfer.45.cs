@@ -22,7 +22,7 @@ namespace TalteNix
             {
                 rsMst = _dao.RsOpen(_SHMSTR91DB, "基本市町村テーブル", key: "KEY1");
                 _dao.Index(rsMst, "KEY1");
-                rsMst.Seek(">");
+                rsMst.Seek(">", "");
 
                 // Stop when the seek found nothing or the cursor passes the last record, so an
                 // empty table yields an empty list.
