@@ -69,6 +69,12 @@ namespace TalteNix
                         continue;
                     }
                     syoteiroudouSEQ = (int)GetNumberingInfo("JG03", 0, jigyosyoCode, "01");
+                    if (syoteiroudouSEQ == 0)
+                    {
+                        tableModel.事業所未存在件数++;
+                        rst.MoveNext();
+                        continue;
+                    }
                     SyoteiWorkTableModel jigyoModel = new SyoteiWorkTableModel();
                     jigyoModel.CustomerId = RemoveSpChar(userModel.CustomerId);
                     jigyoModel.事業所SEQ = jigyosyoSEQ;
