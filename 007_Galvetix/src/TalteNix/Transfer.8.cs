@@ -84,7 +84,7 @@ namespace TalteNix
 					var Kyo_Jyu_Text = (string[])NsStringUtil.ByteLenSplit(RemoveSpChar(rsKe5.Fields["住所"].Value), new int[3] { 50, 40, 40 }, " ");
 					insurerMst.住所1 = Kyo_Jyu_Text[0];
 					insurerMst.住所2 = Kyo_Jyu_Text[1];
-					insurerMst.住所2 = Kyo_Jyu_Text[2];
+					insurerMst.住所3 = Kyo_Jyu_Text[2];
 					insurerMst.電話番号 = ConvertTelNo(rsKe5.Fields["電話番号"].Value);
 					insurerMst.FAX番号 = ConvertTelNo(rsKe5.Fields["ＦＡＸ番号"].Value);
 					insurerMst.社保料率パターンSEQ = iWork2;
@@ -311,7 +311,7 @@ namespace TalteNix
 	                modInsuMst.郵便番号                 = modFixed.郵便番号;
 	                modInsuMst.住所1                    = modFixed.住所1;
 	                modInsuMst.住所2                    = modFixed.住所2;
-	                modInsuMst.住所2                    = modFixed.住所2;
+	                modInsuMst.住所3                    = modFixed.住所3;
 	                modInsuMst.電話番号                 = modFixed.電話番号;
 	                modInsuMst.FAX番号                  = modFixed.FAX番号;
 	                modInsuMst.社保料率パターンSEQ      = modFixed.社保料率パターンSEQ;
