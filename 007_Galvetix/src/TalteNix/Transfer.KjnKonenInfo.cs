@@ -125,9 +125,9 @@ namespace TalteNix
                         model.基礎年金番号1 = ConvertNarrow(kojin.Fields["基礎年金番号１"].Value);
                         model.基礎年金番号2 = ConvertNarrow(kojin.Fields["基礎年金番号２"].Value);
                         model.厚年基金記号 = RemoveSpChar(NsStringUtil.ByteLeft(RemoveSpChar(kojin.Fields["厚年基金記号"].Value), 4));
-                        // This takes 5 bytes of the fund number, where the earlier-period row
-                        // above takes 6.
-                        model.厚年基金番号 = RemoveSpChar(NsStringUtil.ByteLeft(RemoveSpChar(kojin.Fields["厚年基金番号"].Value), 5));
+                        // This takes 6 bytes of the fund number, as the earlier-period row
+                        // above does.
+                        model.厚年基金番号 = RemoveSpChar(NsStringUtil.ByteLeft(RemoveSpChar(kojin.Fields["厚年基金番号"].Value), 6));
                         model.厚年資格喪失原因 = "";
                         // NoMatch still holds the result of the Seek above, so these fields are
                         // filled only when an insurance record was found. Without one, the row
