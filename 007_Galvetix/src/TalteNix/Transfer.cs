@@ -432,7 +432,7 @@ namespace TalteNix
             }
             // These five masters get a single OutCsvAsync call with the default third argument.
             // The call's result is returned directly, with no retry and no error text added here.
-            if (physicalName.Equals("InsurerMst") || physicalName.Equals("SRMaster") || physicalName.Equals("KenpoUnionMst") || physicalName.Equals("KikinOrgMst") || physicalName.Equals("JimuUnionMst"))
+            if (logicalName.Equals("InsurerMst") || logicalName.Equals("SRMaster") || logicalName.Equals("KenpoUnionMst") || logicalName.Equals("KikinOrgMst") || logicalName.Equals("JimuUnionMst"))
             {
                 return await OutCsvAsync(userModel, tableModel);
             }
