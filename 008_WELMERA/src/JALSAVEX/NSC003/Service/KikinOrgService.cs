@@ -430,8 +430,6 @@ public class KikinOrgService {
     /// </summary>
     /// <param name="ci">各セルがまとめられたModel</param>
     public static void SetCellValues(CellsInfoModel ci, KikinOrgRateMstModel model) {
-        // The 免除, total and 個人女_料率 cells are not written here. They keep whatever value they
-        // already had.
         ci.numKonenRate.Value = model.厚年保険料率.toDecimal();              //厚年保険料
         ci.numMenjoRate.Value = model.厚年基金_免除_料率.toDecimal();
         ci.numNenKikin_Total.Value = model.厚年基金_合計.toDecimal();
