@@ -55,7 +55,7 @@ namespace JALSAVEX.WELMERA.View
         public async Task ShowBank_Entry(JimuUnionMstModel mstModel, JimuUnionBankUInfoModel param, ConstCommon.DisplayType displayType, ConstCommon.DisplayType mainDispType, string jkmName)
         {
             //(2023-03-23)
-            ubtnReg.Visible = false;
+            ucButton3.Visible = false;
             // Both buttons start hidden, so if ViewProcess returns false or throws, neither
             // register nor delete is offered.
             ubtnDel.Visible = false;
@@ -82,14 +82,14 @@ namespace JALSAVEX.WELMERA.View
                             if (mainDispType != ConstCommon.DisplayType.View)
                             {
                                 //(2023-03-23)
-                                ubtnReg.Visible = true;
+                                ucButton3.Visible = true;
                                 //end
                             }
                             break;
                         case ConstCommon.DisplayType.Edit:
                             if (mainDispType != ConstCommon.DisplayType.View)
                             {
-                                ubtnReg.Visible = true;
+                                ucButton3.Visible = true;
                                 ubtnDel.Visible = true;
                             }
                             break;
@@ -154,7 +154,7 @@ namespace JALSAVEX.WELMERA.View
         public void SetControlsAvailable(bool toEnable)
         {
             // This changes only Enabled. Visibility set in ShowBank_Entry is left as it is.
-            ubtnReg.Enabled = toEnable;
+            ucButton3.Enabled = toEnable;
             ubtnDel.Enabled = toEnable;
             ubtnCancel.Enabled = toEnable;
         }
@@ -227,6 +227,7 @@ namespace JALSAVEX.WELMERA.View
                     "SYSCOMMON_E000004",
                     null, null
                 );
+                SetControlsAvailable(true);
             }
         }
 
@@ -293,6 +294,7 @@ namespace JALSAVEX.WELMERA.View
                     "SYSCOMMON_E000004",
                     null, null
                 );
+                SetControlsAvailable(true);
             }
         }
 
