@@ -130,7 +130,18 @@ namespace NSC003
             }
             catch (Exception ex)
             {
-                throw ex;
+                NsLog.ErrorLog(ex, "JALSAVEX：NSC003_frmHistory",
+                    UserInfo.CustomerId,
+                    UserInfo.UserId,
+                    NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
+                    "",
+                    "",
+                    "",
+                    "",
+                    "",
+                    "");
+                NsMessageBox.ShowCustomDialog(TopLevelControl, "SYSCOMMON_E000004");
+                return;
             }
         }
 
