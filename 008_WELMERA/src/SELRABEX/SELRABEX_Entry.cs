@@ -335,6 +335,14 @@ namespace SELRABEX
         /// </summary>
         private async void UbtnSave_Click(object sender,EventArgs e)
         {
+            if (DispType != ConstCommon.DisplayType.Add
+                && DispType != ConstCommon.DisplayType.Edit)
+            {
+                Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
+                    , "SYSCOMMON_W000012"
+                    , null);
+                return;
+            }
             // DataCheck marks each failing field and records the first one, which gets focus after
             // the warning.
             if (!await DataCheck())
@@ -890,7 +898,6 @@ namespace SELRABEX
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form
                    , "SYSCOMMON_E000004"
                    , null);
-                throw;
             }
         }
         /// <summary>
