@@ -411,6 +411,7 @@ namespace WELMERA.Controller.@base
                     models[ix].労保最終枝番号 = NsConvert.toInt(dt.Rows[ix - 1]["労保最終枝番号"]);
                     models[ix].保険料延納回数 = NsConvert.toInt(dt.Rows[ix - 1]["保険料延納回数"]);
                     models[ix].保険料支払口座 = NsConvert.toString(dt.Rows[ix - 1]["保険料支払口座"]);
+                    models[ix].申告済保険料 = NsConvert.toInt(dt.Rows[ix - 1]["申告済保険料"]);
                     // Both timestamps are read with the "D" format argument of
                     // NsConvert.toDateTime, so the model gets what that format yields rather than
                     // the raw column value.
