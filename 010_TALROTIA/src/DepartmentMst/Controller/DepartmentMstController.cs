@@ -68,7 +68,7 @@ namespace DepartmentMst.Controller
               .AppendLine("SELECT CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門コード, 親部門名称, レベル, ソート")
               .AppendLine("FROM   部門ネストテーブル")
               .AppendLine("ORDER BY")
-              .AppendLine("CASE WHEN 親部門コード = '' THEN 部門コード ELSE 親部門コード END,")
+              .AppendLine("ソート,")
               .AppendLine("CASE")
               .AppendLine(" WHEN TRY_CAST(部門コード AS INT) IS NOT NULL THEN ")
               .AppendLine("  RIGHT(REPLICATE('0', 10) + 部門コード, 10)")
