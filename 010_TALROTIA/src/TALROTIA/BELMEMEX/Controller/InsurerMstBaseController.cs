@@ -318,9 +318,9 @@ namespace TALROTIA.BELMEMEX.Controller
             }
             else
             {
-                // Reached only when none is false. This returns the placeholder slot, which
-                // GetModelList leaves null.
-                return models[0];
+                // Reached only when none is false. This returns the placeholder slot if present,
+                // which GetModelList leaves null, and null otherwise.
+                return models.Length > 0 ? models[0] : null;
             }
         }
 
