@@ -387,6 +387,7 @@ namespace TALROTIA.BELMEMEX.Controller
                     model.労保最終枝番号 = Ns.Common.NsConvert.toInt(dt.Rows[rowCount - 1]["労保最終枝番号"]);
                     model.保険料延納回数 = Ns.Common.NsConvert.toInt(dt.Rows[rowCount - 1]["保険料延納回数"]);
                     model.保険料支払口座 = Ns.Common.NsConvert.toString(dt.Rows[rowCount - 1]["保険料支払口座"]);
+                    model.申告済保険料 = Ns.Common.NsConvert.toInt(dt.Rows[rowCount - 1]["申告済保険料"]);
                     // Both date columns go through toDateTime with the "D" argument, so 作成日時 and
                     // 更新日時 are converted the same way.
                     model.作成日時 = Ns.Common.NsConvert.toDateTime(dt.Rows[rowCount - 1]["作成日時"], "D");
