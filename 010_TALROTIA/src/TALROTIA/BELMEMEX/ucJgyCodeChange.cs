@@ -105,7 +105,7 @@ namespace TALROTIA.BELMEMEX
                 //例外エラーのログを残す
                 NsLog.ErrorLog(ex, "TALROTIA：BELMEMEX_ucJgyCodeChange", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form, "SYSCOMMON_E000004");
-                throw;
+                return;
             }
 
             return; 
