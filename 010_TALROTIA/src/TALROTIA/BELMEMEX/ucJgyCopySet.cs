@@ -203,7 +203,14 @@ namespace TALROTIA.BELMEMEX
 
             // CopyProcess rethrows after its own rollback and error dialog, so the lines below run
             // only after a successful commit.
-            await CopyProcess(jgySeq);
+            try
+            {
+                await CopyProcess(jgySeq);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             // Callers can read this public flag after the form closes to tell a finished copy from
             // a cancel or an error.
             booNormalEnd = true;
