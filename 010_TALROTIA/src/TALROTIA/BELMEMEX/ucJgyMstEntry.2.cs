@@ -421,16 +421,16 @@ namespace TALROTIA.BELMEMEX
 
             var conJgyMater = new JgyMasterController();
             // 事業所マスター
-            GlModelJgyMst = conJgyMater.GetPrumaryJgyMasterModel(conJgyMater.GetJgyMasterModelList(await conJgyMater.Search(this.GlModelJgyMst)), true);
+            GlModelJgyMst = conJgyMater.GetPrumaryJgyMasterModel(conJgyMater.GetJgyMasterModelList(await conJgyMater.Search(this.GlModelJgyMst)), true) ?? this.GlModelJgyMst;
             // 給与・賞与基本設定マスター
             var conBasicSet = new JgyBasicSetMstController();
-            GlModelBasicSet = conBasicSet.GetPrimaryModel(conBasicSet.GetModelList(await conBasicSet.Search(this.GlModelBasicSet)), true);
+            GlModelBasicSet = conBasicSet.GetPrimaryModel(conBasicSet.GetModelList(await conBasicSet.Search(this.GlModelBasicSet)), true) ?? this.GlModelBasicSet;
             // 社会保険マスター
             var conSyahoMst = new JgySyahoMstController();
-            GlModelSyahoMst = conSyahoMst.GetPrimaryModel(conSyahoMst.GetModelList(await conSyahoMst.Search(this.GlModelSyahoMst)), true);
+            GlModelSyahoMst = conSyahoMst.GetPrimaryModel(conSyahoMst.GetModelList(await conSyahoMst.Search(this.GlModelSyahoMst)), true) ?? this.GlModelSyahoMst;
             // 労働保険設定マスター
             var conRouhoSet = new JgyRouhoSetMstController();
-            GlModelRouhoSet = conRouhoSet.GetPrimaryModel(conRouhoSet.GetModelList(await conRouhoSet.Search(this.GlModelRouhoSet)), true);
+            GlModelRouhoSet = conRouhoSet.GetPrimaryModel(conRouhoSet.GetModelList(await conRouhoSet.Search(this.GlModelRouhoSet)), true) ?? this.GlModelRouhoSet;
 
             // The value setters run after all four models are reloaded, so every tab shows the
             // same fresh data.
