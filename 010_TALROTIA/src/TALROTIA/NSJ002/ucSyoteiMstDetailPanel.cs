@@ -761,6 +761,7 @@ namespace TALROTIA.NSJ002
             // 新規ボタンを押下した時のみ表示化(編集時はエラーチェックしない)
             if (mdl.所定労働SEQ == 0)
             {
+                read = AppEnums.ReadResult.NoData;
                 // コードの重複確認
                 AppEnums.DbResult codeCheckRes = (AppEnums.DbResult)await JgySyoteiMstController.CodeCheckAsync(mdl);
                 // Success from the code check means the code already exists. Throwing here stops
