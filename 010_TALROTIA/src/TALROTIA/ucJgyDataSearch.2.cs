@@ -78,11 +78,17 @@ namespace TALROTIA
 
                 if (dt == null)
                 {
+                    spJgyList.ResumeLayout(true);
+                    spRouhoList.ResumeLayout(true);
+                    spJgyList.Visible = true;
                     NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_W000011");
                     return;
                 }
                 if (dtRouho == null)
                 {
+                    spJgyList.ResumeLayout(true);
+                    spRouhoList.ResumeLayout(true);
+                    spJgyList.Visible = true;
                     NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_W000011");
                     return;
                 }
