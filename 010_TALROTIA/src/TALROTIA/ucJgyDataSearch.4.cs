@@ -54,9 +54,9 @@ namespace TALROTIA
                             {
                                 // Codes are compared after left-padding to 6 with zeros, so "12"
                                 // and "000012" count as the same code. The other row's value is
-                                // not narrowed, so a full-width code elsewhere can fail to match a
+                                // narrowed too, so a full-width code elsewhere matches a
                                 // half-width one.
-                                if (NsConvert.toString(dt.Rows[i_row]["事業所コード"]).PadLeft(6, '0') == NsConvert.toString(wkString).PadLeft(6, '0'))
+                                if (Microsoft.VisualBasic.Strings.StrConv(NsConvert.toString(dt.Rows[i_row]["事業所コード"]), VbStrConv.Narrow, 0).PadLeft(6, '0') == NsConvert.toString(wkString).PadLeft(6, '0'))
                                 {
                                     message += (row + 1) + "行目：インポートデータ内で事業所コードが重複しています。\n";
                                     blnRet = false;
