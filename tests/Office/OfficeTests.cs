@@ -391,7 +391,7 @@ public class OfficeTests : IDisposable
 
         // a 労保 record of 札幌支店 from a second file (numbering JG02)
         await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_ROUHO_LIST,
-            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,労働保険番号,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目\n51,1,札幌労保,1,01-1-01-123456,2,94,01\n", "doImportJgyRouhoInfo");
+            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,労働保険番号,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目,事業場コード\n51,1,札幌労保,1,01-1-01-123456,2,94,01,00\n", "doImportJgyRouhoInfo");
         var rouho = Sql("SELECT 事業所SEQ, 労保番号1, 労保番号4, 事業種類コード FROM 事業所労保マスタ WHERE CustomerId = @c");
         Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
         Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);

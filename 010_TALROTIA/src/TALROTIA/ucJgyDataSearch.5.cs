@@ -74,14 +74,14 @@ namespace TALROTIA
                         for (int j = 0; j <= dt.Rows.Count - 1; j++)
                         {
                             // Rows are only compared with others under the same office code, and
-                            // the raw cells are compared without narrowing. Both rows of a
+                            // the raw office code cells are compared without narrowing. Both rows of a
                             // duplicate pair get their own message, because each row runs this
                             // scan.
                             if (i != j && (NsConvert.toString(dt.Rows[j]["事業所コード"]) == NsConvert.toString(dt.Rows[i]["事業所コード"])))
                             {
                                 // Both sides are padded to two digits, so "1" and "01" count as
                                 // the same insurance code.
-                                if (NsConvert.toString(dt.Rows[j]["労働保険コード"]).PadLeft(2, '0') == halfWork.PadLeft(2, '0'))
+                                if (Strings.StrConv(NsConvert.toString(dt.Rows[j]["労働保険コード"]), VbStrConv.Narrow, 0).PadLeft(2, '0') == halfWork.PadLeft(2, '0'))
                                 {
                                     message += $"{i + 1}行目：インポートデータ内で労働保険コードが重複しています。" + "\n";
                                     result = false;
@@ -243,11 +243,10 @@ namespace TALROTIA
                                         // 労働保険データを参照
                                         if (this.numCheck(halfWork, "振込・振替口座コード", i + 1, ref message, false, 2 ))
                                         {
-                                            // Matches on the raw cell rather than the narrowed
-                                            // halfWork. Full-width input that passed numCheck can
-                                            // therefore fail to match here.
+                                            // Matches on the narrowed halfWork, padded to two
+                                            // digits.
                                             var foundRow = dtJimuBank.AsEnumerable().FirstOrDefault(row => NsConvert.toInt(row.Field<int>("事務組合SEQ")) == NsConvert.toInt(jimuSeq)
-                                                                                                     && NsConvert.toString(row.Field<string>("事務組合口座コード")) == NsConvert.toString(dt.Rows[i]["振込・振替口座コード"]));
+                                                                                                     && NsConvert.toString(row.Field<string>("事務組合口座コード")) == NsConvert.toString(halfWork).PadLeft(2, '0'));
                                             if (foundRow == null)
                                             {
                                                 if (lengthErrFlag)
@@ -285,7 +284,7 @@ namespace TALROTIA
                                             // Account lookup for method 2 is scoped to the office
                                             // resolved at the top of the loop.
                                             var foundRow = dtTradBank.AsEnumerable().FirstOrDefault(row => NsConvert.toInt(row.Field<int>("事業所SEQ")) == NsConvert.toInt(jgySeq) 
-                                                                                                        && NsConvert.toString(row.Field<string>("取引銀行コード")) == NsConvert.toString(dt.Rows[i]["振込・振替口座コード"]));
+                                                                                                        && NsConvert.toString(row.Field<string>("取引銀行コード")) == NsConvert.toString(halfWork));
 
                                             if (foundRow == null)
                                             {
@@ -297,10 +296,10 @@ namespace TALROTIA
                                                 dt.Rows[i]["取引銀行SEQ"] = NsConvert.toInt(foundRow.Field<int>("取引銀行SEQ"));
                                             }
                                         }
-                                    }
-                                    else
-                                    {
-                                        result = false;
+                                        else
+                                        {
+                                            result = false;
+                                        }
                                     }
                                 }
                             }
@@ -428,6 +427,10 @@ namespace TALROTIA
                         {
                             dt.Rows[i]["事業場SEQ"] = NsConvert.toInt(foundRow.Field<int>("事業場SEQ"));
                         }
+                    }
+                    else
+                    {
+                        result = false;
                     }
 
                     // 保険関係消滅
