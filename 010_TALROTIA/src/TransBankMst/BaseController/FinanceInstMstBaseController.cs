@@ -265,7 +265,7 @@ namespace TransBankMst.BaseController
             // nothing was found. With none=false, slot 0 is returned, and that slot is null for
             // arrays from getModelList.
             if (none) { return null; }
-            return models[0];
+            return models.Length > 0 ? models[0] : null;
         }
         /// <summary>
         /// 検索条件からモデルのリストの取得
