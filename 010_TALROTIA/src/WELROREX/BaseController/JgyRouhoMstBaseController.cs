@@ -411,8 +411,7 @@ namespace WELROREX.BaseController
         /// </summary>
         public object getPrimarySearchModel(object[] models, bool none = true)
         {
-            // With no rows found the array holds only the empty slot 0, so Length is 1 and the
-            // else branch runs.
+            // With no rows found the array is empty, so the else branch runs.
             if (models.Length > 1)
             {
                 return models[1];
@@ -420,11 +419,11 @@ namespace WELROREX.BaseController
             else
             {
                 // When none is false, models[0] is returned, which from getModelList is always
-                // null; an empty array would throw here.
+                // null; an empty array gives null here.
                 if (none)
                     return null;
                 else
-                    return models[0];
+                    return models.Length > 0 ? models[0] : null;
             }
         }
 
