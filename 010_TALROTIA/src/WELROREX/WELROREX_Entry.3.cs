@@ -392,11 +392,11 @@ namespace WELROREX
                 ret |= NsConvert.toDateTime(GlModel.労保関係消滅年月日, "D").ToString("yyyyMMdd") != NsConvert.toDateTime(udatRohoSyometsu.Value, "D").ToString("yyyyMMdd");
                 ret |= NsConvert.toString(GlModel.労保関係消滅理由) != NsConvert.toString(ucmbRohoSyometsuRea.SelectValue);
                 ret |= NsConvert.toString(GlModel.労保担当者氏名) != NsConvert.toString(utxtRohoTantoName.InputText);
-                if (ucmbRohoPayment.SelectText == "1")
+                if (ucmbRohoPayment.SelectValue == "1")
                 {
                     ret |= (NsConvert.toString(GlModel.事務組合銀行SEQ) == "0" ? "" : NsConvert.toString(GlModel.事務組合銀行SEQ)) != NsConvert.toString(ucmbRohoTransAcc.SelectValue);
                 }
-                else if (ucmbRohoPayment.SelectText == "2")
+                else if (ucmbRohoPayment.SelectValue == "2")
                 {
                     ret |= (NsConvert.toString(GlModel.取引銀行SEQ) == "0" ? "" : NsConvert.toString(GlModel.取引銀行SEQ)) != NsConvert.toString(ucmbRohoTransAcc.SelectValue);
                 }
