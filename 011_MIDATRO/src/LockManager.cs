@@ -50,7 +50,7 @@ namespace MIDATRO
                 // A lock row older than five minutes no longer blocks, so a lapsed lock is taken
                 // over rather than waited on. Example: locked at 10:00, another user succeeds from
                 // 10:05 on.
-                var select = "SELECT 1 FROM LockMIDATRO WHERE CustomerId = @CustomerId AND GETDATE() < DATEADD(MINUTE, 5, LockedAt)";
+                var select = "SELECT 1 FROM LockMIDATRO WITH (UPDLOCK, HOLDLOCK) WHERE CustomerId = @CustomerId AND GETDATE() < DATEADD(MINUTE, 5, LockedAt)";
                 DataTable lockTable = await dbHelper.GetDataAsync(select, parameters);
                 // A live lock blocks even when it belongs to this same user, so the same user
                 // re-acquiring within five minutes also gets false.

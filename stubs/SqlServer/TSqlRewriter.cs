@@ -25,6 +25,8 @@ internal static class TSqlRewriter
     static readonly Regex With = new Regex(@"^(\s*WITH)\s+(?!RECURSIVE\b)", Opt);
     // SELECT TOP n … → SELECT … LIMIT n (a TOP of the outer SELECT).
     static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", Opt);
+    // table WITH (UPDLOCK, HOLDLOCK …): SQL Server's table hints; PostgreSQL's own locking is left to stand for them.
+    static readonly Regex TableHints = new Regex(@"\s+WITH\s*\(\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK|XLOCK|READPAST|SERIALIZABLE)(?:\s*,\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK|XLOCK|READPAST|SERIALIZABLE))*\s*\)", Opt);
     // MERGE table … → MERGE INTO table …
     static readonly Regex MergeWithoutInto = new Regex(@"^(\s*MERGE)\s+(?!INTO\b)", Opt);
     // INSERT … OUTPUT INSERTED.c1, INSERTED.c2 VALUES … → INSERT … VALUES … RETURNING c1, c2
@@ -47,6 +49,7 @@ internal static class TSqlRewriter
         code = Parameter.Replace(code, m => useParameter(m.Groups[1].Value) is string name ? "@" + name : m.Value);
         code = DateAdd.Replace(code, m => "dateadd('" + m.Groups[1].Value.ToLowerInvariant() + "',");
         code = ConvertTo.Replace(code, m => "tsql_convert('" + m.Groups[1].Value.ToLowerInvariant() + "',");
+        code = TableHints.Replace(code, "");
         code = MergeWithoutInto.Replace(code, "$1 INTO ");
         code = VarcharMax.Replace(code, "varchar");
         code = TryCastInt.Replace(code, "tsql_try_int($1)");
