@@ -38,7 +38,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getWorkUseFlgValue(string code)
         {
-            return searchDataTable2(getWorkUseFlgList(), code);
+            return searchDataTable1(getWorkUseFlgList(), code);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getPaidLeaveFlgValue(string code)
         {
-            return searchDataTable2(getPaidLeaveFlgList(), code);
+            return searchDataTable1(getPaidLeaveFlgList(), code);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getSpHolidayFlgValue(string code)
         {
-            return searchDataTable2(getSpHolidayFlgList(), code);
+            return searchDataTable1(getSpHolidayFlgList(), code);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getAbsenceDayFlgValue(string code)
         {
-            return searchDataTable2(getAbsenceDayFlgList(), code);
+            return searchDataTable1(getAbsenceDayFlgList(), code);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getBeaTimeFlgValue(string code)
         {
-            return searchDataTable2(getBeaTimeFlgList(), code);
+            return searchDataTable1(getBeaTimeFlgList(), code);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string getBeaCountFlgValue(string code)
         {
-            return searchDataTable2(getBeaCountFlgList(), code);
+            return searchDataTable1(getBeaCountFlgList(), code);
         }
 
         /// <summary>
@@ -265,8 +265,7 @@ namespace ELDARO.Common
         /// <returns></returns>
         public static string searchDataTable2(DataTable dt, string value)
         {
-            // Reads column 2, which only exists when the data has three or more columns; with the
-            // two-column lists above a matching key makes dt.Rows[i][2] throw, and no match
+            // Reads column 2, which only exists when the data has three or more columns; no match
             // returns an empty string.
             string result = "";
             for (int i = 0; i < dt.Rows.Count; i++)
