@@ -60,7 +60,8 @@ namespace ELDARO
             var sheet = sp.ActiveSheet;
             sheet.OperationMode = OperationMode.ReadOnly;
             sheet.ClearSelection();
-            sheet.Cells[0, 0, sheet.RowCount - 1, sheet.ColumnCount - 1].ResetBackColor();
+            if (sheet.Rows.Count > 0)
+                sheet.Cells[0, 0, sheet.RowCount - 1, sheet.ColumnCount - 1].ResetBackColor();
 
             // Detaching before attaching keeps each handler attached once, however many times
             // editing finishes.
