@@ -87,8 +87,8 @@ namespace ELDARO.NSA006.Controller
             // whatever their employment dates.
             if (!(model.在籍区分 == ""))
             {
-                // Grouping includes the flag columns, so one employee can yield several EntHist
-                // rows, one per flag combination, and can appear more than once in the list.
+                // Grouping is per employee after deleted history rows are dropped, so each employee
+                // yields at most one EntHist row.
                 sqlFrom_02 +=
                     " LEFT JOIN (" +
                     "     SELECT CustomerId" +
@@ -96,10 +96,11 @@ namespace ELDARO.NSA006.Controller
                     "          , 個人SEQ" +
                     "          , MAX(入社年月日) AS 入社年月日" +
                     "          , MAX(退職年月日) AS 退職年月日" +
-                    "          , 削除フラグ" +
-                    "          , 退職者フラグ" +
+                    "          , MAX(CAST(削除フラグ AS INT)) AS 削除フラグ" +
+                    "          , MAX(退職者フラグ) AS 退職者フラグ" +
                     "     FROM 個人入退社履歴" +
-                    "     GROUP BY CustomerId, 事業所SEQ, 個人SEQ, 削除フラグ, 退職者フラグ" +
+                    "     WHERE (削除フラグ IS NULL OR 削除フラグ != 1)" +
+                    "     GROUP BY CustomerId, 事業所SEQ, 個人SEQ" +
                     " ) AS EntHist ON" +
                     "    A.CustomerId = EntHist.CustomerId AND" +
                     "   A.事業所SEQ = EntHist.事業所SEQ AND" +
@@ -118,8 +119,8 @@ namespace ELDARO.NSA006.Controller
                         " AND EntHist.退職者フラグ = '1' AND EntHist.入社年月日 <= @基準日 AND EntHist.退職年月日 <= @基準日";
                 }
 
-                // Without this line, history rows marked deleted would still count toward the date
-                // filter.
+                // Deleted history rows are already excluded inside EntHist; this line repeats that
+                // condition on the joined row.
                 sqlWhere_02 += " AND (EntHist.削除フラグ IS NULL OR EntHist.削除フラグ != 1)";
             }
 
@@ -236,6 +237,7 @@ namespace ELDARO.NSA006.Controller
             .AppendLine("AND   C.体系グループSEQ = D.体系グループSEQ")
             .AppendLine("AND   C.項目SEQ = D.項目SEQ")
             .AppendLine("AND   D.個人SEQ = @個人SEQ")
+            .AppendLine("AND  (D.削除フラグ IS NULL OR D.削除フラグ != 1)")
             .AppendLine("LEFT JOIN コードマスタ AS CODE")
             .AppendLine("ON  CODE.コードキー = 'input_unit'")
             .AppendLine("AND CODE.コード区分 = C.入力単位")
