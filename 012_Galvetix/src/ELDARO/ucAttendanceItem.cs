@@ -364,6 +364,7 @@ namespace ELDARO
             {
                 Ns.Common.NsLog.ErrorLog(e, "ELDARO：CALVERIA_ucAttendanceItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", Ns.Common.NsConvert.toString(this.targetSystemGroupSeq), Ns.Common.NsConvert.toString(this.targetItemSEQ), "", "", "");
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -390,7 +391,7 @@ namespace ELDARO
                 model.項目セット連番 = targetItemSetSerialNumber;
 
                 model = itemCon.GetPrimaryKyItemModel(itemCon.GetKyItemModelList(await itemCon.GetTargetPayrollItem(model, dbcon)), true);
-                // This is the only false return: no stored row matched the key.
+                // A false return here means no stored row matched the key.
                 if (model == null) return false;
                 // The caller gets back each 項目SEQ touched through this list. A new list is created
                 // when none is given.
@@ -442,6 +443,7 @@ namespace ELDARO
             {
                 Ns.Common.NsLog.ErrorLog(e, "ELDARO：CALVERIA_ucAttendanceItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", Ns.Common.NsConvert.toString(this.targetSystemGroupSeq), Ns.Common.NsConvert.toString(this.targetItemSEQ), "", "", "");
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004");
+                return false;
             }
 
             return true;
@@ -492,6 +494,7 @@ namespace ELDARO
             {
                 Ns.Common.NsLog.ErrorLog(e, "ELDARO：CALVERIA_ucAttendanceItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "", Ns.Common.NsConvert.toString(this.targetSystemGroupSeq), Ns.Common.NsConvert.toString(this.targetItemSEQ), "", "", "");
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog(TopLevelControl as Form, "SYSCOMMON_E000004");
+                return false;
             }
 
             return true;
@@ -776,15 +779,14 @@ namespace ELDARO
                     // 項目SEQ before saving.
                     item.式項目SEQ = GetReplaceItemSeq(item.式項目SEQ);
                     // SKIME007 詳細項目の更新データの詳細SEQが0の場合、insert分岐
+                    bool dtlExists = exists;
                     if (exists && Convert.ToInt64(item.計算式詳細SEQ) == 0)
                     {
-                        // This flag is shared across the formula and its details. From the first
-                        // detail whose 計算式詳細SEQ is 0, every later detail of the same formula is
-                        // inserted rather than updated. The row-number order sorted just above
-                        // decides which details those are.
-                        exists = false;
+                        // Each detail is decided on its own. A detail whose 計算式詳細SEQ is 0 is
+                        // inserted, and the other details of a stored formula are updated.
+                        dtlExists = false;
                     }
-                    if (exists)
+                    if (dtlExists)
                     {
                         // 「計算式項目詳細情報」テーブル登録
                         //・顧客ID、プラグインバージョン、事業所SEQ、体系グループSEQ、項目SEQ、計算式SEQ、計算式詳細SEQ以外の、登録項目は更新登録とする
@@ -1162,9 +1164,9 @@ namespace ELDARO
             // 小数部桁数
             param.小数部桁数 = Ns.Common.NsConvert.toInt(numDecimalFractionalDigits.InputValue);
             // 小数非課税区分
-            param.小数非課税区分 = pnTaxExemptStatus.Visible ? cmbTaxExemptStatus.SelectValue : this.itemBasicModel.小数非課税区分;
+            param.小数非課税区分 = pnTaxExemptStatus.Visible ? cmbTaxExemptStatus.SelectValue : this.itemBasicModel?.小数非課税区分;
             // まるめ方法
-            param.まるめ方法 = GetRoundingSelectValue(this.itemBasicModel.まるめ方法);
+            param.まるめ方法 = GetRoundingSelectValue(this.itemBasicModel?.まるめ方法);
             // 印字有無
             param.印字有無 = cmbPrinting.SelectValue;
 
