@@ -272,6 +272,7 @@ namespace ELDARO {
                 NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucBasicInfo", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(systemSEQ));
                 //エラーメッセージ表示
                 NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -319,6 +320,7 @@ namespace ELDARO {
                 NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucBasicInfo", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(systemSEQ));
                 //エラーメッセージ表示
                 NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -350,6 +352,7 @@ namespace ELDARO {
                 NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucBasicInfo", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(systemSEQ));
                 //エラーメッセージ表示
                 NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
