@@ -371,6 +371,7 @@ namespace ELDARO
                 Ns.Common.NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucDeductionItem", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy),
                     "", NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ), "", "", "");
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004", null, null);
+                return false;
 
             }
             return true;
@@ -503,6 +504,7 @@ namespace ELDARO
                 Ns.Common.NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucDeductionItem", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(User.UserSetting.SelectedJgy),
                     "", NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ), "", "", "");
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004", null, null);
+                return false;
 
             }
             return true;
@@ -785,13 +787,12 @@ namespace ELDARO
                     item.式項目SEQ = GetReplaceItemSeq(item.式項目SEQ);
 
                     //登録または更新処理の切り替え
-                    if (bUpdate && NsConvert.toInt(item.計算式詳細SEQ) == 0) { bUpdate = false; }
+                    bool dtlUpdate = bUpdate && NsConvert.toInt(item.計算式詳細SEQ) != 0;
 
-                    // bUpdate turns false at the first detail with 計算式詳細SEQ 0 and is not set back
-                    // inside this loop. That detail and every later one of the same formula are
-                    // therefore inserted. A formula inserted above starts with bUpdate false, so
+                    // Each detail with 計算式詳細SEQ 0 is inserted; the other details of an updated
+                    // formula are updated. A formula inserted above has bUpdate false, so
                     // all its details are inserted.
-                    if (bUpdate)
+                    if (dtlUpdate)
                     {
                         //更新処理
                         item.更新日時 = DateTime.Now;
