@@ -163,14 +163,17 @@ namespace ELDARO
                     baseItemType.ItemData = AttendanceDataList.ToArray();
                     sheet.Cells[row, (int)FormulaCol.Value].CellType = baseItemType;
                     sheet.Cells[row, (int)FormulaCol.Value].HorizontalAlignment = CellHorizontalAlignment.Left;
-                    // Only the displayed text is guarded against an empty list. The SEQ lookup
-                    // below still reads element 0, so an empty list would throw there.
+                    // The displayed text and the SEQ lookup below are both guarded against an
+                    // empty list.
                     if (AttendanceList.Count >= 1)
                     {
                         sheet.Cells[row, (int)FormulaCol.Value].Text = AttendanceList[0];
                     }
                     FormulaDtlModelList[modelIndex].式選択タイプ = NsConvert.toString(sheet.Cells[row, (int)FormulaCol.SelectType].Value);
-                    FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(AttendanceDataList[0]);
+                    if (AttendanceDataList.Count >= 1)
+                    {
+                        FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(AttendanceDataList[0]);
+                    }
                     break;
                 case "A2":
                     baseItemType.Items = UnitCostList.ToArray();
@@ -182,7 +185,10 @@ namespace ELDARO
                         sheet.Cells[row, (int)FormulaCol.Value].Text = UnitCostList[0];
                     }
                     FormulaDtlModelList[modelIndex].式選択タイプ = NsConvert.toString(sheet.Cells[row, (int)FormulaCol.SelectType].Value);
-                    FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(UnitCostDataList[0]);
+                    if (UnitCostDataList.Count >= 1)
+                    {
+                        FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(UnitCostDataList[0]);
+                    }
                     break;
                 case "A3":
                     baseItemType.Items = PaymentList.ToArray();
@@ -194,7 +200,10 @@ namespace ELDARO
                         sheet.Cells[row, (int)FormulaCol.Value].Text = PaymentList[0];
                     }
                     FormulaDtlModelList[modelIndex].式選択タイプ = NsConvert.toString(sheet.Cells[row, (int)FormulaCol.SelectType].Value);
-                    FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(PaymentDataList[0]);
+                    if (PaymentDataList.Count >= 1)
+                    {
+                        FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(PaymentDataList[0]);
+                    }
                     break;
                 case "A4":
                     baseItemType.Items = DeductionList.ToArray();
@@ -206,7 +215,10 @@ namespace ELDARO
                         sheet.Cells[row, (int)FormulaCol.Value].Text = DeductionList[0];
                     }
                     FormulaDtlModelList[modelIndex].式選択タイプ = NsConvert.toString(sheet.Cells[row, (int)FormulaCol.SelectType].Value);
-                    FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(DeductionDataList[0]);
+                    if (DeductionDataList.Count >= 1)
+                    {
+                        FormulaDtlModelList[modelIndex].式項目SEQ = NsConvert.toInt(DeductionDataList[0]);
+                    }
                     break;
                 case "A5":
                     baseItemType.Items = MoreList.ToArray();
@@ -221,7 +233,10 @@ namespace ELDARO
                     // Items of this type are stored as a basic-item category and type, not as an
                     // item SEQ, with the category fixed at "9".
                     FormulaDtlModelList[modelIndex].式基礎項目分類 = "9";
-                    FormulaDtlModelList[modelIndex].式基礎項目タイプ = MoreDataList[0];
+                    if (MoreDataList.Count >= 1)
+                    {
+                        FormulaDtlModelList[modelIndex].式基礎項目タイプ = MoreDataList[0];
+                    }
                     break;
                 case "B1":
                     sheet.Cells[row, (int)FormulaCol.Value].CellType = numberCellType;
