@@ -435,7 +435,7 @@ namespace ELDARO
 		private void SetDtlModelData()
 		{
 			// 丸め処理種別
-			Dictionary<int, string> roundingDic = new Dictionary<int, string>();
+			Dictionary<(List<FormulaItemType>, int), string> roundingDic = new Dictionary<(List<FormulaItemType>, int), string>();
 			KyItemModel kyItemModel = new KyItemModel();
 			KyItemBasicModel kyItemBasicModel = new KyItemBasicModel();
 
@@ -443,9 +443,6 @@ namespace ELDARO
 			List<FormulaItemType> itemTypeList = new List<FormulaItemType>();
 			ucTextBox textBox = new ucTextBox();
 			string roundingDispString = "";
-			int roundingIndex = 0;
-			int spTermsRoundingIndex = 0;
-			int spFormulaRoundingIndex = 0;
 
 			list.Clear();
 			itemTypeList.Clear();
@@ -471,7 +468,6 @@ namespace ELDARO
 						list = termsList;
 						itemTypeList = termsItemTypeList;
 						textBox = this.txtTerms;
-						roundingIndex = spTermsRoundingIndex;
 						break;
 
 					// 計算の式
@@ -479,7 +475,6 @@ namespace ELDARO
 						list = formulaList;
 						itemTypeList = formulaItemTypeList;
 						textBox = this.txtFormula;
-						roundingIndex = spFormulaRoundingIndex;
 						break;
 				}
 				
@@ -511,11 +506,9 @@ namespace ELDARO
 					case "F1":
 					case "F2":
 					case "F3":
-						// Stores the rounding code under roundingIndex so the matching G2 bracket
-						// can show it. roundingIndex is copied from spTermsRoundingIndex or
-						// spFormulaRoundingIndex, and neither is ever changed, so every rounding
-						// entry uses key 0 and each new one overwrites the last.
-						roundingDic[roundingIndex] = NsConvert.toString(item.式まるめ区分);
+						// Stores the rounding code under this entry's position in its own
+						// expression, so the matching G2 bracket can show it.
+						roundingDic[(itemTypeList, itemTypeList.Count)] = NsConvert.toString(item.式まるめ区分);
 						// A rounding entry opens with its label followed by "（". The matching G2
 						// entry later closes it.
 						list.Add(clsDetailFormulasetting.ConvertTypeFormulaSelectTypeText(item.式選択タイプ) + "（");
@@ -527,9 +520,9 @@ namespace ELDARO
 						// Looks up which rounding entry this closing bracket belongs to. That
 						// entry's rounding code becomes the text before the bracket, ", code）".
 						// With no matching entry, only "）" is shown.
-						int closingIndex = clsDetailFormulasetting.GetRoundingItemIndexFromListGroupingEnd(itemTypeList, roundingIndex);
+						int closingIndex = clsDetailFormulasetting.GetRoundingItemIndexFromListGroupingEnd(itemTypeList, itemTypeList.Count);
 
-						roundingDispString = roundingDic.ContainsKey(closingIndex) ? "," + roundingDic[closingIndex] + "）" : "）";
+						roundingDispString = roundingDic.ContainsKey((itemTypeList, closingIndex)) ? "," + roundingDic[(itemTypeList, closingIndex)] + "）" : "）";
 						list.Add(roundingDispString);
 						itemTypeList.Add(clsDetailFormulasetting.GetFormulaItemTypeFromSelectType(item.式選択タイプ));
 						break;
