@@ -1155,6 +1155,7 @@ namespace ELDARO
 
         private async Task btnNext_ClickProcess(CancellationToken token)
         {
+            int idxLogTarget = idxModelTarget;
             try
             {
                 // 確認メッセージ
@@ -1215,10 +1216,10 @@ namespace ELDARO
                 UserInfo.UserId,
                 NsConvert.toString(UserSetting.SelectedJgy),
                 "",
-                NsConvert.toString(monthlySettingModel[idxModelTarget - 1].体系グループSEQ),
-                NsConvert.toString(monthlySettingModel[idxModelTarget - 1].給与設定SEQ),
-                monthlySettingModel[idxModelTarget - 1].支給月度,
-                NsConvert.toString(monthlySettingModel[idxModelTarget - 1].個人SEQ),
+                NsConvert.toString(monthlySettingModel[idxLogTarget].体系グループSEQ),
+                NsConvert.toString(monthlySettingModel[idxLogTarget].給与設定SEQ),
+                monthlySettingModel[idxLogTarget].支給月度,
+                NsConvert.toString(monthlySettingModel[idxLogTarget].個人SEQ),
                 "");
 
                 NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_W000001");
