@@ -65,10 +65,11 @@ namespace ELDARO
                 NsLog.ErrorLog(e, "ELDARO：CALVERIA_ucPaymentItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy),
                                                                            "", NsConvert.toString(this.targetSystemGroupSeq), NsConvert.toString(this.targetItemSEQ), "", "", "");
                 NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form, "SYSCOMMON_E000004", null, null);
+                return false;
             }
 
-            // True is returned on every path, including after a caught error. Errors are reported
-            // only through the log and the dialog.
+            // True is returned only when every step completed. After a caught error the log and
+            // the dialog report it and false is returned.
             return true;
         }
 
@@ -308,8 +309,8 @@ namespace ELDARO
             // row-index keys with matching entries. A missing key throws here.
             for (int i = 0; i <= this.dicFormulaModel.Count - 1; i++)
             {
-                // The flag is reset for every formula here. Inside the detail loop it can only go
-                // from true to false, never back.
+                // The flag is reset for every formula here. The detail loop reads it but does not
+                // change it.
                 exists = NsConvert.toInt(this.dicFormulaModel[i].計算式SEQ) != 0;       // 1以上の場合、更新と判断する
 
                 // Each "[digits:text]" token becomes the 項目名称4 mapped to its digits, or else the
@@ -372,17 +373,16 @@ namespace ELDARO
                 foreach (global::CALVERIA.Model.KyItemFormulaDtlModel model in this.dicFormulaDtlModel[i])
                 {
                     model.式項目SEQ = GetReplaceItemSeq(model.式項目SEQ);
+                    bool dtlExists = exists;
 
-                    // Once one detail of an existing formula has no 計算式詳細SEQ, every later detail
-                    // of that same formula is inserted as new, even if it already has a SEQ. The
-                    // order set by ModelListPutInOrderRowNum therefore decides which details are
-                    // updated.
-                    if ((exists) && (NsConvert.toInt(model.計算式詳細SEQ) == 0))
+                    // A detail of an existing formula that has no 計算式詳細SEQ is inserted as new.
+                    // Every other detail of that formula is updated, whatever its order.
+                    if ((dtlExists) && (NsConvert.toInt(model.計算式詳細SEQ) == 0))
                     {
-                        exists = false;
+                        dtlExists = false;
                     }
 
-                    if (exists)
+                    if (dtlExists)
                     {
                         // 更新の場合
                         model.更新日時 = DateTime.Now;                                              // 更新日時を現在時刻に変更
