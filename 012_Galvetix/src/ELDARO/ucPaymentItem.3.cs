@@ -59,8 +59,8 @@ namespace ELDARO
                     isEdit |= numDecimalFractionalDigits.InputValue != NsConvert.toInt(modelDisplay.小数部桁数);
 
                     // Either rounding panel enables this check, so when only the TypeJ panel
-                    // shows, the combo value is still compared with the stored rounding method.
-                    if (pnRounding.Visible || pnRounding_TypeJ.Visible) isEdit |= cmbRounding.SelectValue != modelDisplay.まるめ方法;
+                    // shows, its fixed value "J" is compared with the stored rounding method.
+                    if (pnRounding.Visible || pnRounding_TypeJ.Visible) isEdit |= GetRoundingSelectValue() != modelDisplay.まるめ方法;
                     if (pnRoundingSeason.Visible) isEdit |= cmbRoundingSeason.SelectValue != modelDisplay.まるめ時期;
                     if (pnAddTotalColumn.Visible) isEdit |= cmbAddTotalColumn.SelectValue != modelDisplay.加算区分;
                     if (pnOvertimeBasicUnitAddTarget.Visible) isEdit |= cmbOvertimeBasicUnitAddTarget.SelectValue != modelDisplay.時間外基礎;
