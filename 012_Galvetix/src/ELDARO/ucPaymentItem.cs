@@ -397,6 +397,7 @@ namespace ELDARO
             {
                 NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucPaymentItem", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ), "", "", "");
                 NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form, "SYSCOMMON_E000004", null, null);
+                return false;
             }
             return true;
         }
@@ -532,6 +533,7 @@ namespace ELDARO
             {
                 NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucPaymentItem", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ), "", "", "");
                 NsMessageBox.ShowCustomDialog(this.TopLevelControl as Form, "SYSCOMMON_E000004", null, null);
+                return false;
             }
             return true;
         }
