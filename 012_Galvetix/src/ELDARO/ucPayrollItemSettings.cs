@@ -342,9 +342,15 @@ namespace ELDARO
                                UserInfo.UserId,
                                dbCon);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 dbCon.TransRollback();
+                NsLog.ErrorLog(ex, "ELDARO：NSA001_ucPayrollItemSettings",
+                    UserInfo.CustomerId, UserInfo.UserId,
+                    NsConvert.toString(UserSetting.SelectedJgy),
+                    "", "", "", "", "", "");
+                NsMessageBox.ShowCustomDialog((Form)(TopLevelControl), "SYSCOMMON_E000004");
+                return;
             }
             dbCon.TransCommit();
 
@@ -385,9 +391,15 @@ namespace ELDARO
                            UserInfo.UserId,
                            dbcon);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 dbcon.TransRollback();
+                NsLog.ErrorLog(ex, "ELDARO：NSA001_ucPayrollItemSettings",
+                    UserInfo.CustomerId, UserInfo.UserId,
+                    NsConvert.toString(UserSetting.SelectedJgy),
+                    "", "", "", "", "", "");
+                NsMessageBox.ShowCustomDialog((Form)(TopLevelControl), "SYSCOMMON_E000004");
+                return;
             }
             dbcon.TransCommit();
 
