@@ -1274,6 +1274,8 @@ namespace ELDARO
                     // employees already saved and recalculated.
                     dbCon = new DBCommon();
                     await dbCon.BeginTransaction();
+                    try
+                    {
                     // Item values start at column 2, because the first two columns are not item
                     // columns. A column is used only when the screen's index-to-item map has an
                     // entry for it and that item exists in this pay group's item master. Any other
@@ -1440,6 +1442,11 @@ namespace ELDARO
                         }
                         #endregion
                     }
+                    }
+                    catch (Exception)
+                    {
+                        result = false;
+                    }
                     if (result)
                     {
                         // Commit and close come before recalculation, so each employee is
@@ -1459,6 +1466,7 @@ namespace ELDARO
                     else
                     {
                         dbCon.TransRollback();
+                        dbCon.Close(true);
                         NsMessageBox.ShowCustomDialog(NsMessageBox.MainForm, $"{progress.ProgressCount + 1}件目のインポートでエラーが発生しました。{Environment.NewLine}処理を中断します。", "エラー", NsMessageBoxIcon.Error, NsMessageButtons.OK, null);
                         NsModalManager.Instance.CloseModalWindow(NsMessageBox.MainForm, true);
                         progress.CloseProgressBar(1M);
@@ -1472,9 +1480,12 @@ namespace ELDARO
                 progress.CloseProgressBar(1M);
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                throw;
+                NsLog.ErrorLog(ex, "ELDARO：OBVOBEX_ucPayrollMonthlyKjnList", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy), "", NsConvert.toString(monthlySettingModel.体系グループSEQ), NsConvert.toString(monthlySettingModel.給与設定SEQ), monthlySettingModel.支給月度);
+                NsMessageBox.ShowCustomDialog(NsMessageBox.MainForm, "SYSCOMMON_E000004");
+                progress.CloseProgressBar(1M);
+                return false;
             }
         }
 
