@@ -181,6 +181,10 @@ namespace ELDARO
 
                 // 画面設定
                 await this.SetScreen(token);
+                if (this.closeInvoled)
+                {
+                    return false;
+                }
 
                 // Runs after SetScreen, so scaling applies to the panel visibility and height that
                 // SetScreen has already settled.
@@ -236,11 +240,13 @@ namespace ELDARO
                 if (this.kyUtilResultModel.TaikeiGroup == null)
                 {
                     ThisClose();
+                    return;
                 }
                 // 支給月度未設定（正常終了）
                 if (NsConvert.toString(dataSetModel.支給月度) == "")
                 {
                     ThisClose();
+                    return;
                 }
 
                 // 支給月度 is held as YYYYMM and converted to the displayed month form for the title.
