@@ -373,6 +373,7 @@ namespace ELDARO
 				// ユーザーに申し訳ありません的なメッセージ
 				// [SYSCOMMON_E000004] メッセージを表示します。\r\n更新対象の入力項目エラーの有無を確認してください。
 				NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_E000004");
+				return false;
 			}
 			finally
 			{
@@ -601,9 +602,9 @@ namespace ELDARO
 		{
 			bool ret = false;
 
-			if (dtDefault == null)
+			if ((dtDefault == null) || (dtDefault.Rows.Count <= 0))
 			{
-				// A null dtDefault is treated as New, so Rows[0] is never read on it.
+				// A null or empty dtDefault is treated as New, so Rows[0] is never read on it.
 				displayShowType = NSA001.View.DisplayType.New;
 			}
 
