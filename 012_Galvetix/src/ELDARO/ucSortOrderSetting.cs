@@ -513,6 +513,10 @@ namespace ELDARO
             {
                 draggedRowIndex = e.Row;
             }
+            else
+            {
+                draggedRowIndex = -1;
+            }
 
             if (draggedRowIndex == -1)
             {
