@@ -391,7 +391,7 @@ namespace ELDARO
                 ThisKyItemModel.社保算定基礎 = itemBasicModel.社保算定基礎;
                 ThisKyItemModel.労保算定基礎 = itemBasicModel.労保算定基礎;
                 ThisKyItemModel.課税区分 = itemBasicModel.課税区分;
-                ThisKyItemModel.固定的賃金区分 = itemBasicModel.固定的賃金区分;
+                if (!pnFixedWageTargetClass.Visible) { ThisKyItemModel.固定的賃金区分 = itemBasicModel.固定的賃金区分; }
                 ThisKyItemModel.日割り計算有無 = itemBasicModel.日割り計算有無;
                 ThisKyItemModel.有休加算区分 = itemBasicModel.有休加算区分;
                 ThisKyItemModel.有休加算対象区分 = itemBasicModel.有休加算対象区分;
@@ -424,6 +424,7 @@ namespace ELDARO
                 Ns.Common.NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucUnitConstItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "",
                     NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ));
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -512,6 +513,7 @@ namespace ELDARO
                 {
                     model.固定的賃金区分 = cmbFixedWageTargetClass.SelectValue;
                 }
+                model.印字有無 = cmbPrinting.SelectValue;
 
 
                 model.有効フラグ = flgEnable;
@@ -528,6 +530,7 @@ namespace ELDARO
                 Ns.Common.NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucUnitConstItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "",
                     NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ));
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -574,6 +577,7 @@ namespace ELDARO
                 Ns.Common.NsLog.ErrorLog(ex, "ELDARO：CALVERIA_ucUnitConstItem", Galvetix.Utility.UserInfo.CustomerId, Galvetix.Utility.UserInfo.UserId, Ns.Common.NsConvert.toString(Ns.Common.User.UserSetting.SelectedJgy), "",
                     NsConvert.toString(targetSystemGroupSeq), NsConvert.toString(targetItemSEQ));
                 Galvetix.Controls.NsMessageBox.ShowCustomDialog((Form)this.TopLevelControl, "SYSCOMMON_E000004");
+                return false;
             }
             return true;
         }
@@ -1019,11 +1023,11 @@ namespace ELDARO
                     alreadyFocus = true;
                     rtnResult = false;
                 }
-                if (pnSettingMethod.Visible && this.cmbInputUnit.DataCheck() == false)
+                if (pnSettingMethod.Visible && this.cmbSettingMethod.DataCheck() == false)
                 {
                     if (alreadyFocus == false)
                     {
-                        this.cmbInputUnit.Focus();
+                        this.cmbSettingMethod.Focus();
                     }
                     alreadyFocus = true;
                     rtnResult = false;
@@ -1171,26 +1175,26 @@ namespace ELDARO
                 }
                 else
                 {
-                    rtnResult |= txtPayrollItemName.InputText != string.Empty;
+                    rtnResult |= txtPayrollItemName.InputText != "ユーザー任意設定";
                     rtnResult |= txtItemName_8.InputText != string.Empty;
                     rtnResult |= txtItemName_6.InputText != string.Empty;
                     rtnResult |= txtItemName_5.InputText != string.Empty;
                     rtnResult |= txtItemName_4.InputText != string.Empty;
                     rtnResult |= cmbInputType.SelectValue != "1";
                     rtnResult |= NsConvert.toString(txtInputType.Tag) != "5";
-                    rtnResult |= cmbInputUnit.SelectValue != "個人固定";
+                    rtnResult |= cmbInputUnit.SelectValue != "06";
                     if (pnSettingMethod.Visible) { rtnResult |= cmbSettingMethod.SelectValue != "1"; }
                     rtnResult |= numIntegerTimeDigits.InputValue != INTEGER_TIME_DIGITS;
                     rtnResult |= numDecimalFractionalDigits.InputValue != DECIMAL_FRACTIONAL_DIGITS;
                     if (pnRounding.Visible) { rtnResult |= cmbRounding.SelectValue != "2"; }
                     if (pnVariousRate.Visible) { rtnResult |= numVariousRate.InputValue != 0; }
                     // SelectIndex -1 means nothing is selected, which is how SetScreen leaves
-                    // these combos for a new item.
+                    // the combos it does not set to "0" for a new item.
                     if (pnBasicUnitUseClass.Visible) { rtnResult |= cmbBasicUnitUseClass.SelectIndex != -1; }
-                    if (pnOvertimeBasicUnitAddTarget.Visible) { rtnResult |= cmbOvertimeBasicUnitAddTarget.SelectIndex != -1; }
-                    if (pnNotWorkUnitAddTarget.Visible) { rtnResult |= cmbNotWorkUnitAddTarget.SelectIndex != -1; }
+                    if (pnOvertimeBasicUnitAddTarget.Visible) { rtnResult |= cmbOvertimeBasicUnitAddTarget.SelectValue != "0"; }
+                    if (pnNotWorkUnitAddTarget.Visible) { rtnResult |= cmbNotWorkUnitAddTarget.SelectValue != "0"; }
                     if (pnExtraCalculationTargetBasicClass.Visible) { rtnResult |= cmbExtraCalculationTargetBasicClass.SelectIndex != -1; }
-                    if (pnFixedWageTargetClass.Visible) { rtnResult |= cmbFixedWageTargetClass.SelectIndex != -1; }
+                    if (pnFixedWageTargetClass.Visible) { rtnResult |= cmbFixedWageTargetClass.SelectValue != "0"; }
                     rtnResult |= cmbPrinting.SelectValue != "1";
                     return rtnResult;
                 }
@@ -1567,6 +1571,7 @@ namespace ELDARO
             // Every name edit rebuilds ThisKyItemModel as a placeholder: 項目SEQ 2 and all names set
             // to the tag "[2:単価項目]". This is the same tag shape the formula code resolves.
             // InsertProcess replaces it with the real model.
+            if (itemBasicModel == null) { return; }
             this.ThisKyItemModel = CreateThisModel(0, true);
         }
     }
