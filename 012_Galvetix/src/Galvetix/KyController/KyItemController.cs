@@ -235,8 +235,8 @@ namespace Galvetix.KyController
                 sql = sql + " AND X.体系グループSEQ = @体系グループSEQ ";
                 sql = sql + " AND X.項目セットID = A.項目セットID ";
                 sql = sql + " AND X.項目セット連番 = A.項目セット連番) ";
-                // This check does not compare the set serial, so an item registered under any
-                // serial of the set counts as present and is left out.
+                // This check compares the set serial, so an item counts as present and is left
+                // out only when it is registered under the same serial of the set.
                 sql = sql + "AND NOT EXISTS ";
                 sql = sql + "(SELECT 1 FROM 給与項目 AS X ";
                 sql = sql + " WHERE X.CustomerId = @CustomerId ";
@@ -244,6 +244,7 @@ namespace Galvetix.KyController
                 sql = sql + " AND X.体系グループSEQ = @体系グループSEQ ";
                 sql = sql + " AND X.項目セットID = A.項目セットID ";
                 sql = sql + " AND X.項目分類 = B.項目分類 ";
+                sql = sql + " AND X.項目セット連番 = A.項目セット連番 ";
                 sql = sql + " AND X.項目タイプ = B.項目タイプ) ";
                 // Only set detail rows of classification '2' or '3' are offered; other
                 // classifications never appear.
