@@ -360,8 +360,9 @@ namespace Galvetix.KyUtility
                         {
                             //通勤手当は月額を集計
                             bkextramy = 0;
-                            // KyTsukin is not checked for null here, unlike in the commuting
+                            // KyTsukin is checked for null here, as in the commuting
                             // methods.
+                            if (ThisCalc.KyTsukin != null)
                             foreach (KyDataTsukinModel tsukin in ThisCalc.KyTsukin)
                             {
                                 if (NsConvert.toString(tsukin.通勤手当区分) == "1" ||
@@ -496,6 +497,7 @@ namespace Galvetix.KyUtility
                         {
                             //通勤手当は月額を集計
                             bkextramy = 0;
+                            if (ThisCalc.KyTsukin != null)
                             foreach (KyDataTsukinModel tsukin in ThisCalc.KyTsukin)
                             {
                                 if (NsConvert.toString(tsukin.通勤手当区分) == "1" ||
