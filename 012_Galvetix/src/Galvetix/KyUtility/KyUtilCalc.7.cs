@@ -112,10 +112,9 @@ namespace Galvetix.KyUtility
 
 						decJibunKojyo = decJibunKojyo + (NsConvert.toDecimal(taxcalctable.扶養控除) * dblYoukeninCnt);
 
-						// The class "2" 基礎控除額 is subtracted inside decJibunKojyo, which is then
-						// itself subtracted from decZangaku at the next step. The net effect is
-						// that this column is added back to the remainder.
-						decJibunKojyo = decJibunKojyo - NsConvert.toDecimal(taxcalctable.基礎控除額);
+						// The class "2" 基礎控除額 is added to decJibunKojyo, which is then
+						// subtracted from decZangaku at the next step.
+						decJibunKojyo = decJibunKojyo + NsConvert.toDecimal(taxcalctable.基礎控除額);
 					}
 				}
 
@@ -318,6 +317,7 @@ namespace Galvetix.KyUtility
 
 						// Every dependant reduces the tax here, with no seven-dependant cap.
 						decRetVal = decRetVal - (decAmount0 * dblYoukeninCnt);
+						if (decRetVal < 0) { decRetVal = decimal.Zero; }
 
 						// 端数処理
 						decRetVal = KyUtil.Rounding(decRetVal, "3", 0);
