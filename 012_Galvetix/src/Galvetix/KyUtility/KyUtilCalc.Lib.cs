@@ -252,16 +252,15 @@ public partial class KyUtilCalc
                 continue;
             }
 
-            // The thresholds tested here come from perfAttendanceMst, which holds the first entry
-            // on every pass. The loop stops at the first entry that qualifies, so only one 掛率 is
-            // ever applied.
+            // The thresholds tested here come from the entry of the current pass. The loop stops
+            // at the first entry that qualifies, so only one 掛率 is ever applied.
             if (NsConvert.toString(perfAttendanceMst.出勤使用フラグ) == "1")
             {
                 // In workday mode the allowance is paid once the counted days reach the master
                 // 出勤日数. For example, 20 days against 20 pays avgWage × 掛率.
-                if (workdays >= NsConvert.toDecimal(perfAttendanceMst.出勤日数))
+                if (workdays >= NsConvert.toDecimal(perfAttendance.出勤日数))
                 {
-                    ret = avgWage * NsConvert.toDecimal(perfAttendanceMst.掛率);
+                    ret = avgWage * NsConvert.toDecimal(perfAttendance.掛率);
                     break;
                 }
             }
@@ -271,24 +270,24 @@ public partial class KyUtilCalc
                 // A check only takes part when its flag is "1". The allowance is refused when the
                 // master threshold is larger than the count. For example, a threshold of 2 with 1
                 // absence sets matchFullyPerf to false.
-                if (NsConvert.toString(perfAttendanceMst.欠勤日数フラグ) == "1" && NsConvert.toDecimal(perfAttendanceMst.欠勤日数) > absence)
+                if (NsConvert.toString(perfAttendance.欠勤日数フラグ) == "1" && NsConvert.toDecimal(perfAttendance.欠勤日数) > absence)
                 {
                     matchFullyPerf = false;
                 }
 
-                if (NsConvert.toString(perfAttendanceMst.遅早時間フラグ) == "1" && NsConvert.toDecimal(perfAttendanceMst.遅早時間) > lateTime)
+                if (NsConvert.toString(perfAttendance.遅早時間フラグ) == "1" && NsConvert.toDecimal(perfAttendance.遅早時間) > lateTime)
                 {
                     matchFullyPerf = false;
                 }
 
-                if (NsConvert.toString(perfAttendanceMst.遅早回数フラグ) == "1" && NsConvert.toDecimal(perfAttendanceMst.遅早回数) > lateCnt)
+                if (NsConvert.toString(perfAttendance.遅早回数フラグ) == "1" && NsConvert.toDecimal(perfAttendance.遅早回数) > lateCnt)
                 {
                     matchFullyPerf = false;
                 }
 
                 if (matchFullyPerf)
                 {
-                    ret = avgWage * NsConvert.toDecimal(perfAttendanceMst.掛率);
+                    ret = avgWage * NsConvert.toDecimal(perfAttendance.掛率);
                     break;
                 }
             }
