@@ -501,14 +501,14 @@ namespace Galvetix.KyUtility
                 model.健保特定料率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_特定料率_個人);
                 model.健保調整率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_調整料率_個人);
                 model.健保調整率_事業主 = NsConvert.toDecimal(modelKenpoUnion.健保組合_調整料率_事業主);
-                model.健保料率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_小計料率_事業主);
-                model.健保料率_事業主 = NsConvert.toDecimal(modelKenpoUnion.健保組合_小計料率_個人);
+                model.健保料率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_小計料率_個人);
+                model.健保料率_事業主 = NsConvert.toDecimal(modelKenpoUnion.健保組合_小計料率_事業主);
                 model.健組調整保険料調整方法 = NsConvert.toString(modelKenpoUnion.健組調整保険料調整方法);
 
                 //介護情報
                 model.介護保険料調整方法 = NsConvert.toString(modelKenpoUnion.健組介護保険料調整方法);
-                model.介護料率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_介護料率_事業主);
-                model.介護料率_事業主 = NsConvert.toDecimal(modelKenpoUnion.健保組合_介護料率_個人);
+                model.介護料率_従業員 = NsConvert.toDecimal(modelKenpoUnion.健保組合_介護料率_個人);
+                model.介護料率_事業主 = NsConvert.toDecimal(modelKenpoUnion.健保組合_介護料率_事業主);
             }
             else if (NsConvert.toString(modelJgySyaho.健保_保険者区分) == "4")
             {
