@@ -73,11 +73,14 @@ namespace NSA004 {
                             if (type == "全て") {
                                 // ボディのみに影響するので
                                 sv.Cells[j, i].Value = true;
-                                // This runs once per row and replaces both lists with new empty
-                                // instances. Callers holding the previous lists stop seeing
-                                // updates.
-                                resultInt = new List<int>();
-                                resultString = new List<string>();
+                                // The first row empties both lists, then each row adds its Tag id.
+                                if (j == 0) {
+                                    resultInt.Clear();
+                                    resultString.Clear();
+                                }
+                                resultInt.Add(sv.Cells[j, i].Tag.toInt());
+                                resultString.Add("\'" + sv.Cells[j, i].Tag.toString() + "\'");
+                                resultType = "全て";
                             }
                         }else {
                             sv.Cells[j, i].Value = dt.Rows[j][i].toString(); // 第2列以降はValueにデータをセット
