@@ -34,9 +34,9 @@ namespace NSA012.View
                 }
                 else
                 {
-                    // Days are padded to 4 digits. For example, 5 becomes "0005", unlike the
+                    // Days are padded to 2 digits. For example, 5 becomes "05", like the
                     // 2-character "99".
-                    valueList.Add(i.ToString().PadLeft(4, '0') + "");
+                    valueList.Add(i.ToString().PadLeft(2, '0') + "");
                     textList.Add(i.ToString() + "日");
                 }
             }
@@ -75,8 +75,8 @@ namespace NSA012.View
                 }
                 else
                 {
-                    // Padded to 4 digits in the same way, so 12 becomes "0012".
-                    valueList.Add(i.ToString().PadLeft(4, '0') + "");
+                    // Padded to 2 digits in the same way, so 5 becomes "05".
+                    valueList.Add(i.ToString().PadLeft(2, '0') + "");
                     textList.Add(i.ToString() + "日");
                 }
             }
