@@ -40,7 +40,7 @@ namespace TALROTIA.Common
         /// <returns>項目区分</returns>
         public static string getItemClassValue(string code)
         {
-            return searchDataTable2(getItemClassList(), code);
+            return searchDataTable1(getItemClassList(), code);
         }
 
         /// <summary>
@@ -100,11 +100,11 @@ namespace TALROTIA.Common
         {
             string strData = "";
 
-            for (int c = 0; c <= dt.Rows.Count; c++)
+            for (int c = 0; c < dt.Rows.Count; c++)
             {
-                if (NsConvert.toString(dt.Rows[(0)][(c)]) == value)
+                if (NsConvert.toString(dt.Rows[(c)][(0)]) == value)
                 {
-                    strData = NsConvert.toString(dt.Rows[(1)][(c)]);
+                    strData = NsConvert.toString(dt.Rows[(c)][(1)]);
                 }
             }
 
@@ -121,11 +121,11 @@ namespace TALROTIA.Common
         {
             string strData = "";
 
-            for (int c = 0; c <= dt.Rows.Count; c++)
+            for (int c = 0; c < dt.Rows.Count; c++)
             {
-                if (NsConvert.toString(dt.Rows[(0)][(c)]) == value)
+                if (NsConvert.toString(dt.Rows[(c)][(0)]) == value)
                 {
-                    strData = NsConvert.toString(dt.Rows[(2)][(c)]);
+                    strData = NsConvert.toString(dt.Rows[(c)][(2)]);
                 }
             }
 
