@@ -37,10 +37,10 @@ namespace OldLedgerSyncProcess.Common
                       // Only the message id is passed. The exception's own text is not shown to
                       // the user.
                       Galvetix.Controls.NsMessageBox.Error(parent, "SYSCOMMON_E000001", "", "");
+                      result = false;
                 }
             }
-            // This is true even when the action threw, so callers can spot a failure only by the
-            // error box.
+            // This is false when the action threw, so callers can tell a failure from the result.
             return result;
         }
         #endregion
