@@ -82,6 +82,8 @@ namespace VeldeNia
 
             // ユーザ件数取得結果
             bool userResult = true;
+            // 全ユーザ結果
+            bool allResult = true;
 
             LoginExecutionContext context = new LoginExecutionContext
             {
@@ -200,6 +202,7 @@ namespace VeldeNia
                     }
 
                     // ユーザ結果初期化
+                    allResult = allResult && userResult;
                     userResult = true;
 
                     // 無条件上書き
@@ -377,7 +380,7 @@ namespace VeldeNia
                 // プログレスバー非表示
                 progress.CloseProgressBar(1);
 
-                if (userResult)
+                if (userResult && allResult)
                 {
                     MessageBox.Show("データ移行処理が完了しました。", "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
