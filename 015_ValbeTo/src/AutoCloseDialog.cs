@@ -103,7 +103,7 @@ namespace ValbeTo
         {
             base.OnShown(e);
             // The countdown starts when the form first appears, not when it is built.
-            _timer.Start();
+            _timer?.Start();
         }
 
         private static Bitmap? GetIcon(MessageBoxIcon icon)
