@@ -48,8 +48,7 @@ namespace ValbeTo.Util
             }
             catch
             {
-                // Every failure, including a receive timeout, becomes false, and the partial file
-                // may be left at savePath.
+                // Every failure, including a receive timeout, becomes false.
                 return false;
             }
         }

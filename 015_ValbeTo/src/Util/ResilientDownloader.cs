@@ -31,8 +31,11 @@ namespace ValbeTo.Util
             {
                 response.EnsureSuccessStatusCode();
 
+                string tempPath = savePath + ".part";
+                try
+                {
                 using (var stream = await response.Content.ReadAsStreamAsync())
-                using (var fileStream = File.Create(savePath))
+                using (var fileStream = File.Create(tempPath))
                 {
                     while (true)
                     {
@@ -44,7 +47,7 @@ namespace ValbeTo.Util
 
                         var completedTask = await Task.WhenAny(readTask, receiveTimeoutTask);
                         // On timeout the pending read is left running without cancellation and the
-                        // partial file stays on disk.
+                        // partial temporary file is removed.
                         if (completedTask != readTask)
                         {
                             // 受信タイムアウトが先に終わった場合
@@ -65,6 +68,14 @@ namespace ValbeTo.Util
                         await fileStream.WriteAsync(buffer, 0, bytesRead);
                     }
                 } // using(fileStream) → ここで flush & close が行われる
+                }
+                catch
+                {
+                    File.Delete(tempPath);
+                    throw;
+                }
+                if (File.Exists(savePath)) File.Replace(tempPath, savePath, null);
+                else File.Move(tempPath, savePath);
             }
         }
 
