@@ -161,6 +161,18 @@ namespace Tests.Ledger
         }
 
         [Fact]
+        public async Task Job3_ThePayTotalsPeriodStartsOnAprilFirstOfTheFiscalYear()
+        {
+            using var f = new LedgerFixture();
+            await f.Seed(1);
+            var sync = await f.Sync("SHCA09");
+
+            var now = DateTime.Now;
+            Assert.Equal(new DateTime(now.Month < 4 ? now.Year - 1 : now.Year, 4, 1), sync.PayCreateSumDateS);
+            Assert.Equal(new DateTime(now.Year, now.Month, 1).AddMonths(1), sync.PayCreateSumDateE);
+        }
+
+        [Fact]
         public async Task Job4_EachEmployeesPayIsWrittenToTheOldLedger()
         {
             using var f = new LedgerFixture();
