@@ -94,6 +94,26 @@ namespace Tests.Transfer
         }
 
         [Fact]
+        public async Task OfficeOfTheKyokaiWithoutACalendarFlagExportsItsSocialInsurance()
+        {
+            MakeOldDatabase();
+            var dao = new AccessDBDaoHelper();
+            DAO.Database db01 = dao.Open(_dir + "old/", "SHMSTR01.db", "");
+            Add(dao, db01, "事業所基本", ("事業所コード", "3"), ("事業所名称", "田中商店"), ("都道府県名", "東京都"), ("健保適用区分", "1"));
+            dao.DbClose(db01);
+            var trans = new TalteNix.Transfer("C0001", _dir + "old/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            foreach (string name in new[] { "都道府県マスタ", "事業所マスタ", "事業所社保情報" })
+            {
+                Assert.True(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == name)), user.Error);
+            }
+            trans.CloseForExport();
+
+            string[] rows = Rows(_dir + "out/JgySyahoMst.txt");
+            Assert.Equal("1", Cell(rows, rows.Length - 1, "健保_保険者区分"));
+        }
+
+        [Fact]
         public async Task TablesOfTransfer2ExportThroughTransSqlAndImport()
         {
             // the full sample: its 事業所情報 / KJN_MASTER / 本体収支項目* tables are read by Transfer.2.cs's SQL (【】 names)
