@@ -114,6 +114,33 @@ namespace Tests.Transfer
         }
 
         [Fact]
+        public async Task ResidentTaxFractionGoesToTheMonthOfTheFirstPayInJanuary()
+        {
+            MakeOldDatabase();
+            var dao = new AccessDBDaoHelper();
+            DAO.Database db01 = dao.Open(_dir + "old/", "SHMSTR01.db", "");
+            DAO.Database db02 = dao.Open(_dir + "old/", "SHMSTR02.db", "");
+            // office 1 closes on the 25th and pays on the 10th of the same month; its calendar's first month is January
+            Add(dao, db01, "事業所カレンダー", ("事業所コード", "1"), ("キー2", "180001"), ("労働時間15", "1"));
+            Add(dao, db02, "個人基本", ("事業所コード", "1"), ("個人コード", "3"), ("姓", "田中"), ("名", "一郎"), ("生年月日", "1985-05-05"),
+                ("住民税端数控除額", "10500"), ("住民税通常控除額", "10000"));
+            dao.DbClose(db01);
+            dao.DbClose(db02);
+            var trans = new TalteNix.Transfer("C0001", _dir + "old/", _dir + "out/");
+            TransferUserModel user = trans.UserList[0];
+            foreach (string name in new[] { "都道府県マスタ", "事業所マスタ", "個人マスタ", "個人住民税詳細" })
+            {
+                Assert.True(await trans.ExecuteExport(user, trans.TableList.First(t => t.テーブル名 == name)), user.Error);
+            }
+            trans.CloseForExport();
+
+            string[] rows = Rows(_dir + "out/KjnResTaxDtl.txt");
+            var months = rows.Skip(1).Select((r, i) => Cell(rows, i + 1, "対象年月") + " " + Cell(rows, i + 1, "月割額")).Where(m => !m.EndsWith(" 0"));
+            Assert.Equal(new[] { "202506 10000", "202507 10000", "202508 10000", "202509 10000", "202510 10000", "202511 10000",
+                "202512 10000", "202601 10500", "202602 10000", "202603 10000", "202604 10000", "202605 10000" }, months);
+        }
+
+        [Fact]
         public async Task TablesOfTransfer2ExportThroughTransSqlAndImport()
         {
             // the full sample: its 事業所情報 / KJN_MASTER / 本体収支項目* tables are read by Transfer.2.cs's SQL (【】 names)
