@@ -284,6 +284,11 @@ namespace NSC003
 
         private async void BtnSave_Click(object sender, EventArgs e)
             {
+            if (this.DispType != ConstCommon.DisplayType.Entry && this.DispType != ConstCommon.DisplayType.Edit)
+                {
+                NsMessageBox.ShowCustomDialog(this.TopLevelControl, "SYSCOMMON_W000012", null);
+                return;
+                }
             // The order is screen checks, then rate checks, then confirmation, then save. A
             // failing rate check returns at this level without a message.
             if (!await DataCheck())
@@ -770,8 +775,7 @@ namespace NSC003
 
         #region リアルタイム保険料率イベント
         /// <summary>
-        /// This is async void, so the final rethrow goes to the UI synchronization context rather
-        /// than to a caller. Cancel throws away rate edits by reloading them from the database.
+        /// Cancel throws away rate edits by reloading them from the database.
         /// </summary>
         private async void NSC003_Rate_CancelAction()
             {
@@ -787,7 +791,6 @@ namespace NSC003
                 {
                 NsLog.ErrorLog(ex, "JALSAVEX：NSC003_Entry", UserInfo.CustomerId, UserInfo.UserId, NsConvert.toString(UserSetting.SelectedJgy));
                 NsMessageBox.ShowCustomDialog(this.TopLevelControl, "SYSCOMMON_E000004", null);
-                throw;
                 }
             }
 
