@@ -397,6 +397,23 @@ public class OfficeTests : IDisposable
         Assert.Equal(new object[] { rows.Rows[0]["事業所SEQ"], "01", "123456", "94" }, rouho.Rows[0].ItemArray);
     }
     [Fact]
+    public async Task RouhoImportFindsTheAssociationAccountByItsCodeWithoutLeadingZero()
+    {
+        var dialogs = CloseDialogs();
+        int a = await NewOffice(53, "釧路支店");
+        Sql("INSERT INTO 事務組合マスタ (CustomerId, 事務組合SEQ, 事務組合コード, 事務組合名称, 削除フラグ) VALUES (@c, 1, '01', '東京事務組合', '0')");
+        Sql("INSERT INTO 事務組合労働保険情報 (CustomerId, 事務組合SEQ, 事務組合労働保険末尾区分, 労保番号1, 労保番号2, 労保番号3, 労保番号4) VALUES (@c, 1, '1', '13', '1', '01', '654321')");
+        Sql("INSERT INTO 事務組合銀行口座情報 (CustomerId, 事務組合SEQ, 事務組合口座SEQ, 事務組合口座コード, 全銀銀行コード, 全銀支店コード, 削除フラグ) VALUES (@c, 1, 7, '01', '0001', '001', '0')");
+        var list = new TALROTIA.ucJgyDataSearch();
+        await list.ShowJgyDataSearch();
+        // the account code typed as "1", as the association code is
+        await Import(list, TALROTIA.ucJgyDataSearch.ImpExpTargetType.JGY_ROUHO_LIST,
+            "事業所コード,労働保険コード,労働保険名称,保険関係成立区分,事務組合,労働保険 末尾区分,保険関係適用区分,（労保）労災適用業種_種類,（労保）労災適用業種_細目,事業場コード,保険料支払方法,振込・振替口座コード\n53,1,釧路労保,2,1,1,2,94,01,00,1,1\n", "doImportJgyRouhoInfo");
+        var rouho = Sql("SELECT 事業所SEQ, 事務組合SEQ, 事務組合銀行SEQ FROM 事業所労保マスタ WHERE CustomerId = @c");
+        Assert.True(rouho.Rows.Count == 1, string.Join(" | ", dialogs));
+        Assert.Equal(new object[] { a, 1, 7 }, rouho.Rows[0].ItemArray);
+    }
+    [Fact]
     public async Task ExportWritesTheShownListAndTheOldProgramStartsOnTheSelectedOffice()
     {
         var dialogs = CloseDialogs();
