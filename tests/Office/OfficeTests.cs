@@ -414,6 +414,19 @@ public class OfficeTests : IDisposable
         Assert.Equal(new object[] { a, 1, 7 }, rouho.Rows[0].ItemArray);
     }
     [Fact]
+    public async Task AnOfficeWithoutItsSettingsRowsOpensForEditAndSaves()
+    {
+        int seq = await NewOffice(42, "F支店");
+        var edit = new ucJgyMstEntry();
+        await Init(edit, cust, seq, "Edit");
+        await edit.viewProcess();
+        Fill(edit, 42, "F支店（改）");
+        Assert.True(await edit.dataCheck());
+        await edit.saveProcess();
+        Assert.Equal("F支店（改）", Sql("SELECT 事業所名称 FROM 事業所マスタ WHERE CustomerId = @c").Rows[0][0]);
+        Assert.Single(Sql("SELECT * FROM 事業所基本設定マスタ WHERE CustomerId = @c").Rows);
+    }
+    [Fact]
     public async Task ExportWritesTheShownListAndTheOldProgramStartsOnTheSelectedOffice()
     {
         var dialogs = CloseDialogs();
