@@ -1163,7 +1163,7 @@ namespace ELDARO
                     if (pnSettingMethod.Visible) { rtnResult |= cmbSettingMethod.SelectValue != NsConvert.toString(displayModel.欠勤控除単価区分); }
                     rtnResult |= numIntegerTimeDigits.InputValue != NsConvert.toInt(displayModel.整数部桁数);
                     rtnResult |= numDecimalFractionalDigits.InputValue != NsConvert.toInt(displayModel.小数部桁数);
-                    if (pnRounding.Visible || pnRounding_TypeJ.Visible) { rtnResult |= cmbRounding.SelectValue != NsConvert.toString(displayModel.まるめ方法); }
+                    if (pnRounding.Visible || pnRounding_TypeJ.Visible) { rtnResult |= GetRoundingSelectValue() != NsConvert.toString(displayModel.まるめ方法); }
                     if (pnVariousRate.Visible) { rtnResult |= numVariousRate.InputValue != NsConvert.toDecimal(displayModel.割増率); }
                     if (pnBasicUnitUseClass.Visible) { rtnResult |= cmbBasicUnitUseClass.SelectValue != NsConvert.toString(displayModel.基礎単価使用区分); }
                     if (pnOvertimeBasicUnitAddTarget.Visible) { rtnResult |= cmbOvertimeBasicUnitAddTarget.SelectValue != NsConvert.toString(displayModel.時間外基礎); }
