@@ -862,15 +862,11 @@ namespace ELDARO
                     // 項目SEQ before being written.
                     item.式項目SEQ = GetReplaceItemSeq(item.式項目SEQ);
 
-                    // Once one detail has no 計算式詳細SEQ, isUpdate stays false for every later detail
-                    // of this formula, so those are inserted with new SEQs. It is set again at the
-                    // start of the next formula.
-                    if (isUpdate && NsConvert.toInt(item.計算式詳細SEQ) == 0)
-                    {
-                        isUpdate = false;
-                    }
+                    // Each detail with no 計算式詳細SEQ is inserted with a new SEQ; the other details
+                    // of an updated formula are updated.
+                    bool dtlUpdate = isUpdate && NsConvert.toInt(item.計算式詳細SEQ) != 0;
 
-                    if (isUpdate)
+                    if (dtlUpdate)
                     {
                         item.更新日時 = DateTime.Now;
                         item.更新者ID = Galvetix.Utility.UserInfo.UserId;
