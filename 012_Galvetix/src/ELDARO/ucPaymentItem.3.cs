@@ -78,7 +78,7 @@ namespace ELDARO
                 }
                 else
                 {
-                    isEdit |= txtPayrollItemName.InputText != "";
+                    isEdit |= txtPayrollItemName.InputText != "ユーザー任意設定";
                     isEdit |= txtItemName_8.InputText != "";
                     isEdit |= txtItemName_6.InputText != "";
                     isEdit |= txtItemName_5.InputText != "";
@@ -86,7 +86,7 @@ namespace ELDARO
 
                     isEdit |= cmbInputType.SelectValue != "1";
                     isEdit |= NsConvert.toString(txtInputType.Tag) != "5";
-                    isEdit |= cmbInputUnit.SelectValue != "6";
+                    isEdit |= cmbInputUnit.SelectValue != "06";
 
                     // For these combos the starting state is no selection, so choosing any entry,
                     // whatever its value, counts as an edit.
@@ -109,7 +109,7 @@ namespace ELDARO
                     if (pnTaxClass.Visible) isEdit |= cmbTaxClass.SelectValue != "1";
                     if (pnSalesTaxIncludedAllowance.Visible) isEdit |= !(cmbSalesTaxIncludedAllowance.SelectIndex == -1);
                     if (pnFixedWagesTargetClass.Visible) isEdit |= cmbFixedWagesTargetClass.SelectValue != "1";
-                    if (pnDailyCalculationTargetClass.Visible) isEdit |= !(cmbDailyCalculationTargetClass.SelectIndex == -1);
+                    if (pnDailyCalculationTargetClass.Visible) isEdit |= cmbDailyCalculationTargetClass.SelectValue != "0";
 
                     isEdit |= cmbPrinting.SelectValue != "1";
                 }
@@ -559,6 +559,7 @@ namespace ELDARO
         private void ItemName_TextChanged(object sender, EventArgs e)
         {
             // Model情報作成
+            if (itemBasicModel == null) { return; }
             ThisKyItemModel = CreateThisModel(0, true);
         }
 
