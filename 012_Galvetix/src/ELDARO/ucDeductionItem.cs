@@ -343,7 +343,7 @@ namespace ELDARO
                 ThisKyItemModel.社保算定基礎 = itemBasicModel.社保算定基礎;
                 ThisKyItemModel.労保算定基礎 = itemBasicModel.労保算定基礎;
                 ThisKyItemModel.課税区分 = itemBasicModel.課税区分;
-                ThisKyItemModel.日割り計算有無 = itemBasicModel.日割り計算有無;
+                if (!pnDailyCalculationTargetClass.Visible) { ThisKyItemModel.日割り計算有無 = itemBasicModel.日割り計算有無; }
                 ThisKyItemModel.有休加算区分 = itemBasicModel.有休加算区分;
                 ThisKyItemModel.有休加算対象区分 = itemBasicModel.有休加算対象区分;
                 ThisKyItemModel.欠勤控除単価区分 = itemBasicModel.欠勤控除単価区分;
@@ -1076,7 +1076,7 @@ namespace ELDARO
                 {
                     // With no stored item, compares against the defaults SetScreen sets for a new
                     // item.
-                    result |= this.txtPayrollItemName.InputText != "";
+                    result |= this.txtPayrollItemName.InputText != "ユーザー任意設定";
                     result |= this.txtItemName_8.InputText != "";
                     result |= this.txtItemName_6.InputText != "";
                     result |= this.txtItemName_5.InputText != "";
@@ -1099,7 +1099,7 @@ namespace ELDARO
                     if (pnAddTotalColumn.Visible) { result |= this.cmbAddTotalColumn.SelectValue != "1"; }
 
                     //日割り計算対象区分
-                    if (pnDailyCalculationTargetClass.Visible) { result |= this.cmbDailyCalculationTargetClass.SelectIndex != -1; }
+                    if (pnDailyCalculationTargetClass.Visible) { result |= this.cmbDailyCalculationTargetClass.SelectValue != "0"; }
 
                     //印刷有無
                     result |= this.cmbPrinting.SelectValue != "1";
@@ -1460,6 +1460,7 @@ namespace ELDARO
             // Every name edit, including the full name, replaces ThisKyItemModel with the generic
             // class-4 model, not one holding the typed names. InsertProcess builds the model with
             // the real names.
+            if (itemBasicModel == null) { return; }
             this.ThisKyItemModel = CreateThisModel(0, otherItem: true);
         }
     }
