@@ -1067,7 +1067,7 @@ namespace ELDARO
                 else
                 {  
                     // 項目名称
-                    edit = edit || (Ns.Common.NsConvert.toString(txtPayrollItemName.InputText) != "");
+                    edit = edit || (Ns.Common.NsConvert.toString(txtPayrollItemName.InputText) != "ユーザー任意設定");
                     // 項目名称（8文字）
                     edit = edit || (Ns.Common.NsConvert.toString(txtItemName_8.InputText) != "");
                     // 項目名称（6文字）
