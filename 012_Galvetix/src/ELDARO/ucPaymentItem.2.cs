@@ -521,7 +521,7 @@ namespace ELDARO
 
                 // Controls inside hidden panels are not checked, so they cannot block
                 // registration.
-                if (this.pnAddTarget.Visible && !this.cmbDailyHourlyWage.DataCheck())
+                if (this.pnDailyHourlyWage.Visible && !this.cmbDailyHourlyWage.DataCheck())
                 {
                     if (!alreadyFocus) this.cmbDailyHourlyWage.Focus(); alreadyFocus = true;
                     flg = false;
