@@ -212,6 +212,35 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task ADetailPutBeforeAStoredFormulasDetailsIsTheOnlyRowAdded()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            await db.Execute("INSERT INTO 採番管理 (CustomerId, 採番ID, 最終番号) VALUES (@CustomerId, 'KY03', 100)");
+            // 基本給 added from its set with a stored formula 1000 × 2; a number put before it on screen, then 保存する
+            using var form = new Form();
+            var add = new ELDARO.ucInsertBasicItem();
+            form.Controls.Add(add);
+            add.SetKeyInfo(1);
+            await add.ShowInsertBasicItem(CancellationToken.None);
+            var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(add, "spPayrollItemList").ActiveSheet;
+            sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "基本給"), 0].Value = true;
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(add, "SaveProcess"));
+            int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows[0][0]);
+            await MonthSetUpTests.Formula(db, seq, ("B1", 0, 1000), ("C3", 0, 0), ("B1", 0, 2));
+            var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "BA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true });
+            var payment = Tests.EldaroB.Screen.Field<ELDARO.ucPaymentItem>(detail, "paymentItem");
+            Tests.EldaroB.Screen.Field<Dictionary<int, List<CALVERIA.Model.KyItemFormulaDtlModel>>>(payment, "dicFormulaDtlModel")[0].Add(new CALVERIA.Model.KyItemFormulaDtlModel
+                { CustomerId = db.CustomerId, 事業所SEQ = 1, 体系グループSEQ = 1, 項目SEQ = seq, 計算式SEQ = 1, 式区分 = "2", 行番号 = 0, 式選択タイプ = "B1", 式数値 = 3 });
+            detail.CreateOtherModelList();
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+            var rows = await db.Select("SELECT 計算式詳細SEQ FROM 給与項目計算式詳細 WHERE CustomerId = @CustomerId ORDER BY 行番号");
+            Assert.Equal(new[] { 101, 1, 2, 3 }, rows.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));
+        }
+
+        [Fact]
         public async Task NewFromTheBlockOpensTheDetailAfterTheDialogCompletes()
         {
             using var db = new KyDb();
