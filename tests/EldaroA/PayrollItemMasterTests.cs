@@ -212,6 +212,31 @@ namespace Tests.EldaroA
         }
 
         [Fact]
+        public async Task AUnitCostItemsPrintingChoiceIsSaved()
+        {
+            using var db = new KyDb();
+            using var dialogs = new Tests.EldaroB.DialogAnswerer();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // 基本給単価 added from its set, opened in the detail, 印字有無 set to しない, then 保存する
+            using var form = new Form();
+            var add = new ELDARO.ucInsertBasicItem();
+            form.Controls.Add(add);
+            add.SetKeyInfo(1);
+            await add.ShowInsertBasicItem(CancellationToken.None);
+            var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(add, "spPayrollItemList").ActiveSheet;
+            sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "基本給単価"), 0].Value = true;
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(add, "SaveProcess"));
+            int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows[0][0]);
+            var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "BA20", 項目セット連番 = 1, 項目分類 = "2", 基本情報選択 = true });
+            var unitCost = Tests.EldaroB.Screen.Field<ELDARO.ucUnitCostItem>(detail, "unitCostItem");
+            Tests.EldaroB.Screen.Field<ucComboBox>(unitCost, "cmbPrinting").SelectValue = "0";
+            detail.CreateOtherModelList();
+            Assert.True(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+            Assert.Equal("0", (await db.Select("SELECT 印字有無 FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows[0][0]);
+        }
+
+        [Fact]
         public async Task ADetailPutBeforeAStoredFormulasDetailsIsTheOnlyRowAdded()
         {
             using var db = new KyDb();
