@@ -105,5 +105,22 @@ namespace Tests.Ky
             Assert.Equal(20, Convert.ToInt32(month.Rows[0]["月所定労働日数"]));
             Assert.Equal(20.5m, Convert.ToDecimal((await db.Select("SELECT 年平均所定労働日数 FROM 所定労働テーブル WHERE CustomerId = @CustomerId")).Rows[0][0]));
         }
+
+        [Fact]
+        public async Task HealthInsuranceSocietyRatesKeepEmployeeAndEmployerApart()
+        {
+            using var db = new KyDb();
+            await Masters(db);
+            await db.Execute("UPDATE 事業所社保情報 SET 健保_保険者区分 = '2', 健保組合SEQ = 1 WHERE CustomerId = @CustomerId");
+            await db.Insert("健保組合料率マスタ", new() { ["健保組合SEQ"] = 1, ["適用開始日"] = new DateTime(2024, 4, 1),
+                ["健保組合_小計料率_個人"] = 45.0m, ["健保組合_小計料率_事業主"] = 55.0m, ["健保組合_介護料率_個人"] = 8.0m, ["健保組合_介護料率_事業主"] = 9.0m });
+            await Item(db, 1, "BA30", "3", "2", "基本給");
+
+            await SetUpMonth(db);
+
+            var set = (await db.Select("SELECT 健保料率_従業員, 健保料率_事業主, 介護料率_従業員, 介護料率_事業主 FROM 給与データ設定 WHERE CustomerId = @CustomerId")).Rows[0];
+            Assert.Equal((45.0m, 55.0m), (Convert.ToDecimal(set["健保料率_従業員"]), Convert.ToDecimal(set["健保料率_事業主"])));
+            Assert.Equal((8.0m, 9.0m), (Convert.ToDecimal(set["介護料率_従業員"]), Convert.ToDecimal(set["介護料率_事業主"])));
+        }
     }
 }
