@@ -107,6 +107,21 @@ namespace Tests.Ky
         }
 
         [Fact]
+        public async Task AllowanceSlotsAreAddedForASecondSerialOfTheSet()
+        {
+            using var db = new KyDb();
+            await Masters(db);
+            await Item(db, 1, "JA30", "3", "4", "諸手当1");
+            await SetUpMonth(db);
+            await Item(db, 2, "JA30", "3", "4", "諸手当2", no: 2);
+
+            await SetUpMonth(db);
+
+            var slots = await db.Select("SELECT 項目セット連番, COUNT(*) AS n FROM 給与項目 WHERE CustomerId = @CustomerId AND 項目SEQ > 100 GROUP BY 項目セット連番 ORDER BY 項目セット連番");
+            Assert.Equal(new[] { (1, 15), (2, 15) }, slots.Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToInt32(r[0]), Convert.ToInt32(r[1]))));
+        }
+
+        [Fact]
         public async Task HealthInsuranceSocietyRatesKeepEmployeeAndEmployerApart()
         {
             using var db = new KyDb();
