@@ -22,7 +22,7 @@ for f in glob.glob(os.path.join(here, '../007_Galvetix/src/TalteNix/*.cs')):
             args = [a for a in re.split(r',(?![^(]*\))', sm.group(1)) if 'Type.Missing' not in a]
             t['keys'] = max(t['keys'], len(args))
 
-# fields Transfer.ToList.cs reads (its recordsets are not in variables), and the tables Transfer.2.cs reads by SQL
+# fields Transfer.ToList.cs reads (its recordsets are not in variables), and the tables Transfer.TransSqlExport.cs reads by SQL
 # (TransSql; their names are the 【】 names of its SQL, see Galvetix/ResultModel), each with its columns
 readers = {('SHMSTR02', '個人社会保険'), ('SHMSTR02', '個人雇用保険'), ('SHMSTR03', '個人諸手当諸控除')}
 for (db, name), fields in {('SHMSTR02', '個人社会保険'): ['健保標準報酬月額', '健保等級', '厚年標準報酬月額', '厚年等級'],
@@ -59,7 +59,7 @@ rows = {} if empty else {('SHMSTR01', '事業所基本'): offices,
                                       '通勤手当支給月数': '6', '通勤手当支給開始月': '4', '通勤手当課税区分': '0',
                                       '通勤手当非課税限度額': '150000'} for p in people[:3]],
         ('SHMSTR03', '給与体系'): [{'事業所コード': o['事業所コード'], '体系コード': '1', '体系名称': '月給者'} for o in offices],
-        # the other product's tables Transfer.2.cs reads: offices (事業所ID = 事業所コード), employees by 体系, pay items
+        # the other product's tables Transfer.TransSqlExport.cs reads: offices (事業所ID = 事業所コード), employees by 体系, pay items
         ('SHMSTR01', '事業所情報'): [{'事業所ID': o['事業所コード'], '所定計算有無': '1', '所定計算開始月': '4', '今年度': '2025',
                                    '実施月': '6', '初回実施月': '4', '締め日': o['給与締日']} for o in offices],
         ('SHMSTR01', 'KJN_MASTER'): [{'事業所ID': p[0], '個人ID': p[1], '体系コード': '1'} for p in people],

@@ -141,9 +141,9 @@ namespace Tests.Transfer
         }
 
         [Fact]
-        public async Task TablesOfTransfer2ExportThroughTransSqlAndImport()
+        public async Task TablesReadThroughTransSqlExportAndImport()
         {
-            // the full sample: its 事業所情報 / KJN_MASTER / 本体収支項目* tables are read by Transfer.2.cs's SQL (【】 names)
+            // the full sample: its 事業所情報 / KJN_MASTER / 本体収支項目* tables are read by Transfer.TransSqlExport.cs's SQL (【】 names)
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../scripts/transfer-sample.py"));
             using (Process p = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" \"{_dir}old\"") { UseShellExecute = false }))
             {

@@ -63,8 +63,8 @@ namespace TalteNix
         private Task<List<object>> ExportJgyRouhoMst(TransferUserModel userModel, TransferTableModel tableModel) => JgyRouhoMstTransfer(userModel, tableModel);
         #endregion
 
-        #region ■■■ Transfer.2.cs の一覧作成（旧DB読込処理への接続） ■■■
-        // Transfer.2.cs の Export* が事業所情報を読んだあとに呼ぶ一覧作成。旧DBの読込処理は tableModel の
+        #region ■■■ Transfer.TransSqlExport.cs の一覧作成（旧DB読込処理への接続） ■■■
+        // Transfer.TransSqlExport.cs の Export* が事業所情報を読んだあとに呼ぶ一覧作成。旧DBの読込処理は tableModel の
         // 未存在件数を数えるが、Exec がその件数を 0 に戻すので、ここでは読込処理に空の tableModel を渡す。
         private static List<object> Wait(Func<Task<List<object>>> read) => Task.Run(read).GetAwaiter().GetResult() ?? new List<object>();
 

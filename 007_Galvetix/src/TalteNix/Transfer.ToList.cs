@@ -7,7 +7,7 @@ using Ns.Common;
 namespace TalteNix
 {
     /// <summary>
-    /// Transfer.2.cs の Export* が呼ぶ一覧作成のうち、旧DB読込処理がほかにないもの（個人給与設定・雇保保険料・
+    /// Transfer.TransSqlExport.cs の Export* が呼ぶ一覧作成のうち、旧DB読込処理がほかにないもの（個人給与設定・雇保保険料・
     /// 社保保険料・通勤手当・給与項目）
     /// </summary>
     public partial class Transfer
