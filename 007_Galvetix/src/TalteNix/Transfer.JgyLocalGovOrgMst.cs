@@ -58,7 +58,7 @@ public partial class Transfer
                 // -----------------------
                 // 事業所SEQ取得
                 // -----------------------
-                jgyCd = (string)RemoveSpChar(rs.Fields["事業所コード"].Value);
+                jgyCd = RemoveSpChar(rs.Fields["事業所コード"].Value);
                 // A result of 0 means the office has no new sequence number assigned yet.
                 jgySeq = (int)GetNumberingInfo("JG01", 0, jgyCd, null, null, null, null);
 
@@ -77,8 +77,8 @@ public partial class Transfer
                     model.事業所SEQ = jgySeq;
                     // The municipality code is left-padded to five digits, so "131" becomes
                     // "00131".
-                    model.団体コード = (string)ConvertNarrow(rs.Fields["市町村コード"].Value).PadLeft(5, '0');
-                    model.徴収義務者番号 = (string)ConvertNarrow(rs.Fields["徴収義務者番号"].Value);
+                    model.団体コード = ConvertNarrow(rs.Fields["市町村コード"].Value).PadLeft(5, '0');
+                    model.徴収義務者番号 = ConvertNarrow(rs.Fields["徴収義務者番号"].Value);
                     model.削除フラグ = "0";
                     // Live records carry DateTime.MinValue and an empty deleter ID in place of
                     // deletion details.
