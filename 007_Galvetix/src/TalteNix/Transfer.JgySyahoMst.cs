@@ -137,7 +137,7 @@ namespace TalteNix
                                 // field map to 177..223. This branch turns them into branch codes
                                 // 01..47, for example 177 gives "01" and 223 gives "47". Any value
                                 // outside that range leaves the branch code unset and 保険者SEQ at 0.
-                                sCheck = string.IsNullOrEmpty(kensin) ? 0 : (int)Strings.Asc(kensin);
+                                sCheck = string.IsNullOrEmpty(kensin) ? 0 : Strings.Asc(kensin);
                                 if (177 <= sCheck && sCheck <= 223)
                                 {
                                     data.健保_協会支部コード = (sCheck - 176).ToString("00");
