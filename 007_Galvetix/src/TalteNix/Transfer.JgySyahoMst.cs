@@ -48,7 +48,7 @@ namespace TalteNix
                 RstJumin = _dao.RsOpen(_SHMSTR01DB, "住民税納付先", null, "KEY1");
                 _dao.Index(RstJumin, "KEY1");
 
-                int sYear = 0;
+                int jgySeq = 0;
                 string sTetuzuki = "";
                 int sCheck = 0;
                 int searchcnt = 0;
@@ -70,8 +70,8 @@ namespace TalteNix
                     // The employer code must already have a JG01 numbering. When the lookup
                     // returns 0, the record is counted as missing and skipped, so nothing is added
                     // to the response or to JGYINS for it.
-                    sYear = (int)GetNumberingInfo("JG01", 0, sTetuzuki);
-                    if(sYear == 0)
+                    jgySeq = (int)GetNumberingInfo("JG01", 0, sTetuzuki);
+                    if(jgySeq == 0)
                     {
                         tableModel.事業所未存在件数++;
                         RstJigyosyo.MoveNext();
@@ -84,7 +84,7 @@ namespace TalteNix
                     data.CustomerId = RemoveSpChar(userModel.CustomerId);
 
                     // 事業所SEQ
-                    data.事業所SEQ = sYear;
+                    data.事業所SEQ = jgySeq;
 
                     // 保険者SEQ
                     data.保険者SEQ = 0;
