@@ -49,7 +49,7 @@ namespace TalteNix
                 _dao.Index(RstJumin, "KEY1");
 
                 int jgySeq = 0;
-                string sTetuzuki = "";
+                string jgyCode = "";
                 int sCheck = 0;
                 int searchcnt = 0;
                 // Seeking ">" 0 on KEY1 positions the cursor at the first record, and the loop
@@ -65,12 +65,12 @@ namespace TalteNix
                         _logger.Trace($"読込件数：\"{searchcnt}\"件");
                     }
 
-                    sTetuzuki = RemoveSpChar(RstJigyosyo.Fields["事業所コード"].Value);
+                    jgyCode = RemoveSpChar(RstJigyosyo.Fields["事業所コード"].Value);
 
                     // The employer code must already have a JG01 numbering. When the lookup
                     // returns 0, the record is counted as missing and skipped, so nothing is added
                     // to the response or to JGYINS for it.
-                    jgySeq = (int)GetNumberingInfo("JG01", 0, sTetuzuki);
+                    jgySeq = (int)GetNumberingInfo("JG01", 0, jgyCode);
                     if(jgySeq == 0)
                     {
                         tableModel.事業所未存在件数++;
@@ -255,7 +255,7 @@ namespace TalteNix
 
                     // The social-insurance record is optional. When it is missing, the date and
                     // number fields keep the empty strings set above.
-                    RstKjs.Seek("=", sTetuzuki);
+                    RstKjs.Seek("=", jgyCode);
                     if (RstKjs.NoMatch == false)
                     {
                         // 健保適用年月日
@@ -284,7 +284,7 @@ namespace TalteNix
                     // The resident-tax table is keyed on employer code plus a second key part.
                     // Only the row whose second part is 999997 supplies the kyokai kenpo symbol
                     // halves.
-                    RstJumin.Seek("=", sTetuzuki, 999997);
+                    RstJumin.Seek("=", jgyCode, 999997);
                     if (RstJumin.NoMatch == false)
                     {
                         // 健保_社会保険事業所整理記号_協会けんぽ_前
@@ -298,7 +298,7 @@ namespace TalteNix
                     // This runs after the record is added, so every employer that was found gets
                     // its final insurer SEQ recorded, including the 0, 46, 47, 49 and looked-up
                     // values.
-                    SetNumberingInfo("JGYINS", data.保険者SEQ, sTetuzuki);
+                    SetNumberingInfo("JGYINS", data.保険者SEQ, jgyCode);
 
                     RstJigyosyo.MoveNext();
                 }
