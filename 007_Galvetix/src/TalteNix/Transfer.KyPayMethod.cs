@@ -22,7 +22,7 @@ namespace TalteNix
             Recordset recordset銀行支店マスター = null;
             int jg01seq = 0;
             int kj01seq = 0;
-            int cnt_error = 0;
+            int lastKj01seq = 0;
             string data00;
             string key00;
             string key = "";
@@ -91,10 +91,10 @@ namespace TalteNix
                                 // Bl records whether a type-2 row has already been taken for the
                                 // current person and group. It resets when the person number
                                 // changes, so the rule is applied per person.
-                                if (cnt_error != kj01seq)
+                                if (lastKj01seq != kj01seq)
                                 {
                                     bl = false;
-                                    cnt_error = kj01seq;
+                                    lastKj01seq = kj01seq;
                                     key = "";
                                 }
                                 // The first digit of the two-digit pay number is the group key, 1
