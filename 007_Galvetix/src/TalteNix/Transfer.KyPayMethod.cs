@@ -26,7 +26,7 @@ namespace TalteNix
             string data00;
             string key00;
             string key = "";
-            bool bl = false;
+            bool type2Taken = false;
             int count = 0;
 
             // 対象外ならば終了
@@ -88,12 +88,12 @@ namespace TalteNix
                             }
                             else
                             {
-                                // Bl records whether a type-2 row has already been taken for the
+                                // type2Taken records whether a type-2 row has already been taken for the
                                 // current person and group. It resets when the person number
                                 // changes, so the rule is applied per person.
                                 if (lastKj01seq != kj01seq)
                                 {
-                                    bl = false;
+                                    type2Taken = false;
                                     lastKj01seq = kj01seq;
                                     key = "";
                                 }
@@ -111,7 +111,7 @@ namespace TalteNix
                                         // aryTransDataをクリア
                                         tmpTransData.Clear();
                                     }
-                                    bl = false;
+                                    type2Taken = false;
                                     key = data00.Left(1);
                                 }
                                 // Both masters are positioned before the fields are read, and
@@ -135,13 +135,13 @@ namespace TalteNix
                                     // Only one type-2 row is kept per person and group. Any
                                     // further one is counted as missing and skipped without being
                                     // added.
-                                    if (bl)
+                                    if (type2Taken)
                                     {
                                         tableModel.その他未存在件数++;
                                         recordset支払方法.MoveNext();
                                         continue;
                                     }
-                                    bl = true;
+                                    type2Taken = true;
                                     // A type-2 row takes pay number group digit followed by 0, for
                                     // example 20 for group 2. This replaces the value of pay
                                     // number minus 1 set above.
