@@ -15,13 +15,13 @@ namespace TalteNix
         {
             // Returns up to three records, one per key 1..3 found; keys with no row are skipped,
             // so the list may be shorter or empty.
-            List<object> rt = new List<object>();
+            List<object> retList = new List<object>();
             DAO.Recordset rs = null;
 
             // Without an open DAO or database there is nothing to read, so an empty list is
             // returned instead of failing.
             if (_dao == null || _SHMSTR05DB == null)
-                return rt;
+                return retList;
 
             try
             {
@@ -90,7 +90,7 @@ namespace TalteNix
                         data.更新日時 = UpdateDt;
                         data.更新者ID = UserId;
 
-                        rt.Add(data);
+                        retList.Add(data);
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace TalteNix
                 catch { }
             }
 
-            return rt;
+            return retList;
         }
     }
 }
