@@ -146,14 +146,14 @@ namespace TalteNix
         }
         #endregion
 
-        #region internal List<object> _KJN()
+        #region internal List<object> GetZairyuShikakuList()
         /// <summary>
         /// 在留資格コード情報マスタ
         /// </summary>
         /// <param name="tableModel"></param>
         /// <param name="userModel"></param>
         /// <returns></returns>
-        internal async Task<List<object>> _kjn(TransferTableModel tableModel, TransferUserModel userModel)
+        internal async Task<List<object>> GetZairyuShikakuList(TransferTableModel tableModel, TransferUserModel userModel)
         {
             List<object> list = new List<object>();
 
