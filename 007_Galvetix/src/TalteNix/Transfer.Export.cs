@@ -93,7 +93,7 @@ namespace TalteNix
         private List<object> KjnFamilyInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnFamilyAsync(userModel, new TransferTableModel()));
         private List<object> KjnReEmplHistToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => CreateTable_WF010(userModel, new TransferTableModel()));
         private List<object> KjnPaidLeaveCtrlToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnPaidLeaveCtrlTrans(userModel, new TransferTableModel()));
-        private List<object> KjnResidenceInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => _forrein_code(new TransferTableModel(), userModel));
+        private List<object> KjnResidenceInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetKjnResidenceInfoList(new TransferTableModel(), userModel));
         private List<object> KjnRomajiInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetKojinJushaInfo(userModel, new TransferTableModel()));
         private List<object> KjnInTaxInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => Get年調情報from国税DBListAsync(userModel, new TransferTableModel()));
         private List<object> KjnFamilyInTaxInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KG360KjnFamilyInTaxInfoCreate(userModel, new TransferTableModel()));

@@ -15,12 +15,12 @@ namespace TalteNix
     {
         #region 45.6.2.1 雇用保険被保険者資格取得確認及び被保険者資格取得届受理通知書
 
-        #region internal List<object> _forrein_code()
+        #region internal List<object> GetKjnResidenceInfoList()
         /// <summary>
         /// 国籍地域コード変換
         /// </summary>
         /// <returns></returns>
-        internal async Task<List<object>> _forrein_code(TransferTableModel tableModel, TransferUserModel userModel)
+        internal async Task<List<object>> GetKjnResidenceInfoList(TransferTableModel tableModel, TransferUserModel userModel)
         {
             List<object> list = new List<object>();
 
