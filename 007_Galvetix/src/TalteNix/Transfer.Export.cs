@@ -89,7 +89,7 @@ namespace TalteNix
         private List<object> KjnSyahoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => mstKjnSyahoInfoMake(userModel, new TransferTableModel()));
         private List<object> KjnKenpoInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => TransKenpoIn("", userModel, new TransferTableModel()));
         private List<object> KjnKonenInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnKonenInfoModel(userModel, new TransferTableModel()));
-        private List<object> KjnKonenOldInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetData(new TransferTableModel(), userModel));
+        private List<object> KjnKonenOldInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => GetKjnKonenOldInfoList(new TransferTableModel(), userModel));
         private List<object> KjnFamilyInfoToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnFamilyAsync(userModel, new TransferTableModel()));
         private List<object> KjnReEmplHistToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => CreateTable_WF010(userModel, new TransferTableModel()));
         private List<object> KjnPaidLeaveCtrlToList(TransferUserModel userModel, Info_事業所単位_DataSet info) => Wait(() => KjnPaidLeaveCtrlTrans(userModel, new TransferTableModel()));

@@ -20,7 +20,7 @@ namespace TalteNix
         /// 個人基本データ＋個人社会保険データを取得
         /// </summary>
         /// <returns>70歳以上被用者の引き継ぎ情報</returns>
-        private async Task<List<object>> GetData(TransferTableModel tableModel, TransferUserModel userModel)
+        private async Task<List<object>> GetKjnKonenOldInfoList(TransferTableModel tableModel, TransferUserModel userModel)
         {
             // An empty list is returned rather than null when the DAO or database is unavailable.
             var kjnKonenOldInfoModels = new List<object>();
