@@ -52,7 +52,7 @@ namespace TalteNix
         private Task<List<object>> ExportInsurerMst(TransferUserModel userModel, TransferTableModel tableModel) => Syaho00IkoTransKps(userModel);
         private Task<List<object>> ExportSRMaster(TransferUserModel userModel, TransferTableModel tableModel) => GetSRMasterModels(userModel);
         private Task<List<object>> ExportKenpoUnionMst(TransferUserModel userModel, TransferTableModel tableModel) => FNJ90GetMstData(userModel, tableModel);
-        private Task<List<object>> ExportKikinOrgMst(TransferUserModel userModel, TransferTableModel tableModel) => trKikinOrafInf(userModel);
+        private Task<List<object>> ExportKikinOrgMst(TransferUserModel userModel, TransferTableModel tableModel) => trKikinOrgInf(userModel);
         private Task<List<object>> ExportJimuUnionMst(TransferUserModel userModel, TransferTableModel tableModel) => TransJimuUnionMst(userModel);
         private Task<List<object>> ExportJgyMaster(TransferUserModel userModel, TransferTableModel tableModel) => JGY(userModel, tableModel);
         private Task<List<object>> ExportJgyBasicSetMst(TransferUserModel userModel, TransferTableModel tableModel) => GetJgyBasicSetMstMdbModeAsync(userModel, tableModel);

@@ -7,7 +7,7 @@ namespace TalteNix
 {
     public partial class Transfer
     {
-        public async Task<List<object>> trKikinOrafInf(TransferUserModel userModel, string Transcallkubun = "")
+        public async Task<List<object>> trKikinOrgInf(TransferUserModel userModel, string Transcallkubun = "")
         {
             List<object> dt = new List<object>();
 
