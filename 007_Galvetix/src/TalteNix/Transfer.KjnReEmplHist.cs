@@ -40,8 +40,8 @@ namespace TalteNix;
 						_logger.Trace($"読込件数：\"{num}\"件");
 					}
 
-					string areaSubNo = RemoveSpChar(DAO.Fields["事業所コード"].Value); ;
-					string perSubNo = RemoveSpChar(DAO.Fields["個人コード"].Value); ;
+					string areaSubNo = RemoveSpChar(DAO.Fields["事業所コード"].Value);
+					string perSubNo = RemoveSpChar(DAO.Fields["個人コード"].Value);
 					// An employee whose office or person has no numbering (SEQ 0) is counted and
 					// skipped without reading any saved entries.
 					int areaSeq = (int)GetNumberingInfo("JG01", 0, areaSubNo);

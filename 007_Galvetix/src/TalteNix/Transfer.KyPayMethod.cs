@@ -72,7 +72,7 @@ namespace TalteNix
 
                         // A zero sequence means the office has no new number. The record is
                         // counted and skipped. The same applies to the person lookup below.
-                        jg01seq = (int)GetNumberingInfo("JG01", 0, key00); ;
+                        jg01seq = (int)GetNumberingInfo("JG01", 0, key00);
                         if (jg01seq == 0)
                         {
                             tableModel.事業所未存在件数++;
