@@ -17,22 +17,22 @@ namespace TalteNix;
 		{
 			List<object> list = new List<object>();
 			TransModel.KjnReEmplHistModel record = new TransModel.KjnReEmplHistModel();
-			global::DAO.Recordset DAO = null;
-			global::DAO.Recordset DAO2 = null;
+			global::DAO.Recordset rsKojin = null;
+			global::DAO.Recordset rsHozon = null;
 			try
 			{
 				if (_dao == null || _SHMSTR02DB == null || _SHMSTR11DB == null)
 				{
 					return list;
 				}
-				DAO = _dao.RsOpen(_SHMSTR02DB, "個人基本", null, "KEY1");
-				_dao.Index(DAO, "KEY1");
-				DAO2 = _dao.RsOpen(_SHMSTR11DB, "個人保存テーブル", null, "KEY1");
-				_dao.Index(DAO2, "KEY1");
+				rsKojin = _dao.RsOpen(_SHMSTR02DB, "個人基本", null, "KEY1");
+				_dao.Index(rsKojin, "KEY1");
+				rsHozon = _dao.RsOpen(_SHMSTR11DB, "個人保存テーブル", null, "KEY1");
+				_dao.Index(rsHozon, "KEY1");
 				// Seeking past key 0 positions the cursor at the first employee in KEY1 order.
-				DAO.Seek(">", 0, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+				rsKojin.Seek(">", 0, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 				int num = 0;
-				while (!DAO.NoMatch && !DAO.EOF)
+				while (!rsKojin.NoMatch && !rsKojin.EOF)
 				{
 					num++;
 					if (num % 1000 == 0)
@@ -40,45 +40,45 @@ namespace TalteNix;
 						_logger.Trace($"読込件数：\"{num}\"件");
 					}
 
-					string areaSubNo = RemoveSpChar(DAO.Fields["事業所コード"].Value);
-					string perSubNo = RemoveSpChar(DAO.Fields["個人コード"].Value);
+					string areaSubNo = RemoveSpChar(rsKojin.Fields["事業所コード"].Value);
+					string perSubNo = RemoveSpChar(rsKojin.Fields["個人コード"].Value);
 					// An employee whose office or person has no numbering (SEQ 0) is counted and
 					// skipped without reading any saved entries.
 					int areaSeq = (int)GetNumberingInfo("JG01", 0, areaSubNo);
 					if (areaSeq == 0)
 					{
 						tableModel.事業所未存在件数++;
-						DAO.MoveNext();
+						rsKojin.MoveNext();
 						continue;
 					}
 					int perSeq = (int)GetNumberingInfo("KJ01", 0, areaSubNo, perSubNo);
 					if (perSeq == 0)
 					{
 						tableModel.個人未存在件数++;
-						DAO.MoveNext();
+						rsKojin.MoveNext();
 						continue;
 					}
 					int kakojyouhoId = (int)GetNumberingInfo("JG03", 0, areaSubNo, "01");
 					// Seeks to the first saved entry at or after this employee's SAIKOYO key; the
 					// loop below must check the keys itself, because a ">=" seek can land on the
 					// next employee's rows.
-					DAO2.Seek(">=", areaSubNo, perSubNo, "SAIKOYO", 1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-					while (!DAO2.NoMatch && !DAO2.EOF)
+					rsHozon.Seek(">=", areaSubNo, perSubNo, "SAIKOYO", 1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+					while (!rsHozon.NoMatch && !rsHozon.EOF)
 					{
 						// Keys are compared as integers, so codes that differ only in padding or
 						// leading zeros count as the same employee.
-						if (NsConvert.toInt(DAO2.Fields["事業所コード"].Value) != NsConvert.toInt(areaSubNo) || NsConvert.toInt(DAO2.Fields["個人コード"].Value) != NsConvert.toInt(perSubNo) || RemoveSpChar(DAO2.Fields["識別コード"].Value) != "SAIKOYO")
+						if (NsConvert.toInt(rsHozon.Fields["事業所コード"].Value) != NsConvert.toInt(areaSubNo) || NsConvert.toInt(rsHozon.Fields["個人コード"].Value) != NsConvert.toInt(perSubNo) || RemoveSpChar(rsHozon.Fields["識別コード"].Value) != "SAIKOYO")
 						{
 							break;
 						}
-						string[] array = RemoveSpChar(DAO2.Fields["データ1"].Value).Split(',');
-						string[] array2 = RemoveSpChar(DAO2.Fields["データ2"].Value).Split(',');
+						string[] array = RemoveSpChar(rsHozon.Fields["データ1"].Value).Split(',');
+						string[] array2 = RemoveSpChar(rsHozon.Fields["データ2"].Value).Split(',');
 						// Both the current and the before-change strings need at least 24
 						// comma-separated fields; a shorter entry is skipped whole rather than
 						// partly filled.
 						if (array.Length < 24 || array2.Length < 24)
 						{
-							DAO2.MoveNext();
+							rsHozon.MoveNext();
 							continue;
 						}
 						record = new TransModel.KjnReEmplHistModel();
@@ -145,9 +145,9 @@ namespace TalteNix;
 						record.更新者ID = UserId;
 						list.Add(record);
 
-						DAO2.MoveNext();
+						rsHozon.MoveNext();
 					}
-					DAO.MoveNext();
+					rsKojin.MoveNext();
 				}
 				return list;
 			}
@@ -161,9 +161,9 @@ namespace TalteNix;
 				// the second be closed and never hides the original exception.
 				try
 				{
-					if (DAO != null)
+					if (rsKojin != null)
 					{
-						_dao.RsClose(DAO);
+						_dao.RsClose(rsKojin);
 					}
 				}
 				catch
@@ -171,9 +171,9 @@ namespace TalteNix;
 				}
 				try
 				{
-					if (DAO2 != null)
+					if (rsHozon != null)
 					{
-						_dao.RsClose(DAO2);
+						_dao.RsClose(rsHozon);
 					}
 				}
 				catch
