@@ -25,7 +25,7 @@ namespace TalteNix
             List<object> list = new List<object>();
 
             KjnResidenceInfoModel model = new KjnResidenceInfoModel();
-            Recordset dt = null;
+            Recordset rs = null;
             int JigyoshoSEQ = 0;
             int KojinSEQ = 0;
             string JigyoshoCode;
@@ -43,14 +43,14 @@ namespace TalteNix
 
             try
             {
-                dt = _dao.RsOpen(_SHMSTR02DB, "個人外国人等", null, "KEY1");
-                _dao.Index(dt, "KEY1");
+                rs = _dao.RsOpen(_SHMSTR02DB, "個人外国人等", null, "KEY1");
+                _dao.Index(rs, "KEY1");
                 // Seeking past key 0 on the KEY1 index positions the cursor at the first row, and
                 // the loop then walks forward until EOF.
-                dt.Seek(">", 0);
+                rs.Seek(">", 0);
 
 
-                while (!dt.NoMatch && !dt.EOF)
+                while (!rs.NoMatch && !rs.EOF)
                 {
                     CNT++;
                     // Progress is logged every 1000 rows read, including skipped rows, so the
@@ -62,14 +62,14 @@ namespace TalteNix
 
                     // Only rows whose 連番 converts to 0 are migrated; any other sequence number for
                     // the same worker is skipped without being counted.
-                    if (NsConvert.toInt(dt.Fields["連番"].Value) != 0)
+                    if (NsConvert.toInt(rs.Fields["連番"].Value) != 0)
                     {
-                        dt.MoveNext();
+                        rs.MoveNext();
                         continue;
                     }
 
-                    JigyoshoCode = RemoveSpChar(dt.Fields["事業所コード"].Value);
-                    KojinNo = RemoveSpChar(dt.Fields["個人コード"].Value);
+                    JigyoshoCode = RemoveSpChar(rs.Fields["事業所コード"].Value);
+                    KojinNo = RemoveSpChar(rs.Fields["個人コード"].Value);
 
                     // A zero from the numbering lookup means the office code has no assigned
                     // sequence in the new system, so the row is counted as a missing office and
@@ -78,7 +78,7 @@ namespace TalteNix
                     if (JigyoshoSEQ == 0)
                     {
                         tableModel.事業所未存在件数++;
-                        dt.MoveNext();
+                        rs.MoveNext();
                         continue;
                     }
 
@@ -88,7 +88,7 @@ namespace TalteNix
                     if (KojinSEQ == 0)
                     {
                         tableModel.個人未存在件数++;
-                        dt.MoveNext();
+                        rs.MoveNext();
                         continue;
                     }
 
@@ -99,13 +99,13 @@ namespace TalteNix
                     model.CustomerId = RemoveSpChar(userModel.CustomerId);
                     model.事業所SEQ = JigyoshoSEQ;
                     model.個人SEQ = KojinSEQ;
-                    model.在留カード番号 = RemoveSpChar(dt.Fields["在留カード番号"].Value);
-                    model.在留期間 = GetDateString(dt.Fields["在留期間"].Value, "D", true);
-                    model.派遣請負就労区分 = RemoveSpChar(dt.Fields["別事業所就労"].Value);
-                    model.資格外活動許可有無 = RemoveSpChar(dt.Fields["資格外活動許可"].Value);
-                    model.国籍地域コード = RemoveSpChar(dt.Fields["国籍地域コード"].Value);
-                    model.在留資格コード = RemoveSpChar(dt.Fields["在留資格コード"].Value);
-                    model.在留資格不明印字文字 = RemoveSpChar(dt.Fields["在留資格名称"].Value);
+                    model.在留カード番号 = RemoveSpChar(rs.Fields["在留カード番号"].Value);
+                    model.在留期間 = GetDateString(rs.Fields["在留期間"].Value, "D", true);
+                    model.派遣請負就労区分 = RemoveSpChar(rs.Fields["別事業所就労"].Value);
+                    model.資格外活動許可有無 = RemoveSpChar(rs.Fields["資格外活動許可"].Value);
+                    model.国籍地域コード = RemoveSpChar(rs.Fields["国籍地域コード"].Value);
+                    model.在留資格コード = RemoveSpChar(rs.Fields["在留資格コード"].Value);
+                    model.在留資格不明印字文字 = RemoveSpChar(rs.Fields["在留資格名称"].Value);
                     model.削除フラグ = "0";
                     // DateTime.MinValue together with an empty deleter ID marks a record as never
                     // deleted, matching the "0" delete flag.
@@ -120,7 +120,7 @@ namespace TalteNix
 
                     list.Add(model);
 
-                    dt.MoveNext();
+                    rs.MoveNext();
                 }
 
                 return list;
@@ -136,7 +136,7 @@ namespace TalteNix
                 {
                     // A failure while closing is swallowed so that it cannot hide the exception or
                     // result from the try block.
-                    if (dt != null) _dao.RsClose(dt);
+                    if (rs != null) _dao.RsClose(rs);
                 }
                 catch
                 {
@@ -158,7 +158,7 @@ namespace TalteNix
             List<object> list = new List<object>();
 
             B01_ZairyuShikakus model = new B01_ZairyuShikakus();
-            Recordset dt = null;
+            Recordset rs = null;
 
 
             if (_dao == null || _SHMSTR03DB == null)
@@ -170,15 +170,15 @@ namespace TalteNix
             try
             {
 
-                dt = _dao.RsOpen(_SHMSTR03DB, "在留資格コード情報マスタ", null);
-                _dao.Index(dt, "在留資格コード");
-                dt.Seek(">", 0);
+                rs = _dao.RsOpen(_SHMSTR03DB, "在留資格コード情報マスタ", null);
+                _dao.Index(rs, "在留資格コード");
+                rs.Seek(">", 0);
 
-                while (!dt.NoMatch && !dt.EOF)
+                while (!rs.NoMatch && !rs.EOF)
                 {
                     model = new B01_ZairyuShikakus();
 
-                    model.在留資格コード = RemoveSpChar(dt.Fields["在留資格コード"].Value);
+                    model.在留資格コード = RemoveSpChar(rs.Fields["在留資格コード"].Value);
                     model.削除フラグ = "0";
                     model.削除日時 = DateTime.MinValue;
                     model.削除者ID = "";
@@ -189,19 +189,19 @@ namespace TalteNix
 
                     // With no formal name, the display name is the short name alone; otherwise it
                     // becomes "short（formal）" using full-width parentheses.
-                    if (string.IsNullOrEmpty(Convert.ToString((object)dt.Fields["在留資格正式名称"].Value)))
+                    if (string.IsNullOrEmpty(Convert.ToString((object)rs.Fields["在留資格正式名称"].Value)))
                     {
-                        model.名称 = dt.Fields["在留資格名称"].Value;
+                        model.名称 = rs.Fields["在留資格名称"].Value;
                     }
                     else
                     {
-                        model.名称 = dt.Fields["在留資格名称"].Value + @"（" + dt.Fields["在留資格正式名称"].Value + @"）";
+                        model.名称 = rs.Fields["在留資格名称"].Value + @"（" + rs.Fields["在留資格正式名称"].Value + @"）";
                     }
 
 
                     list.Add(model);
 
-                    dt.MoveNext();
+                    rs.MoveNext();
                 }
 
                 return list;
@@ -214,7 +214,7 @@ namespace TalteNix
             {
                 // Unlike the residence transfer, a close failure here propagates and can replace
                 // an exception thrown during reading.
-                if (dt != null) _dao.RsClose(dt);
+                if (rs != null) _dao.RsClose(rs);
             }
 
         }
