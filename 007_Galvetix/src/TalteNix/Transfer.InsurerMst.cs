@@ -45,7 +45,7 @@ namespace TalteNix
 				_dao.Index(rsKe5, "KEY1");
 
 				// 保険者SEQ（イメージ）
-				int iWork1 = 401000;
+				int insurerSeq = 401000;
 				// 社保料率パターンSEQ（イメージ）
 				int iWork2 = 404000;
 				// Both lists are recreated on every call, so patterns and item names from an
@@ -60,19 +60,19 @@ namespace TalteNix
 					// Both counters advance before they are used, so the first society gets
 					// insurer SEQ 401001 and pattern SEQ 404001, the second gets 401002 and
 					// 404002, and so on. Each society owns exactly one pattern SEQ.
-					iWork1 += 1;
+					insurerSeq += 1;
 					iWork2 += 1;
 					var insuNum = ConvertNarrow(rsKe5.Fields["健保組合コード"].Value);
 					// Records the mapping from the society code to its insurer SEQ under "CM01",
 					// so later imports can resolve the code to a SEQ.
-					SetNumberingInfo("CM01", iWork1, (string)insuNum);
+					SetNumberingInfo("CM01", insurerSeq, (string)insuNum);
 
 					// The prefecture is derived from the address text, then translated to a code
 					// through the "PREF" numbering table.
 					string prefCode = GetPrefectureFromAddr(RemoveSpChar(rsKe5.Fields["住所"].Value));
 					InsurerMstModel insurerMst = new();
 					insurerMst.CustomerId = RemoveSpChar(userModel.CustomerId);
-					insurerMst.保険者SEQ = iWork1;
+					insurerMst.保険者SEQ = insurerSeq;
 					insurerMst.保険者コード = insuNum;
 					insurerMst.保険者名称 = RemoveSpChar(rsKe5.Fields["健保組合名称"].Value);
 					insurerMst.保険者区分 = "2";	// 2：健保組合
@@ -244,7 +244,7 @@ namespace TalteNix
 							}
 							var kmi = new KmiUniqueItemModel();
 	                        kmi.CustomerId = RemoveSpChar(userModel.CustomerId);
-							kmi.保険者SEQ = iWork1;
+							kmi.保険者SEQ = insurerSeq;
 							kmi.固有項目区分 = (i + 1).ToString();
 							kmi.名称 = RemoveSpChar(splitData[i]);
 							kmi.削除フラグ = "0";
@@ -272,7 +272,7 @@ namespace TalteNix
 							}
 							var kmi = new KmiUniqueItemModel();
 	                        kmi.CustomerId = RemoveSpChar(userModel.CustomerId);
-							kmi.保険者SEQ = iWork1;
+							kmi.保険者SEQ = insurerSeq;
 							kmi.固有項目区分 = (i + 5).ToString();
 							kmi.名称 = RemoveSpChar(splitData2[i]);
 							kmi.削除フラグ = "0";
