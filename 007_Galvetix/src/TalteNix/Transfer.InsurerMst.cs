@@ -47,7 +47,7 @@ namespace TalteNix
 				// 保険者SEQ（イメージ）
 				int insurerSeq = 401000;
 				// 社保料率パターンSEQ（イメージ）
-				int iWork2 = 404000;
+				int syahoRatePtnSeq = 404000;
 				// Both lists are recreated on every call, so patterns and item names from an
 				// earlier run are discarded before this import fills them again.
 				SyahoRatePtnList = new List<object>();
@@ -61,7 +61,7 @@ namespace TalteNix
 					// insurer SEQ 401001 and pattern SEQ 404001, the second gets 401002 and
 					// 404002, and so on. Each society owns exactly one pattern SEQ.
 					insurerSeq += 1;
-					iWork2 += 1;
+					syahoRatePtnSeq += 1;
 					var insuNum = ConvertNarrow(rsKe5.Fields["健保組合コード"].Value);
 					// Records the mapping from the society code to its insurer SEQ under "CM01",
 					// so later imports can resolve the code to a SEQ.
@@ -87,7 +87,7 @@ namespace TalteNix
 					insurerMst.住所3 = Kyo_Jyu_Text[2];
 					insurerMst.電話番号 = ConvertTelNo(rsKe5.Fields["電話番号"].Value);
 					insurerMst.FAX番号 = ConvertTelNo(rsKe5.Fields["ＦＡＸ番号"].Value);
-					insurerMst.社保料率パターンSEQ = iWork2;
+					insurerMst.社保料率パターンSEQ = syahoRatePtnSeq;
 					insurerMst.メモ = string.Empty;
 					insurerMst.削除フラグ = "0";
 					insurerMst.削除日時 = DateTime.MinValue;
@@ -106,7 +106,7 @@ namespace TalteNix
 
 					ptn = new SyahoRatePtnModel();
 					ptn.CustomerId = RemoveSpChar(userModel.CustomerId);
-					ptn.社保料率パターンSEQ = iWork2;
+					ptn.社保料率パターンSEQ = syahoRatePtnSeq;
 					ptn.負担区分 = "1";
 					ptn.適用開始日 = GetDateString(datekey, "D");
 					// The current rows are open-ended. "99999999" is later than any real date
@@ -137,7 +137,7 @@ namespace TalteNix
 
 					ptn = new SyahoRatePtnModel();
 					ptn.CustomerId = RemoveSpChar(userModel.CustomerId);
-					ptn.社保料率パターンSEQ = iWork2;
+					ptn.社保料率パターンSEQ = syahoRatePtnSeq;
 					ptn.負担区分 = "2";
 					ptn.適用開始日 = GetDateString(datekey, "D");
 					ptn.適用終了日 = "99999999";
@@ -171,7 +171,7 @@ namespace TalteNix
 
 					ptn = new SyahoRatePtnModel();
 					ptn.CustomerId = RemoveSpChar(userModel.CustomerId);
-					ptn.社保料率パターンSEQ = iWork2;
+					ptn.社保料率パターンSEQ = syahoRatePtnSeq;
 					ptn.負担区分 = "1";
 					// The previous-rate rows begin at "18000101", so every date before the current
 					// start falls into some period.
@@ -202,7 +202,7 @@ namespace TalteNix
 
 					ptn = new SyahoRatePtnModel();
 					ptn.CustomerId = RemoveSpChar(userModel.CustomerId);
-					ptn.社保料率パターンSEQ = iWork2;
+					ptn.社保料率パターンSEQ = syahoRatePtnSeq;
 					ptn.負担区分 = "2";
 					ptn.適用開始日 = "18000101";
 					ptn.適用終了日 = GetDateString(datekey2, "H");
