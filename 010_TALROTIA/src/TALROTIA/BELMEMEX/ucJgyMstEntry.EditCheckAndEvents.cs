@@ -744,22 +744,22 @@ namespace TALROTIA.BELMEMEX
         {
 
             // 法人番号１エリアの値
-            string houzxtNo1 = utxtHouzinNo1.InputText;
-            string houzxtNo2 = utxtHouzinNo2.InputText;
-            string houzxtNo3 = utxtHouzinNo3.InputText;
-            string houzxtNo4 = utxtHouzinNo4.InputText;
+            string houzinNo1 = utxtHouzinNo1.InputText;
+            string houzinNo2 = utxtHouzinNo2.InputText;
+            string houzinNo3 = utxtHouzinNo3.InputText;
+            string houzinNo4 = utxtHouzinNo4.InputText;
 
             // The check runs only when all four parts are fully entered, 1+4+4+4 = 13 digits.
             // Incomplete input clears any earlier error instead of reporting one.
-            if (houzxtNo1.Length == 1
-                && houzxtNo2.Length == 4
-                && houzxtNo3.Length == 4
-                && houzxtNo4.Length == 4)
+            if (houzinNo1.Length == 1
+                && houzinNo2.Length == 4
+                && houzinNo3.Length == 4
+                && houzinNo4.Length == 4)
             {
                 // A non-zero result from Chk_HojinNo means the number is invalid. The text is
                 // shown on the first part only, and the other three are flagged with an empty
                 // message so that all four appear as errors.
-                if (TALROTIA.Common.CheckUtil.Chk_HojinNo(houzxtNo1 + houzxtNo2 + houzxtNo3 + houzxtNo4) != 0)
+                if (TALROTIA.Common.CheckUtil.Chk_HojinNo(houzinNo1 + houzinNo2 + houzinNo3 + houzinNo4) != 0)
                 {
                     this.utxtHouzinNo1.SetMessage("法人番号エラー。", true);
                     this.utxtHouzinNo2.SetMessage("", true);
