@@ -18,7 +18,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay1_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             // The flag is raised before the month's hour and minute controls are written and
             // lowered before the averages are refreshed. Those writes raise numWorkHour1 and
@@ -32,7 +32,7 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 // Daily prescribed time is taken as whole minutes: hours times 60 plus minutes.
                 // For example, 7 h 30 min gives 450. The sum is nullable because both inputs are,
                 // so an empty hour or minute box reaches NsConvert.toInt as null.
@@ -44,11 +44,11 @@ namespace TALROTIA.NSJ002
                 // Whole hours of the monthly total. For example, 450 min a day times 21 days is
                 // 9450 min, which gives 157 h. Floor equals truncation only because the total is
                 // not negative.
-                numWorkHour1.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
+                numWorkHour1.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
                 // The leftover minutes, 0 to 59 for a non-negative total. In the same example,
                 // 9450 % 60 gives 30 min, so hours and minutes together always recompose the total
                 // exactly.
-                numWorkMinute1.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkMinute1.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -94,7 +94,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay2_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             // The flag is held only across the two control writes below. Lowering it before
             // CalcAvgMonthToYear lets the final refresh run with the flag cleared.
@@ -106,7 +106,7 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 // Whole daily minutes, hours times 60 plus minutes, for example 8 h 0 min gives
                 // 480.
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
@@ -115,9 +115,9 @@ namespace TALROTIA.NSJ002
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay2.InputValue); // 予定労働時間（分）
 
                 // For example, 480 min times 20 days is 9600 min, which gives 160 h.
-                numWorkHour2.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
+                numWorkHour2.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
                 // With 9600 min the remainder is 0 min, so month 2 shows exactly 160 h 0 min.
-                numWorkMinute2.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkMinute2.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -152,7 +152,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay3_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -162,7 +162,7 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 // Daily minutes come from the shared numSyoteiHH and numSyoteiMM controls. A later
                 // change to those controls does not refill the months that were already computed.
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
@@ -171,9 +171,9 @@ namespace TALROTIA.NSJ002
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay3.InputValue); // 予定労働時間（分）
 
                 // Hours are the floor of total minutes divided by 60.
-                numWorkHour3.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
+                numWorkHour3.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
                 // Minutes are always below 60, so the minute control never receives a carry.
-                numWorkMinute3.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkMinute3.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -207,7 +207,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay4_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -217,7 +217,7 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 // For example, 7 h 45 min gives 465 daily minutes.
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
@@ -225,9 +225,9 @@ namespace TALROTIA.NSJ002
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay4.InputValue); // 予定労働時間（分）
 
                 // For example, 465 min times 22 days is 10230 min, which gives 170 h.
-                numWorkHour4.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
+                numWorkHour4.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
                 // In the same example, 10230 % 60 gives 30 min.
-                numWorkMinute4.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkMinute4.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -261,7 +261,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay5_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -271,7 +271,7 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
@@ -279,8 +279,8 @@ namespace TALROTIA.NSJ002
 
                 // Zero working days gives a total of 0, so both the hour and minute controls are
                 // set to 0.
-                numWorkHour5.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute5.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour5.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute5.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -314,7 +314,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay6_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -324,14 +324,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay6.InputValue); // 予定労働時間（分）
 
-                numWorkHour6.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute6.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour6.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute6.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -365,7 +365,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay7_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -375,14 +375,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay7.InputValue); // 予定労働時間（分）
 
-                numWorkHour7.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute7.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour7.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute7.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -416,7 +416,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay8_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -426,14 +426,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay8.InputValue); // 予定労働時間（分）
 
-                numWorkHour8.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute8.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour8.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute8.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -467,7 +467,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay9_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -477,14 +477,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay9.InputValue); // 予定労働時間（分）
 
-                numWorkHour9.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute9.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour9.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute9.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -518,7 +518,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay10_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -528,14 +528,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay10.InputValue); // 予定労働時間（分）
 
-                numWorkHour10.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute10.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour10.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute10.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -569,7 +569,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay11_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -579,14 +579,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay11.InputValue); // 予定労働時間（分）
 
-                numWorkHour11.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute11.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour11.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute11.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
@@ -621,7 +621,7 @@ namespace TALROTIA.NSJ002
         /// </summary>
         private void numWorkDay12_UcNumber_ValueChanged(object sender, EventArgs e)
         {
-            const int intTwoDigitNumber = 60; // 1時間 = 60分
+            const int minutesPerHour = 60; // 1時間 = 60分
 
             try
             {
@@ -631,14 +631,14 @@ namespace TALROTIA.NSJ002
                 decimal decTotalMinutes;
 
                 // 時と分を分に変換して合計
-                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * intTwoDigitNumber; // 予定労働時間の「時」を分に変換
+                decimal? decSyoteiHHasMinute = numSyoteiHH.InputValue * minutesPerHour; // 予定労働時間の「時」を分に変換
                 decimal decMinute = NsConvert.toInt(decSyoteiHHasMinute + numSyoteiMM.InputValue); // 予定労働時間の「分」を合計
 
                 // 予定労働時間（分）を算出する
                 decTotalMinutes = NsConvert.toDecimal(decMinute * numWorkDay12.InputValue); // 予定労働時間（分）
 
-                numWorkHour12.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / intTwoDigitNumber)); // 時
-                numWorkMinute12.InputValue = decTotalMinutes % intTwoDigitNumber; // 分
+                numWorkHour12.InputValue = NsConvert.toDecimal(Math.Floor(decTotalMinutes / minutesPerHour)); // 時
+                numWorkMinute12.InputValue = decTotalMinutes % minutesPerHour; // 分
    
                 // 重複処理の抑止を解除
                 isCalculating = false;
