@@ -85,18 +85,18 @@ namespace TALROTIA.NSJ002
                         yearDay += NsConvert.toDecimal(numWorkDay12.InputValue);
                     }
                     // Minutes per hour, used both to build and to split the minute totals.
-                    int fup = 60;
+                    int minutesPerHour = 60;
                     // Each month counts as hours * 60 + minutes, e.g. 7h45m = 465. All twelve
                     // months are summed whether or not their day entry was counted, and the total
                     // is divided by the same month count as the days.
-                    yearTime = NsConvert.toDecimal(numWorkHour1.InputValue * fup + numWorkMinute1.InputValue) +
-NsConvert.toDecimal((numWorkHour2.InputValue * fup + numWorkMinute2.InputValue)) +
-NsConvert.toDecimal((numWorkHour3.InputValue * fup + numWorkMinute3.InputValue)) +
-NsConvert.toDecimal((numWorkHour4.InputValue * fup + numWorkMinute4.InputValue)) +
-NsConvert.toDecimal((numWorkHour5.InputValue * fup + numWorkMinute5.InputValue)) +
-NsConvert.toDecimal((numWorkHour6.InputValue * fup + numWorkMinute6.InputValue)) +
-NsConvert.toDecimal((numWorkHour7.InputValue * fup + numWorkMinute7.InputValue)) + NsConvert.toDecimal((numWorkHour8.InputValue * fup + numWorkMinute8.InputValue));
-                    yearTime = yearTime + NsConvert.toDecimal(numWorkHour9.InputValue * fup + numWorkMinute9.InputValue) + NsConvert.toDecimal((numWorkHour10.InputValue * fup + numWorkMinute10.InputValue)) + NsConvert.toDecimal((numWorkHour11.InputValue * fup + numWorkMinute11.InputValue)) + NsConvert.toDecimal((numWorkHour12.InputValue * fup + numWorkMinute12.InputValue));
+                    yearTime = NsConvert.toDecimal(numWorkHour1.InputValue * minutesPerHour + numWorkMinute1.InputValue) +
+NsConvert.toDecimal((numWorkHour2.InputValue * minutesPerHour + numWorkMinute2.InputValue)) +
+NsConvert.toDecimal((numWorkHour3.InputValue * minutesPerHour + numWorkMinute3.InputValue)) +
+NsConvert.toDecimal((numWorkHour4.InputValue * minutesPerHour + numWorkMinute4.InputValue)) +
+NsConvert.toDecimal((numWorkHour5.InputValue * minutesPerHour + numWorkMinute5.InputValue)) +
+NsConvert.toDecimal((numWorkHour6.InputValue * minutesPerHour + numWorkMinute6.InputValue)) +
+NsConvert.toDecimal((numWorkHour7.InputValue * minutesPerHour + numWorkMinute7.InputValue)) + NsConvert.toDecimal((numWorkHour8.InputValue * minutesPerHour + numWorkMinute8.InputValue));
+                    yearTime = yearTime + NsConvert.toDecimal(numWorkHour9.InputValue * minutesPerHour + numWorkMinute9.InputValue) + NsConvert.toDecimal((numWorkHour10.InputValue * minutesPerHour + numWorkMinute10.InputValue)) + NsConvert.toDecimal((numWorkHour11.InputValue * minutesPerHour + numWorkMinute11.InputValue)) + NsConvert.toDecimal((numWorkHour12.InputValue * minutesPerHour + numWorkMinute12.InputValue));
                     // Without a month that has days, nothing is divided and all results are set to
                     // zero.
                     if (month > 0)
@@ -109,8 +109,8 @@ NsConvert.toDecimal((numWorkHour7.InputValue * fup + numWorkMinute7.InputValue))
                         // The rounded minutes are split into whole hours and the remainder. For
                         // example, 1234.5 gives 20 hours and 34.5 minutes, so the minute box can
                         // hold a fraction.
-                        numCalcWorkHour.InputValue = Math.Floor(calcTime / fup);
-                        numCalcWorkMinute.InputValue = calcTime % fup;
+                        numCalcWorkHour.InputValue = Math.Floor(calcTime / minutesPerHour);
+                        numCalcWorkMinute.InputValue = calcTime % minutesPerHour;
                     }
                     else
                     {
@@ -146,7 +146,7 @@ NsConvert.toDecimal((numWorkHour7.InputValue * fup + numWorkMinute7.InputValue))
 
         public static decimal Rounding(decimal target, string strRoundId, int intDecLen)
         {
-            decimal funct = 0;
+            decimal rounded = 0;
             int i = 1;
 
             // Case 1 rounds up, 2 to nearest with halves away from zero, and 3 down. Any other id
@@ -160,12 +160,12 @@ NsConvert.toDecimal((numWorkHour7.InputValue * fup + numWorkMinute7.InputValue))
                     // Scaling turns the cut into an integer step. With 2 decimals, 2.341 becomes
                     // 234.1, which rounds up to 235, giving 2.35.
                     target = target * i;
-                    funct = Math.Ceiling(target) / i;
+                    rounded = Math.Ceiling(target) / i;
                     break;
                 case "2":
                     // This throws for a negative decimal count, whereas cases 1 and 3 treat it as
                     // 0.
-                    funct = Math.Round(target, intDecLen, MidpointRounding.AwayFromZero);
+                    rounded = Math.Round(target, intDecLen, MidpointRounding.AwayFromZero);
                     break;
                 case "3":
                     for (var iCt0 = 0; iCt0 < intDecLen; iCt0++)
@@ -173,11 +173,11 @@ NsConvert.toDecimal((numWorkHour7.InputValue * fup + numWorkMinute7.InputValue))
                         i *= 10;
                     }
                     target = target * i;
-                    funct = Math.Floor(target) / i;
+                    rounded = Math.Floor(target) / i;
                     break;
             }
 
-            return funct;
+            return rounded;
         }
 
         /// <summary>
