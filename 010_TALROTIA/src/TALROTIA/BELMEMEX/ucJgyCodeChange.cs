@@ -116,7 +116,7 @@ namespace TALROTIA.BELMEMEX
             // データ取得
             JgyMasterController con = new JgyMasterController();
             JgyMasterModel paramJgy = new JgyMasterModel();
-            DataTable dtTest = new DataTable();
+            DataTable dtJgyList = new DataTable();
             bool result = true;
 
             //必須チェック
@@ -135,16 +135,16 @@ namespace TALROTIA.BELMEMEX
             //すでに同じ事業所コードが登録されていないかチェック
             paramJgy.CustomerId = Ns.Common.NsConvert.toString(Galvetix.Utility.UserInfo.CustomerId);
             //事業所コードの存在チェック
-            dtTest = await con.GetJgyMstList(paramJgy);
+            dtJgyList = await con.GetJgyMstList(paramJgy);
 
             // A null table makes the comparison false, so the loop is skipped and no duplicate is
             // reported.
-            for (int i = 0; i < dtTest?.Rows.Count; i++) // 登録済コードの数だけループ
+            for (int i = 0; i < dtJgyList?.Rows.Count; i++) // 登録済コードの数だけループ
             {
                 // Both sides are padded to six digits, so an entry of 12 matches a stored
                 // "000012". The site's own current code is in this list, so entering the unchanged
                 // code is rejected as a duplicate.
-                if (NsConvert.toString(unumJgyCodeAfter.InputText).PadLeft(6, '0') == NsConvert.toString(dtTest.Rows[i]["事業所コード"]).PadLeft(6, '0'))
+                if (NsConvert.toString(unumJgyCodeAfter.InputText).PadLeft(6, '0') == NsConvert.toString(dtJgyList.Rows[i]["事業所コード"]).PadLeft(6, '0'))
                 {
                     unumJgyCodeAfter.SetMessage("既に同じ事業所コードが登録されています。", true);
                     if (result == true)
