@@ -191,7 +191,7 @@ namespace TALROTIA
                 }
                 else
                 {
-                    r.事業所労保SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, "JG02", 1);
+                    r.事業所労保SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, Common.ConstCommon.NUMBERID_JGY_ROUHO, 1);
                     r.作成日時 = DateTime.Now;
                     r.作成者ID = NsConvert.toString(UserInfo.UserId);
                 }

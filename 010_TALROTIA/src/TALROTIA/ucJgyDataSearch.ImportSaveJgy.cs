@@ -42,7 +42,7 @@ namespace TALROTIA
                 model = new JgyMasterModel();
                 model.CustomerId = NsConvert.toString(UserInfo.CustomerId);
                 // A number is drawn only for a new office, so existing offices keep their SEQ.
-                model.事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, "JG01", 1);
+                model.事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, Common.ConstCommon.NUMBERID_JGY, 1);
                 // Creation time and creator are set only for new records. Updates keep the stored
                 // values.
                 model.作成日時 = System.DateTime.Now;

@@ -175,7 +175,7 @@ namespace TALROTIA
                 model.CustomerId = UserInfo.CustomerId;
                 // The number is taken before the selection switch, so it is used up even when the
                 // switch fails below.
-                model.事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, "JG01", 1);
+                model.事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, ConstCommon.NUMBERID_JGY, 1);
                 // 新規ボタン直後の一覧データ再取得による影響を緩和するため、閉じるボタン以外での自動クローズは無効化しておく
                 UserSetting.IsSkipClose = true;
                 // 一時的に選択事業所を切替

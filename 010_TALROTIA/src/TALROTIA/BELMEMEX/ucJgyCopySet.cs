@@ -316,7 +316,7 @@ namespace TALROTIA.BELMEMEX
                 //コピー元事業所SEQ
                 model.事業所SEQ = NsConvert.toInt(jgySeqOrigin);
                 //コピー先新事業所SEQ
-                model.新事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, "JG01", 1);
+                model.新事業所SEQ = await Numbering.ExecuteAsync(UserInfo.CustomerId, TALROTIA.Common.ConstCommon.NUMBERID_JGY, 1);
 
                 //コピーを行う事業所情報入力画面の入力値を格納
                 //事業所コード
