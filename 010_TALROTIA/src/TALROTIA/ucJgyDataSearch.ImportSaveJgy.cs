@@ -33,7 +33,7 @@ namespace TALROTIA
             r.事業所コード = (Strings.StrConv(NsConvert.toString(dt.Rows[IndexNo]["事業所コード"]), VbStrConv.Narrow, 0) ?? "");
             // The lookup uses the half-width form of the code, the same form stored at line 72, so
             // a full-width code in the import still finds the existing office.
-            model = con.GetPrumaryJgyMasterModel(con.GetJgyMasterModelList(await con.SearchForCode(r)), true);
+            model = con.GetPrimaryJgyMasterModel(con.GetJgyMasterModelList(await con.SearchForCode(r)), true);
             
             bool isExist = false;
             if (model == null)

@@ -178,7 +178,7 @@ namespace TALROTIA.BELMEMEX
                 // This reads the disabled "before" field, which Load filled from paramJgyCode.
                 param.事業所コード = NsConvert.toString(unumJgyCodeBefore.InputText);
                 DataTable dt = await con.SearchForCode(param, dbCon);
-                model = con.GetPrumaryJgyMasterModel(con.GetJgyMasterModelList(dt),true);
+                model = con.GetPrimaryJgyMasterModel(con.GetJgyMasterModelList(dt),true);
                 // If no site is found, the exception rolls back the transaction before anything is
                 // written.
                 if (model == null)

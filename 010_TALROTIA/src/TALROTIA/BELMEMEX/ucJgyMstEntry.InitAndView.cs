@@ -318,7 +318,7 @@ namespace TALROTIA.BELMEMEX
                     #region モデル取得
 
                     // 事業所マスター
-                    this.GlModelJgyMst = conJgyMst.GetPrumaryJgyMasterModel(conJgyMst.GetJgyMasterModelList(await conJgyMst.Search(this.GlModelJgyMst, null)), true);
+                    this.GlModelJgyMst = conJgyMst.GetPrimaryJgyMasterModel(conJgyMst.GetJgyMasterModelList(await conJgyMst.Search(this.GlModelJgyMst, null)), true);
                     // 給与・賞与基本設定マスター
                     this.GlModelBasicSet = conBasicSet.GetPrimaryModel(conBasicSet.GetModelList(await conBasicSet.Search(this.GlModelBasicSet, null)), true);
                     // 社会保険マスター
@@ -421,7 +421,7 @@ namespace TALROTIA.BELMEMEX
 
             var conJgyMater = new JgyMasterController();
             // 事業所マスター
-            GlModelJgyMst = conJgyMater.GetPrumaryJgyMasterModel(conJgyMater.GetJgyMasterModelList(await conJgyMater.Search(this.GlModelJgyMst)), true) ?? this.GlModelJgyMst;
+            GlModelJgyMst = conJgyMater.GetPrimaryJgyMasterModel(conJgyMater.GetJgyMasterModelList(await conJgyMater.Search(this.GlModelJgyMst)), true) ?? this.GlModelJgyMst;
             // 給与・賞与基本設定マスター
             var conBasicSet = new JgyBasicSetMstController();
             GlModelBasicSet = conBasicSet.GetPrimaryModel(conBasicSet.GetModelList(await conBasicSet.Search(this.GlModelBasicSet)), true) ?? this.GlModelBasicSet;

@@ -79,7 +79,7 @@ namespace TALROTIA.BELMEMEX.Controller
         public JgyMasterModel[] GetJgyMasterModelList(DataTable dt) => GetModelList(dt);
 
         /// <summary>1件目のモデル。無ければ none=true で null</summary>
-        public JgyMasterModel GetPrumaryJgyMasterModel(JgyMasterModel[] models, bool none = true) => (JgyMasterModel)GetPrimarySearchModel(models, none);
+        public JgyMasterModel GetPrimaryJgyMasterModel(JgyMasterModel[] models, bool none = true) => (JgyMasterModel)GetPrimarySearchModel(models, none);
 
         /// <summary>
         /// 事業所マスタを論理削除する
