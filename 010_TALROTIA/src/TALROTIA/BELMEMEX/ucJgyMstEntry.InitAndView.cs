@@ -419,9 +419,9 @@ namespace TALROTIA.BELMEMEX
             GlModelRouhoSet.CustomerId = _customerId;
             GlModelRouhoSet.事業所SEQ = _jgySeq;
 
-            var conJgyMater = new JgyMasterController();
+            var conJgyMaster = new JgyMasterController();
             // 事業所マスター
-            GlModelJgyMst = conJgyMater.GetPrimaryJgyMasterModel(conJgyMater.GetJgyMasterModelList(await conJgyMater.Search(this.GlModelJgyMst)), true) ?? this.GlModelJgyMst;
+            GlModelJgyMst = conJgyMaster.GetPrimaryJgyMasterModel(conJgyMaster.GetJgyMasterModelList(await conJgyMaster.Search(this.GlModelJgyMst)), true) ?? this.GlModelJgyMst;
             // 給与・賞与基本設定マスター
             var conBasicSet = new JgyBasicSetMstController();
             GlModelBasicSet = conBasicSet.GetPrimaryModel(conBasicSet.GetModelList(await conBasicSet.Search(this.GlModelBasicSet)), true) ?? this.GlModelBasicSet;
