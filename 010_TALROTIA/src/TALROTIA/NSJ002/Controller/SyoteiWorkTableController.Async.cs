@@ -279,7 +279,7 @@ namespace TALROTIA.NSJ002.Controller
         internal static async Task<DbResult> UpdateAsync(SyoteiWorkTableModel syoteiWorkTableModel, string userId, DateTime procDate, string saveType)
         {
             // データ取得
-            var hissuResult = await SyoteiWorkTableController.ReadAsync(new SyoteiWorkTableModel
+            var readResult = await SyoteiWorkTableController.ReadAsync(new SyoteiWorkTableModel
             {
                 CustomerId = syoteiWorkTableModel.CustomerId,
                 事業所SEQ = syoteiWorkTableModel.事業所SEQ,
@@ -312,7 +312,7 @@ namespace TALROTIA.NSJ002.Controller
                         parameters["@年平均所定労働日数"] = NsConvert.ToDBDecimal(syoteiWorkTableModel.年平均所定労働日数);
                         parameters["@年平均所定労働時間"] = NsConvert.ToDBInteger(syoteiWorkTableModel.年平均所定労働時間);
                         // 既存なら
-                        if (hissuResult != ReadResult.NoData)
+                        if (readResult != ReadResult.NoData)
                         {
                             parameters["@年平均端数処理区分"] = NsConvert.ToDBString(syoteiWorkTableModel.年平均端数処理区分);
                             parameters["@年平均小数桁数"] = NsConvert.ToDBInteger(syoteiWorkTableModel.年平均小数桁数);
@@ -333,7 +333,7 @@ namespace TALROTIA.NSJ002.Controller
                         parameters["@年平均小数桁数"] = NsConvert.ToDBInteger(syoteiWorkTableModel.年平均小数桁数);
 
                         // 既存なら
-                        if (hissuResult != ReadResult.NoData)
+                        if (readResult != ReadResult.NoData)
                         {
                             parameters["@年平均所定労働日数"] = NsConvert.ToDBDecimal(syoteiWorkTableModel.年平均所定労働日数);
                             parameters["@年平均所定労働時間"] = NsConvert.ToDBInteger(syoteiWorkTableModel.年平均所定労働時間);
@@ -366,7 +366,7 @@ namespace TALROTIA.NSJ002.Controller
             var sql = "";
             // An update changes only the average, setting and audit-update columns. The delete and
             // create values placed in parameters here are not used by the UPDATE statement.
-            if (hissuResult != ReadResult.NoData)
+            if (readResult != ReadResult.NoData)
             {
                 parameters["@削除フラグ"] = NsConvert.ToDBString(syoteiWorkTableModel.削除フラグ);
                 parameters["@削除日時"] = NsConvert.ToDBDate(syoteiWorkTableModel.削除日時);
