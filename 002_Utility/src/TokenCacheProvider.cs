@@ -29,14 +29,14 @@ public static class TokenCacheProvider
 
         // The environment key becomes part of the file name, giving each environment its own cache
         // file.
-        string aaa = envKey + "_" + "Lunoma";
+        string cacheKey = envKey + "_" + "Lunoma";
 
         // 保存先ディレクトリ
         string cacheDir = GetCachePath();
         System.IO.Directory.CreateDirectory(cacheDir);
 
         // ファイル名は環境ごとに分離
-        var storageProps = new StorageCreationPropertiesBuilder("msal_cache_"+aaa+".dat", cacheDir)
+        var storageProps = new StorageCreationPropertiesBuilder("msal_cache_"+cacheKey+".dat", cacheDir)
             .Build();
 
         // Blocks on the async factory because this method is synchronous.
