@@ -104,10 +104,10 @@ public static class UserIdentityAccessor
         //GraphAPIを呼び出し情報取得
         try
         {
-            using var httpClient2= new HttpClient();
-            httpClient2.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
+            using var httpClient= new HttpClient();
+            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
 
-            var response = await httpClient2.GetAsync("https://" + EnvironmentManager.Current.Graph + "/v1.0/me?$select=mail,displayName,id," + key);
+            var response = await httpClient.GetAsync("https://" + EnvironmentManager.Current.Graph + "/v1.0/me?$select=mail,displayName,id," + key);
 
             if (response.IsSuccessStatusCode)
             {
