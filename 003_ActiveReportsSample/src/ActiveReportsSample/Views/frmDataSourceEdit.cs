@@ -67,9 +67,9 @@ namespace ActiveReportsSample.Views
                     {
                         // Subreport paths are resolved against the folder of the main report's
                         // base URI.
-                        var report1 = ActiveReportsCommon.GetPageReport(Path.Combine(pr.ResourceLocator.BaseUri.LocalPath, report));
+                        var subReport = ActiveReportsCommon.GetPageReport(Path.Combine(pr.ResourceLocator.BaseUri.LocalPath, report));
 
-                        foreach (var dataSet in report1.Report.DataSets)
+                        foreach (var dataSet in subReport.Report.DataSets)
                         {
                             if (DataSourceControlClass.dicDataControl.ContainsKey(dataSet.Name))
                             {
