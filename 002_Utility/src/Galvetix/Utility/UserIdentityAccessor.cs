@@ -143,7 +143,7 @@ public static class UserIdentityAccessor
             if (UserInfoList != null)
             {
                 //ユーザー情報をサービス種別ごとに取得方法を変える
-                string userName = await GetAspId((string)UserInfoList[2], (string)UserInfoList[0]);
+                string userName = await GetAspId(UserInfoList[2], UserInfoList[0]);
                 if (!string.IsNullOrEmpty(userName))
                 {
                     UserInfoList[1] = userName;
