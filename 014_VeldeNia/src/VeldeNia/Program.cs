@@ -1,6 +1,4 @@
-using VeldeNia;
-
-namespace WinFormsApp1
+namespace VeldeNia
 {
     internal static class Program
     {

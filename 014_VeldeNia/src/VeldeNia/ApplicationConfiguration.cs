@@ -1,4 +1,4 @@
-namespace WinFormsApp1
+namespace VeldeNia
 {
     internal static class ApplicationConfiguration
     {
