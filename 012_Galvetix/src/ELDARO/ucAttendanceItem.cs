@@ -543,7 +543,7 @@ namespace ELDARO
                 return;
             }
             
-            // SKIME003 ケース2：計算式の情報を取得できない場合（取得件数が0件の処理）
+            // ケース2：計算式の情報を取得できない場合（取得件数が0件の処理）
             formulaParam.CustomerId = Galvetix.Utility.UserInfo.CustomerId;
             formulaParam.事業所SEQ = Ns.Common.User.UserSetting.SelectedJgy;
             formulaParam.体系グループSEQ = this.targetSystemGroupSeq;
@@ -556,7 +556,7 @@ namespace ELDARO
                 return;
             }
 
-            // SKIME004 計算式の取得結果表示
+            // 計算式の取得結果表示
             sheet.RowCount = Convert.ToInt32(formulaModelList.Count);
             // Each stored formula becomes one grid row. Its 1-based number is in column 0, the
             // condition in column 1 and the formula in column 2.
@@ -689,7 +689,7 @@ namespace ELDARO
             int identityFormulaSeq = 10001;
             Dictionary<string, string> dicClassNameMap = new Dictionary<string, string>();
 
-            // SKIME005 計算式項目登録エリアの登録クリック処理
+            // 計算式項目登録エリアの登録クリック処理
             // [明細]処理チェック：【作業】入力中の計算式一覧情報のデータ件数が0件の場合、登録は行わない
             if (dicFormulaModel.Count <= 0)
             {
@@ -769,7 +769,7 @@ namespace ELDARO
                     identityFormulaSeq = dicFormulaModel[i].計算式SEQ;
                 }
 
-                // SKIME006 計算式項目詳細の明細リストを連番順に並び替え
+                // 計算式項目詳細の明細リストを連番順に並び替え
                 dicFormulaDtlModel[i] = global::CALVERIA.View.PayrollItemSettingDetails.clsAttendanceItem.ModelListPutInOrderRowNum(dicFormulaDtlModel[i]);
                 // Details are sorted by row number before saving, so insert and update decisions
                 // follow row order.
@@ -778,7 +778,7 @@ namespace ELDARO
                     // A 式項目SEQ that equals another item's 項目分類 is swapped for that item's real
                     // 項目SEQ before saving.
                     item.式項目SEQ = GetReplaceItemSeq(item.式項目SEQ);
-                    // SKIME007 詳細項目の更新データの詳細SEQが0の場合、insert分岐
+                    // 詳細項目の更新データの詳細SEQが0の場合、insert分岐
                     bool dtlExists = exists;
                     if (exists && Convert.ToInt64(item.計算式詳細SEQ) == 0)
                     {
@@ -831,7 +831,7 @@ namespace ELDARO
             global::CALVERIA.Controller.KyItemFormulaController formulaCon = new global::CALVERIA.Controller.KyItemFormulaController();
             global::CALVERIA.Controller.KyItemFormulaDtlController formulaDtlCon = new global::CALVERIA.Controller.KyItemFormulaDtlController();
 
-            // SKIME009 [明細に関する処理]
+            // [明細に関する処理]
             if (dicFormulaModel.Count <= 0)
             {
                 // With no formulas loaded or added, nothing is written.

@@ -79,7 +79,7 @@ namespace ELDARO
                             // Remember the rounding row's column-1 value by row index. The
                             // matching G2 closing row appends it as ", value）".
                             ListGroupingEndHash[i] = NsConvert.toString(sheet.Cells[i, 1].Value);
-                            str = sheet.Cells[i, targetCol].Text + "（"; // 計算式パートに所属する「（」の日本語化実施 @de.672
+                            str = sheet.Cells[i, targetCol].Text + "（"; // 計算式パートに所属する「（」の日本語化実施
                             formulaStrList.Add(str);
                             break;
                         case "G2":
@@ -89,13 +89,13 @@ namespace ELDARO
                             targetIndex = GetRoundingItemIndexFromListGroupingEnd(typeList, i);
                             if (ListGroupingEndHash.ContainsKey(targetIndex))
                             {
-                                str = "," + ListGroupingEndHash[targetIndex] + "）"; // 計算式パートに所属する「）」の日本語化実施。 @de.672
+                                str = "," + ListGroupingEndHash[targetIndex] + "）"; // 計算式パートに所属する「）」の日本語化実施。
                             }
                             else
                             {
                                 // With no matching rounding row, the G2 row closes with a bare "）"
                                 // and no trailing argument.
-                                str = "）"; // 計算式パートに所属する「）」の日本語化実施。 @de.672
+                                str = "）"; // 計算式パートに所属する「）」の日本語化実施。
                             }
                             formulaStrList.Add(str);
                             break;

@@ -786,7 +786,7 @@ namespace ELDARO
                     // Ns.Controls.NsMessageBox.ShowDialogControlBy で打ったらエラーになるので、メッセージボックスを直接表示
                     // [SYSCOMMON_W000021] メッセージを表示します。
                     NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_W000021");
-                    // (ELDARO-225)入力チェックでエラーが発生した場合はエラー部分にフォーカスさせる
+                    // 入力チェックでエラーが発生した場合はエラー部分にフォーカスさせる
                     SetErrorControlFocus();
                     return;
                 }
@@ -795,7 +795,7 @@ namespace ELDARO
                 {
                     // Ns.Controls.NsMessageBox.ShowDialogControlBy で打ったらエラーになるので、メッセージボックスを直接表示
                     NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_W000021");
-                    // (ELDARO-225)入力チェックでエラーが発生した場合はエラー部分にフォーカスさせる
+                    // 入力チェックでエラーが発生した場合はエラー部分にフォーカスさせる
                     SetErrorControlFocus();
                     return;
                 }
