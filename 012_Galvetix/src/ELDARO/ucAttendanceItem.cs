@@ -236,8 +236,8 @@ namespace ELDARO
                 txtInputType.Tag = "2";
                 txtInputType.InputText = codeCon.GetCodeName("input_std_id", Ns.Common.NsConvert.toString(txtInputType.Tag));
                 cmbInputUnit.SelectValue = "07";
-                numIntegerTimeDigits.InputValue = Ns.Common.NsConvert.toInt(5);
-                numDecimalFractionalDigits.InputValue = Ns.Common.NsConvert.toInt(0);
+                numIntegerTimeDigits.InputValue = 5;
+                numDecimalFractionalDigits.InputValue = 0;
                 cmbTaxExemptStatus.SelectValue = "1";
                 cmbRounding.SelectValue = "2";
                 cmbPrinting.SelectValue = "1";
@@ -1083,9 +1083,9 @@ namespace ELDARO
                     // 入力単位
                     edit = edit || (cmbInputUnit.SelectValue != "07"); ;
                     // 整数部/時間桁数
-                    edit = edit || (numIntegerTimeDigits.InputValue != Ns.Common.NsConvert.toInt(5));  
+                    edit = edit || (numIntegerTimeDigits.InputValue != 5);  
                     // 小数部/分桁数
-                    edit = edit || (numDecimalFractionalDigits.InputValue != Ns.Common.NsConvert.toInt(0));
+                    edit = edit || (numDecimalFractionalDigits.InputValue != 0);
                     // 非課税設定
                     if(pnTaxExemptStatus.Visible)
                         edit = edit || (cmbTaxExemptStatus.SelectValue != "1");
@@ -1137,7 +1137,7 @@ namespace ELDARO
             param.体系グループSEQ = this.targetSystemGroupSeq;
             // With otherItem set, 項目SEQ is 1 and every name is the tag "[1:勤怠項目]". This is the
             // same [number:text] form that the formula code reads, so it displays as 勤怠項目.
-            param.項目SEQ = otherItem ? Ns.Common.NsConvert.toInt("1") : itemSeq;
+            param.項目SEQ = otherItem ? 1 : itemSeq;
             param.項目分類 = "1";
             param.項目タイプ = this.targetItemType;
             param.項目名称 = otherItem ? "[1:勤怠項目]" : Ns.Common.NsConvert.toString(txtPayrollItemName.InputText);

@@ -271,8 +271,8 @@ namespace ELDARO
                 // Unit "06" with 8 integer and 0 decimal digits matches what
                 // cmbInputUnit_SelectIndexChanged sets for "06".
                 cmbInputUnit.SelectValue = "06";
-                numIntegerTimeDigits.InputValue = NsConvert.toInt(8);
-                numDecimalFractionalDigits.InputValue = NsConvert.toInt(0);
+                numIntegerTimeDigits.InputValue = 8;
+                numDecimalFractionalDigits.InputValue = 0;
                 cmbRounding.SelectValue = "2";
                 cmbAddTotalColumn.SelectValue = "1";
                 cmbDailyCalculationTargetClass.SelectValue = "0";
@@ -1088,9 +1088,9 @@ namespace ELDARO
                     //入力単位
                     result |= this.cmbInputUnit.SelectValue != "06";
                     //整数部桁数
-                    result |= this.numIntegerTimeDigits.InputValue != NsConvert.toInt(8);
+                    result |= this.numIntegerTimeDigits.InputValue != 8;
                     //小数部桁数
-                    result |= this.numDecimalFractionalDigits.InputValue != NsConvert.toInt(0);
+                    result |= this.numDecimalFractionalDigits.InputValue != 0;
 
                     //まるめ方法
                     if (pnRounding.Visible) { result |= this.cmbRounding.SelectValue != "2"; }
@@ -1147,7 +1147,7 @@ namespace ELDARO
                 CustomerId = UserInfo.CustomerId,                           //顧客ID
                 事業所SEQ = User.UserSetting.SelectedJgy,                   //事業所SEQ
                 体系グループSEQ = targetSystemGroupSeq,                     //体系グループSEQ
-                項目SEQ = otherItem ? NsConvert.toInt("4") : itemSeq,      //項目SEQ
+                項目SEQ = otherItem ? 4 : itemSeq,      //項目SEQ
                 項目分類 = "4",                                             //項目分類
                 項目タイプ = targetItemType,                                 //項目タイプ
                 項目名称 = otherItem ? "[4:控除項目]" : NsConvert.toString(txtPayrollItemName.InputText),             //項目名称

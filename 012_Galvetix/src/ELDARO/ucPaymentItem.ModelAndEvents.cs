@@ -94,8 +94,8 @@ namespace ELDARO
                     if (pnAddTarget.Visible) isEdit |= !(cmbAddTarget.SelectIndex == -1);
 
                     // A new item starts with 8 integer digits and 0 decimal digits.
-                    isEdit |= numIntegerTimeDigits.InputValue != NsConvert.toInt(8);
-                    isEdit |= numDecimalFractionalDigits.InputValue != NsConvert.toInt(0);
+                    isEdit |= numIntegerTimeDigits.InputValue != 8;
+                    isEdit |= numDecimalFractionalDigits.InputValue != 0;
 
                     if (pnRounding.Visible) isEdit |= cmbRounding.SelectValue != "2";
                     if (pnRoundingSeason.Visible) isEdit |= !(cmbRoundingSeason.SelectIndex == -1);
@@ -153,7 +153,7 @@ namespace ELDARO
                 CustomerId = Galvetix.Utility.UserInfo.CustomerId,
                 事業所SEQ = User.UserSetting.SelectedJgy,
                 体系グループSEQ = targetSystemGroupSeq,
-                項目SEQ = otherItem ? NsConvert.toInt("3") : itemSeq,
+                項目SEQ = otherItem ? 3 : itemSeq,
                 項目分類 = "3",
                 項目タイプ = targetItemType,
 

@@ -289,10 +289,9 @@ namespace ELDARO
                 this.txtInputType.Tag = "5";
                 this.txtInputType.InputText = codeCon.GetCodeName("input_std_id", NsConvert.toString(txtInputType.Tag));
                 this.cmbInputUnit.SelectValue = "06";
-                // NsConvert.toInt on a literal just gives the same number: 8 integer digits and 0
-                // decimal digits.
-                this.numIntegerTimeDigits.InputValue = NsConvert.toInt(8);
-                this.numDecimalFractionalDigits.InputValue = NsConvert.toInt(0);
+                // 8 integer digits and 0 decimal digits.
+                this.numIntegerTimeDigits.InputValue = 8;
+                this.numDecimalFractionalDigits.InputValue = 0;
                 this.cmbRounding.SelectValue = "2";
                 this.cmbAddTotalColumn.SelectValue = "1";
                 this.cmbOvertimeBasicUnitAddTarget.SelectValue = "1";

@@ -314,8 +314,8 @@ namespace ELDARO
                 cmbInputUnit.SelectValue = "06";
                 cmbSettingMethod.SelectValue = "1";
                 
-                numIntegerTimeDigits.InputValue = NsConvert.toInt(8);
-                numDecimalFractionalDigits.InputValue = NsConvert.toInt(2);
+                numIntegerTimeDigits.InputValue = 8;
+                numDecimalFractionalDigits.InputValue = 2;
 
                 cmbRounding.SelectValue = "2";
 
@@ -1239,7 +1239,7 @@ namespace ELDARO
                 CustomerId = UserInfo.CustomerId,
                 事業所SEQ = UserSetting.SelectedJgy,
                 体系グループSEQ = targetSystemGroupSeq,
-                項目SEQ = otherItem ? Ns.Common.NsConvert.toInt("2") : itemSeq,
+                項目SEQ = otherItem ? 2 : itemSeq,
                 項目分類 = "2",
                 項目タイプ = this.targetItemType,
 
