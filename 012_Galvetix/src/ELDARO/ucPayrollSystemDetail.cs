@@ -219,7 +219,7 @@ namespace ELDARO
         /// </summary> 
         private async Task SetScreen()
 		{
-			NSA001.Controller.KyItemTaikeiController sql = new NSA001.Controller.KyItemTaikeiController();
+			NSA001.Controller.KyItemTaikeiController con = new NSA001.Controller.KyItemTaikeiController();
 
 			lblTitle.Text = "";
 			txtPayrollSystemName.InputText = "";
@@ -260,7 +260,7 @@ namespace ELDARO
 					{
 						// The loaded table is kept in dtDefault for isEdit to compare against
 						// later.
-						dtDefault = await sql.GetTargetPayrollSystem(_paramModel);
+						dtDefault = await con.GetTargetPayrollSystem(_paramModel);
 
 						if ((dtDefault == null) || (dtDefault.Rows.Count <= 0))
 						{
@@ -308,7 +308,7 @@ namespace ELDARO
 		/// <returns>体系情報</returns>
 		private async Task<bool> SaveProcess(NSA001.Model.CloseTaikeiModel model)
 		{
-			NSA001.Controller.KyItemTaikeiController sql = new NSA001.Controller.KyItemTaikeiController();
+			NSA001.Controller.KyItemTaikeiController con = new NSA001.Controller.KyItemTaikeiController();
 			string message = "";
 			bool isInsert = false;
 			DBCommon dbCon = new DBCommon();
@@ -330,7 +330,7 @@ namespace ELDARO
 						model.作成者ID = Galvetix.Utility.UserInfo.UserId;
 						model.更新日時 = System.DateTime.Now;
 						model.更新者ID = Galvetix.Utility.UserInfo.UserId;
-						await sql.InsertPayrollSystem(model, dbCon);
+						await con.InsertPayrollSystem(model, dbCon);
 						message = "SYSCOMMON_I000001";
 						break;
 					case NSA001.View.DisplayType.Edit:
@@ -339,7 +339,7 @@ namespace ELDARO
                         model.更新日時 = System.DateTime.Now;
 						model.更新者ID = Galvetix.Utility.UserInfo.UserId;
 						// 保存
-						await sql.UpdatePayrollSystem(model, dbCon);
+						await con.UpdatePayrollSystem(model, dbCon);
 						message = "SYSCOMMON_I000002";
 						break;
 				}
@@ -388,17 +388,17 @@ namespace ELDARO
 		/// </summary>
 		private async Task DeleteProcess()
 		{
-			NSA001.Controller.KyItemTaikeiController sql = new NSA001.Controller.KyItemTaikeiController();
+			NSA001.Controller.KyItemTaikeiController con = new NSA001.Controller.KyItemTaikeiController();
 			NSA001.Model.CloseTaikeiModel param = new NSA001.Model.CloseTaikeiModel();
 			DataTable dt = new DataTable();
 
 			try
 			{
 				// 取得
-				dt = await sql.GetTargetPayrollSystem(_paramModel);
+				dt = await con.GetTargetPayrollSystem(_paramModel);
 				// The record is read again from the database rather than taken from the screen.
 				// Unsaved edits on screen are therefore not written along with the delete.
-				param = sql.GetPrimaryPayrollItemModel(sql.GetPayrollItemModelList(dt));
+				param = con.GetPrimaryPayrollItemModel(con.GetPayrollItemModelList(dt));
 
 				if (param == null)
 				{
@@ -412,7 +412,7 @@ namespace ELDARO
 				param.削除日時 = System.DateTime.Now;
 
 				// 更新
-				await sql.UpdatePayrollSystem(param);
+				await con.UpdatePayrollSystem(param);
 
 				// [SYSCOMMON_I000003] メッセージを表示します。
 				NsMessageBox.ShowCustomDialog((Form)TopLevelControl, "SYSCOMMON_I000003");
@@ -549,9 +549,9 @@ namespace ELDARO
 		/// </summary> 
 		private async Task<bool> DuplicateCheck()
 		{
-			NSA001.Controller.KyItemTaikeiController sql = new NSA001.Controller.KyItemTaikeiController();
+			NSA001.Controller.KyItemTaikeiController con = new NSA001.Controller.KyItemTaikeiController();
 
-			DataTable dt = await sql.GetPayrollSystemList(_paramModel);
+			DataTable dt = await con.GetPayrollSystemList(_paramModel);
 
 			// データがなければOK
 			if ((dt == null) || (dt.Rows.Count == 0))
