@@ -385,8 +385,7 @@ namespace ELDARO.NSA009.Controller.@base
 
             // Because of the leading empty slot, a search that finds N rows gives an array of
             // length N + 1, or 0 when nothing is found.
-            UnemployedMstModel[] models = getModelList(dt);
-            return models;
+            return getModelList(dt);
         }
 
         /// <summary>
