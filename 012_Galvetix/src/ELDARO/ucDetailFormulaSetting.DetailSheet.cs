@@ -109,10 +109,10 @@ namespace ELDARO
                 }
             }
             // 「[区分:名称]」形式の項目を正規表現で一括して名称のみに置換する。
-            string dummyText = Regex.Replace(String.Join(" ", formulaStrList), @"\[(\d+):(.*?)\]", "$2");
+            string displayText = Regex.Replace(String.Join(" ", formulaStrList), @"\[(\d+):(.*?)\]", "$2");
 
             // 計算式テキストボックス InputText
-            txtFormulaParts.InputText = dummyText;
+            txtFormulaParts.InputText = displayText;
 
             // 計算式テキストボックスのTag
             txtFormulaParts.Tag = String.Join(" ", formulaStrList);
