@@ -237,7 +237,7 @@ namespace ELDARO
                     // Tag "1" marks this row's yearly-average figures as required, and Datacheck
                     // checks only rows tagged this way. The lookup throws when a pattern's SEQ is
                     // missing from shoteiType, and that ends in the catch below.
-                    sheet.Cells[i, this.idxColYearShoteiDay].Tag = shoteiType[this.syoteiList[i].所定労働SEQ]["1"] == true ? "1" : "0";
+                    sheet.Cells[i, this.idxColYearShoteiDay].Tag = shoteiType[this.syoteiList[i].所定労働SEQ][clsShoteiSetting.SYOTEI_TYPE_YEAR] == true ? "1" : "0";
 
                     // 値が変わったとき、年平均所定労働時間を変える
                     if (sheet.Cells[i, this.idxColYearShoteiDay].CellType is NumberCellType yearday)
@@ -253,7 +253,7 @@ namespace ELDARO
                     // The monthly figures follow the same rule, driven by flag "2". The month day
                     // count is held as a whole number, while the yearly average keeps its
                     // decimals.
-                    sheet.Cells[i, this.idxColMonthShoteiDay].Tag = shoteiType[this.syoteiList[i].所定労働SEQ]["2"] == true ? "1" : "0";
+                    sheet.Cells[i, this.idxColMonthShoteiDay].Tag = shoteiType[this.syoteiList[i].所定労働SEQ][clsShoteiSetting.SYOTEI_TYPE_MONTH] == true ? "1" : "0";
 
                     // 値が変わったとき、当月所定労働時間を変える
                     if (sheet.Cells[i, this.idxColMonthShoteiDay].CellType is NumberCellType monthday)
