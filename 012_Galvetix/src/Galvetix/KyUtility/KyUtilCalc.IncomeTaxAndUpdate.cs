@@ -538,7 +538,7 @@ namespace Galvetix.KyUtility
 
 							// Daily amount × days, rounded per the item's own rounding method and
 							// decimal places. For 300000 / 20 days × 5 the result is 75000.
-							decRetVal = KyUtil.Rounding(decRetVal * (decimal)NsConvert.toInt(intDailyRateDay),
+							decRetVal = KyUtil.Rounding(decRetVal * NsConvert.toInt(intDailyRateDay),
 																					 kyValue.Item.まるめ方法,
 																					 kyValue.Item.小数部桁数);
 
