@@ -173,7 +173,7 @@ namespace Galvetix.KyUtility
                 case "2": return sen >= roundUpSen ? yen + 1 : yen;
                 case "3": return sen > 0 ? yen + 1 : yen;
                 case "4": return sen >= 50 ? yen + 1 : yen;
-                default: return sen >= 51 ? yen + 1 : yen;
+                default: return sen >= KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM ? yen + 1 : yen;
             }
         }
 
@@ -182,7 +182,7 @@ namespace Galvetix.KyUtility
         /// </summary>
         public static decimal RoundingForKoho(decimal value, string method)
         {
-            return RoundingForSyaho(value, NsConvert.toString(method) == "2" ? "" : method, 51);
+            return RoundingForSyaho(value, NsConvert.toString(method) == "2" ? "" : method, KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
         }
 
         #endregion

@@ -73,7 +73,7 @@ namespace Galvetix.KyUtility
                             // 15000 before rounding. When the legal-rounding flag is "1", the
                             // fixed rounding arguments apply instead of the office's own rounding
                             // settings.
-                            decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保料率_従業員 / 1000), "2", 51);
+                            decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                         }
                         else if (NsConvert.toString(this.ThisCalc.KyDataSet.事業所健保適用区分) == "2")
                         {
@@ -81,15 +81,15 @@ namespace Galvetix.KyUtility
                             // here, and the result keeps only any care amount added above.
                             if (NsConvert.toString(this.ThisCalc.KyDataSet.健組調整保険料調整方法) == "0")
                             {
-                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保料率_従業員 / 1000), "2", 51);
+                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                             }
                             else if(NsConvert.toString(this.ThisCalc.KyDataSet.健組調整保険料調整方法) == "1")
                             {
                                 // Under method "1", the basic and adjustment portions are each
                                 // rounded and then added. This can differ by one unit from
                                 // rounding the combined rate once.
-                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保基本料率_従業員 / 1000), "2", 51);
-                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保調整率_従業員 / 1000), "2", 51);
+                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保基本料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
+                                decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保調整率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                             }
                         }
                     }
@@ -203,7 +203,7 @@ namespace Galvetix.KyUtility
                         // rate is rounded once, and the separately rounded health amount is taken
                         // away, so any rounding difference falls on care. For example, with
                         // 300000, a health rate of 50 and a care rate of 9: 17700 − 15000 = 2700.
-                        decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * ((this.ThisCalc.KyDataSet.健保料率_従業員 + this.ThisCalc.KyDataSet.介護料率_従業員) / 1000), "2", 51);
+                        decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * ((this.ThisCalc.KyDataSet.健保料率_従業員 + this.ThisCalc.KyDataSet.介護料率_従業員) / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                         // This passes "1" so the health calculation does not add care back in,
                         // which would otherwise make this subtraction recurse.
                         decTemp = this.GetDeductionSyahoKenpo(item, "1");
@@ -213,20 +213,20 @@ namespace Galvetix.KyUtility
                     {
                         // Under method "1", care is simply its own rate rounded on its own. There
                         // is no subtraction, and the result replaces rather than adds.
-                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.介護料率_従業員 / 1000), "2", 51);
+                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.介護料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                     }
                 }
                 else if(NsConvert.toString(this.ThisCalc.KyDataSet.事業所健保適用区分) == "2")
                 {
                     if (NsConvert.toString(this.ThisCalc.KyDataSet.介護保険料調整方法) == "0")
                     {
-                        decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * ((this.ThisCalc.KyDataSet.健保料率_従業員 + this.ThisCalc.KyDataSet.介護料率_従業員) / 1000), "2", 51);
+                        decResult += KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * ((this.ThisCalc.KyDataSet.健保料率_従業員 + this.ThisCalc.KyDataSet.介護料率_従業員) / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                         decTemp = this.GetDeductionSyahoKenpo(item, "1");
                         decResult = decResult - decTemp;
                     }
                     else if(NsConvert.toString(this.ThisCalc.KyDataSet.介護保険料調整方法) == "1")
                     {
-                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.介護料率_従業員 / 1000), "2", 51);
+                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.介護料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                     }
                 }
             }
@@ -309,7 +309,7 @@ namespace Galvetix.KyUtility
             {
                 // The same per-mille formula as health insurance, using the specific rate. The
                 // legal-rounding flag selects the fixed rounding arguments.
-                decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保特定料率_従業員 / 1000), "2", 51);
+                decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.健保標準報酬月額 * (this.ThisCalc.KyDataSet.健保特定料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
             }
             else
             {
@@ -361,7 +361,7 @@ namespace Galvetix.KyUtility
                     //法令区分
                     if (this.ThisCalc.KyDataSet.厚年端数処理法令区分 == "1")
                     {
-                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.厚年料率_従業員 / 1000), "2", 51);
+                        decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.厚年料率_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                     }
                     else
                     {
@@ -420,18 +420,18 @@ namespace Galvetix.KyUtility
                             // by sex. A sex code other than "1" or "2" leaves the result at zero.
                             if (NsConvert.toString(this.KjnMaster.性別) == "1")
                             {
-                                decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金男掛金_従業員 / 1000), "2", 51);
+                                decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金男掛金_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                             }
                             else if(NsConvert.toString(this.KjnMaster.性別) == "2")
                             {
-                                    decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金女掛金_従業員 / 1000), "2", 51);
+                                    decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金女掛金_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                             }
                         }
                         else
                         {
                             // This applies only when the employee is 65 or older and the over-65
                             // setting is "1".
-                            decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金65以上掛金_従業員 / 1000), "2", 51);
+                            decResult = KyUtil.RoundingForSyaho(this.ThisCalc.KyCalcBasis.厚年標準報酬月額 * (this.ThisCalc.KyDataSet.基金65以上掛金_従業員 / 1000), "2", KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM);
                         }
                     }
                     else

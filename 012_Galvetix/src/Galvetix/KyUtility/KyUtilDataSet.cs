@@ -420,7 +420,7 @@ namespace Galvetix.KyUtility
             {
                 //法令に従う
                 model.健保端数処理区分 = "2";
-                model.健保料切上額 = 51;
+                model.健保料切上額 = KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM;
             }
 
             //健保情報
@@ -547,7 +547,7 @@ namespace Galvetix.KyUtility
             {
                 //法令に従う
                 model.厚年端数処理区分 = "2";
-                model.厚年料切上額 = 51;
+                model.厚年料切上額 = KyCommon.ConstCommon.ROUND_ID_FIXEDUP_NUM;
             }
 
             //厚生年金情報
