@@ -855,7 +855,7 @@ namespace Galvetix.KyUtility
             decimal bapritanka_pri = 0;
             decimal bapritanka_sec = 0;
             decimal bapritanka_tri = 0;
-            string[] aslinqkbn = {"DA10","DM10"};
+            string[] absenceItemTypes = {"DA10","DM10"};
 
             if (ThisCalc.KyValue == null)
             {
@@ -891,7 +891,7 @@ namespace Galvetix.KyUtility
             }
 
             //項目の回数処理、就労時間は基本1時間額単価で掛ける形
-            for (int i = 0; i < aslinqkbn.Length; i++)
+            for (int i = 0; i < absenceItemTypes.Length; i++)
             {
                 foreach (KyUtilCalcValueModel value in ThisCalc.KyValue)
                 {
@@ -900,7 +900,7 @@ namespace Galvetix.KyUtility
                     {
                         //欠勤のもの
                         if (NsConvert.toString(value.Item.項目分類) != "1" ||
-                            NsConvert.toString(value.Item.項目タイプ) != aslinqkbn[i])
+                            NsConvert.toString(value.Item.項目タイプ) != absenceItemTypes[i])
                         {
                             continue;
                         }
@@ -977,7 +977,7 @@ namespace Galvetix.KyUtility
             decimal bdtanka = 0;
             decimal bapritanka_sec = 0;
             decimal bapritanka_tri = 0;
-            string[] aslinqkbn = { "DB10", "DD10", "DF10", "DH10", "DJ10" };
+            string[] lateEarlyItemTypes = { "DB10", "DD10", "DF10", "DH10", "DJ10" };
 
             if (ThisCalc.KyValue == null)
             {
@@ -999,7 +999,7 @@ namespace Galvetix.KyUtility
             }
 
             //項目の回数処理、就労時間は基本1時間額単価で掛ける形
-            for (int i = 0; i < aslinqkbn.Length; i++)
+            for (int i = 0; i < lateEarlyItemTypes.Length; i++)
             {
                 foreach (KyUtilCalcValueModel value in ThisCalc.KyValue)
                 {
@@ -1008,7 +1008,7 @@ namespace Galvetix.KyUtility
                     {
                         //遅刻早退のもの
                         if (NsConvert.toString(value.Item.項目分類) != "1" ||
-                            NsConvert.toString(value.Item.項目タイプ) != aslinqkbn[i])
+                            NsConvert.toString(value.Item.項目タイプ) != lateEarlyItemTypes[i])
                         {
                             continue;
                         }
