@@ -78,8 +78,7 @@ namespace NSA004.View.PayrollMonthlyKjnList
             {
                 // Formats as era, two-digit era year, month and day; the era year comes from the
                 // Japanese calendar set above.
-                var rst = date.ToString("ggyy年MM月dd日", ci);
-                return rst;
+                return date.ToString("ggyy年MM月dd日", ci);
             }
             catch (Exception)
             {
