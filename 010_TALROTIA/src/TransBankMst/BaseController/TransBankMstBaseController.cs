@@ -386,38 +386,38 @@ namespace TransBankMst.BaseController
             // Records are stored from index 1; index 0 stays null. Three rows give an array of
             // length 4 with ret[1]..ret[3] filled. A null or empty table gives an array of length
             // 0, not length 1.
-            int ZZ = 0;
-            var ret = new TransBankMstModel[ZZ];
+            int index = 0;
+            var ret = new TransBankMstModel[index];
             if (dt != null && dt.Rows.Count > 0)
             {
-                for (ZZ = 1; ZZ <= dt.Rows.Count; ZZ++)
+                for (index = 1; index <= dt.Rows.Count; index++)
                 {
-                    // The array grows by one slot per row, so ret[ZZ] always exists and holds row
-                    // ZZ - 1 of the table.
-                    Array.Resize(ref ret, ZZ + 1);
-                    ret[ZZ] = new TransBankMstModel();
-                    ret[ZZ].CustomerId = NsConvert.toString(dt.Rows[ZZ - 1]["CustomerId"]);
-                    ret[ZZ].事業所SEQ = NsConvert.toInt(dt.Rows[ZZ - 1]["事業所SEQ"]);
-                    ret[ZZ].取引銀行SEQ = NsConvert.toInt(dt.Rows[ZZ - 1]["取引銀行SEQ"]);
-                    ret[ZZ].取引銀行コード = NsConvert.toString(dt.Rows[ZZ - 1]["取引銀行コード"]);
-                    ret[ZZ].全銀コード = NsConvert.toString(dt.Rows[ZZ - 1]["全銀コード"]);
-                    ret[ZZ].全銀支店コード = NsConvert.toString(dt.Rows[ZZ - 1]["全銀支店コード"]);
-                    ret[ZZ].預金種別 = NsConvert.toString(dt.Rows[ZZ - 1]["預金種別"]);
-                    ret[ZZ].口座番号 = NsConvert.toString(dt.Rows[ZZ - 1]["口座番号"]);
-                    ret[ZZ].口座名義 = NsConvert.toString(dt.Rows[ZZ - 1]["口座名義"]);
-                    ret[ZZ].口座名義カナ = NsConvert.toString(dt.Rows[ZZ - 1]["口座名義カナ"]);
-                    ret[ZZ].FB会社コード = NsConvert.toString(dt.Rows[ZZ - 1]["FB会社コード"]);
-                    ret[ZZ].FBレコード区切 = NsConvert.toString(dt.Rows[ZZ - 1]["FBレコード区切"]);
-                    ret[ZZ].FB最終レコード = NsConvert.toString(dt.Rows[ZZ - 1]["FB最終レコード"]);
-                    ret[ZZ].削除フラグ = NsConvert.toString(dt.Rows[ZZ - 1]["削除フラグ"]);
+                    // The array grows by one slot per row, so ret[index] always exists and holds row
+                    // index - 1 of the table.
+                    Array.Resize(ref ret, index + 1);
+                    ret[index] = new TransBankMstModel();
+                    ret[index].CustomerId = NsConvert.toString(dt.Rows[index - 1]["CustomerId"]);
+                    ret[index].事業所SEQ = NsConvert.toInt(dt.Rows[index - 1]["事業所SEQ"]);
+                    ret[index].取引銀行SEQ = NsConvert.toInt(dt.Rows[index - 1]["取引銀行SEQ"]);
+                    ret[index].取引銀行コード = NsConvert.toString(dt.Rows[index - 1]["取引銀行コード"]);
+                    ret[index].全銀コード = NsConvert.toString(dt.Rows[index - 1]["全銀コード"]);
+                    ret[index].全銀支店コード = NsConvert.toString(dt.Rows[index - 1]["全銀支店コード"]);
+                    ret[index].預金種別 = NsConvert.toString(dt.Rows[index - 1]["預金種別"]);
+                    ret[index].口座番号 = NsConvert.toString(dt.Rows[index - 1]["口座番号"]);
+                    ret[index].口座名義 = NsConvert.toString(dt.Rows[index - 1]["口座名義"]);
+                    ret[index].口座名義カナ = NsConvert.toString(dt.Rows[index - 1]["口座名義カナ"]);
+                    ret[index].FB会社コード = NsConvert.toString(dt.Rows[index - 1]["FB会社コード"]);
+                    ret[index].FBレコード区切 = NsConvert.toString(dt.Rows[index - 1]["FBレコード区切"]);
+                    ret[index].FB最終レコード = NsConvert.toString(dt.Rows[index - 1]["FB最終レコード"]);
+                    ret[index].削除フラグ = NsConvert.toString(dt.Rows[index - 1]["削除フラグ"]);
                     // The date columns go through the "D" form of toDateTime, while the other
                     // columns are plain string or int conversions.
-                    ret[ZZ].削除日時 = NsConvert.toDateTime(dt.Rows[ZZ - 1]["削除日時"], "D");
-                    ret[ZZ].削除者ID = NsConvert.toString(dt.Rows[ZZ - 1]["削除者ID"]);
-                    ret[ZZ].作成日時 = NsConvert.toDateTime(dt.Rows[ZZ - 1]["作成日時"], "D");
-                    ret[ZZ].作成者ID = NsConvert.toString(dt.Rows[ZZ - 1]["作成者ID"]);
-                    ret[ZZ].更新日時 = NsConvert.toDateTime(dt.Rows[ZZ - 1]["更新日時"], "D");
-                    ret[ZZ].更新者ID = NsConvert.toString(dt.Rows[ZZ - 1]["更新者ID"]);
+                    ret[index].削除日時 = NsConvert.toDateTime(dt.Rows[index - 1]["削除日時"], "D");
+                    ret[index].削除者ID = NsConvert.toString(dt.Rows[index - 1]["削除者ID"]);
+                    ret[index].作成日時 = NsConvert.toDateTime(dt.Rows[index - 1]["作成日時"], "D");
+                    ret[index].作成者ID = NsConvert.toString(dt.Rows[index - 1]["作成者ID"]);
+                    ret[index].更新日時 = NsConvert.toDateTime(dt.Rows[index - 1]["更新日時"], "D");
+                    ret[index].更新者ID = NsConvert.toString(dt.Rows[index - 1]["更新者ID"]);
                 }
             }
 
