@@ -23,7 +23,7 @@ namespace WELROREX
         {
             // A new controller is created on every save, so no state carries over from an earlier
             // save or delete.
-            var ob = new WELROREX.Controller.JgyRouhoMstController();
+            var controller = new WELROREX.Controller.JgyRouhoMstController();
 
             try
             {
@@ -176,11 +176,11 @@ namespace WELROREX
 
                 if (hasData)
                 {
-                    await ob.Update(this.GlModel);
+                    await controller.Update(this.GlModel);
                 }
                 else
                 {
-                    await ob.Insert(this.GlModel);
+                    await controller.Insert(this.GlModel);
                 }
             }
             catch (Exception e)
@@ -561,7 +561,7 @@ namespace WELROREX
         /// <returns></returns>
         public async System.Threading.Tasks.Task deleteProcess()
         {
-            var ob = new WELROREX.Controller.JgyRouhoMstController();
+            var controller = new WELROREX.Controller.JgyRouhoMstController();
 
             try
             {
@@ -573,7 +573,7 @@ namespace WELROREX
                 GlModel.更新日時 = DateTime.Now;
                 GlModel.更新者ID = NsConvert.toString(UserInfo.UserId);
 
-                await ob.DelLogicQcaMst(this.GlModel);
+                await controller.DelLogicQcaMst(this.GlModel);
             }
             catch (Exception e)
             {
