@@ -566,14 +566,14 @@ namespace WELROREX
             try
             {
                 // Delete is logical. The flag "1" and the delete and update stamps are set on the
-                // model before DelLogicQcaMst stores it.
+                // model before DelLogicJgyRouhoMst stores it.
                 GlModel.削除フラグ = "1";
                 GlModel.削除日時 = DateTime.Now;
                 GlModel.削除者ID = NsConvert.toString(UserInfo.UserId);
                 GlModel.更新日時 = DateTime.Now;
                 GlModel.更新者ID = NsConvert.toString(UserInfo.UserId);
 
-                await controller.DelLogicQcaMst(this.GlModel);
+                await controller.DelLogicJgyRouhoMst(this.GlModel);
             }
             catch (Exception e)
             {

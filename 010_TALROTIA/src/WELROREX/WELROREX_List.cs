@@ -416,7 +416,7 @@ namespace WELROREX
                 model.更新者ID = NsConvert.toString(UserInfo.UserId);
 
                 // DB削除
-                await controller.DelLogicQcaMst(model);
+                await controller.DelLogicJgyRouhoMst(model);
             }
             catch (System.Exception ex)
             {

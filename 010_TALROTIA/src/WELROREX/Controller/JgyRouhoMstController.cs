@@ -82,7 +82,7 @@ namespace WELROREX.Controller
             }
         }
 
-        public async Task DelLogicQcaMst(JgyRouhoMstModel model)
+        public async Task DelLogicJgyRouhoMst(JgyRouhoMstModel model)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("UPDATE 事業所労保マスタ SET");
