@@ -593,11 +593,11 @@ namespace WELROREX
             var inputNum = NsConvert.toString(this.unumRosaiKankatsu.InputText);
             // The office name follows the typed code. Any code not found in dtRosaiKankatsu,
             // including an empty one, clears the name.
-            var kakatsu = dtRosaiKankatsu.AsEnumerable().FirstOrDefault(row => row.Field<string>("監督署コード") == inputNum);
-            if (kakatsu != null)
+            var kankatsu = dtRosaiKankatsu.AsEnumerable().FirstOrDefault(row => row.Field<string>("監督署コード") == inputNum);
+            if (kankatsu != null)
             {
                 //管轄監督署の情報をひも付け
-                utxtRosaiKankatsu.InputText = NsConvert.toString(kakatsu.Field<string>("監督署名称"));
+                utxtRosaiKankatsu.InputText = NsConvert.toString(kankatsu.Field<string>("監督署名称"));
                 return;
             }
             utxtRosaiKankatsu.InputText = "";
@@ -667,11 +667,11 @@ namespace WELROREX
         {
             var inputNum = NsConvert.toString(this.unumKohoKankatsu.InputText);
             // Same rule as the office lookup: a code not found in dtKohoKankatsu clears the name.
-            var kakatsu = dtKohoKankatsu.AsEnumerable().FirstOrDefault(row => row.Field<string>("安定所コード") == inputNum);
-            if (kakatsu != null)
+            var kankatsu = dtKohoKankatsu.AsEnumerable().FirstOrDefault(row => row.Field<string>("安定所コード") == inputNum);
+            if (kankatsu != null)
             {
                 //管轄安定所の情報をひも付け
-                utxtKohoKankatsu.InputText = NsConvert.toString(kakatsu.Field<string>("安定所名称"));
+                utxtKohoKankatsu.InputText = NsConvert.toString(kankatsu.Field<string>("安定所名称"));
                 return;
             }
             utxtKohoKankatsu.InputText = "";
