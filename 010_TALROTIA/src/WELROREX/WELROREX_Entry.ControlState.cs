@@ -152,30 +152,30 @@ namespace WELROREX
                 if (Ns.Common.NsConvert.toString(ucmbRohoAdmin.SelectValue) != "")
                 {
                     // 抽出条件を指定
-                    var ieqRows =
+                    var query =
                         from row in dtJimuBank.AsEnumerable()
                         where row.Field<int>("事務組合SEQ") == Ns.Common.NsConvert.toInt(ucmbRohoAdmin.SelectValue)
                         select row;
 
                     // テーブルのクローンを作成する
                     // (DataView.ToTableは元データのデータ型を引きずるようだ)
-                    var dtYoyakuInfo = dtJimuBank.Clone();
+                    var dtJimuBankNarrow = dtJimuBank.Clone();
 
                     // クローンに抽出結果をインポートする
-                    foreach (var ieqRow in ieqRows)
+                    foreach (var row in query)
                     {
                         // ImportRow copies the row into the clone, so the clone keeps the source
                         // schema.
-                        dtYoyakuInfo.ImportRow(ieqRow);
+                        dtJimuBankNarrow.ImportRow(row);
                     }
 
                     // 必要な列のみのテーブルを取得する
-                    dtYoyakuInfo = dtYoyakuInfo.DefaultView.ToTable(
+                    dtJimuBankNarrow = dtJimuBankNarrow.DefaultView.ToTable(
                         false, new string[] { "事務組合口座SEQ", "事務組合口座コード", "金融機関" });
 
                     // 事務組合口座選択コンボボックスの再設定
                     ucmbRohoTransAcc.ComboBoxClear();
-                    ucmbRohoTransAcc.ShowControl(dtYoyakuInfo);
+                    ucmbRohoTransAcc.ShowControl(dtJimuBankNarrow);
                     // After a reload nothing is selected, so the user must pick an account again.
                     ucmbRohoTransAcc.SelectIndex = -1;
                 }
