@@ -144,7 +144,7 @@ namespace WELROREX
 
             // "1" lists the union's accounts, "2" the trading bank accounts; for "0" only the
             // disabling above applies, and any other value leaves the list unchanged.
-            if (ucmbRohoPayment.SelectValue == "1")
+            if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Jimu)
             {
                 // 事務組合の場合
 
@@ -185,7 +185,7 @@ namespace WELROREX
                     ucmbRohoTransAcc.ShowControl(new DataTable());
                 }
             }
-            else if (ucmbRohoPayment.SelectValue == "2")
+            else if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Direct)
             {
                 // 取引銀行の場合
                 ucmbRohoTransAcc.ComboBoxClear();
@@ -392,11 +392,11 @@ namespace WELROREX
                 ret |= NsConvert.toDateTime(GlModel.労保関係消滅年月日, "D").ToString("yyyyMMdd") != NsConvert.toDateTime(udatRohoSyometsu.Value, "D").ToString("yyyyMMdd");
                 ret |= NsConvert.toString(GlModel.労保関係消滅理由) != NsConvert.toString(ucmbRohoSyometsuRea.SelectValue);
                 ret |= NsConvert.toString(GlModel.労保担当者氏名) != NsConvert.toString(utxtRohoTantoName.InputText);
-                if (ucmbRohoPayment.SelectValue == "1")
+                if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Jimu)
                 {
                     ret |= (NsConvert.toString(GlModel.事務組合銀行SEQ) == "0" ? "" : NsConvert.toString(GlModel.事務組合銀行SEQ)) != NsConvert.toString(ucmbRohoTransAcc.SelectValue);
                 }
-                else if (ucmbRohoPayment.SelectValue == "2")
+                else if (ucmbRohoPayment.SelectValue == ConstWELROREX.paymentKbn.Direct)
                 {
                     ret |= (NsConvert.toString(GlModel.取引銀行SEQ) == "0" ? "" : NsConvert.toString(GlModel.取引銀行SEQ)) != NsConvert.toString(ucmbRohoTransAcc.SelectValue);
                 }
