@@ -370,13 +370,13 @@ namespace WELROREX
                     // The account list depends on the payment type. For "2" it is the trade banks.
                     // For "1" with a union set, it is only that union's bank accounts. For any
                     // other value the list is left as it was and nothing is selected.
-                    if (NsConvert.toString(GlModel.労保保険料支払区分) == "2")
+                    if (NsConvert.toString(GlModel.労保保険料支払区分) == ConstWELROREX.paymentKbn.Direct)
                     {
                         this.ucmbRohoTransAcc.ComboBoxClear();
                         this.ucmbRohoTransAcc.ShowControl(dtTradBank);
                         this.ucmbRohoTransAcc.SelectValue = NsConvert.toString(GlModel.取引銀行SEQ);
                     }
-                    else if (NsConvert.toString(GlModel.労保保険料支払区分) == "1" && NsConvert.toString(GlModel.事務組合SEQ) != "")
+                    else if (NsConvert.toString(GlModel.労保保険料支払区分) == ConstWELROREX.paymentKbn.Jimu && NsConvert.toString(GlModel.事務組合SEQ) != "")
                     {
 
                         // Field<int> throws if a row's 事務組合SEQ is DBNull, so every union bank row
