@@ -538,11 +538,11 @@ namespace WELROREX
         /// </summary>
         private async Task<JgyRouhoMstModel> getData(JgyRouhoMstModel param = null)
         {
-            JgyRouhoMstController controler = new JgyRouhoMstController();
+            JgyRouhoMstController controller = new JgyRouhoMstController();
             JgyRouhoMstModel result = new JgyRouhoMstModel();
 
             // 労働保険情報取得
-            result = (JgyRouhoMstModel)controler.getPrimarySearchModel(await controler.searchForModel(param), true);
+            result = (JgyRouhoMstModel)controller.getPrimarySearchModel(await controller.searchForModel(param), true);
             if (result == null)
             {
                 return null;
