@@ -79,11 +79,11 @@ public class KikinOrgService {
     /// </summary>
     /// <returns>抽出した最新の基金団体料率モデル</returns>
     public async static Task<KikinOrgRateMstModel> GetRecentStartAtModel(int kikinSEQ) {
-        var recenStartDate = new KikinOrgRateMstModel() { CustomerId = UserInfo.CustomerId, 基金団体SEQ = kikinSEQ };
+        var searchModel = new KikinOrgRateMstModel() { CustomerId = UserInfo.CustomerId, 基金団体SEQ = kikinSEQ };
         KikinOrgRateMstController con = new();
         // This uses the row with the latest 適用開始日 registered for the fund, regardless of today's
         // date.
-        var dt = await con.GetBiggestStartDate(recenStartDate);
+        var dt = await con.GetBiggestStartDate(searchModel);
         if (dt == null || dt.Rows.Count == 0) {
             return new();
         }
@@ -96,9 +96,9 @@ public class KikinOrgService {
         if (isNew) return default;
         // The fund is taken from ConstParams, not from an argument, so those must be set before
         // calling.
-        var recenStartDate = new KikinOrgRateMstModel() { CustomerId = ConstParams._CustId, 基金団体SEQ = ConstParams._KikinSeq };
+        var searchModel = new KikinOrgRateMstModel() { CustomerId = ConstParams._CustId, 基金団体SEQ = ConstParams._KikinSeq };
         KikinOrgRateMstController con = new();
-        DataTable dt = await con.GetBiggestStartDate(recenStartDate);
+        DataTable dt = await con.GetBiggestStartDate(searchModel);
         if (dt == null || dt.Rows.Count == 0) {
             return default;
         }
