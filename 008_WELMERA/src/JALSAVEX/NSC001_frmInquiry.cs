@@ -102,12 +102,12 @@ namespace JALSAVEX
                 else
                 {
                     //最新の適用開始月以前だったら
-                    string sinseki_ym = NsConvert.toDateTime(datEffective.Value, "D").ToString("yyyyMM");
+                    string effectiveYm = NsConvert.toDateTime(datEffective.Value, "D").ToString("yyyyMM");
                     // Months are compared as yyyyMM integers. With a latest month of April 2024,
                     // an entry in April 2024 (202404 <= 202404) is rejected and May 2024 (202405)
                     // passes. If LatestDate is default(DateTime), no month is registered yet, so
                     // any month passes.
-                    if (ConstParams.LatestDate != default(DateTime) && NsConvert.toInt(sinseki_ym) <= NsConvert.toInt(ConstParams.LatestDate.ToString("yyyyMM")))
+                    if (ConstParams.LatestDate != default(DateTime) && NsConvert.toInt(effectiveYm) <= NsConvert.toInt(ConstParams.LatestDate.ToString("yyyyMM")))
                     {
                         datEffective.SetMessage("最新の適用開始月以降の日付を入力してください。", true);
                         ret = false;

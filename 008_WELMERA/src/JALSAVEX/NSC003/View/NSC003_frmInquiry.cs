@@ -46,17 +46,17 @@ namespace JALSAVEX.NSC003.View
             }
 
             bool result = true;
-            String sek = "";
+            String effectiveYm = "";
 
             DateTime kijyungetu = NsConvert.toDateTime(datEffective.Value, "D");
-            sek = kijyungetu.ToString("yyyyMM");
+            effectiveYm = kijyungetu.ToString("yyyyMM");
             // A default DateTime means there is no existing start month, so any entered month is
             // accepted.
             if (ConstParams._LatestDate != (new DateTime()))
             {
                 // Comparing yyyyMM as integers ignores the day, and a month equal to the latest
                 // start month is rejected, so the new month must be strictly later.
-                if (NsConvert.toInt(sek) <= NsConvert.toInt(ConstParams._LatestDate.ToString("yyyyMM")))
+                if (NsConvert.toInt(effectiveYm) <= NsConvert.toInt(ConstParams._LatestDate.ToString("yyyyMM")))
                 {
                     datEffective.SetMessage("最新の適用開始月以降の日付を入力してください。", true);
                     result = false;
