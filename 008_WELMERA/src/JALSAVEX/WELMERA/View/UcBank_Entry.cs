@@ -252,11 +252,11 @@ namespace JALSAVEX.WELMERA.View
 				GlModel.全銀銀行コード = NsConvert.toString(numBankCode.InputText);
 				GlModel.銀行名称 = NsConvert.toString(txtBankName.InputText);
 				////支店が見つからなかった場合は支店は空白で保存する
-				string bnnSho = NsConvert.toString(txtBranchName.InputText);
+				string branchName = NsConvert.toString(txtBranchName.InputText);
 				// This text must match the one the branch lookup writes when no branch is found.
 				// Example: bank 0005 with branch 999 missing from the table saves an empty branch
 				// code and an empty branch name.
-				if (bnnSho == "支店名が見つかりません。" || bnnSho == "")
+				if (branchName == "支店名が見つかりません。" || branchName == "")
 				{
 					GlModel.全銀支店コード = "";
 					GlModel.支店名称 = "";
@@ -264,7 +264,7 @@ namespace JALSAVEX.WELMERA.View
 				else
 				{
 					GlModel.全銀支店コード = NsConvert.toString(numBranchCode.InputText);
-					GlModel.支店名称 = bnnSho;
+					GlModel.支店名称 = branchName;
 
 				}
 				GlModel.預金種別 = NsConvert.toString(cmbBankType.SelectValue);
