@@ -653,12 +653,12 @@ namespace JALSAVEX
 
         private async Task SetNewUnionRateSettingDisp(object sender, System.EventArgs e)
         {
-            var form1 = new NSC001_frmInquiry();
-            form1.ShowDialog();
+            var inquiry = new NSC001_frmInquiry();
+            inquiry.ShowDialog();
             // Nothing changes unless the inquiry dialog closed normally. EditMode and state must
             // be set before SetScreen, which reads both, and the flag keeps LatestDate as noted in
             // SetScreen.
-            if (form1.NormalClosing)
+            if (inquiry.NormalClosing)
             {
                 EditMode = true;
                 state = "NEW";
