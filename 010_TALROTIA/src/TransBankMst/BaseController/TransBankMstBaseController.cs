@@ -373,8 +373,7 @@ namespace TransBankMst.BaseController
             // The array keeps the layout of getModelList: index 0 is empty and the records start
             // at index 1.
             var dt = await search(model);
-            var ret = getModelList(dt);
-            return ret;
+            return getModelList(dt);
         }
         /// <summary>
         /// DataTableをModelに変換
