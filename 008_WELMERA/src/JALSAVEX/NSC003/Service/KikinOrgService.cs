@@ -47,8 +47,7 @@ public class KikinOrgService {
         };
         var cont = new KikinOrgRateMstController();
         var dt = await cont.GetKikinOrgRateList(dataModel);
-        var modelList = (dt == null || dt.Rows.Count == 0) ? new() : cont.GetModelList(dt);
-        return modelList;
+        return (dt == null || dt.Rows.Count == 0) ? new() : cont.GetModelList(dt);
     }
     /// <summary>
     /// 引数の基金団体の直近の基金団体料率モデルを取得する
@@ -126,8 +125,7 @@ public class KikinOrgService {
             社保料率区分 = "04", 適用開始日 = maxDate.ToString("yyyyMMdd")
         };
         var dt = await new SyahoRateTableController().DateSearch(dataModel);
-        var rate = dt == null || dt.Rows.Count == 0 ? 0 : dt.Rows[0]["社保料率"].toDecimal();
-        return rate;
+        return dt == null || dt.Rows.Count == 0 ? 0 : dt.Rows[0]["社保料率"].toDecimal();
     }
 
     /// <summary>
