@@ -57,13 +57,13 @@ namespace JALSAVEX.WELMERA.Controller
         }
 
         // =========================================================================
-        // 02. LogicalDetele：論理削除
+        // 02. LogicalDelete：論理削除
         // =========================================================================
 
         /// <summary>
         /// 指定された口座情報（シーケンス番号）を物理削除の代わりに「削除フラグ」を立てて論理削除します。
         /// </summary>
-        public async Task LogicalDetele(JimuUnionBankUInfoModel model, DBCommon dbCon = null)
+        public async Task LogicalDelete(JimuUnionBankUInfoModel model, DBCommon dbCon = null)
         {
             var sb = new StringBuilder();
             // Rows are flagged, not removed, so the search and duplicate check, which skip flag 1,

@@ -381,7 +381,7 @@ namespace JALSAVEX.WELMERA.View
 			GlModel.更新日時 = DateTime.Now;
 			GlModel.更新者ID = NsConvert.toString(Galvetix.Utility.UserInfo.UserId);
 
-			await con.LogicalDetele(this.GlModel, null);
+			await con.LogicalDelete(this.GlModel, null);
 		}
 
 		/// <summary>
