@@ -330,8 +330,8 @@ namespace NSC003
                     {
                     // Both numbers are drawn without dbCon, so they are not part of the
                     // transaction begun below. A later rollback does not hand them back.
-                    kikinSEQ = await Numbering.ExecuteAsync(GlModelKikin.CustomerId, "CM02");
-                    rateSEQ = await Numbering.ExecuteAsync(GlModelKikin.CustomerId, "CM03");
+                    kikinSEQ = await Numbering.ExecuteAsync(GlModelKikin.CustomerId, ConstCommon.NUMBERID_COMMON_KIKIN_ORG);
+                    rateSEQ = await Numbering.ExecuteAsync(GlModelKikin.CustomerId, ConstCommon.NUMBERID_COMMON_KIKIN_ORG_RATE);
                     // The shared ConstParams keys are set before the rate save below, which
                     // receives rateSEQ, so it sees the new customer and SEQ values.
                     ConstParams._CustId = GlModelKikin.CustomerId;

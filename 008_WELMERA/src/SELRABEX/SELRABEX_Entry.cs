@@ -394,8 +394,8 @@ namespace SELRABEX
                 // and CM09 numbers its first rate record.
                 if (DispType == ConstCommon.DisplayType.Add)
                 {
-                    kenSEQ = await Numbering.ExecuteAsync(GlModelKenUnion.CustomerId, "CM08", 1);
-                    rateSEQ = await Numbering.ExecuteAsync(GlModelKenUnion.CustomerId, "CM09", 1);
+                    kenSEQ = await Numbering.ExecuteAsync(GlModelKenUnion.CustomerId, ConstCommon.NUMBERID_COMMON_KENPO_UNION, 1);
+                    rateSEQ = await Numbering.ExecuteAsync(GlModelKenUnion.CustomerId, ConstCommon.NUMBERID_COMMON_KENPO_UNION_RATE, 1);
                     // The shared ConstParams values are filled before the rate save runs inside
                     // the transaction.
                     ConstParams._CustId = GlModelKenUnion.CustomerId;

@@ -153,7 +153,7 @@ namespace WELMERA
                     GlModelMst = param;
                     // GlModelMst is the same object as param, so the new SEQ is also written into
                     // the caller's model. For New, param must not be null.
-                    GlModelMst.事務組合SEQ = await Numbering.ExecuteAsync(GlModelMst.CustomerId, "CM05", 1);
+                    GlModelMst.事務組合SEQ = await Numbering.ExecuteAsync(GlModelMst.CustomerId, ConstCommon.NUMBERID_COMMON_JIMU_UNION, 1);
                     lblTitle.Text = "新規作成";
                     lblTitle.Visible = true;
                     btnCancel.Visible = true;

@@ -228,7 +228,7 @@ namespace JALSAVEX.WELMERA.View
 				{
 					// A sequence number is taken only for New. Edit keeps the loaded SEQ and
 					// creation fields.
-					GlModel.事務組合口座SEQ = await Numbering.ExecuteAsync(GlModel.CustomerId, "CM06", 1);
+					GlModel.事務組合口座SEQ = await Numbering.ExecuteAsync(GlModel.CustomerId, ConstCommon.NUMBERID_COMMON_JIMU_UNION_BANK, 1);
 
 					GlModel.削除フラグ = "0";
 					GlModel.作成日時 = DateTime.Now;
