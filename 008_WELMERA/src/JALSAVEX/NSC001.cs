@@ -394,7 +394,7 @@ namespace JALSAVEX
                 {
                     // A new record gets its SEQ from numbering key "CM09", which replaces the
                     // rateSEQ passed in.
-                    rateSEQ = await Numbering.ExecuteAsync(ConstParams._CustId, "CM09", 1);
+                    rateSEQ = await Numbering.ExecuteAsync(ConstParams._CustId, JALSAVEX.Utils.Common.ConstCommon.NUMBERID_COMMON_KENPO_UNION_RATE, 1);
                     rateModel.健保組合料率SEQ = rateSEQ;
                     rateModel.作成者ID = UserInfo.UserId;
                     rateModel.作成日時 = DateTime.Now;

@@ -345,7 +345,7 @@ namespace NSC003
             {
                 // A sequence number is issued only for a new rate. An edit keeps the current
                 // _RateSeq.
-                numberedSEQ = await Numbering.ExecuteAsync(_CustId, "CM03", 1);
+                numberedSEQ = await Numbering.ExecuteAsync(_CustId, JALSAVEX.Utils.Common.ConstCommon.NUMBERID_COMMON_KIKIN_ORG_RATE, 1);
             }
             else
             {

@@ -101,7 +101,7 @@ namespace WELMERA.Controller
                     if (!exists)
                     {
                         //採番
-                        jimuUnionSeq = await Numbering.ExecuteAsync(param.CustomerId, "CM05", 1);
+                        jimuUnionSeq = await Numbering.ExecuteAsync(param.CustomerId, JALSAVEX.Utils.Common.ConstCommon.NUMBERID_COMMON_JIMU_UNION, 1);
                         modelJimu.CustomerId = NsConvert.toString(param.CustomerId);
                         modelJimu.事務組合SEQ = jimuUnionSeq;
                         modelJimu.削除フラグ = "0";
