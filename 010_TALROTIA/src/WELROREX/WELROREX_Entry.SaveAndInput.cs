@@ -34,7 +34,7 @@ namespace WELROREX
                     // A new record gets its 事業所労保SEQ from the "JG02" numbering series only here;
                     // an edited record keeps its SEQ. The creation fields are also set only on
                     // this branch, so an update never overwrites them.
-                    GlModel.事業所労保SEQ = await Numbering.ExecuteAsync(this.GlModel.CustomerId, "JG02", 1);
+                    GlModel.事業所労保SEQ = await Numbering.ExecuteAsync(this.GlModel.CustomerId, ConstCommon.NUMBERID_JGY_ROUHO, 1);
 
                     GlModel.削除フラグ = "0";
                     GlModel.作成日時 = DateTime.Now;
