@@ -163,9 +163,7 @@ namespace JALSAVEX.SELRABEX.Service
                     // Both branches set the delete flag to "0" and the insurer category to "2";
                     // saving an edit therefore also restores a soft-deleted union.
                     model.削除フラグ = "0";
-                    // "2" matches ConstCommon.INSURER_ID_KENPO_KUMIAI, the health insurance
-                    // society category.
-                    model.保険者区分 = "2";
+                    model.保険者区分 = ConstCommon.INSURER_ID_KENPO_KUMIAI;
                     model.更新日時 = DateTime.Now;
                     model.更新者ID = NsConvert.toString(UserInfo.UserId);
                     KenpoUnionMstController con = new KenpoUnionMstController();
@@ -176,7 +174,7 @@ namespace JALSAVEX.SELRABEX.Service
                 else
                 {
                     model.削除フラグ = "0";
-                    model.保険者区分 = "2";
+                    model.保険者区分 = ConstCommon.INSURER_ID_KENPO_KUMIAI;
                     model.更新日時 = DateTime.Now;
                     model.更新者ID = NsConvert.toString(UserInfo.UserId);
                     KenpoUnionMstController con = new KenpoUnionMstController();
