@@ -122,7 +122,7 @@ public class KikinOrgService {
         DateTime maxDate = GetDay1(dat);
         var dataModel = new SyahoRateTableModel() {
             都道府県コード = "99",
-            社保料率区分 = "04", 適用開始日 = maxDate.ToString("yyyyMMdd")
+            社保料率区分 = SHAHO_RATE_ID_KOUNEN, 適用開始日 = maxDate.ToString("yyyyMMdd")
         };
         var dt = await new SyahoRateTableController().DateSearch(dataModel);
         return dt == null || dt.Rows.Count == 0 ? 0 : dt.Rows[0]["社保料率"].toDecimal();
