@@ -219,8 +219,8 @@ namespace NSC003
                     var recentRate = await KikinOrgService.GetRecentStartAtModel(NsConvert.toInt(model.基金団体SEQ));
                     // A flag counts as checked only when it is exactly "1"; null or any other
                     // value counts as unchecked.
-                    recentRate.IsOver65Checked = NsConvert.toBool(GlModelKikin.六五歳以上設定区分 == "1");
-                    recentRate.IsShoyoChecked = NsConvert.toBool(GlModelKikin.賞与設定区分 == "1");
+                    recentRate.IsOver65Checked = GlModelKikin.六五歳以上設定区分 == "1";
+                    recentRate.IsShoyoChecked = GlModelKikin.賞与設定区分 == "1";
                     await ViewProcessForRate(recentRate, false);
                     // View mode shows the record with every input disabled; only Edit enables
                     // them.
@@ -408,7 +408,7 @@ namespace NSC003
                 住所2 = NsConvert.toString(this.txtAddr2.InputText),
                 電話番号 = NsConvert.toString(this.utxtTel.InputText),
                 FAX番号 = NsConvert.toString(this.utxtFax.InputText),
-                共済区分 = NsConvert.toBool(this.chkMutualAid.Checked) ? "1" : "0",
+                共済区分 = this.chkMutualAid.Checked ? "1" : "0",
                 更新日時 = DateTime.Now,
                 更新者ID = NsConvert.toString(UserInfo.UserId)
                 };
@@ -782,8 +782,8 @@ namespace NSC003
             try
                 {
                 var recentRate = await KikinOrgService.GetRecentDateRate(NsConvert.toInt(GlModelKikin.基金団体SEQ));
-                recentRate.IsOver65Checked = NsConvert.toBool(GlModelKikin.六五歳以上設定区分 == "1");
-                recentRate.IsShoyoChecked = NsConvert.toBool(GlModelKikin.賞与設定区分 == "1");
+                recentRate.IsOver65Checked = GlModelKikin.六五歳以上設定区分 == "1";
+                recentRate.IsShoyoChecked = GlModelKikin.賞与設定区分 == "1";
                 await ViewProcessForRate(recentRate, false);
                 this.SetBtnVisible(true);
                 }
@@ -805,8 +805,8 @@ namespace NSC003
             try
                 {
                 var recentRate = await KikinOrgService.GetRecentDateRate(NsConvert.toInt(GlModelKikin.基金団体SEQ));
-                recentRate.IsOver65Checked = NsConvert.toBool(GlModelKikin.六五歳以上設定区分 == "1");
-                recentRate.IsShoyoChecked = NsConvert.toBool(GlModelKikin.賞与設定区分 == "1");
+                recentRate.IsOver65Checked = GlModelKikin.六五歳以上設定区分 == "1";
+                recentRate.IsShoyoChecked = GlModelKikin.賞与設定区分 == "1";
                 await ViewProcessForRate(recentRate, false);
                 this.SetBtnVisible(true);
                 }

@@ -470,14 +470,14 @@ namespace NSC003
         private void SetCellEnableFrom65CheckBoxChange()
         {
             //編集モード かつ 65歳以上の料率登録チェックボックスにチェックが付いた場合のみ編集可
-            var editable = EditMode && NsConvert.toBool(chkOver65Rate.Checked);
+            var editable = EditMode && chkOver65Rate.Checked;
 
             // 表示時▼
             if (dispType == "")
             {
                 // In the "" display state, the checkbox alone decides editability and EditMode is
                 // ignored.
-                editable = NsConvert.toBool(chkOver65Rate.Checked);
+                editable = chkOver65Rate.Checked;
             }
             // 表示時▲
 
@@ -507,7 +507,7 @@ namespace NSC003
         private void SetCellEnableFromShoyoCheckBoxChange()
         {
             // チェックが外された場合、賞与の料率に厚年料率を算出して代入
-            if (!NsConvert.toBool(chkShoyo.Checked))
+            if (!chkShoyo.Checked)
             {
                 // When manual bonus rates are off, the employer's bonus kosei rate is the total
                 // kosei rate minus the employee's share. For example, 18.3 total and 9.15 employee
@@ -518,13 +518,13 @@ namespace NSC003
             }
 
             //編集モード かつ 賞与料率を手動設定チェックボックスにチェックが付いた場合のみ編集可
-            var editable = EditMode && NsConvert.toBool(chkShoyo.Checked);
+            var editable = EditMode && chkShoyo.Checked;
 
             // 表示時▼
             if (dispType == "")
             {
                 // Same rule as the 65+ cells: in the "" state only the checkbox counts.
-                editable = NsConvert.toBool(chkShoyo.Checked);
+                editable = chkShoyo.Checked;
             }
             // 表示時▲
 
@@ -546,8 +546,8 @@ namespace NSC003
             var model = GetDisplayCellValues(cellsInfo);
             model.適用開始日 = GetDay1(NsConvert.toDateTime(datStart.Value, "D"));
             // The "1"/"0" flags here are what SetRateMstToList reads back.
-            model.六五歳以上設定区分 = NsConvert.toBool(chkOver65Rate.Checked) ? "1" : "0";
-            model.賞与設定区分 = NsConvert.toBool(chkShoyo.Checked) ? "1" : "0";
+            model.六五歳以上設定区分 = chkOver65Rate.Checked ? "1" : "0";
+            model.賞与設定区分 = chkShoyo.Checked ? "1" : "0";
 
             return model;
         }
