@@ -271,8 +271,8 @@ namespace NSC003
             // throw ArgumentOutOfRangeException.
             if (NsConvert.toString(model.郵便番号) != "")
                 {
-                this.pnAddress.FrontValue = NsConvert.toString(NsConvert.toString(model.郵便番号).Substring(0, 3));
-                this.pnAddress.RearValue = NsConvert.toString(NsConvert.toString(model.郵便番号).Substring(3, 4));
+                this.pnAddress.FrontValue = NsConvert.toString(model.郵便番号).Substring(0, 3);
+                this.pnAddress.RearValue = NsConvert.toString(model.郵便番号).Substring(3, 4);
                 this.savePostNo = NsConvert.toString(this.pnAddress.FrontValue) + NsConvert.toString(this.pnAddress.RearValue);
                 }
             this.cmbAddress.SelectValue = NsConvert.toString(model.都道府県コード);

@@ -305,8 +305,8 @@ namespace SELRABEX
             // and "0001". A stored value shorter than 7 characters throws at Substring.
             if (NsConvert.toString(model.郵便番号) != "")
             {
-                pnAddress.FrontValue = NsConvert.toString(NsConvert.toString(model.郵便番号).Substring(0, 3));
-                pnAddress.RearValue = NsConvert.toString(NsConvert.toString(model.郵便番号).Substring(3, 4));
+                pnAddress.FrontValue = NsConvert.toString(model.郵便番号).Substring(0, 3);
+                pnAddress.RearValue = NsConvert.toString(model.郵便番号).Substring(3, 4);
                 savePostNo = NsConvert.toString(pnAddress.FrontValue) + NsConvert.toString(pnAddress.RearValue);
             }
             ucmbAddress.SelectValue = NsConvert.toString(model.都道府県コード);

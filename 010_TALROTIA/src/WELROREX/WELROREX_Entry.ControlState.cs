@@ -360,7 +360,7 @@ namespace WELROREX
                 ret |= NsConvert.toString(ucmbRosaiTekiyo.SelectValue) != "";
                 // Joining the 事業種類 value and the detail code makes this true when either of the
                 // two holds text.
-                ret |= NsConvert.toString(NsConvert.toString(ucmbRosaiTekiyo.SelectValue) + unumRosaiDtlCode.InputText) != "";
+                ret |= NsConvert.toString(ucmbRosaiTekiyo.SelectValue) + unumRosaiDtlCode.InputText != "";
                 ret |= NsConvert.toString(utxtRosaiGaiyo.InputText) != "";
             }
             else
@@ -412,7 +412,7 @@ namespace WELROREX
                 // with the detail field alone.
                 if (NsConvert.toString(GlModel.事業種類細目コード).Length >= 4)
                 {
-                    ret |= NsConvert.toString(GlModel.事業種類細目コード) != NsConvert.toString(NsConvert.toString(ucmbRosaiTekiyo.SelectValue) + unumRosaiDtlCode.InputText);
+                    ret |= NsConvert.toString(GlModel.事業種類細目コード) != NsConvert.toString(ucmbRosaiTekiyo.SelectValue) + unumRosaiDtlCode.InputText;
                 }
                 else
                 {
