@@ -205,7 +205,7 @@ namespace NSC003
                     {
                     // When the record is not found, this yields an empty model rather than null,
                     // so the code below can dereference it.
-                    var model = await GetKenpoUnionMst(param);
+                    var model = await GetKikinOrgMst(param);
                     this.GlModelKikin = model;
                     // The shared SEQ is set before the rates load, so the embedded rate control
                     // points at this record.
@@ -238,7 +238,7 @@ namespace NSC003
                 }
             }
 
-        private async static Task<KikinOrgMstModel> GetKenpoUnionMst(KikinOrgMstModel param)
+        private async static Task<KikinOrgMstModel> GetKikinOrgMst(KikinOrgMstModel param)
             {
             KikinOrgMstController ctl = new KikinOrgMstController();
             var model = await ctl.SearchForModel(param);
