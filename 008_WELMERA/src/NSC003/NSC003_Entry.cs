@@ -634,8 +634,8 @@ namespace NSC003
                 {
                 // The master row and its rate rows are deleted in one transaction, master first.
                 await dbCon.BeginTransaction();
-                await DeleteKenpoUnionMst(dbCon);
-                await DeleteKenpoUnionRateMst(dbCon);
+                await DeleteKikinOrgMst(dbCon);
+                await DeleteKikinOrgRateMst(dbCon);
                 dbCon.TransCommit();
 
                 // The deletion log is written only after the commit.
@@ -656,13 +656,13 @@ namespace NSC003
             return result;
             }
 
-        private async Task DeleteKenpoUnionMst(DBCommon dbCon)
+        private async Task DeleteKikinOrgMst(DBCommon dbCon)
             {
             KikinOrgService kenpoSvc = new KikinOrgService();
             await KikinOrgService.DeleteKikinMst(dbCon, this.GlModelKikin.CustomerId, this.GlModelKikin.基金団体SEQ);
             }
 
-        private async Task DeleteKenpoUnionRateMst(DBCommon dbCon)
+        private async Task DeleteKikinOrgRateMst(DBCommon dbCon)
             {
             KikinOrgService kenpoSvc = new KikinOrgService();
             await KikinOrgService.DeleteKikinRate(dbCon, this.GlModelKikin.CustomerId, this.GlModelKikin.基金団体SEQ);
