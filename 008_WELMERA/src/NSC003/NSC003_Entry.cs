@@ -658,13 +658,11 @@ namespace NSC003
 
         private async Task DeleteKikinOrgMst(DBCommon dbCon)
             {
-            KikinOrgService kenpoSvc = new KikinOrgService();
             await KikinOrgService.DeleteKikinMst(dbCon, this.GlModelKikin.CustomerId, this.GlModelKikin.基金団体SEQ);
             }
 
         private async Task DeleteKikinOrgRateMst(DBCommon dbCon)
             {
-            KikinOrgService kenpoSvc = new KikinOrgService();
             await KikinOrgService.DeleteKikinRate(dbCon, this.GlModelKikin.CustomerId, this.GlModelKikin.基金団体SEQ);
             }
 
