@@ -376,7 +376,7 @@ namespace NSC003
             return result;
             }
 
-        private async Task SaveKikinMst(DBCommon dbCon, string cstmrId, int kenSEQ)
+        private async Task SaveKikinMst(DBCommon dbCon, string cstmrId, int kikinSEQ)
             {
             // View mode never writes to the master table.
             if (this.DispType != ConstCommon.DisplayType.Entry && this.DispType != ConstCommon.DisplayType.Edit)
@@ -386,7 +386,7 @@ namespace NSC003
                 }
             var model = this.GetKikinMstDisplayValues();
             model.CustomerId = cstmrId;
-            model.基金団体SEQ = kenSEQ;
+            model.基金団体SEQ = kikinSEQ;
 
             await KikinOrgService.SaveKikinMst(model, dbCon, this.DispType);
             }

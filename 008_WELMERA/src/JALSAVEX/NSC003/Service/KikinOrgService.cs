@@ -26,12 +26,12 @@ public class KikinOrgService {
     /// 基金団体料率マスタを照会する
     /// </summary>
     /// <param name="cstmrId">CustomerId</param>
-    /// <param name="kenSEQ">基金団体SEQ</param>
+    /// <param name="kikinSEQ">基金団体SEQ</param>
     /// <param name="rateSEQ">基金団体料率SEQ</param>
     /// <returns>基金団体料率マスタModel リスト</returns>
-    public async static Task<List<KikinOrgRateMstModel>> GetRateWithPrimaryKeys(string cstmrId, int kenSEQ, int rateSEQ) {
+    public async static Task<List<KikinOrgRateMstModel>> GetRateWithPrimaryKeys(string cstmrId, int kikinSEQ, int rateSEQ) {
         var dataModel = new KikinOrgRateMstModel() {
-            CustomerId = cstmrId, 基金団体SEQ = kenSEQ, 基金団体料率SEQ = rateSEQ
+            CustomerId = cstmrId, 基金団体SEQ = kikinSEQ, 基金団体料率SEQ = rateSEQ
         };
         KikinOrgRateMstController cont = new();
         var dt = await cont.GetKikinOrgRateList(dataModel);
