@@ -25,8 +25,8 @@ internal static class TSqlRewriter
     static readonly Regex With = new Regex(@"^(\s*WITH)\s+(?!RECURSIVE\b)", Opt);
     // SELECT TOP n … → SELECT … LIMIT n (a TOP of the outer SELECT).
     static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", Opt);
-    // table WITH (UPDLOCK, HOLDLOCK …): SQL Server's table hints; PostgreSQL's own locking is left to stand for them.
-    static readonly Regex TableHints = new Regex(@"\s+WITH\s*\(\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK|XLOCK|READPAST|SERIALIZABLE)(?:\s*,\s*(?:NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK|XLOCK|READPAST|SERIALIZABLE))*\s*\)", Opt);
+    // table WITH (UPDLOCK, HOLDLOCK): SQL Server's table hints; PostgreSQL's own locking is left to stand for them.
+    static readonly Regex TableHints = new Regex(@"\s+WITH\s*\(\s*UPDLOCK\s*,\s*HOLDLOCK\s*\)", Opt);
     // MERGE table … → MERGE INTO table …
     static readonly Regex MergeWithoutInto = new Regex(@"^(\s*MERGE)\s+(?!INTO\b)", Opt);
     // INSERT … OUTPUT INSERTED.c1, INSERTED.c2 VALUES … → INSERT … VALUES … RETURNING c1, c2
