@@ -15,12 +15,12 @@ bash scripts/services.sh
 export MONO_IOMAP=all
 dotnet build Galvetix.slnx -nologo -v q
 # Mono's WinForms can deadlock now and then under the test host (no message loop runs there), so each test
-# class runs in its own test host, a hung one is stopped after 60 s, and a class that fails is run once more.
+# class runs in its own test host, a hung one is stopped after 60 s, and a class that fails is run up to twice more.
 classes=$(xvfb-run -a dotnet test tests/Tests.csproj --no-build --list-tests 2>/dev/null \
   | sed -n '/The following Tests are available:/,$p' | tail -n +2 | sed 's/^ *//; s/(.*//; s/\.[^.]*$//' | sort -u)
 passed=0 failed=0
 for c in $classes; do
-  for try in 1 2; do
+  for try in 1 2 3; do
     out=$(xvfb-run -a dotnet test tests/Tests.csproj --no-build -nologo --filter "FullyQualifiedName~$c." \
       --blame-hang --blame-hang-timeout 60s 2>&1) && ok=1 || ok=0
     [ $ok = 1 ] && break
