@@ -82,6 +82,21 @@ namespace Tests.Welmera
         }
 
         [Fact]
+        public async Task EditShowsAndKeepsTheStoredMemo()
+        {
+            using var db = new KyDb();
+            await db.Insert("健保組合マスタ", new() { ["健保組合SEQ"] = 1, ["健保組合コード"] = "01", ["健保組合名称"] = "北健保", ["メモ"] = "月末締め" });
+            await db.Insert("健保組合料率マスタ", new() { ["健保組合SEQ"] = 1, ["健保組合料率SEQ"] = 1, ["適用開始日"] = new DateTime(2025, 4, 1) });
+            SignIn(db);
+            var edit = await Open(db, ConstCommon.DisplayType.Edit, 1);
+            Assert.Equal("月末締め", Field<ucTextBox>(edit, "txtMemo").Text);
+            Field<ucTextBox>(edit, "utxtInsurerName").InputText = "北健保組合";
+            await Invoke(edit, "SaveProcess", CancellationToken.None);
+            var after = await db.Select("SELECT 健保組合名称, メモ FROM 健保組合マスタ WHERE CustomerId = @CustomerId");
+            Assert.Equal(("北健保組合", "月末締め"), ((string)after.Rows[0][0], (string)after.Rows[0][1]));
+        }
+
+        [Fact]
         public async Task HalfTypedEntriesRefuseAnOfficeSwitchAndUneditedOnesLetItThrough()
         {
             using var db = new KyDb();

@@ -434,9 +434,7 @@ namespace SELRABEX.Controller.@base
                     ret[rno].健組固有項目08 = NsConvert.toString(dt.Rows[rno - 1]["健組固有項目08"]);
                     ret[rno].健組固有項目09 = NsConvert.toString(dt.Rows[rno - 1]["健組固有項目09"]);
                     ret[rno].健組固有項目10 = NsConvert.toString(dt.Rows[rno - 1]["健組固有項目10"]);
-                    // メモ is written by Update and Insert but not read back here, so records built
-                    // from a search leave it unset. Saving such a record through Update writes
-                    // that unset value over the stored memo.
+                    ret[rno].メモ = NsConvert.toString(dt.Rows[rno - 1]["メモ"]);
                     ret[rno].削除フラグ = NsConvert.toString(dt.Rows[rno - 1]["削除フラグ"]);
                     ret[rno].削除者ID = NsConvert.toString(dt.Rows[rno - 1]["削除者ID"]);
                     // The 削除日時, 作成日時 and 更新日時 columns go through NsConvert.toDateTime with "D".
