@@ -168,11 +168,12 @@ namespace Tests.Reports
         {
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
-            public MessageBoxCloser()
+            /// <param name="answer">the button pressed (Cancel: the box is closed)</param>
+            public MessageBoxCloser(DialogResult answer = DialogResult.Cancel)
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close();
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.DialogResult = answer;
                 };
                 timer.Start();
             }
@@ -209,6 +210,27 @@ namespace Tests.Reports
             var margins = ActiveReportsCommon.GetSectionReport(rpx).PageSettings.Margins;
             Assert.Equal(PrintCommon.ConvertInch_mm(3), margins.Bottom, 3);
             Assert.Equal(0f, margins.Top);
+        }
+
+        [Fact]
+        public void DesignerStaysOpenAfterAFailedSaveAndSavesOnTheNextTry()
+        {
+            var folder = Path.Combine(dir, "layouts");
+            var rdlx = Path.Combine(folder, "slip.rdlx");
+            Directory.CreateDirectory(folder);
+            File.Copy(Layout("pr_payrollStatement.rdlx"), rdlx);
+            using (var form = new ActiveReportsSample.frmSampleMultiDesigner())
+            {
+                form.GetType().GetField("rpPath", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(form, rdlx);
+                Call(form, "frmSampleMultiDesigner_Load");
+                Directory.Delete(folder, true); // 保存 fails: the folder is gone
+                using (new MessageBoxCloser(DialogResult.Yes)) Call(form, "btnSave_Click");
+                Assert.False(form.IsDisposed);
+                Directory.CreateDirectory(folder);
+                using (new MessageBoxCloser(DialogResult.Yes)) Call(form, "btnSave_Click");
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Contains("<Report", File.ReadAllText(rdlx));
         }
     }
 }

@@ -563,9 +563,8 @@ namespace ActiveReportsSample
             catch (Exception)
             {
                 MessageBox.Show("予期せぬエラーが発生しました。");
-                // ExitProcess has already logged the exception, so the dialog is disposed even
-                // when saving failed.
-                Dispose();
+                // ExitProcess has already logged the exception; the dialog stays open so the
+                // design is kept and saving can be tried again.
             }
         }
 
@@ -654,8 +653,8 @@ namespace ActiveReportsSample
             }
             catch (Exception ex)
             {
-                // Logged here and rethrown, so each caller's catch shows a message and disposes
-                // the dialog, even after a failed save.
+                // Logged here and rethrown, so each caller's catch shows a message; after a
+                // failed save the dialog stays open.
                 Galvetix.ActiveReports.ActiveReportsLog.WriteExceptionLog("デザイナー画面", ex.Message + Environment.NewLine + ex.StackTrace);
                 throw;
             }
