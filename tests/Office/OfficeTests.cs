@@ -186,6 +186,12 @@ public class OfficeTests : IDisposable
         Assert.Equal(new object[] { "30", "35", "1" }, hist.Rows[0].ItemArray);
     }
     [Fact]
+    public void CodeChangeHistoryReadFromJsonKeepsTheCodesBeforeAndAfter()
+    {
+        var hist = Newtonsoft.Json.JsonConvert.DeserializeObject<JgyCodeRepHistModel>("{\"jgy_seq\":1,\"jgy_code_before\":\"30\",\"jgy_code_after\":\"35\"}")!;
+        Assert.Equal(new[] { "30", "35" }, new[] { hist.変更前事業所コード, hist.変更後事業所コード });
+    }
+    [Fact]
     public async Task CodeChangeDialogOpenedByAClickTakesTheClicks()
     {
         int seq = await NewOffice(50, "G支店");

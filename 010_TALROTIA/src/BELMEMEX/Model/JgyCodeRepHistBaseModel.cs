@@ -35,12 +35,12 @@ namespace BELMEMEX.Model
         /// <summary>
         /// 事業所コード
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("jgy_code_after")]
+        [Newtonsoft.Json.JsonProperty("jgy_code_before")]
         public string 変更前事業所コード { get; set; }
         /// <summary>
         /// 事業所コード
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("jgy_code_before")]
+        [Newtonsoft.Json.JsonProperty("jgy_code_after")]
         public string 変更後事業所コード { get; set; }
         /// <summary>
         /// 完了フラグ
