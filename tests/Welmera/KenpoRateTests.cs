@@ -39,6 +39,15 @@ namespace Tests.Welmera
             Assert.Equal(new[] { "1:20250401:5.0/4.5", "2:20251001:5.2/5.3" }, rows.Rows.Cast<DataRow>().Select(r => $"{r[0]}:{(DateTime)r[1]:yyyyMMdd}:{r[2]:0.0}/{r[3]:0.0}"));
         }
 
+        [Fact]
+        public void RateRecordKeepsTotalEmployerAndIndividualUnderTheirOwnKeys()
+        {
+            var json = "{\"kenpo_union_rate_total\":9.8,\"kenpo_union_rate_jgy\":5.0,\"kenpo_union_rate_kjn\":4.8}";
+            var rate = Newtonsoft.Json.JsonConvert.DeserializeObject<KenpoUnionRateMstModel>(json)!;
+            Assert.Equal((9.8m, 5.0m, 4.8m), (rate.健保組合_健保料率, rate.健保組合_健保料率_事業主, rate.健保組合_健保料率_個人));
+            Assert.Contains("\"kenpo_union_rate_total\":9.8", Newtonsoft.Json.JsonConvert.SerializeObject(rate));
+        }
+
         static async Task Steps(KyDb db, ScreenHost host, Form form)
         {
             SignIn(db);

@@ -38,91 +38,91 @@ namespace SELRABEX.Model.@base
         /// <summary>
         /// 健保組合___健保料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_rate_jgy")]
+        [JsonProperty("kenpo_union_rate_total")]
         public decimal 健保組合_健保料率 { get; set; }
 
         /// <summary>
         /// 健保組合___健保料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_rate_kjn")]
+        [JsonProperty("kenpo_union_rate_jgy")]
         public decimal 健保組合_健保料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___健保料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_rate_total")]
+        [JsonProperty("kenpo_union_rate_kjn")]
         public decimal 健保組合_健保料率_個人 { get; set; }
 
         /// <summary>
         /// 健保組合___調整料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_adjust_jgy")]
+        [JsonProperty("kenpo_union_adjust_total")]
         public decimal 健保組合_調整料率 { get; set; }
 
         /// <summary>
         /// 健保組合___調整料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_adjust_kjn")]
+        [JsonProperty("kenpo_union_adjust_jgy")]
         public decimal 健保組合_調整料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___調整料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_adjust_total")]
+        [JsonProperty("kenpo_union_adjust_kjn")]
         public decimal 健保組合_調整料率_個人 { get; set; }
 
         /// <summary>
         /// 健保組合___小計料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_sub_jgy")]
+        [JsonProperty("kenpo_union_sub_total")]
         public decimal 健保組合_小計料率 { get; set; }
 
         /// <summary>
         /// 健保組合___小計料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_sub_kjn")]
+        [JsonProperty("kenpo_union_sub_jgy")]
         public decimal 健保組合_小計料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___小計料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_sub_total")]
+        [JsonProperty("kenpo_union_sub_kjn")]
         public decimal 健保組合_小計料率_個人 { get; set; }
 
         /// <summary>
         /// 健保組合___介護料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_kaigo_jgy")]
+        [JsonProperty("kenpo_union_kaigo_total")]
         public decimal 健保組合_介護料率 { get; set; }
 
         /// <summary>
         /// 健保組合___介護料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_kaigo_kjn")]
+        [JsonProperty("kenpo_union_kaigo_jgy")]
         public decimal 健保組合_介護料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___介護料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_kaigo_total")]
+        [JsonProperty("kenpo_union_kaigo_kjn")]
         public decimal 健保組合_介護料率_個人 { get; set; }
 
         /// <summary>
         /// 健保組合___合計料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_total_jgy")]
+        [JsonProperty("kenpo_union_total")]
         public decimal 健保組合_合計料率 { get; set; }
 
         /// <summary>
         /// 健保組合___合計料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_total_kjn")]
+        [JsonProperty("kenpo_union_total_jgy")]
         public decimal 健保組合_合計料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___合計料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_total")]
+        [JsonProperty("kenpo_union_total_kjn")]
         public decimal 健保組合_合計料率_個人 { get; set; }
 
         /// <summary>
@@ -134,37 +134,37 @@ namespace SELRABEX.Model.@base
         /// <summary>
         /// 健保組合___賞与料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_rate_jgy")]
+        [JsonProperty("kenpo_union_bonus_rate_total")]
         public decimal 健保組合_賞与料率 { get; set; }
 
         /// <summary>
         /// 健保組合___賞与料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_rate_kjn")]
+        [JsonProperty("kenpo_union_bonus_rate_jgy")]
         public decimal 健保組合_賞与料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___賞与料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_rate_total")]
+        [JsonProperty("kenpo_union_bonus_rate_kjn")]
         public decimal 健保組合_賞与料率_個人 { get; set; }
 
         /// <summary>
         /// 健保組合___賞与介護料率プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_kaigo_jgy")]
+        [JsonProperty("kenpo_union_bonus_kaigo_total")]
         public decimal 健保組合_賞与介護料率 { get; set; }
 
         /// <summary>
         /// 健保組合___賞与介護料率___事業主プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_kaigo_kjn")]
+        [JsonProperty("kenpo_union_bonus_kaigo_jgy")]
         public decimal 健保組合_賞与介護料率_事業主 { get; set; }
 
         /// <summary>
         /// 健保組合___賞与介護料率___個人プロパティ
         /// </summary>
-        [JsonProperty("kenpo_union_bonus_kaigo_total")]
+        [JsonProperty("kenpo_union_bonus_kaigo_kjn")]
         public decimal 健保組合_賞与介護料率_個人 { get; set; }
 
         /// <summary>
