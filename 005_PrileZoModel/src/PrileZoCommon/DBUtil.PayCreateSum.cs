@@ -56,8 +56,8 @@ namespace PrileZoCommon
 				{
 					["@CustomerId"] = Common.ToDBString(customerId),
 					["@事業所SEQ"] = Common.ToDBInteger(Common.toInt(jgySeq)),
-					["@開始"] = Common.ToDBDate(datStart),
-					["@終了"] = Common.ToDBDate(datEnd),
+					["@開始"] = datStart,
+					["@終了"] = datEnd,
 				};
 				return await con.GetDataAsync("SELECT 支給月度, 個人SEQ, SUM(支給額合計) AS 支給額合計 FROM 給与データ"
 					+ " WHERE CustomerId = @CustomerId AND 事業所SEQ = @事業所SEQ AND 削除フラグ = '0' AND 支払日 >= @開始 AND 支払日 < @終了"
