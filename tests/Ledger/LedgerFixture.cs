@@ -14,7 +14,7 @@ namespace Tests.Ledger
     /// </summary>
     public sealed class LedgerFixture : IDisposable
     {
-        static readonly string[] Tables = { "事業所マスタ", "体系グループ", "給与項目", "給与データ", "給与データ支給値", "給与データ控除値", "給与印刷設定同期" };
+        static readonly string[] Tables = { "事業所マスタ", "体系グループ", "給与項目", "給与データ", "給与データ支給値", "給与データ控除値", "給与印刷設定同期", "T0480_SH_PAYHDR" };
         readonly string iniPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShInfo.ini");
         readonly string? savedIni;
 
@@ -84,7 +84,7 @@ namespace Tests.Ledger
             try { return await db.GetDataAsync(sql, new Dictionary<string, object> { ["@c"] = CustomerId }); } finally { db.Close(true); }
         }
 
-        async Task Exec(string sql)
+        public async Task Exec(string sql)
         {
             var db = new DBCommon();
             await db.Open(false);

@@ -173,6 +173,28 @@ namespace Tests.Ledger
         }
 
         [Fact]
+        public async Task Job3_PayDataIsCreatedForEveryMonthOfThePaymentHeader()
+        {
+            using var f = new LedgerFixture();
+            await f.Seed(1);
+            await f.Exec("INSERT INTO 給与データ (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 個人コード, 姓, 名, 給与設定SEQ, 支払日, 締切日, 支給額合計, 控除額合計, 削除フラグ, 更新日時)"
+                + " VALUES (@c, 1, '202405', 1, 1, '1', '姓1', '名1', 1, '2024-05-25', '2024-05-20', 310000, 12000, '0', getdate())");
+            // one payment (SHPAYNO 98, PAYMONTH 0) paying the months 202404 and 202405
+            await f.Exec("INSERT INTO T0480_SH_PAYHDR (CustomerId, 事業所SEQ, 支払日, 支給月度, SHPAYNO, PAYMONTH) VALUES (@c, 1, '2024-04-25', '202404', '98', '0'), (@c, 1, '2024-04-25', '202405', '98', '0')");
+            try
+            {
+                await new PrileZo.KySyncToShReport().KySyncToShReportMain(new PrileZo.KySyncToShReportModel
+                {
+                    CustomerId = f.CustomerId, 事業所SEQ = 1, 支給月度 = "202404", 個人SEQ = new List<int> { 1, 2 }, 旧プログラムID = "SHCA09", 指定対象日 = new DateTime(2024, 4, 25)
+                });
+                var rows = await f.Select("SELECT 支給月度, 個人SEQ, 支給額合計 FROM T0481_SH_PAYCRT WHERE SHPAYNO = '98' ORDER BY 支給月度, 個人SEQ");
+                Assert.Equal(new[] { ("202404", 1, 300000m), ("202404", 2, 250000m), ("202405", 1, 310000m) },
+                    rows.Rows.Cast<System.Data.DataRow>().Select(r => ((string)r[0], Convert.ToInt32(r[1]), Convert.ToDecimal(r[2]))));
+            }
+            finally { await f.Exec("DELETE FROM T0481_SH_PAYCRT WHERE SHPAYNO = '98'"); }
+        }
+
+        [Fact]
         public async Task Job4_EachEmployeesPayIsWrittenToTheOldLedger()
         {
             using var f = new LedgerFixture();

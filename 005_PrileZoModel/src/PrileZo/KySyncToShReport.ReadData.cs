@@ -228,7 +228,7 @@ namespace PrileZo
                         foreach (var wkPay in hdrShSyncPay.PayMonthList)
                         {
                             //一旦削除
-                            await DBUtil.ExecuteDelSql($"DELETE FROM T0481_SH_PAYCRT WHERE SHPAYNO = {NsConvert.toSqlString(NsConvert.toInt(hdrShSyncPay.SHPAYNO).ToString().PadLeft(2))}", null);
+                            await DBUtil.ExecuteDelSql("DELETE FROM T0481_SH_PAYCRT WHERE SHPAYNO = @SHPAYNO AND 支給月度 = @支給月度", new Dictionary<string, object> { ["@SHPAYNO"] = NsConvert.toInt(hdrShSyncPay.SHPAYNO).ToString().PadLeft(2), ["@支給月度"] = wkPay });
                             //再登録
                             //個人数
                             if (targetData != null)
