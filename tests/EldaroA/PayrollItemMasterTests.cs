@@ -111,6 +111,42 @@ namespace Tests.EldaroA
             Assert.True(Convert.ToInt32(seq[0]) >= Convert.ToInt32(seq[1]));
         }
 
+        [Fact]
+        public async Task ASearchedSetOnTheFirstRowIsAddedWithoutTheUserDialog()
+        {
+            using var db = new KyDb();
+            Tests.EldaroB.Screen.SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            // searched for 出勤: ユーザー任意設定 is filtered out, 出勤日数 is row 0; ticked, 登録する (a user dialog would be cancelled)
+            using var host = new Tests.Welmera.ScreenHost();
+            bool userDialog = false;
+            host.Answer<DetailForm>(f =>
+            {
+                if (f.Content is ELDARO.ucInsertUserAnySettings kind) { userDialog = true; Tests.EldaroB.Screen.Field<ucButton>(kind, "btnCancel").PerformClick(); }
+            });
+            var main = NsMessageBox.MainForm;
+            try
+            {
+                await Tests.Welmera.ScreenHost.Run(async form =>
+                {
+                    NsMessageBox.MainForm = form;
+                    var screen = new ELDARO.ucInsertBasicItem();
+                    form.Controls.Add(screen);
+                    screen.SetKeyInfo(1);
+                    Tests.EldaroB.Screen.Field<ucTextBox>(screen, "txtSearch").InputText = "出勤";
+                    await screen.ShowInsertBasicItem(CancellationToken.None);
+                    var sheet = Tests.EldaroB.Screen.Field<FarPoint.Win.Spread.FpSpread>(screen, "spPayrollItemList").ActiveSheet;
+                    Assert.Equal("出勤日数", Convert.ToString(sheet.Cells[0, 2].Value));
+                    sheet.Cells[0, 0].Value = true;
+                    Assert.True(await Tests.EldaroB.Screen.Call<bool>(screen, "SaveProcess"));
+                });
+            }
+            finally { NsMessageBox.MainForm = main; }
+            Assert.Empty(host.Errors);
+            Assert.False(userDialog);
+            Assert.Equal("AA10", (await db.Select("SELECT 項目セットID FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows.Cast<System.Data.DataRow>().Single()[0]);
+        }
+
         /// <summary>An item of the group made from a seeded set, with its 給与項目体系 row, opened in the detail as the block's button opens it.</summary>
         static async Task<ELDARO.ucPayrollItemSettingsDetail> OpenDetail(KyDb db, Form form, CALVERIA.Model.KyInsertNewModel key)
         {

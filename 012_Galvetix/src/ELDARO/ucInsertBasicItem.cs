@@ -265,6 +265,9 @@ namespace ELDARO
                 // The search text filters the combined table, user-defined and basic rows alike,
                 // on the five listed columns.
                 table = NsSpread.SearchFuzzy(table, new List<string> { "項目セット名称", "勤怠", "単価", "支給", "控除" }, NsConvert.toString(txtSearch.InputText));
+                // 検索で外れたユーザー任意設定は先頭行にない
+                isUserExists = dtUserItemSet != null && dtUserItemSet.Rows.Count >= 1 && table.Rows.Count >= 1
+                    && NsConvert.toString(table.Rows[0]["項目セットID"]) == NsConvert.toString(dtUserItemSet.Rows[0]["項目セットID"]);
                 //表示用項目分類を追加
                 table.Columns.Add("表示用項目分類", typeof(string));
 
