@@ -625,7 +625,7 @@ namespace ELDARO
         private async Task<bool> SaveProcess(CancellationToken token)
         {
             OperationLogModel opeLogModel = new OperationLogModel();
-            DBCommon dbcon = new DBCommon();
+            using DBCommon dbcon = new DBCommon();
             string messageId = "";
 
             bool result = true; // 完了結果判定
