@@ -868,7 +868,7 @@ namespace ELDARO
         /******************************************************************/
         private async Task DeleteProcess(CancellationToken token)
         {
-            DBCommon dbcon = new DBCommon();
+            using DBCommon dbcon = new DBCommon();
             bool result = true;
             _DeleteResult = false;
             _DeleteMsg = "SYSCOMMON_W000017";
