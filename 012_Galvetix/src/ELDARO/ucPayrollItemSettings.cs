@@ -327,7 +327,7 @@ namespace ELDARO
         {
             // A new connection is opened for each category change, so the rebuild does not share a
             // transaction with other work.
-            DBCommon dbCon = new DBCommon();
+            using DBCommon dbCon = new DBCommon();
             await dbCon.Open(false);
             await dbCon.BeginTransaction(false);
             try
@@ -376,7 +376,7 @@ namespace ELDARO
         /// <param name="token"></param>
         private async Task BlockTaikei_ChangedProcess(CancellationToken token)
         {
-            DBCommon dbcon = new DBCommon();
+            using DBCommon dbcon = new DBCommon();
             await dbcon.Open(false);
             await dbcon.BeginTransaction(false);
             try
