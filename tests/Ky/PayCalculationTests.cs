@@ -114,5 +114,27 @@ namespace Tests.Ky
             Assert.True(await again.Delete());
             Assert.Equal("1", (await db.Select("SELECT 削除フラグ FROM 給与データ WHERE CustomerId = @CustomerId")).Rows[0][0]);
         }
+
+        [Fact]
+        public async Task FormulaRoundingClosesOnlyItsOwnBracket()
+        {
+            using var db = new KyDb();
+            await MonthSetUpTests.Masters(db);
+            await MonthSetUpTests.Item(db, 1, "AA10", "1", "2", "出勤日数");
+            await MonthSetUpTests.Item(db, 2, "BA20", "2", "1", "基本給単価", add: "9");
+            await MonthSetUpTests.Item(db, 3, "BA30", "3", "1", "基本給");
+            // 四捨五入((基本給 + 5) × 0.1) + (1 + 2): plain brackets inside and after the rounding
+            await MonthSetUpTests.Item(db, 4, "JA30", "3", "4", "端数手当");
+            await MonthSetUpTests.Formula(db, 4, ("F1", 0, 0), ("G1", 0, 0), ("A3", 3, 0), ("C1", 0, 0), ("B1", 0, 5), ("G2", 0, 0), ("C3", 0, 0),
+                ("B1", 0, 0.1m), ("G2", 0, 0), ("C1", 0, 0), ("G1", 0, 0), ("B1", 0, 1), ("C1", 0, 0), ("B1", 0, 2), ("G2", 0, 0));
+            await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);
+            await Employee(db);
+
+            var detail = new KyUtilKjnDetail();
+            await detail.SetKyUtilKjnDetailAsync(Who(db));
+            Assert.True(detail.Calculation(1, 20));
+            Assert.Equal(30004m, Value(detail.KyValue, 4));          // 30000.5 rounds to 30001, then + 3
+        }
     }
 }

@@ -441,6 +441,9 @@ namespace Galvetix.KyUtility
 
             bool bolIsRounding = false;
 
+            // What each open bracket needs at its G2: a rounding's settings, or none for a plain "(".
+            var stkBracket = new Stack<(bool, string, int, int)>();
+
             if (Detail == null)
             {
                 return strValue;
@@ -550,6 +553,7 @@ namespace Galvetix.KyUtility
 
                         intRoundingKeta = NsConvert.toInt(model.式まるめ区分);
 
+                        stkBracket.Push((bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet));
                         strValue += " Math.Round(";
                         break;
                     case "F2":
@@ -571,6 +575,7 @@ namespace Galvetix.KyUtility
 
                         // Ceiling rounds toward positive infinity, so negative values move toward
                         // zero. For example, -1.239 with 2 digits gives -1.23.
+                        stkBracket.Push((bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet));
                         strValue += " (Math.Ceiling((";
                         break;
                     case "F3":
@@ -589,14 +594,17 @@ namespace Galvetix.KyUtility
 
                         // Floor rounds toward negative infinity. For example, -1.231 with 2 digits
                         // gives -1.24.
+                        stkBracket.Push((bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet));
                         strValue += " (Math.Floor((";
                         break;
                     case "G1":
                         // 括弧開始
+                        stkBracket.Push((false, "", 0, 0));
                         strValue += "(";
                         break;
                     case "G2":
                         // 括弧終了
+                        (bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet) = stkBracket.Count > 0 ? stkBracket.Pop() : (false, "", 0, 0);
                         if (bolIsRounding)
                         {
                             // Math.Round has only one opening bracket, so the digits are passed as
