@@ -556,7 +556,7 @@ namespace Galvetix.KyUtility
                         stkBracket.Push((bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet));
                         strValue += " Math.Round(";
                         break;
-                    case "F2":
+                    case "F3":
                         // 切り上げ
                         bolIsRounding = true;
 
@@ -578,7 +578,7 @@ namespace Galvetix.KyUtility
                         stkBracket.Push((bolIsRounding, strRoundingFormula, intRoundingKeta, intRoundingSet));
                         strValue += " (Math.Ceiling((";
                         break;
-                    case "F3":
+                    case "F2":
                         // 切り捨て
                         bolIsRounding = true;
 
