@@ -116,7 +116,7 @@ namespace Tests.Ky
         }
 
         [Fact]
-        public async Task FormulaRoundingClosesOnlyItsOwnBracket()
+        public async Task FormulaRoundingsCloseOnlyTheirOwnBracketAndRoundAsTheScreenSavesThem()
         {
             using var db = new KyDb();
             await MonthSetUpTests.Masters(db);
@@ -127,6 +127,9 @@ namespace Tests.Ky
             await MonthSetUpTests.Item(db, 4, "JA30", "3", "4", "端数手当");
             await MonthSetUpTests.Formula(db, 4, ("F1", 0, 0), ("G1", 0, 0), ("A3", 3, 0), ("C1", 0, 0), ("B1", 0, 5), ("G2", 0, 0), ("C3", 0, 0),
                 ("B1", 0, 0.1m), ("G2", 0, 0), ("C1", 0, 0), ("G1", 0, 0), ("B1", 0, 1), ("C1", 0, 0), ("B1", 0, 2), ("G2", 0, 0));
+            // 切り捨て(基本給 ÷ 7): the formula screen's 切り捨て button saves F2 (切り上げ F3)
+            await MonthSetUpTests.Item(db, 5, "JA30", "3", "4", "調整手当", no: 2);
+            await MonthSetUpTests.Formula(db, 5, ("F2", 0, 0), ("A3", 3, 0), ("C4", 0, 0), ("B1", 0, 7), ("G2", 0, 0));
             await MonthSetUpTests.SetUpMonth(db);
             await MonthSetUpTests.SetUpSyotei(db);
             await Employee(db);
@@ -135,27 +138,7 @@ namespace Tests.Ky
             await detail.SetKyUtilKjnDetailAsync(Who(db));
             Assert.True(detail.Calculation(1, 20));
             Assert.Equal(30004m, Value(detail.KyValue, 4));          // 30000.5 rounds to 30001, then + 3
-        }
-
-        [Fact]
-        public async Task FormulaRoundDownAsTheScreenSavesItRoundsDown()
-        {
-            using var db = new KyDb();
-            await MonthSetUpTests.Masters(db);
-            await MonthSetUpTests.Item(db, 1, "AA10", "1", "2", "出勤日数");
-            await MonthSetUpTests.Item(db, 2, "BA20", "2", "1", "基本給単価", add: "9");
-            await MonthSetUpTests.Item(db, 3, "BA30", "3", "1", "基本給");
-            // 切り捨て(基本給 ÷ 7): the formula screen's 切り捨て button saves F2 (切り上げ F3)
-            await MonthSetUpTests.Item(db, 4, "JA30", "3", "4", "端数手当");
-            await MonthSetUpTests.Formula(db, 4, ("F2", 0, 0), ("A3", 3, 0), ("C4", 0, 0), ("B1", 0, 7), ("G2", 0, 0));
-            await MonthSetUpTests.SetUpMonth(db);
-            await MonthSetUpTests.SetUpSyotei(db);
-            await Employee(db);
-
-            var detail = new KyUtilKjnDetail();
-            await detail.SetKyUtilKjnDetailAsync(Who(db));
-            Assert.True(detail.Calculation(1, 20));
-            Assert.Equal(42857m, Value(detail.KyValue, 4));          // 300000 ÷ 7 = 42857.14…
+            Assert.Equal(42857m, Value(detail.KyValue, 5));          // 300000 ÷ 7 = 42857.14…
         }
     }
 }
