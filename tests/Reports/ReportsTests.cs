@@ -203,6 +203,7 @@ namespace Tests.Reports
             var rdlx = Path.Combine(dir, "slip.rdlx");
             File.Copy(Layout("pr_payrollStatement.rdlx"), rdlx);
             Assert.Equal((5m, -2.5m), Adjust(rdlx, 5, -2.5m));
+            Assert.Equal((100m, -100m), Adjust(rdlx, 98, -98)); // 5 + 98 and -2.5 - 98 stop at the range
 
             var rpx = Path.Combine(dir, "slip.rpx");
             File.WriteAllText(rpx, "<ActiveReportsLayout><Sections><Section Type=\"Detail\" Name=\"Detail\" /></Sections></ActiveReportsLayout>");

@@ -174,9 +174,9 @@ namespace test.Views
         private void udChgDown_Changed(object sender, EventArgs e)
         {
             // The result is always the stored original plus the change, not the previous result,
-            // so repeated edits do not add up. NumericUpDown throws if the sum leaves its range of
-            // -100 to 100.
-            udAfterDown.Value = decimal.Parse(tagValue[0]) + udCngDown.Value;
+            // so repeated edits do not add up. A sum outside the range of -100 to 100 stops at its
+            // end.
+            udAfterDown.Value = Math.Max(udAfterDown.Minimum, Math.Min(udAfterDown.Maximum, decimal.Parse(tagValue[0]) + udCngDown.Value));
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace test.Views
         {
             // The right offset follows the same rule: stored original plus change, within -100 to
             // 100.
-            udAfterRight.Value = decimal.Parse(tagValue[1]) + udCngRight.Value;
+            udAfterRight.Value = Math.Max(udAfterRight.Minimum, Math.Min(udAfterRight.Maximum, decimal.Parse(tagValue[1]) + udCngRight.Value));
         }
 
         /// <summary>
