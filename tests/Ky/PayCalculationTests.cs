@@ -130,6 +130,10 @@ namespace Tests.Ky
             // 切り捨て(基本給 ÷ 7): the formula screen's 切り捨て button saves F2 (切り上げ F3)
             await MonthSetUpTests.Item(db, 5, "JA30", "3", "4", "調整手当", no: 2);
             await MonthSetUpTests.Formula(db, 5, ("F2", 0, 0), ("A3", 3, 0), ("C4", 0, 0), ("B1", 0, 7), ("G2", 0, 0));
+            // a direct formula (条件式有無 1, one value detail): = 基本給
+            await MonthSetUpTests.Item(db, 6, "JB40", "4", "4", "調整控除");
+            await MonthSetUpTests.Formula(db, 6, ("A3", 3, 0));
+            await db.Execute("UPDATE 給与項目計算式 SET 条件式有無 = '1' WHERE CustomerId = @CustomerId AND 項目SEQ = 6");
             await MonthSetUpTests.SetUpMonth(db);
             await MonthSetUpTests.SetUpSyotei(db);
             await Employee(db);
@@ -139,6 +143,7 @@ namespace Tests.Ky
             Assert.True(detail.Calculation(1, 20));
             Assert.Equal(30004m, Value(detail.KyValue, 4));          // 30000.5 rounds to 30001, then + 3
             Assert.Equal(42857m, Value(detail.KyValue, 5));          // 300000 ÷ 7 = 42857.14…
+            Assert.Equal(300000m, Value(detail.KyValue, 6));         // 基本給 (式項目SEQ 3), not the item's own 項目SEQ 6
         }
     }
 }

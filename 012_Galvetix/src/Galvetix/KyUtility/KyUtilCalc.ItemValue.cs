@@ -660,30 +660,30 @@ namespace Galvetix.KyUtility
                 return false;
             }
 
-            // A1 to A4 here read by the item's own 項目SEQ, not by 式項目SEQ, and always with bolInNone
-            // set.
+            // A1 to A4 read the referenced item (式項目SEQ), as the formula path does, here always
+            // with bolConvTime set.
             if (NsConvert.toString(ModelDetail.式選択タイプ) == "A1")
             {
                 // 継続基礎
-                decValue = GetSetItemValueForSeq("1", item.項目SEQ, true);
+                decValue = GetSetItemValueForSeq("1", ModelDetail.式項目SEQ, true);
 
             }
             else if (NsConvert.toString(ModelDetail.式選択タイプ) == "A2")
             {
                 // 入力基礎
-                decValue = GetSetItemValueForSeq("2", item.項目SEQ, true);
+                decValue = GetSetItemValueForSeq("2", ModelDetail.式項目SEQ, true);
 
             }
             else if (NsConvert.toString(ModelDetail.式選択タイプ) == "A3")
             {
                 // 控除基礎
-                decValue = GetSetItemValueForSeq("3", item.項目SEQ, true);
+                decValue = GetSetItemValueForSeq("3", ModelDetail.式項目SEQ, true);
 
             }
             else if (NsConvert.toString(ModelDetail.式選択タイプ) == "A4")
             {
                 // 計算値
-                decValue = GetSetItemValueForSeq("4", item.項目SEQ, true);
+                decValue = GetSetItemValueForSeq("4", ModelDetail.式項目SEQ, true);
 
             }
             else if (NsConvert.toString(ModelDetail.式選択タイプ) == "A5")
