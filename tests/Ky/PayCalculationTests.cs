@@ -145,5 +145,25 @@ namespace Tests.Ky
             Assert.Equal(42857m, Value(detail.KyValue, 5));          // 300000 ÷ 7 = 42857.14…
             Assert.Equal(300000m, Value(detail.KyValue, 6));         // 基本給 (式項目SEQ 3), not the item's own 項目SEQ 6
         }
+
+        [Fact]
+        public async Task DailyRateByTheYearAverageDividesByItsFraction()
+        {
+            using var db = new KyDb();
+            await MonthSetUpTests.Masters(db);
+            await MonthSetUpTests.Item(db, 1, "JA30", "3", "5", "職務手当");          // 個別固定 300000
+            await db.Insert("給与個人固定", new() { ["事業所SEQ"] = 1, ["個人SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = 1, ["給与個人固定値"] = 300000 });
+            await MonthSetUpTests.SetUpMonth(db);
+            await MonthSetUpTests.SetUpSyotei(db);                                       // 年平均所定労働日数 20.5
+            await Employee(db);
+
+            // as ucDailyRateSetting saves: 月平均の所定労働日数 (2), 5 days, the item ticked
+            var detail = new KyUtilKjnDetail();
+            await detail.SetKyUtilKjnDetailAsync(Who(db));
+            var list = detail.GetDailyCalcList();
+            list.Single(v => v.Item.項目SEQ == 1).日割り計算有無 = "1";
+            Assert.True(detail.SetKyCalcMethod("2", "2", 5, list));
+            Assert.Equal(73170m, Value(detail.KyValue, 1));          // 300000 ÷ 20.5 × 5 = 73170.7…, cut
+        }
     }
 }

@@ -517,9 +517,9 @@ namespace Galvetix.KyUtility
 								case "2":
 									// A zero divisor skips the division, so decRetVal keeps the
 									// previous item's value, or zero if there was none.
-									if (NsConvert.toInt(ThisCalc.KyCalcBasis.年平均所定労働日数) == 0) { break; }
+									if (NsConvert.toDecimal(ThisCalc.KyCalcBasis.年平均所定労働日数) == 0) { break; }
 
-									decRetVal = (kyValue.項目値) / NsConvert.toInt(ThisCalc.KyCalcBasis.年平均所定労働日数);
+									decRetVal = (kyValue.項目値) / NsConvert.toDecimal(ThisCalc.KyCalcBasis.年平均所定労働日数);
 
 									break;
 								case "3":
