@@ -49,8 +49,8 @@ namespace Tests.EldaroC
                     await db.Insert("給与データ", new() { ["事業所SEQ"] = 1, ["支給月度"] = month, ["個人SEQ"] = seq, ["体系グループSEQ"] = 1, ["個人コード"] = code,
                         ["姓"] = sei, ["名"] = "太郎", ["支払日"] = new DateTime(2026, 4, 25), ["支給額合計"] = pay, ["控除額合計"] = 0L, ["差引支給額"] = pay,
                         ["給与支払額1"] = pay, ["給与支払方法1"] = "1" });
-                    await db.Execute("INSERT INTO 給与データ計算根拠 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 部門名称, 健保標準報酬月額, 厚年標準報酬月額, 税法上扶養人数) VALUES (@CustomerId, 1, @m, @s, 1, '総務', 300000, 300000, 0)",
-                        new() { ["@m"] = month, ["@s"] = seq });
+                    await db.Execute("INSERT INTO 給与データ計算根拠 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 部門名称, 健保標準報酬月額, 厚年標準報酬月額, 税法上扶養人数) VALUES (@CustomerId, 1, @m, @s, 1, '総務', @k, @k, 0)",
+                        new() { ["@m"] = month, ["@s"] = seq, ["@k"] = seq == 2 ? DBNull.Value : 300000 });   // 佐藤 without 標準報酬
                     if (month == "202603" && seq == 2) break;
                 }
                 await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
@@ -93,10 +93,10 @@ namespace Tests.EldaroC
             Assert.Empty(host.Errors);
             Assert.Equal(new[] { "印刷が完了しました。", "印刷が完了しました。" }, host.Messages.Select(m => m.Trim()));
             Assert.Equal(2, shown.Count);
-            // the pay slips, two to a page: name, 基本給, and the net pay (差引支給額)
+            // the pay slips, two to a page: name, 基本給, the net pay (差引支給額) and 健康保険 (0 without 標準報酬)
             var slip = shown[0].SelectMany(l => l).ToDictionary(i => i.Key, i => i.Value);
-            Assert.Equal(new[] { "山田 太郎", "基本給", "305123", "305123", "佐藤 太郎", "基本給", "280456", "280456" },
-                new[] { "1", "2" }.SelectMany(n => new[] { "氏名", "支給1", "支給_値1", "差引支給額" }.Select(f => slip[$"txt{n}_{f}"])));
+            Assert.Equal(new[] { "山田 太郎", "基本給", "305123", "305123", "300000", "佐藤 太郎", "基本給", "280456", "280456", "0" },
+                new[] { "1", "2" }.SelectMany(n => new[] { "氏名", "支給1", "支給_値1", "差引支給額", "健康保険" }.Select(f => slip[$"txt{n}_{f}"])));
             // the payment list: per employee its items and totals, cash and transfer from the pay methods (1 = transfer)
             var list = shown[1].Where(l => l.ContainsKey("txt値")).Select(l => $"{l["txt氏名"]} {l["txtデータ項目詳細"]} {l["txt値"]}").ToList();
             foreach (var s in new[] { "山田 太郎 基本給 305123", "山田 太郎 差引支給額 305123", "山田 太郎 現金支給額 0", "山田 太郎 口座振込支給額合計 305123",

@@ -313,8 +313,8 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             }
                             row["合計"] = iHuridasi;
                             row["現金支給額"] = iGenkin;
-                            row["健康保険"] = NsConvert.toString(target.Rows[i][sKenpo]);
-                            row["厚生年金保険"] = NsConvert.toString(target.Rows[i][sKousei]);
+                            row["健康保険"] = NsConvert.toInt(target.Rows[i][sKenpo]);
+                            row["厚生年金保険"] = NsConvert.toInt(target.Rows[i][sKousei]);
                             // Code "1" shows 有 and "2" shows 無. Any other value leaves the field
                             // blank.
                             switch (NsConvert.toString(target.Rows[i][sHaigu]))
