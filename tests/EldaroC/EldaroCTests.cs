@@ -41,6 +41,9 @@ namespace Tests.EldaroC
             await db.Insert("事業所マスタ", new() { ["事業所SEQ"] = 1, ["事業所名称"] = "本社", ["電話番号"] = "03-0000-0000" });
             await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = 1, ["項目分類"] = "3", ["項目名称1"] = "基本給",
                 ["入力単位"] = "01", ["整数部桁数"] = 7, ["小数部桁数"] = 0, ["有効フラグ"] = "1", ["印字有無"] = "1", ["並び順"] = 1 });
+            await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = 2, ["項目分類"] = "1", ["項目名称1"] = "残業時間",
+                ["入力単位"] = "03", ["整数部桁数"] = 1, ["小数部桁数"] = 2, ["有効フラグ"] = "1", ["印字有無"] = "1", ["並び順"] = 2 });
+            await db.Execute("INSERT INTO 給与データ勤怠値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', 1, 1, 2, 7.5)");
             foreach (var (seq, code, sei, pay) in new[] { (1, "0001", "山田", 305123L), (2, "0002", "佐藤", 280456L) })
             {
                 // one more employee in another month must not be listed
@@ -97,10 +100,10 @@ namespace Tests.EldaroC
             var slip = shown[0].SelectMany(l => l).ToDictionary(i => i.Key, i => i.Value);
             Assert.Equal(new[] { "山田 太郎", "基本給", "305123", "305123", "300000", "佐藤 太郎", "基本給", "280456", "280456", "0" },
                 new[] { "1", "2" }.SelectMany(n => new[] { "氏名", "支給1", "支給_値1", "差引支給額", "健康保険" }.Select(f => slip[$"txt{n}_{f}"])));
-            // the payment list: per employee its items and totals, cash and transfer from the pay methods (1 = transfer)
+            // the payment list: per employee its items (残業時間 7.5, not rounded) and totals, cash and transfer from the pay methods (1 = transfer)
             var list = shown[1].Where(l => l.ContainsKey("txt値")).Select(l => $"{l["txt氏名"]} {l["txtデータ項目詳細"]} {l["txt値"]}").ToList();
             foreach (var s in new[] { "山田 太郎 基本給 305123", "山田 太郎 差引支給額 305123", "山田 太郎 現金支給額 0", "山田 太郎 口座振込支給額合計 305123",
-                "佐藤 太郎 差引支給額 280456", "佐藤 太郎 口座振込支給額合計 280456", " 基本給 585579" })
+                "佐藤 太郎 差引支給額 280456", "佐藤 太郎 口座振込支給額合計 280456", " 基本給 585579", "山田 太郎 残業時間 7.5", " 残業時間 7.5" })
                 Assert.Contains(s, list);
         }
 

@@ -507,8 +507,8 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
             dt.Columns.Add("データ項目", typeof(string));
             dt.Columns.Add("データ項目ID", typeof(string));
             dt.Columns.Add("データ項目詳細", typeof(string));
-            // 値 is an int column, so decimal values are converted when they are stored.
-            dt.Columns.Add("値", typeof(int));
+            // 値 is a decimal column, so fractions (e.g. 7.5 hours) are kept in the rows and the totals.
+            dt.Columns.Add("値", typeof(decimal));
             for (int i = 0; i < target.Rows.Count; i++)
             {
                 counterColumn++;
