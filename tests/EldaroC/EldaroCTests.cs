@@ -44,7 +44,7 @@ namespace Tests.EldaroC
             await db.Insert("給与項目", new() { ["事業所SEQ"] = 1, ["体系グループSEQ"] = 1, ["項目SEQ"] = 2, ["項目分類"] = "1", ["項目名称1"] = "残業時間",
                 ["入力単位"] = "03", ["整数部桁数"] = 1, ["小数部桁数"] = 2, ["有効フラグ"] = "1", ["印字有無"] = "1", ["並び順"] = 2 });
             await db.Execute("INSERT INTO 給与データ勤怠値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', 1, 1, 2, 7.5)");
-            foreach (var (seq, code, sei, pay) in new[] { (1, "0001", "山田", 305123L), (2, "0002", "佐藤", 280456L) })
+            foreach (var (seq, code, sei, pay) in new[] { (1, "0001", "山田", 305123L), (3, "0002", "鈴木", 0L), (2, "0003", "佐藤", 280456L) })   // 鈴木 without slip lines
             {
                 // one more employee in another month must not be listed
                 foreach (var month in new[] { "202604", "202603" })
@@ -56,7 +56,7 @@ namespace Tests.EldaroC
                         new() { ["@m"] = month, ["@s"] = seq, ["@k"] = seq == 2 ? DBNull.Value : 300000 });   // 佐藤 without 標準報酬
                     if (month == "202603" && seq == 2) break;
                 }
-                await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
+                if (pay > 0) await db.Execute("INSERT INTO 給与データ支給値 (CustomerId, 事業所SEQ, 支給月度, 個人SEQ, 体系グループSEQ, 項目SEQ, 項目値) VALUES (@CustomerId, 1, '202604', @s, 1, 1, @v)",
                     new() { ["@s"] = seq, ["@v"] = pay });
             }
             // the screen as the menu hosts it: the month's list, both employees checked, then 印刷 → each report; the viewer comes up
@@ -82,7 +82,7 @@ namespace Tests.EldaroC
                 Find<ucButton>(screen, "btnYM").PerformClick();
                 await host.Done();
                 var sheet = Find<FarPoint.Win.Spread.FpSpread>(screen, "spKjnList").ActiveSheet;
-                Assert.Equal(new[] { "null 0001 山田太郎 305123", "null 0002 佐藤太郎 280456" }, Enumerable.Range(0, sheet.RowCount)
+                Assert.Equal(new[] { "null 0001 山田太郎 305123", "null 0002 鈴木太郎 0", "null 0003 佐藤太郎 280456" }, Enumerable.Range(0, sheet.RowCount)
                     .Select(r => string.Join(" ", new[] { 0, 1, 2, 4 }.Select(c => Convert.ToString(sheet.Cells[r, c].Value) is { Length: > 0 } v ? v : "null"))));
                 for (int r = 0; r < sheet.RowCount; r++) sheet.Cells[r, 0].Value = true;
                 // 印刷 → 給与明細書, then 印刷 → 給与支給明細一覧表; each opens the viewer with its pages (closed by the answer above)
@@ -96,8 +96,8 @@ namespace Tests.EldaroC
             Assert.Empty(host.Errors);
             Assert.Equal(new[] { "印刷が完了しました。", "印刷が完了しました。" }, host.Messages.Select(m => m.Trim()));
             Assert.Equal(2, shown.Count);
-            // the pay slips, two to a page: name, 基本給, the net pay (差引支給額) and 健康保険 (0 without 標準報酬)
-            var slip = shown[0].SelectMany(l => l).ToDictionary(i => i.Key, i => i.Value);
+            // the pay slips, two to a page (鈴木 has none, 佐藤 takes the second slot): name, 基本給, the net pay (差引支給額) and 健康保険 (0 without 標準報酬)
+            var slip = shown[0].SelectMany(l => l).GroupBy(i => i.Key).ToDictionary(g => g.Key, g => string.Join("/", g.Select(i => i.Value)));
             Assert.Equal(new[] { "山田 太郎", "基本給", "305123", "305123", "300000", "佐藤 太郎", "基本給", "280456", "280456", "0" },
                 new[] { "1", "2" }.SelectMany(n => new[] { "氏名", "支給1", "支給_値1", "差引支給額", "健康保険" }.Select(f => slip[$"txt{n}_{f}"])));
             // the payment list: per employee its items (残業時間 7.5, not rounded) and totals, cash and transfer from the pay methods (1 = transfer)

@@ -369,6 +369,11 @@ namespace ELDARO.DRALALIN.View.PayrollDataSearch
                             dt1.Rows.Add(row);
                         }
                     }
+                    // An employee without detail rows printed no slip, so the number goes back.
+                    if (swfirst)
+                    {
+                        swRows--;
+                    }
                     i++;
 
                 }
