@@ -1310,7 +1310,7 @@ namespace ELDARO
         }
         private async Task btnState_ClickProcess(CancellationToken token)
         {
-            DBCommon dbcon = new DBCommon();
+            using DBCommon dbcon = new DBCommon();
             bool ret = false;
             string state = "";
 
