@@ -226,11 +226,10 @@ namespace Tests.EldaroA
         public async Task AnItemDeletedMeanwhileReadsAsAFailedUpdate()
         {
             using var db = new KyDb();
-            using var dialogs = new Tests.EldaroB.DialogAnswerer();
             Tests.EldaroB.Screen.SignIn(db.CustomerId);
             await MonthSetUpTests.Masters(db);
-            NsMessageBox.Initialize(new DBMessageProvider());   // the texts of メッセージマスタ, as the menu shows them
-            // 基本給 added from its set and opened in the detail; its 給与項目 row is deleted meanwhile, then 保存する
+            using var host = new Tests.Welmera.ScreenHost();   // the texts of メッセージマスタ, as the menu shows them
+            // 基本給 added from its set and opened in the detail; its 給与項目 row is deleted meanwhile, then 保存する, then 項目を無効化 → はい
             using var form = new Form();
             var add = new ELDARO.ucInsertBasicItem();
             form.Controls.Add(add);
@@ -240,11 +239,18 @@ namespace Tests.EldaroA
             sheet.Cells[Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, 2].Value) == "基本給"), 0].Value = true;
             Assert.True(await Tests.EldaroB.Screen.Call<bool>(add, "SaveProcess"));
             int seq = Convert.ToInt32((await db.Select("SELECT 項目SEQ FROM 給与項目 WHERE CustomerId = @CustomerId")).Rows[0][0]);
-            var detail = await OpenDetail(db, form, new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "BA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true });
-            await db.Execute("DELETE FROM 給与項目 WHERE CustomerId = @CustomerId");
-            detail.CreateOtherModelList();
-            Assert.False(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
-            Assert.Equal("更新に失敗しました。", dialogs.Messages.Last());
+            await Tests.Welmera.ScreenHost.Run(async owner =>
+            {
+                CALVERIA.Model.KyInsertNewModel key = new() { 体系グループSEQ = 1, 項目SEQ = seq, 項目セットID = "BA30", 項目セット連番 = 1, 項目分類 = "3", 基本情報選択 = true };
+                var detail = await OpenDetail(db, owner, key);
+                detail.SetKeyInfo(key, owner);   // the toggle needs its owner, on whose loop this runs
+                await db.Execute("DELETE FROM 給与項目 WHERE CustomerId = @CustomerId");
+                detail.CreateOtherModelList();
+                Assert.False(await Tests.EldaroB.Screen.Call<bool>(detail, "SaveProcess", CancellationToken.None));
+                await Tests.EldaroB.Screen.Call(detail, "btnState_ClickProcess", CancellationToken.None);
+                Assert.Equal("1", Tests.EldaroB.Screen.Field<ELDARO.ucBasicInfo>(detail, "basicInfo").ItemCondition);   // still valid, as in the database
+            });
+            Assert.Equal(new[] { "更新に失敗しました。", "更新に失敗しました。" }, host.Messages.Where(m => m.StartsWith("更新")));
         }
 
         [Fact]

@@ -1313,6 +1313,7 @@ namespace ELDARO
             using DBCommon dbcon = new DBCommon();
             bool ret = false;
             string state = "";
+            string oldState = basicInfo.ItemCondition;
 
             try
             {
@@ -1380,6 +1381,7 @@ namespace ELDARO
                 else
                 {
                     dbcon.TransRollback();
+                    basicInfo.ItemCondition = oldState;
                     NsMessageBox.ShowCustomDialog(_Parent, "更新に失敗しました。", "エラー", Ns.Common.Enums.NsMessageBoxIcon.Error, Ns.Common.Enums.NsMessageButtons.OK);
                 }
 
@@ -1390,6 +1392,8 @@ namespace ELDARO
             }
             catch (Exception ex)
             {
+                basicInfo.ItemCondition = oldState;
+                SetStateButtonStyle();
                 NsLog.ErrorLog(ex, "ELDARO：NSA001_ucPayrollItemSettingsDetail", Nnh.CustomerId, Nnh.UserId, UserSetting.SelectedJgy.toString(), "");
                 NsMessageBox.ShowCustomDialog(_Parent, "SYSCOMMON_E000004");
             }
