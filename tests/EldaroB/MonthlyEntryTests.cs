@@ -282,5 +282,33 @@ namespace Tests.EldaroB
             var paid = await db.Select("SELECT 項目値 FROM 給与データ支給値 WHERE CustomerId = @CustomerId AND 項目SEQ IN (4, 5) ORDER BY 項目SEQ");
             Assert.Equal(new[] { 100m, 200m }, paid.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
+
+        [Fact]
+        public async Task ClearListsEveryDepartmentAgain()
+        {
+            using var db = new KyDb();
+            using var dialogs = new DialogAnswerer();
+            SignIn(db.CustomerId);
+            await MonthSetUpTests.Masters(db);
+            var month = await MonthSetUpTests.SetUpMonth(db);
+            await PayCalculationTests.Employee(db);
+            await SecondEmployee(db);
+            // 0001 in 総務 (部門SEQ 1), 0002 in 営業 (2)
+            await db.Execute("INSERT INTO 部門マスタ (CustomerId, 事業所SEQ, 部門SEQ, 部門コード, 部門名称, 親部門SEQ) VALUES (@CustomerId, 1, 1, '01', '総務', 0), (@CustomerId, 1, 2, '02', '営業', 0); UPDATE 個人マスタ SET 体系グループSEQ = 1, 部門SEQ = 個人SEQ WHERE CustomerId = @CustomerId");
+            using var list = new ucPayrollMonthlyKjnList();
+            list.SetKeyInfo(month);
+            await list.ShowMonthlyKjnList(CancellationToken.None);
+            var grid = Field<FarPoint.Win.Spread.FpSpread>(list, "spKjnList").ActiveSheet;
+            // 営業 unticked in the department picker (総務 alone): 0001 only; クリア: both again
+            var body = Field<NSA004.ucAccordionItemBody>(list, "accordionBody");
+            var depts = Field<FarPoint.Win.Spread.FpSpread>(body, "spItemList");
+            body.GetType().GetMethod("spKjnList_CellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!
+                .Invoke(body, new object[] { depts, new FarPoint.Win.Spread.CellClickEventArgs(depts.ActiveSheet, 1, 1, 0, 0, MouseButtons.Left, false, false) });
+            await Call(list, "SetScreen", CancellationToken.None);
+            Assert.Equal(1, grid.RowCount);
+            list.GetType().GetMethod("FilterClearProcess", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(list, null);
+            await Call(list, "SetScreen", CancellationToken.None);
+            Assert.Equal(2, grid.RowCount);
+        }
     }
 }

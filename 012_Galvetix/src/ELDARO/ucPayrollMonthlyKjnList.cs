@@ -1021,6 +1021,7 @@ namespace ELDARO
             if (header != null)
             {
                 header.SetAccordionItemHeader("全て", IconKey.firm_01);
+                accordionBody.ResultType = "全て";   // SetScreen reads the body's ResultType
             }
 
             txtKjnCode.InputText = "";
