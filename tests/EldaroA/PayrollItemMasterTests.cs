@@ -251,6 +251,7 @@ namespace Tests.EldaroA
                 Assert.Equal("1", Tests.EldaroB.Screen.Field<ELDARO.ucBasicInfo>(detail, "basicInfo").ItemCondition);   // still valid, as in the database
             });
             Assert.Equal(new[] { "更新に失敗しました。", "更新に失敗しました。" }, host.Messages.Where(m => m.StartsWith("更新")));
+            Assert.Contains("項目を無効化します。よろしいですか？", host.Messages);   // the state's name from the code master
         }
 
         [Fact]

@@ -203,6 +203,10 @@ namespace Tests.EldaroB
                 var pay = Field<FarPoint.Win.Spread.FpSpread>(entry, "spPayroll").ActiveSheet;
                 Assert.Equal(70000m, Convert.ToDecimal(pay.Cells[Enumerable.Range(0, pay.RowCount).Single(r => Ns.Common.NsConvert.toInt(pay.Cells[r, 2].Value) == 3), 1].Value));
                 Assert.Equal(84000m, Convert.ToDecimal(Field<FarPoint.Win.Spread.FpSpread>(entry, "spSupplySum").ActiveSheet.Cells[0, 1].Value));
+                // 基本給's 計算根拠, as a double-click on its name opens it: the title names the item's class
+                var reason = new ucCalculationReason();
+                await reason.ShowDailyRateSetting(Field<Galvetix.KyUtility.KyUtilKjnDetail>(entry, "kyUtilKjnDtl"), 3);
+                Assert.StartsWith("計算根拠：支給項目", Field<Control>(reason, "lblTitle").Text);
             });
             Assert.DoesNotContain(host.Messages, m => m.Contains("システムエラー"));
         }

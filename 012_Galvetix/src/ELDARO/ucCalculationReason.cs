@@ -111,6 +111,7 @@ namespace ELDARO
             {
                 // These fields must be set before SetScreen, which reads all of them.
                 code = new CodeCommon();
+                await code.Initialize("ja");
                 kyUtilKjnDtl = kjnDetail;
                 itemSeq = targetItemSeq;
 

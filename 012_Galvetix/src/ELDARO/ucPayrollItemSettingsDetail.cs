@@ -260,6 +260,7 @@ namespace ELDARO
             try
             {
                 codeCon = new CodeCommon();
+                await codeCon.Initialize("ja");
 
                 // These defaults define the mode. A 項目SEQ of 0 becomes -1 (New), and a 項目セット連番 of
                 // 0 becomes -1, which means "number it below". model must be complete before
